@@ -1,0 +1,63 @@
+using Fenromex.Hastane.Enums;
+using Fenromex.DBLayer.Attributes;
+using Fenromex.DBLayer;
+using System.ComponentModel.DataAnnotations;
+using Fenromex.Medula.Enums;
+
+
+namespace Fenromex.Hastane.Entities
+{
+    /// <summary>
+    /// Same shape as RaporBilgisiEswtVucutBolgesi, plus a cancellation column.
+    /// </summary>
+    [DataTableName("RAPOR_BILGISI_FTR_VUCUT_BOLGESI")]
+    public class RaporBilgisiFtrVucutBolgesi : BaseEntity
+    {
+        public RaporBilgisiFtrVucutBolgesi()
+        {
+        }
+
+        private int _id;
+        [Id("ID")]
+        [Required]
+        public int ID
+        {
+            get { return _id; }
+            set { if (_id != value) { _id = value; RaisePropertyChange("ID", value); } }
+        }
+
+        private string _adi;
+        [DataField("ADI")]
+
+        public string Adi
+        {
+            get { return _adi; }
+            set { if (_adi != value) { _adi = value; RaisePropertyChange("Adi", value); } }
+        }
+
+        /// <summary>
+        /// An int code. Zero is the unset default and is not rejected here.
+        /// </summary>
+        private int _medulakod;
+        [DataField("MEDULA_KOD")]
+
+        public int MedulaKod
+        {
+            get { return _medulakod; }
+            set { if (_medulakod != value) { _medulakod = value; RaisePropertyChange("MedulaKod", value); } }
+        }
+
+        /// <summary>
+        /// A plain int, not the EvetHayir enum used by RaporBilgisi.IptalFlg, so comparisons need
+        /// numeric values.
+        /// </summary>
+        private int _iptalflg;
+        [DataField("IPTAL_FLG")]
+
+        public int IptalFlg
+        {
+            get { return _iptalflg; }
+            set { if (_iptalflg != value) { _iptalflg = value; RaisePropertyChange("IptalFlg", value); } }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Fenromex.DBLayer.Attributes;
+
+namespace Fenromex.Hastane.Enums
+{
+    /// <summary>
+    /// Stored code is the enum number as text, one to four.
+    /// </summary>
+    public enum İşGöremezlikYatişDevam
+    {
+        [DBValue("1")]
+        Yatış_Yok = 1,
+        [DBValue("2")]
+        Yatış_Var = 2,
+        [DBValue("3")]
+        Yatış_Var_ve_Taburcu_Olmuş = 3,
+        [DBValue("4")]
+        Karma = 4
+    }
+}

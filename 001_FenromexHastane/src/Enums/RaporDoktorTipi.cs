@@ -1,0 +1,15 @@
+using Fenromex.DBLayer.Attributes;
+
+namespace Fenromex.Hastane.Enums
+{
+    /// <summary>
+    /// Stored code is the enum number as text.
+    /// </summary>
+    public enum RaporDoktorTipi
+    {
+        [DBValue("1")]
+        Raporu_İsteyen_Doktor = 1,
+        [DBValue("2")]
+        Raporu_Düzenleyen_Doktor = 2
+    }
+}

@@ -1,0 +1,33 @@
+using System.Windows.Forms;
+using Core.Model;
+using NordeZa.Entity.Muhasebe;
+using CoreControls.Forms;
+using NordeZa.Entity.Gorunum;
+
+namespace ZaltaRio.Forms.Muhasebe
+{
+    public partial class PersonelCariListForm : ListForm
+    {
+        public PersonelCariListForm()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Rows are Personel entities; grid columns bind to their TamAdi, Grubu, Unvan and amount
+        /// properties.
+        /// </summary>
+        public override IEntityList Listele()
+        {
+            return Core.Model.Utility.Service.ReadCollection<Personel>(true, true, null);
+        }
+
+        /// <summary>
+        /// Each read builds a new form instance.
+        /// </summary>
+        override public EditForm EditForm
+        {
+            get { return new PersonelCariEditForm(); }
+        }
+    }
+}

@@ -1,0 +1,93 @@
+using System;
+using System.Windows.Forms;
+using NordeZa.Entity.Cari;
+using NordeZa.Entity.Muhasebe;
+using FenromexTools;
+using CoreControls.Forms;
+using Core.Model;
+using CoreControls;
+using Core.Model.Exceptions;
+using Core.Model.Utility;
+
+namespace ZaltaRio.Forms.Muhasebe
+{
+    public partial class VezneKasaKapamaListForm : ListForm
+    {
+        private KasaMuhasebelestirmeList<VezneKasaKapama> liste;
+
+        public VezneKasaKapamaListForm()
+        {
+            InitializeComponent();
+        }
+
+        public override void BeforeInitialize()
+        {
+            // Loaded before base.BeforeInitialize so that Listele already has a list to return
+            // when the base form initializes.
+            liste = Service.ReadCollection<KasaMuhasebelestirmeList<VezneKasaKapama>, VezneKasaKapama>();
+            base.BeforeInitialize();
+        }
+
+        public override IEntityList Listele()
+        {
+            return liste;
+        }
+
+        public override void AfterInitialize()
+        {
+            base.AfterInitialize();
+            // Hiding the buttons only removes them from view; Sil and Ekle still throw if they are
+            // reached another way.
+            ZCommandDegistir.Visible = false;
+            ZCommandEkle.Visible = false;
+            zCommandKopyalaEkle.Visible = false;
+            ZCommandSil.Visible = false;
+            zCommandMuhasebelestir.Execute += zCommandMuhasebelestir_Execute;
+        }
+
+
+        private void zCommandMuhasebelestir_Execute(object sender, EventArgs e)
+        {
+            // Selected rows are copied into a fresh list, so only the chosen registers are posted,
+            // not the whole loaded list.
+            var currentList = new KasaMuhasebelestirmeList<VezneKasaKapama>();
+            foreach (var entity in zGrid.Currents<VezneKasaKapama>())
+                currentList.Add(entity);
+            // With no row selected, nothing is posted and the user gets an error message instead.
+            if (currentList.Count == 0)
+                throw new NullException("Lütfen Seçim Yapınız");
+
+
+
+            // Each register becomes its own voucher. The returned results are shown in a
+            // selection-style list form.
+            var list = currentList.AyriFisOlarakMuhasebelestir();
+            var selectParameters = new SelectParameter
+                                       {
+                                           DefaultList = list
+                                       };
+            var form = new MuhasebelestirmeBilgiListForm { SelectParameters = selectParameters, ListFormStyle = ListFormStyle.Selection };
+            Araclar.ShowForm(form);
+        }
+
+
+        public override EditForm EditForm
+        {
+            get { return new VezneKasaKapamaEditForm(); }
+        }
+
+        public override void Sil()
+        {
+            throw new NullException("Bu Ekrandan Silme İşlemini Gerçekleştiremezsiniz.");
+        }
+        public override void Ekle()
+        {
+            throw new NullException("Bu Ekrandan Ekleme İşlemini Gerçekleştiremezsiniz.");
+        }
+
+        private void zGrid_RowPrePaint(object sender, DataGridViewRowPaintEventArgs e)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace ZaltaRio
+{
+    class HTMLToRtf
+    {
+        private string Convert(string intputString)
+        {
+            return "";
+        }
+    }
+}

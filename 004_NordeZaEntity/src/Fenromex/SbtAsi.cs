@@ -1,0 +1,50 @@
+using System;
+using Core.Model;
+using Core.Model.Utility;
+using NordeZa.Entity.SolriRa;
+
+namespace NordeZa.Entity.Fenromex
+{
+    #region Code
+
+    /// <summary>
+    /// Local vaccine code mapped to one SkrsAsi entry; the mapping is updatable.
+    /// </summary>
+    [ClassSetting(true, "", true, false)]
+    public class SbtAsi : SbtBase
+    {
+        #region Fields
+        public SkrsAsi skrs;
+        public Int64 skrs_ID;
+        #endregion
+
+        #region Properties
+        [FieldSetting(
+            updatable: true,
+            dontLoadWithObjectSetting: false)]
+        public SkrsAsi Skrs
+        {
+            get
+            {
+                // Reads by skrs_ID only while skrs is null. After that, the cached entry is
+                // returned.
+                if (skrs == null)
+                    skrs = Service.ReadEntity<SkrsAsi>(skrs_ID, Setting().tanimlamaModundaOkundu, false, Setting().CurrentSession);
+                return skrs;
+            }
+
+            set { Setting().NotifyPropertyChanged("Skrs", value, true); }
+        }
+        #endregion
+
+        #region Constructor
+
+        public SbtAsi()
+        {
+        }
+
+        #endregion
+    }
+
+    #endregion
+}

@@ -1,0 +1,33 @@
+using Core.Model;
+using Core.PersonelBilgileri;
+using NordeZa.Entity.SolriRa;
+
+namespace NordeZa.Entity.Fenromex
+{
+    /// <summary>
+    /// Social-insurance-type lookup row linked to its national code record; the link is read on
+    /// demand.
+    /// </summary>
+    [ClassSetting(true, "", true, false)]
+    public class SbtSosyalGuvenceTuru : SbtBase
+    {
+        public SkrsSosyalGuvenceTuru skrs;
+        public long skrs_ID;
+        [FieldSetting(true, true, "",JoinType.GetOneToOne, "")]
+        public SkrsSosyalGuvenceTuru Skrs
+        {
+            get
+            {
+                // The linked record is read on first access and cached; if the read yields null,
+                // every later access reads again.
+                if (skrs == null)
+                    skrs = Utility.Service.ReadEntity<SkrsSosyalGuvenceTuru>(skrs_ID, Setting().tanimlamaModundaOkundu,Setting().CurrentSession);
+                return skrs;
+            }
+            set
+            {
+                Setting().NotifyPropertyChanged("Skrs", value, true);
+            }
+        }        
+    }
+}

@@ -1,0 +1,31 @@
+namespace NordeZa.Entity.Fenromex.Yetki
+{
+    using Core.Model;
+    using Core.Model.Utility;
+    using System.Runtime.CompilerServices;
+    using Service = Core.Model.Utility.Service;
+
+    [ClassSetting(false, "", false, false)]
+    public class YtkGenelSablonItem : YtkBase
+    {
+        public YtkSablon sablonu;
+        public long sablonu_ID;
+
+        [FieldSetting(true, false, "", JoinType.Inner, "", false)]
+        public YtkSablon Sablonu
+        {
+            get
+            {
+                if (this.sablonu == null)
+                {
+                    return (this.sablonu = Service.ReadEntity<YtkSablon>(this.sablonu_ID, base.Setting().tanimlamaModundaOkundu, false, base.Setting().CurrentSession));
+                }
+                return this.sablonu;
+            }
+            set
+            {
+                base.Setting().NotifyPropertyChanged("Sablonu", value, true);
+            }
+        }
+    }
+}

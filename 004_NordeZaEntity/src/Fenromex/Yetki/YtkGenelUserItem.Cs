@@ -1,0 +1,31 @@
+namespace NordeZa.Entity.Fenromex.Yetki
+{
+    using Core.Model;
+    using Core.Model.Utility;
+    using System.Runtime.CompilerServices;
+    using Service = Core.Model.Utility.Service;
+
+    [ClassSetting(false, "", false, false)]
+    public class YtkGenelUserItem : YtkBase
+    {
+        public YtkKullanici kullanici;
+        public long kullanici_ID;
+
+        [FieldSetting(true, false, "", JoinType.Inner, "", false)]
+        public YtkKullanici Kullanici
+        {
+            get
+            {
+                if (this.kullanici == null)
+                {
+                    return (this.kullanici = Service.ReadEntity<YtkKullanici>(this.kullanici_ID, base.Setting().tanimlamaModundaOkundu, false, base.Setting().CurrentSession));
+                }
+                return this.kullanici;
+            }
+            set
+            {
+                base.Setting().NotifyPropertyChanged("Kullanici", value, true);
+            }
+        }
+    }
+}

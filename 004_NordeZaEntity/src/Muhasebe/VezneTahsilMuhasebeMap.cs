@@ -1,0 +1,13 @@
+using Core.Model;
+
+namespace NordeZa.Entity.Muhasebe
+{
+     /// <summary>
+     /// Mapping for collections at a desk closing; all behaviour comes from the base class.
+     /// </summary>
+     [ClassSetting(false, "", false)]
+    public class VezneTahsilMuhasebeMap : VezneMuhasebeMapBase
+    {
+
+    }
+}

@@ -1,0 +1,15 @@
+using Core.Model.Attributes;
+using Core.Model;
+
+namespace NordeZa.Entity.SolriRa
+{
+    /// <summary>
+    /// Anne Ölüm Durumu Sınıfı
+    /// </summary>
+    [ClassSetting(true, "", true, false)]
+    public class SkrsAnneOlumDurumu : SkrsBase
+    {
+       
+        
+    }
+}

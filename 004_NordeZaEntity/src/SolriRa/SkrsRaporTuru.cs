@@ -1,0 +1,14 @@
+using Core.Model.Attributes;
+using Core.Model;
+
+namespace NordeZa.Entity.SolriRa
+{
+    /// <summary>
+    /// Report type reference table; all fields come from SkrsBase.
+    /// </summary>
+    [ClassSetting(true, "", true, false)]
+    public class SkrsRaporTuru : SkrsBase
+    {
+      
+    }
+}

@@ -1,0 +1,13 @@
+using Core.Model;
+using Core.Model.Attributes;
+
+namespace NordeZa.Entity.SolriRa
+{
+    /// <summary>
+    /// Prescription type reference table; all fields come from SkrsBase.
+    /// </summary>
+    [ClassSetting(true, "", true, false)]
+    public class SkrsReceteTuru : SkrsBase
+    {
+    }
+}

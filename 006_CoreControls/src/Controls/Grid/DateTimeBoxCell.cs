@@ -1,0 +1,76 @@
+using System;
+using System.Windows.Forms;
+using Core.Classes;
+using Core.Classes.Utility;
+using Core.Model;
+
+namespace CoreControls.Controls.Grid
+{
+    public class DateTimeBoxCell : DataGridViewTextBoxCell
+    {
+        public DateTimeBoxCell()
+            : base()
+        {
+        }
+        protected override bool SetValue(int rowIndex, object value)
+        {
+            
+            return base.SetValue(rowIndex, value);
+        }
+        public override void InitializeEditingControl(
+            int rowIndex, object initialFormattedValue,
+            DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue,
+                dataGridViewCellStyle);
+            // The owning column must be a ZDateTimeColumn. EditType makes the editing control a
+            // DateTimeEditingControl. Without either, the next lines throw a
+            // NullReferenceException.
+            DateTimeEditingControl ctl =
+                this.DataGridView.EditingControl as DateTimeEditingControl;
+            ZDateTimeColumn col = this.OwningColumn as ZDateTimeColumn;
+            ctl.TarihFormati = col.TarihFormati;
+            ctl.FieldName = col.DataPropertyName;
+
+            // A null cell value converts to DateTime.MinValue. A string value is parsed in the
+            // current culture.
+            ctl.Value = Convert.ToDateTime(this.Value);
+        }
+        public override Type EditType
+        {
+            get
+            {
+                return typeof(DateTimeEditingControl);
+            }
+        }
+
+        public override Type ValueType
+        {
+            get
+            {
+                // The value type is string, and ParseFormattedValue hands back the edited text
+                // unconverted. So the cell stores exactly what was typed.
+                return (typeof(String));
+            }
+        }
+
+        public override object DefaultNewRowValue
+        {
+            get
+            {
+                // New rows start with a null value instead of a date.
+                return null;
+            }
+        }
+
+        public override object ParseFormattedValue(
+            object formattedValue, DataGridViewCellStyle cellStyle,
+            System.ComponentModel.TypeConverter formattedValueTypeConverter,
+            System.ComponentModel.TypeConverter valueTypeConverter)
+        {
+            return formattedValue;
+        }
+
+
+    }
+}

@@ -1,0 +1,100 @@
+using System;
+using System.Windows.Forms;
+using CoreControls.Tools;
+
+namespace CoreControls.Controls.Grid
+{
+    /// <summary>
+    /// Text box cell holding decimal values, edited through NumericBoxEditingControl and shown
+    /// right-aligned.
+    /// </summary>
+    class NumericBoxCell:DataGridViewTextBoxCell
+    {
+        ZNumericBoxColumn clm;
+        public NumericBoxCell():base()
+        {
+            
+        }
+
+        /// <summary>
+        /// The editing control is fetched before base initialization runs. An empty Value is shown
+        /// as "0", and SetSelectedCursor then places the caret.
+        /// </summary>
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            NumericBoxEditingControl editingControl = DataGridView.EditingControl as NumericBoxEditingControl;
+            try
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                if (this.Value != null)
+                {
+                    editingControl.Text = this.Value.ToString();
+                }
+                else
+                {
+                    editingControl.Text = "0";
+                }
+                editingControl.SetSelectedCursor();
+            }
+            catch
+            {
+            }
+        }
+        /// <summary>
+        /// When a digit key starts editing, that digit is first stored as the cell's Value. Its
+        /// text is looked up in Tool.harfler by the numeric key code.
+        /// </summary>
+        public override bool KeyEntersEditMode(KeyEventArgs e)
+        {
+            if ((e.KeyData >= Keys.D0 && e.KeyData <= Keys.D9)
+                || (e.KeyData >= Keys.NumPad0 && e.KeyData <= Keys.NumPad9))
+            {
+                string c=Tool.harfler[Convert.ToInt32(e.KeyData)];
+                Value = decimal.Parse(c.ToString());
+            }
+            return base.KeyEntersEditMode(e);
+
+        }
+        /// <summary>
+        /// Every value is converted to decimal before base formatting, so a null value shows as 0.
+        /// The style is forced to right alignment on each call.
+        /// </summary>
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            try
+            {
+                value = System.Convert.ToDecimal(value);
+                cellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+        }
+        public override Type EditType
+        {
+            get
+            {
+                return typeof(NumericBoxEditingControl);
+            }
+        }
+        public override Type ValueType
+        {
+            get
+            {
+                return typeof(decimal);
+            }
+        }
+        /// <summary>
+        /// New rows display 0 before any input.
+        /// </summary>
+        public override object DefaultNewRowValue
+        {
+            get
+            {
+                return 0;
+            }
+        }
+    }
+}

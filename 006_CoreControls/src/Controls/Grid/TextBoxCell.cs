@@ -1,0 +1,117 @@
+using System;
+using System.Windows.Forms;
+using System.ComponentModel;
+using Tools;
+using CoreControls.Controls.Grid;
+using Core.Model;
+
+namespace CoreControls.Controls.Grid
+{
+    public class TextBoxCell : DataGridViewTextBoxCell
+    {
+        public TextBoxCell() : base()
+        {
+        }
+
+        protected override bool SetValue(int rowIndex, object value)
+        {
+            return base.SetValue(rowIndex, value);
+        }
+
+       
+
+        /// <summary>
+        /// This assumes the grid's editing control is a TextBoxEditingControl, the owning column is
+        /// a ZTextBoxColumn and the DataSource is a ZEntitySource. With any other setup, one of the
+        /// lookups is null and the next access throws.
+        /// </summary>
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            
+            try
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                TextBoxEditingControl edit = this.DataGridView.EditingControl as TextBoxEditingControl;
+                ZTextBoxColumn col = this.OwningColumn as ZTextBoxColumn;
+
+                edit.FieldName = col.DataPropertyName;
+
+                ZEntitySource entities = this.DataGridView.DataSource as ZEntitySource;
+                object entity = entities[rowIndex];
+
+                // The editor text is read from the entity's bound property, not from
+                // initialFormattedValue. A property that is not a string leaves the text null.
+                edit.Text = Service.GetPropertyValue(entity, col.DataPropertyName) as string;
+                // This runs after Text is assigned so the caret lands after the loaded text.
+                edit.SetEndCurSel();                
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        public override Type EditType
+        {
+            get
+            {
+                return typeof (TextBoxEditingControl);
+            }
+        }
+
+        public override Type ValueType
+        {
+            get
+            {
+                return typeof(string);
+            }
+        }
+
+        /// <summary>
+        /// New rows start with null rather than the base default value.
+        /// </summary>
+        public override object DefaultNewRowValue
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The formatted value is returned as the cell value without conversion, which matches
+        /// ValueType being string.
+        /// </summary>
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            return formattedValue;
+        }
+
+
+        public override bool KeyEntersEditMode(KeyEventArgs e)
+        {
+            bool res = base.KeyEntersEditMode(e);
+
+            // Any Ctrl, Alt or Shift combination never starts editing.
+            if (e.Control || e.Alt || e.Shift)
+                res = false;
+
+
+            if (res)
+            {
+                KeysConverter convert = new KeysConverter();
+                
+                // The key that opened the editor becomes the cell value. Tool.harfler maps key
+                // codes to local letters first. Any other key uses the KeysConverter name, for
+                // example Keys.A gives "A".
+                if (Tool.harfler.ContainsKey((int)e.KeyCode))
+                    Value = Tool.harfler[(int)e.KeyCode];
+                else
+                    Value = convert.ConvertToString(e.KeyCode);
+            }
+
+            return res;
+        }
+    }
+
+}

@@ -1,0 +1,13 @@
+using Core.Classes;
+using Core.Classes.Utility;
+using System.Windows.Forms;
+
+namespace CoreControls.Controls.Grid
+{
+    /// <summary>
+    /// Adds no members to DataGridViewCell.
+    /// </summary>
+    public class ZDataGridViewCell : DataGridViewCell
+    {
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+
+namespace Fenromex.DBLayer.SQL
+{
+    public static class ObjectHelper
+    {
+
+        public static Int32 ToInt32(this Object value)
+        {
+            // Null and DBNull both map to 0.
+            if (value == null || value == DBNull.Value) return 0;
+            return Convert.ToInt32(value);
+        }
+
+        public static DateTime ToDateTime(this Object value)
+        {
+            // Null maps to DateTime.MinValue; DBNull is passed to Convert.ToDateTime.
+            if(value == null) return DateTime.MinValue;
+            return Convert.ToDateTime(value);
+        }
+    }
+}

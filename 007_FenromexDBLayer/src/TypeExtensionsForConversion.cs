@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Fenromex.DBLayer.Attributes;
+using System.Reflection;
+
+namespace Fenromex.DBLayer
+{
+    public static class TypeExtensionsForConversion
+    {
+        public static object DBToProperty(this Type type, object dbValue)
+        {
+            if (type.IsEnum)
+                return _Enum_DbToProperty(type, dbValue);
+            else
+            {
+                // DBNull becomes null; every other value is returned unchanged.
+                if (dbValue != DBNull.Value)
+                    return dbValue;
+                else
+                    return null;
+            }
+        }
+        public static object PropertyToDB(this Type type, object propertyValue)
+        {
+            if (type.IsEnum)
+                return _Enum_PropertyToDB(type, propertyValue);
+            else
+                return propertyValue;
+        }
+
+        private static object _Enum_PropertyToDB(Type type, object propertyValue)
+        {
+            // An integer with no named member returns null.
+            string constValue = Enum.GetName(type, propertyValue);
+            if (constValue == null)
+                return null;
+            object[] attributes = type.GetField(constValue).GetCustomAttributes(true);
+            foreach (Attribute attribute in attributes)
+            {
+                if (attribute is DBValue)
+                {
+                    return (attribute as DBValue).Value;
+                }
+            }
+            return propertyValue;
+        }
+
+
+        #region Private Static Methods
+        private static object _Enum_DbToProperty(Type type, object dbValue)
+        {
+            // NULL or empty maps to the enum's "Default" field if one exists, otherwise to null.
+            if (dbValue == DBNull.Value || Convert.ToString(dbValue) == "")
+            {
+                return _GetDefaultEnumValue(type);
+            }
+            // The lookup table is built once per enum and keyed by type.Name, so two enums with
+            // the same simple name share one table. The static dictionary is not locked.
+            if (!_enumKeyValues.ContainsKey(type.Name))
+            {
+                _enumKeyValues[type.Name] = new Dictionary<string, object>();
+                string[] enumNames = Enum.GetNames(type);
+                foreach (string enumValue in enumNames)
+                {
+                    object constValue = type.GetField(enumValue).GetRawConstantValue();
+                    object[] attributes = type.GetField(enumValue).GetCustomAttributes(true);
+                    bool isExist = false;
+                    foreach (Attribute attribute in attributes)
+                    {
+                        if (attribute is DBValue)
+                        {
+                            isExist = true;
+                            _enumKeyValues[type.Name][(attribute as DBValue).Value] = constValue;
+                        }
+                    }
+                    if (!isExist)
+                    {
+                        // Without a DBValue, the stored key is the underlying number as text. For
+                        // example, a value of 3 matches "3".
+                        _enumKeyValues[type.Name][constValue.ToString()] = constValue;
+                    }
+                }
+            }
+            if (_enumKeyValues[type.Name].ContainsKey(dbValue.ToString()))
+            {
+                return _enumKeyValues[type.Name][dbValue.ToString()];
+            }
+            // A database value that no member knows returns null, not the default.
+            return null;
+        }
+
+        private static object _GetDefaultEnumValue(Type type)
+        {
+            FieldInfo fi = type.GetField("Default");
+            if (fi != null)
+                return fi.GetValue(null);
+            else
+                return null;
+        }
+
+        
+        #endregion Private Static Methods
+
+        #region Dictionaries
+
+        private static Dictionary<string, Dictionary<string, object>> _enumKeyValues =
+            new Dictionary<string, Dictionary<string, object>>();
+
+        #endregion Dictionaries
+
+    }
+}

@@ -1,0 +1,90 @@
+using System;
+
+namespace Core.Model
+{
+    /// <summary>
+    /// Per-class table options. Setting a non-blank DTable makes IsCustomClass true whatever value
+    /// was passed for it.
+    /// </summary>
+    public class ClassSettingAttribute : Attribute
+    {
+        private bool cachable;
+        private bool isCustomClass;
+        private string dTable;
+        private bool isRoot;
+        private bool autoIncrement;
+
+        public ClassSettingAttribute(bool cachable)
+        {
+            this.cachable = cachable;
+        }
+
+        public ClassSettingAttribute(bool cachable, bool customClass)
+        {
+
+            this.isCustomClass = customClass;
+            this.cachable = cachable;
+        }
+
+        public ClassSettingAttribute(bool cachable, string dTable)
+        {
+            this.cachable = cachable;
+            this.dTable = dTable;
+        }
+
+        public ClassSettingAttribute(bool cachable, string dTable, bool isRoot)
+        {
+            this.cachable = cachable;
+            this.dTable = dTable;
+            this.isRoot = isRoot;
+        }
+
+        public ClassSettingAttribute(bool cachable, string dTable, bool isRoot, bool autoIncrement)
+        {
+            this.cachable = cachable;
+            this.dTable = dTable;
+            this.isRoot = isRoot;
+            this.autoIncrement = autoIncrement;
+        }
+
+        public bool Cachable
+        {
+            get { return cachable; }
+            set { cachable = value; }
+        }
+
+        public bool IsCustomClass
+        {
+            get
+            {
+                // Null or whitespace-only DTable falls back to the stored isCustomClass value.
+                if (DTable != null)
+                {
+                    if (DTable.Trim() != "") return true;
+                    else return isCustomClass;
+                }
+                else
+                    return isCustomClass;
+            }
+            set { isCustomClass = value; }
+        }
+
+        public string DTable
+        {
+            get { return dTable; }
+            set { dTable = value; }
+        }
+
+        public bool IsRoot
+        {
+            get { return isRoot; }
+            set { isRoot = value; }
+        }
+
+        public bool AutoIncrement
+        {
+            get { return autoIncrement; }
+            set { autoIncrement = value; }
+        }
+    }
+}

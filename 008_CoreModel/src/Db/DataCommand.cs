@@ -1,0 +1,11 @@
+using Core.Model;
+
+namespace Core.Model.Db
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    internal class DataCommand
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace SolriRa.Entity
+{
+    /// <summary>
+    /// Pregnancy outcome; AnneOlum reads only the date from it.
+    /// </summary>
+    public class GebelikSonucuBilgileri
+    {
+        // Gebelik Sonlanma Tarihi
+        [NotNull]
+        public DateTime GebelikSonlanmaTarihi { get; set; }
+
+        // Gebelik Sonucu
+        [NotNull]
+        public CodeSystem GebelikSonucu { get; set; }
+    }
+}
