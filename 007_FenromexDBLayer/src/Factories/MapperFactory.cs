@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Fenromex.DBLayer.Mappers;
-using Fenromex.DBLayer.Constants;
 using Fenromex.DBLayer.Exceptions;
 using Fenromex.DBLayer.Attributes;
 

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Linq;
-using Fenromex.DBLayer.Loaders.Associated;
-using Fenromex.DBLayer.Constants;
 using Fenromex.DBLayer.SQL;
 using Fenromex.DBLayer.Exceptions;
-using Fenromex.DBLayer.Database;
+using static Fenromex.DBLayer.Database;
 using Fenromex.DBLayer.Factories;
 
 namespace Fenromex.DBLayer.Loaders

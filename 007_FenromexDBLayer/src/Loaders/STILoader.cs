@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
-using Fenromex.DBLayer.Loaders.Associated;
 using Fenromex.DBLayer.SQL;
 
 namespace Fenromex.DBLayer.Loaders

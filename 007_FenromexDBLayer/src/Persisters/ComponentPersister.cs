@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using Fenromex.DBLayer.Attributes;
-using Fenromex.DBLayer.Constants;
 using Fenromex.DBLayer.Factories;
 using Fenromex.DBLayer.Exceptions;
 using Fenromex.DBLayer.SQL;

@@ -18,5 +18,13 @@ namespace Fenromex.DBLayer.SQL
             if(value == null) return DateTime.MinValue;
             return Convert.ToDateTime(value);
         }
+
+        /// <summary>
+        /// Whether value equals one of the given values.
+        /// </summary>
+        public static bool In<T>(this T value, params T[] values)
+        {
+            return Array.IndexOf(values, value) >= 0;
+        }
     }
 }
