@@ -4,7 +4,6 @@ using Fenromex.Medula.saglikTesisiYardimciIslemleriWS;
 using System.Web.Services;
 using Microsoft.Web.Services3;
 using Microsoft.Web.Services3.Design;
-using EIMZA.Helper;
 
 
 namespace Fenromex.Medula

@@ -7,7 +7,6 @@ using Fenromex.Medula.sevkIslemleriWS;
 using System.Web.Services;
 using Microsoft.Web.Services3;
 using Microsoft.Web.Services3.Design;
-using EIMZA.Helper;
 
 
 namespace Fenromex.Medula

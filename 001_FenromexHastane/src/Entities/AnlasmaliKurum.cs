@@ -163,13 +163,13 @@ namespace Fenromex.Hastane.Entities
         /// The relation reads SOZLESME_ID, so changing SozlesmeID changes which Sozlesme this
         /// record loads.
         /// </summary>
-        [Relation(RelationType.HasOne, RelationColumns = "SOZLESME_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "SOZLESME_ID")]
         public Sozlesme Sozlesmesi { get; set; }
         /// <summary>
         /// Loads the Tarife row through TARIFE_ID, in the same way the contract is loaded through
         /// SOZLESME_ID.
         /// </summary>
-        [Relation(RelationType.HasOne, RelationColumns = "TARIFE_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "TARIFE_ID")]
         public Tarife Tarifesi { get; set; }
     }
 }

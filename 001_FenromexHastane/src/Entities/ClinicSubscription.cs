@@ -1107,7 +1107,7 @@ namespace Fenromex.Hastane.Entities
         /// auto-property, so setting it raises no notification. Changing KomisyonKabulSekliId does
         /// not update this object, and setting this object does not update the id either.
         /// </summary>
-        [Relation(Fenromex.DBLayer.Attributes.RelationType.ManyToOne, RelationColumns = "KOMISYON_KABUL_SEKLI_ID")]
+        [Relation(Fenromex.DBLayer.Attributes.RelationType.BelongsToOne, RelationColumns = "KOMISYON_KABUL_SEKLI_ID")]
         public KomisyonKabulSekilleri KomisyonKabulSekilleri { get; set; }
     }
 

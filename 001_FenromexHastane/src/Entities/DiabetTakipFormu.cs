@@ -843,16 +843,16 @@ namespace Fenromex.Hastane.Entities
         /// RaisePropertyChange and never changes TaniID, DoktorID or FormID. Each RelationColumns
         /// value names the DataField column of this class that holds the key.
         /// </summary>
-        [Relation(RelationType.RelatedBy, RelationColumns = "taniID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "taniID")]
         public Teshisler Teshisler { get; set; }
 
-        [Relation(RelationType.RelatedBy, RelationColumns = "doktorID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "doktorID")]
         public Personel Personel { get; set; }
 
         /// <summary>
         /// "FormID" here refers to the DataField of the FormID property above.
         /// </summary>
-        [Relation(RelationType.RelatedBy, RelationColumns = "FormID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "FormID")]
         public HastaForm HastaForm { get; set; }
         #endregion
     }

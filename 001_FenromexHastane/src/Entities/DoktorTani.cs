@@ -201,7 +201,7 @@ namespace Fenromex.Hastane.Entities
         /// "TESHIS_ID" must match the DataField of TeshisID, and assigning Teshisi does not update
         /// TeshisID.
         /// </summary>
-        [Relation(RelationType.RelatedBy, RelationColumns = "TESHIS_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "TESHIS_ID")]
         public Teshisler Teshisi { get; set; }
     }
 }

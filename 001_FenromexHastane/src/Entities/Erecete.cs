@@ -404,20 +404,20 @@ namespace Fenromex.Hastane.Entities
         /// Relation properties are plain auto-properties with no change notification, so assigning
         /// them raises no reported change.
         /// </summary>
-        [Relation(RelationType.ManyToOne, RelationColumns = "doktorID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "doktorID")]
         public Personel Personel { get; set; }
 
-        [Relation(RelationType.ManyToOne, RelationColumns = "FORM_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "FORM_ID")]
         public HastaForm HastaForm { get; set; }
 
         /// <summary>
         /// Both lists join on RECETE_ID against this record's key; they stay null unless the loader
         /// fills them.
         /// </summary>
-        [Relation(RelationType.OneToMany, RelationColumns = "RECETE_ID")]
+        [Relation(RelationType.HasMany, RelationColumns = "RECETE_ID")]
         public List<EreceteTani> EreceteTanilar { get; set; }
 
-        [Relation(RelationType.OneToMany, RelationColumns = "RECETE_ID")]
+        [Relation(RelationType.HasMany, RelationColumns = "RECETE_ID")]
         public List<EreceteAciklama> EreceteAciklamalar { get; set; }
 
     }

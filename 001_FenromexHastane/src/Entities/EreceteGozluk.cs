@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 
-using Fenromex.Hastane.DAL.Base;
 using Fenromex.DBLayer.Attributes;
 using System.ComponentModel.DataAnnotations;
-using Fenromex.Hastane.Entities.Base;
 
 namespace Fenromex.Hastane.Entities
 {
@@ -967,7 +965,7 @@ namespace Fenromex.Hastane.Entities
         /// This links the prescription to its HastaForm through FORM_ID. It has a plain
         /// auto-property, so assigning it raises no change notification.
         /// </summary>
-        [Relation(RelationType.OneToOne, RelationColumns = "FORM_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "FORM_ID")]
         public HastaForm HastaForm { get; set; }
 
         /// <summary>
@@ -975,7 +973,7 @@ namespace Fenromex.Hastane.Entities
         /// list is not reported through RaisePropertyChange. It stays null until something assigns
         /// it.
         /// </summary>
-        [Relation(RelationType.OneToMany, RelationColumns = "RECETE_ID")]
+        [Relation(RelationType.HasMany, RelationColumns = "RECETE_ID")]
         public List<EreceteGozlukTani> EreceteTanilar { get; set; }
     }
 }

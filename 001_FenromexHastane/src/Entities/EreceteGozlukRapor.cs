@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 
-using Fenromex.Hastane.DAL.Base;
 using Fenromex.DBLayer.Attributes;
 using System.ComponentModel.DataAnnotations;
-using Fenromex.Hastane.Entities.Base;
 
 namespace Fenromex.Hastane.Entities
 {
@@ -288,14 +286,14 @@ namespace Fenromex.Hastane.Entities
         /// The HastaForm and the diagnosis list are plain auto-properties. Setting them raises no
         /// change notification.
         /// </summary>
-        [Relation(RelationType.OneToOne, RelationColumns = "FORM_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "FORM_ID")]
         public HastaForm HastaForm { get; set; }
 
         /// <summary>
         /// The report diagnoses are joined on FORM_ID, the same key this report uses as its primary
         /// key.
         /// </summary>
-        [Relation(RelationType.OneToMany, RelationColumns = "FORM_ID")]
+        [Relation(RelationType.HasMany, RelationColumns = "FORM_ID")]
         public List<EreceteGozlukRaporTani> EreceteTanilar { get; set; }
     }
 }

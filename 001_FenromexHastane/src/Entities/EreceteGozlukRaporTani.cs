@@ -1,7 +1,5 @@
-using Fenromex.Hastane.DAL.Base;
 using Fenromex.DBLayer.Attributes;
 using System.ComponentModel.DataAnnotations;
-using Fenromex.Hastane.Entities.Base;
 
 namespace Fenromex.Hastane.Entities
 {
@@ -51,7 +49,7 @@ namespace Fenromex.Hastane.Entities
         /// The diagnosis details are loaded through TANI_ID. This property is plain and raises no
         /// change notification.
         /// </summary>
-        [Relation(RelationType.OneToOne, RelationColumns = "TANI_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "TANI_ID")]
         public Teshisler Teshisler { get; set; }
     }
 }

@@ -66,7 +66,7 @@ namespace Fenromex.Hastane.Entities
         /// Teshisler is joined through TANI_ID, the same column that TaniID maps to, so changing
         /// TaniID changes which diagnosis this resolves to.
         /// </summary>
-        [Relation(RelationType.ONE2ONE, RelationColumns = "TANI_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "TANI_ID")]
 		public Teshisler Teshisler {get;set;}
 
     }

@@ -235,14 +235,14 @@ namespace Fenromex.Hastane.Entities
         /// <summary>
         /// Catalogue entry resolved by matching this row's ILAC_ID.
         /// </summary>
-        [Relation(RelationType.Related, RelationColumns = "ILAC_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "ILAC_ID")]
         public EreceteIlacListesi EreceteIlacListesi { get; set; }
         
         /// <summary>
         /// Notes are matched on RECETE_ID,ID of this row against RECETE_ID,ILAC_ID of the note. A
         /// note's ILAC_ID therefore holds this row's Id, not the catalogue drug id.
         /// </summary>
-        [Relation(RelationType.Child, RelatedColumns="RECETE_ID,ID", RelationColumns = "RECETE_ID,ILAC_ID")]
+        [Relation(RelationType.HasMany, RelatedColumns="RECETE_ID,ID", RelationColumns = "RECETE_ID,ILAC_ID")]
         public List<EreceteIlacAciklama> EreceteIlacAciklamalar { get; set; }
 
     }

@@ -147,7 +147,7 @@ namespace Fenromex.Hastane.Entities
         /// Catalogue entry joined on ILAC_ID. Here ILAC_ID is used as a catalogue id, which differs
         /// from how EreceteIlacAciklama links to its parent.
         /// </summary>
-        [Relation(RelationType.Related,  RelationColumns = "ILAC_ID")]
+        [Relation(RelationType.BelongsToOne,  RelationColumns = "ILAC_ID")]
         public EreceteIlacListesi EreceteIlacListesi { get; set; }
     }
 }

@@ -80,7 +80,7 @@ namespace Fenromex.Hastane.Entities
         /// <summary>
         /// Resolved from Teshisler by TANI_ID.
         /// </summary>
-        [Relation(RelationType.Related, RelationColumns="TANI_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns="TANI_ID")]
         public Teshisler Teshisler{ get; set; }
     }
 }

@@ -98,7 +98,7 @@ namespace Fenromex.Hastane.Entities
         /// <summary>
         /// Joined to Teshisler by TANI_ID, as in EreceteTani.
         /// </summary>
-        [Relation(RelationType.Related,  RelationColumns="TANI_ID")]
+        [Relation(RelationType.BelongsToOne,  RelationColumns="TANI_ID")]
         public Teshisler Teshisler{ get; set; }
     }
 }

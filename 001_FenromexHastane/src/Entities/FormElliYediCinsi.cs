@@ -151,7 +151,7 @@ namespace Fenromex.Hastane.Entities
         /// matching group are dropped from joined loads. The navigation property raises no change
         /// notification.
         /// </summary>
-        [Relation(RelationType.ManyToOne, JoinType = JoinType.Inner, RelationColumns = "Grubu_ID")]
+        [Relation(RelationType.BelongsToOne, JoinType = JoinType.Inner, RelationColumns = "Grubu_ID")]
         public FormElliYediGrubu FormElliYediGrubu { get; set; }
 
 

@@ -698,66 +698,66 @@ namespace Fenromex.Hastane.Entities
         /// Left relations may stay null when the referenced row is absent; they are not raised
         /// through change notification, so setting them writes nothing to the form row.
         /// </summary>
-        [Relation(RelationType.Left, RelationColumns = "SON_SERVIS_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "SON_SERVIS_ID")]
         public Servis Servisi { get; set; }
 
-        [Relation(RelationType.Left, RelationColumns = "HASTA_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "HASTA_ID")]
         public Hasta Hastası { get; set; }
 
-        [Relation(RelationType.Left, RelationColumns = "KURUM_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "KURUM_ID")]
         public AnlasmaliKurum AnlasmaliKurumu { get; set; }
 
-        [Relation(RelationType.Left, RelationColumns = "KURUM2_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "KURUM2_ID")]
         public AnlasmaliKurum AnlasmaliKurumu2 { get; set; }
 
-        [Relation(RelationType.Left, RelationColumns = "SON_DOKTOR_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "SON_DOKTOR_ID")]
         public Personel FormunDoktoru { get; set; }
 
-        [Relation(RelationType.Left, RelationColumns = "KABUL_SEKLI")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "KABUL_SEKLI")]
         public HastaKabulSekli HastaKabulSekli { get; set; }
 
-        [Relation(RelationType.Left, RelationColumns = "HASTA_KABUL_ISTISNAI_HAL_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "HASTA_KABUL_ISTISNAI_HAL_ID")]
         public HastaKabulSekliIstisnaiHal HastaKabulSekliIstisnaiHal { get; set; }
 
         /// <summary>
         /// Right relations load child rows keyed by this form's FORM_ID into collections.
         /// </summary>
-        [Relation(RelationType.Right, RelationColumns = "FORM_ID")]
+        [Relation(RelationType.HasMany, RelationColumns = "FORM_ID")]
         public List<ServisHasta> ServisHastaList { get; set; }
 
         /// <summary>
         /// Inner relations join one-to-one on FORM_ID; HastaFormGSSFatura uses FORM_ID as its
         /// primary key, so at most one invoice row exists per form.
         /// </summary>
-        [Relation(RelationType.Inner, RelationColumns = "FORM_ID")]
+        [Relation(RelationType.HasOne, RelationColumns = "FORM_ID")]
         public HastaFormYeniDogan HastaFormYeniDogan { get; set; }
 
-        [Relation(RelationType.Inner, RelationColumns = "FORM_ID")]
+        [Relation(RelationType.HasOne, RelationColumns = "FORM_ID")]
         public HastaFormGSSFatura HastaFormGSSFatura { get; set; }
 
-        [Relation(RelationType.Inner, RelationColumns = "FORM_ID")]
+        [Relation(RelationType.HasOne, RelationColumns = "FORM_ID")]
         public HastaFormBasvuruNo HastaFormBasvuruNo { get; set; }
 
-        [Relation(RelationType.Left, RelationColumns = "BAGLI_FORM_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "BAGLI_FORM_ID")]
         public HastaForm HastaBagliForm { get; set; }
 
         /// <summary>
         /// HastaFormLink joins on POL_FORM_ID rather than FORM_ID, so links are found by the child
         /// table's reference to this form.
         /// </summary>
-        [Relation(RelationType.Right, RelationColumns = "POL_FORM_ID")]
+        [Relation(RelationType.HasMany, RelationColumns = "POL_FORM_ID")]
         public List<HastaFormLink> HastaFormLink { get; set; }
 
-        [Relation(RelationType.Left, RelationColumns = "TAKIP_TIPI")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "TAKIP_TIPI")]
         public HastaKabulTakipTipi HastaKabulTakipTipi { get; set; }
 
-        [Relation(RelationType.Left, RelationColumns = "TEDAVI_TIPI")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "TEDAVI_TIPI")]
         public HastaKabulTedaviTipi HastaKabulTedaviTipi { get; set; }
 
-        [Relation(RelationType.Right, RelationColumns = "FORM_ID")]
+        [Relation(RelationType.HasMany, RelationColumns = "FORM_ID")]
         public List<HastaFormItem> HastaFormItemlar { get; set; }
 
-        [Relation(RelationType.Inner, RelationColumns = "FORM_ID")]
+        [Relation(RelationType.HasOne, RelationColumns = "FORM_ID")]
         public HastaFormKomisyonDurum HastaFormKomisyonDurum { get; set; }
 
 
@@ -765,10 +765,10 @@ namespace Fenromex.Hastane.Entities
         /// RaporBilgisiler is typed IEnumerable while the other child lists are List, so callers
         /// cannot add to it without converting.
         /// </summary>
-        [Relation(RelationType.Right, RelationColumns = "FORM_ID")]
+        [Relation(RelationType.HasMany, RelationColumns = "FORM_ID")]
         public IEnumerable<RaporBilgisi> RaporBilgisiler { get; set; }
 
-        [Relation(RelationType.Right, RelationColumns = "FORM_ID")]
+        [Relation(RelationType.HasMany, RelationColumns = "FORM_ID")]
         public List<Erecete> Ereceteler { get; set; }
     }
 }

@@ -681,15 +681,15 @@ namespace Fenromex.Hastane.Entities
         /// The relational properties are plain auto-properties with no change notification; they
         /// stay null until loaded through their Relation mapping.
         /// </summary>
-        [Relation(RelationType.ToOneEntity, RelationColumns = "HIZMET_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "HIZMET_ID")]
         public Hizmet Hizmet
         { get; set; }
 
-        [Relation(RelationType.ToOneEntity, RelationColumns = "ISTEYEN_DOKTOR_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "ISTEYEN_DOKTOR_ID")]
         public Personel IsteyenDoktoru
         { get; set; }
 
-        [Relation(RelationType.ToOneEntity, RelationColumns = "UYGULAYAN_DOKTOR_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "UYGULAYAN_DOKTOR_ID")]
         public Personel UygulayanDoktoru
         { get; set; }
 
@@ -697,11 +697,11 @@ namespace Fenromex.Hastane.Entities
         /// GssOzelDurum and GssIslemDurum are also used as relation columns, so their int values
         /// must match keys of the related status tables.
         /// </summary>
-        [Relation(RelationType.ToOneEntity, RelationColumns = "GSS_OZELDURUM")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "GSS_OZELDURUM")]
         public HastaFormItemMedulaOzelDurum HastaFormItemMedulaOzelDurum
         { get; set; }
 
-        [Relation(RelationType.ToOneEntity, RelationColumns = "GSS_ISLEMDURUM")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "GSS_ISLEMDURUM")]
         public HastaFormItemIslemDurum HastaFormItemIslemDurum
         { get; set; }
 
@@ -709,7 +709,7 @@ namespace Fenromex.Hastane.Entities
         /// Joins on both FORM_ID and ITEM_ID of this row against FORM_ID and AML_ITEM_ID of
         /// AmeliyatFormAmeliyat; both columns must match for the related row to load.
         /// </summary>
-        [Relation(RelationType.ToOneRelated, RelatedColumns = "FORM_ID,ITEM_ID", RelationColumns = "FORM_ID,AML_ITEM_ID")]
+        [Relation(RelationType.HasOne, RelatedColumns = "FORM_ID,ITEM_ID", RelationColumns = "FORM_ID,AML_ITEM_ID")]
         public AmeliyatFormAmeliyat AmeliyatFormAmeliyat
         { get; set; }
 
@@ -717,7 +717,7 @@ namespace Fenromex.Hastane.Entities
         /// Loads every HizmetPaket sharing this line's HIZMET_ID, so the list depends on the
         /// service only, not on the form or item.
         /// </summary>
-        [Relation(RelationType.ToMany, RelatedColumns = "HIZMET_ID", RelationColumns = "HIZMET_ID")]
+        [Relation(RelationType.HasMany, RelatedColumns = "HIZMET_ID", RelationColumns = "HIZMET_ID")]
         public List<HizmetPaket> HizmetPaketleri
         { get; set; }
         #endregion

@@ -375,7 +375,7 @@ namespace Fenromex.Hastane.Entities
         /// The SevkBolum relation is joined through SEVK_BOLUM_ID. If that column is renamed, both
         /// SevkBolumId's DataField and this RelationColumns value must change together.
         /// </summary>
-        [Relation(Fenromex.DBLayer.Attributes.RelationType.OneToMany, RelationColumns = "SEVK_BOLUM_ID")]
+        [Relation(Fenromex.DBLayer.Attributes.RelationType.BelongsToOne, RelationColumns = "SEVK_BOLUM_ID")]
         public SevkBolum SevkBolum
         {
             // This is an auto-property with no RaisePropertyChange call, so assigning a related
@@ -388,7 +388,7 @@ namespace Fenromex.Hastane.Entities
         /// The SevkEdenDoktor relation is joined through SEVK_EDEN_DOKTOR_ID and must match the
         /// column name on SevkEdenDoktorId.
         /// </summary>
-        [Relation(Fenromex.DBLayer.Attributes.RelationType.OneToMany, RelationColumns = "SEVK_EDEN_DOKTOR_ID")]
+        [Relation(Fenromex.DBLayer.Attributes.RelationType.BelongsToOne, RelationColumns = "SEVK_EDEN_DOKTOR_ID")]
         public Personel SevkEdenDoktor
         {
             get;

@@ -212,7 +212,7 @@ namespace Fenromex.Hastane.Entities
         /// The relation is joined through SEVK_EDEN_DOKTOR_ID, which is the SevkEdenDoktorId
         /// column, even though the property is named SevkKabulEdenDoktor.
         /// </summary>
-        [Relation(Fenromex.DBLayer.Attributes.RelationType.OneToMany, RelationColumns = "SEVK_EDEN_DOKTOR_ID")]
+        [Relation(Fenromex.DBLayer.Attributes.RelationType.BelongsToOne, RelationColumns = "SEVK_EDEN_DOKTOR_ID")]
         public Personel SevkKabulEdenDoktor
         {
             // Setting this object raises no change notification and does not update

@@ -60,7 +60,7 @@ namespace Fenromex.Hastane.Entities
         /// Teshisler is loaded through TANI_ID. Assigning it raises no notification and does not
         /// change TaniId.
         /// </summary>
-        [Relation(Fenromex.DBLayer.Attributes.RelationType.OneToMany, RelationColumns = "TANI_ID")]
+        [Relation(Fenromex.DBLayer.Attributes.RelationType.BelongsToOne, RelationColumns = "TANI_ID")]
         public Entities.Teshisler Teshisler
         {
             get;

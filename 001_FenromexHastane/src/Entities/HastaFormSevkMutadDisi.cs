@@ -197,7 +197,7 @@ namespace Fenromex.Hastane.Entities
         /// SevkEdenDoktor1 joins through DOKTOR_ID, not a SEVK_EDEN_DOKTOR1_ID column, so it
         /// follows the DoktorId property.
         /// </summary>
-        [Relation(Fenromex.DBLayer.Attributes.RelationType.OneToMany, RelationColumns = "DOKTOR_ID")]
+        [Relation(Fenromex.DBLayer.Attributes.RelationType.BelongsToOne, RelationColumns = "DOKTOR_ID")]
         public Personel SevkEdenDoktor1
         {
             get;
@@ -207,7 +207,7 @@ namespace Fenromex.Hastane.Entities
         /// <summary>
         /// This relation follows SevkEdenDoktor2Id. Setting the object does not update that id.
         /// </summary>
-        [Relation(Fenromex.DBLayer.Attributes.RelationType.OneToMany, RelationColumns = "SEVK_EDEN_DOKTOR2_ID")]
+        [Relation(Fenromex.DBLayer.Attributes.RelationType.BelongsToOne, RelationColumns = "SEVK_EDEN_DOKTOR2_ID")]
         public Personel SevkEdenDoktor2
         {
             get;
@@ -217,7 +217,7 @@ namespace Fenromex.Hastane.Entities
         /// <summary>
         /// This relation follows SevkEdenDoktor3Id. Setting the object does not update that id.
         /// </summary>
-        [Relation(Fenromex.DBLayer.Attributes.RelationType.OneToMany, RelationColumns = "SEVK_EDEN_DOKTOR3_ID")]
+        [Relation(Fenromex.DBLayer.Attributes.RelationType.BelongsToOne, RelationColumns = "SEVK_EDEN_DOKTOR3_ID")]
         public Personel SevkEdenDoktor3
         {
             get;

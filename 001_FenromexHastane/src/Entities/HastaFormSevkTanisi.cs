@@ -59,7 +59,7 @@ namespace Fenromex.Hastane.Entities
         /// Teshisler is joined through TANI_ID. Setting it raises no notification and leaves TaniId
         /// unchanged.
         /// </summary>
-        [Relation(Fenromex.DBLayer.Attributes.RelationType.OneToMany, RelationColumns = "TANI_ID")]
+        [Relation(Fenromex.DBLayer.Attributes.RelationType.BelongsToOne, RelationColumns = "TANI_ID")]
         public Entities.Teshisler Teshisler
         {
             get;

@@ -4,10 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using Fenromex.Hastane.Enums;
 using Fenromex.DBLayer;
 using Fenromex.DBLayer.Attributes;
-using Fenromex.DBLayer.UI;
-using Fenromex.Hastane.UIHelpers;
-using Fenromex.Hastane.SubControls.SubControls2;
-using Fenromex.Helper.UI;
 using Fenromex.Helper;
 using System.Xml.Serialization;
 

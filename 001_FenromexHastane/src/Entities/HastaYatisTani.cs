@@ -4,10 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using Fenromex.Hastane.Enums;
 using Fenromex.DBLayer;
 using Fenromex.DBLayer.Attributes;
-using Fenromex.DBLayer.UI;
-using Fenromex.Hastane.UIHelpers;
 using System.Xml.Serialization;
-using Fenromex.Helper.UI;
 using Fenromex.Helper;
 
 namespace Fenromex.Hastane.Entities
@@ -179,7 +176,7 @@ namespace Fenromex.Hastane.Entities
         /// Teshisi is loaded through TESHIS_ID. It is a plain auto-property with no change
         /// notification, so replacing it does not update TeshisID.
         /// </summary>
-        [Relation(RelationType.OneToOne, RelationColumns="TESHIS_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns="TESHIS_ID")]
         public Teshisler Teshisi
         { get; set; }
     }

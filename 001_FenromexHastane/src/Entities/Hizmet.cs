@@ -927,50 +927,50 @@ namespace Fenromex.Hastane.Entities
         /// Only relation with an inner join; all the others are left joins, so a missing lookup row
         /// leaves just that navigation property null instead of hiding the service.
         /// </summary>
-        [Fenromex.DBLayer.Attributes.Relation(RelationType.References, JoinType = JoinType.Inner, RelationColumns = "TUR_ID")]
+        [Fenromex.DBLayer.Attributes.Relation(RelationType.BelongsToOne, JoinType = JoinType.Inner, RelationColumns = "TUR_ID")]
         public HizmetTuru HizmetTuru { get; set; }
 
-        [Fenromex.DBLayer.Attributes.Relation(RelationType.References, JoinType = JoinType.Left, RelationColumns = "TUP_ID")]
+        [Fenromex.DBLayer.Attributes.Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "TUP_ID")]
         public LabTupu LabTupu { get; set; }
 
         /// <summary>
         /// Birim1ID and Birim2ID both reference StokBirim, so two separate properties are needed to
         /// tell the first unit from the second.
         /// </summary>
-        [Fenromex.DBLayer.Attributes.Relation(RelationType.References, JoinType = JoinType.Left, RelationColumns = "BIRIM1_ID")]
+        [Fenromex.DBLayer.Attributes.Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "BIRIM1_ID")]
         public StokBirim StokBirim { get; set; }
 
-        [Fenromex.DBLayer.Attributes.Relation(RelationType.References, JoinType = JoinType.Left, RelationColumns = "BIRIM2_ID")]
+        [Fenromex.DBLayer.Attributes.Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "BIRIM2_ID")]
         public StokBirim StokBirim2 { get; set; }
 
-        [Fenromex.DBLayer.Attributes.Relation(RelationType.References, JoinType = JoinType.Left, RelationColumns = "CEKIM_CIHAZ_TIP")]
+        [Fenromex.DBLayer.Attributes.Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "CEKIM_CIHAZ_TIP")]
         public CihazModaltyTip CihazModaltyTip { get; set; }
 
-        [Fenromex.DBLayer.Attributes.Relation(RelationType.References, JoinType = JoinType.Left, RelationColumns = "STOK_MALZEME_GRUP_ID")]
+        [Fenromex.DBLayer.Attributes.Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "STOK_MALZEME_GRUP_ID")]
         public StokMalzemeGrup StokMalzemeGrup { get; set; }
 
-        [Fenromex.DBLayer.Attributes.Relation(RelationType.References, JoinType = JoinType.Left, RelationColumns = "HIZLI_GIRIS_TEXT_ID")]
+        [Fenromex.DBLayer.Attributes.Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "HIZLI_GIRIS_TEXT_ID")]
         public HizliGirisText HizliGirisText { get; set; }
 
-        [Fenromex.DBLayer.Attributes.Relation(RelationType.References, JoinType = JoinType.Left, RelationColumns = "MEDULA_TAHLIL_ID")]
+        [Fenromex.DBLayer.Attributes.Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "MEDULA_TAHLIL_ID")]
         public SgkTahlilTipi SgkTahlilTipi { get; set; }
 
-        [Fenromex.DBLayer.Attributes.Relation(RelationType.References, JoinType = JoinType.Left, RelationColumns = "MKYS_MALZEME_KAYIT_ID")]
+        [Fenromex.DBLayer.Attributes.Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "MKYS_MALZEME_KAYIT_ID")]
         public MkysMalzeme MkysMalzeme { get; set; }
 
-        [Fenromex.DBLayer.Attributes.Relation(RelationType.References, JoinType = JoinType.Left, RelationColumns = "ILACIN_UYGULAMA_SEKLI_ID")]
+        [Fenromex.DBLayer.Attributes.Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "ILACIN_UYGULAMA_SEKLI_ID")]
         public IlacUygulamaSekli IlacUygulamaSekli { get; set; }
 
-        [Fenromex.DBLayer.Attributes.Relation(RelationType.References, JoinType = JoinType.Left, RelationColumns = "ILACIN_FORMU_ID")]
+        [Fenromex.DBLayer.Attributes.Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "ILACIN_FORMU_ID")]
         public IlacFormu IlacFormu { get; set; }
 
-        [Fenromex.DBLayer.Attributes.Relation(RelationType.References, JoinType = JoinType.Left, RelationColumns = "FORMELLIYEDICINSI_ID")]
+        [Fenromex.DBLayer.Attributes.Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "FORMELLIYEDICINSI_ID")]
         public FormElliYediCinsi FormElliYediCinsi { get; set; }
 
-        [Fenromex.DBLayer.Attributes.Relation(RelationType.References, JoinType = JoinType.Left, RelationColumns = "MEDULA_BRANS_KODU")]
+        [Fenromex.DBLayer.Attributes.Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "MEDULA_BRANS_KODU")]
         public SevkBolum SevkBolum { get; set; }
 
-        [Fenromex.DBLayer.Attributes.Relation(RelationType.References, JoinType = JoinType.Left, RelationColumns = "DEFAULT_UYGULAYAN_DOKTOR_ID")]
+        [Fenromex.DBLayer.Attributes.Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "DEFAULT_UYGULAYAN_DOKTOR_ID")]
         public Personel DefaultUygulayanDoktor { get; set; }
 
         /// <summary>
@@ -983,7 +983,7 @@ namespace Fenromex.Hastane.Entities
         /// Joins this row's KOD_ID to BAGLI_KOD_ID on the related table, in the reverse direction
         /// of the other references.
         /// </summary>
-        [Fenromex.DBLayer.Attributes.Relation(RelationType.References, JoinType = JoinType.Left, RelationColumns = "KOD_ID", RelatedColumns = "BAGLI_KOD_ID")]
+        [Fenromex.DBLayer.Attributes.Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "KOD_ID", RelatedColumns = "BAGLI_KOD_ID")]
         public HizmetBagliIslem HizmetBagliIslem { get; set; }
         #endregion
     }

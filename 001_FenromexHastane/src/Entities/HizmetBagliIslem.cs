@@ -98,7 +98,7 @@ namespace Fenromex.Hastane.Entities
         /// Inner join on BAGLI_KOD_ID to KOD_ID: a link whose bundled code has no Hizmet row drops
         /// out of joined results.
         /// </summary>
-        [Relation(RelationType.HasOne, JoinType = JoinType.InnerJoin, RelationColumns = "BAGLI_KOD_ID", RelatedColumns = "KOD_ID")]
+        [Relation(RelationType.BelongsToOne, JoinType = JoinType.Inner, RelationColumns = "BAGLI_KOD_ID", RelatedColumns = "KOD_ID")]
         public Hizmet Hizmet { get; set; }
     }
 }

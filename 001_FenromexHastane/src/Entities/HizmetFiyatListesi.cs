@@ -72,7 +72,7 @@ namespace Fenromex.Hastane.Entities
         /// Joins this list's ID to FIYAT_LISTE_ID of the item table, which is the same column
         /// HizmetFiyatListesiItem.FiyatListeID maps, so renaming either side breaks the join.
         /// </summary>
-        [Relation(RelationType.OneToMany, JoinType = JoinType.Inner, RelationColumns="ID", RelatedColumns="FIYAT_LISTE_ID")]
+        [Relation(RelationType.BelongsToOne, JoinType = JoinType.Inner, RelationColumns="ID", RelatedColumns="FIYAT_LISTE_ID")]
         public HizmetFiyatListesiItem HizmetFiyatListesiItem { get; set; }
 
     }

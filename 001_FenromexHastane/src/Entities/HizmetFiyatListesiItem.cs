@@ -226,14 +226,14 @@ namespace Fenromex.Hastane.Entities
         /// RelationColumns names PERSONEL_ID on the related side and RelatedColumns names this
         /// row's DOKTOR_ID, the reverse of how the list class writes its join.
         /// </summary>
-        [Relation(RelationType.OneToOne, JoinType = JoinType.Inner, RelationColumns = "PERSONEL_ID", RelatedColumns = "DOKTOR_ID")]
+        [Relation(RelationType.HasOne, JoinType = JoinType.Inner, RelationColumns = "PERSONEL_ID", RelatedColumns = "DOKTOR_ID")]
         public Personel Personel { get; set; }
 
         /// <summary>
         /// Only RelationColumns is given, so the join column on the SevkBolum side is left to the
         /// relation's default.
         /// </summary>
-        [Relation(RelationType.OneToMany, JoinType = JoinType.Inner, RelationColumns = "BRANS_KODU")]
+        [Relation(RelationType.BelongsToOne, JoinType = JoinType.Inner, RelationColumns = "BRANS_KODU")]
         public SevkBolum SevkBolum { get; set; }
     }
 }

@@ -4,10 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using Fenromex.Hastane.Enums;
 using Fenromex.DBLayer;
 using Fenromex.DBLayer.Attributes;
-using Fenromex.DBLayer.UI;
-using Fenromex.Hastane.UIHelpers;
 using System.Xml.Serialization;
-using Fenromex.Helper.UI;
 using Fenromex.Helper;
 
 namespace Fenromex.Hastane.Entities

@@ -4,10 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using Fenromex.Hastane.Enums;
 using Fenromex.DBLayer;
 using Fenromex.DBLayer.Attributes;
-using Fenromex.DBLayer.UI;
-using Fenromex.Hastane.UIHelpers;
 using System.Xml.Serialization;
-using Fenromex.Helper.UI;
 using Fenromex.Helper;
 
 namespace Fenromex.Hastane.Entities
@@ -55,7 +52,7 @@ namespace Fenromex.Hastane.Entities
         /// The related list is filled by the data layer through the Relation attribute. It is a
         /// plain auto-property that raises no change notification and may be null until loaded.
         /// </summary>
-        [Relation(RelationType.OneToMany, RelatedColumns = "TARIFE_ID", RelationColumns = "TARIFE_ID")]
+        [Relation(RelationType.HasMany, RelatedColumns = "TARIFE_ID", RelationColumns = "TARIFE_ID")]
         public List<TarifePaketSozlesme> TarifePaketSozlesmeleri
         { get; set; }
     }

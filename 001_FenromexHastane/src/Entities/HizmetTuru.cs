@@ -370,13 +370,13 @@ namespace Fenromex.Hastane.Entities
         /// Both GelirKodu relations use an inner join, so a code of 0 or one with no matching row
         /// can drop the service type from joined results.
         /// </summary>
-        [Relation(RelationType.OneToMany, JoinType = JoinType.Inner, RelationColumns = "GELIR_YATAN_KOD_ID")]
+        [Relation(RelationType.BelongsToOne, JoinType = JoinType.Inner, RelationColumns = "GELIR_YATAN_KOD_ID")]
         public GelirKodu GelirKoduYatan { get; set; }
 
-        [Relation(RelationType.OneToMany, JoinType = JoinType.Inner, RelationColumns = "GELIR_AYAKTAN_KOD_ID")]
+        [Relation(RelationType.BelongsToOne, JoinType = JoinType.Inner, RelationColumns = "GELIR_AYAKTAN_KOD_ID")]
         public GelirKodu GelirKoduAyaktan { get; set; }
 
-        [Relation(RelationType.OneToMany, JoinType = JoinType.Inner, RelationColumns = "DEFAULT_UYGULAYAN_DOKTOR_ID")]
+        [Relation(RelationType.BelongsToOne, JoinType = JoinType.Inner, RelationColumns = "DEFAULT_UYGULAYAN_DOKTOR_ID")]
         public Personel DefaultUygulayanPersonel { get; set; }
     }
 }

@@ -55,7 +55,7 @@ namespace Fenromex.Hastane.Entities
             }
         }
 
-        [Relation(RelationType.OneToMany, JoinType = JoinType.Inner, RelationColumns = "SORUMLU_PERSONEL_ID")]
+        [Relation(RelationType.BelongsToOne, JoinType = JoinType.Inner, RelationColumns = "SORUMLU_PERSONEL_ID")]
         public Personel SorumluPersonel { get; set; }
     }
 }

@@ -183,7 +183,7 @@ namespace Fenromex.Hastane.Entities
         /// This is the only LeftOuter relation in these entities, so a tube with no matching work
         /// group still loads, leaving the related object empty.
         /// </summary>
-        [Relation(RelationType.OneToMany, JoinType = JoinType.LeftOuter, RelationColumns = "CALISMA_GRUBU_ID")]
+        [Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "CALISMA_GRUBU_ID")]
         public LabTupCalismaGrubu LabTupCalismaGrubu { get; set; }
     }
 }

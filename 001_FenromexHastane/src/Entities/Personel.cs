@@ -807,7 +807,7 @@ namespace Fenromex.Hastane.Entities
         /// SevkBolum id. Because this is an auto-property with no setter logic, assigning Bransi
         /// raises no change notification and does not update BransKodu.
         /// </summary>
-        [Relation(RelationType.OneToOne, RelationColumns = "BRANS_KODU", RelatedColumns = "GSS_KODU")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "BRANS_KODU", RelatedColumns = "GSS_KODU")]
         public SevkBolum Bransi { get; set; }
     }
 }

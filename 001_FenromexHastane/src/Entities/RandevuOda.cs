@@ -3,7 +3,6 @@ using Fenromex.Helper;
 using System.ComponentModel.DataAnnotations;
 using Fenromex.Hastane.Enums;
 using Fenromex.Medula;
-using Fenromex.Hastane.Helper;
 
 namespace Fenromex.Hastane.Entities
 {
@@ -64,7 +63,7 @@ namespace Fenromex.Hastane.Entities
     /// <summary>
     /// Left join, so a room whose SERVIS_ID matches no service still loads, with Servis left null.
     /// </summary>
-    [Relation(RelationType.HasOne, JoinType = JoinType.Left, RelationColumns = "SERVIS_ID")]
+    [Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "SERVIS_ID")]
     public Servis Servis { get; set; }
   }
 }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Fenromex.DBLayer.Attributes;
 using Fenromex.Helper;
 using System.ComponentModel.DataAnnotations;
-using Fenromex.Hastane.Helper;
 
 namespace Fenromex.Hastane.Entities
 {

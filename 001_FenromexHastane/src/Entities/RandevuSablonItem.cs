@@ -2,7 +2,6 @@ using System;
 using Fenromex.DBLayer.Attributes;
 using Fenromex.Helper;
 using System.ComponentModel.DataAnnotations;
-using Fenromex.Hastane.Helper;
 
 namespace Fenromex.Hastane.Entities
 {
@@ -84,7 +83,7 @@ namespace Fenromex.Hastane.Entities
     /// Inner join, so an item whose SABLON_ID matches no template drops out of results that load
     /// this relation.
     /// </summary>
-    [Relation(RelationType.HasOne, JoinType = JoinType.Inner, RelationColumns = "SABLON_ID")]
+    [Relation(RelationType.BelongsToOne, JoinType = JoinType.Inner, RelationColumns = "SABLON_ID")]
     public RandevuSablon RandevuSablon { get; set; }
   }
 }

@@ -3,7 +3,6 @@ using Fenromex.DBLayer;
 using Fenromex.DBLayer.Attributes;
 using System.ComponentModel.DataAnnotations;
 using Fenromex.Hastane.Enums;
-using Fenromex.Medula.Enums;
 
 namespace Fenromex.Hastane.Entities
 {
@@ -452,23 +451,23 @@ namespace Fenromex.Hastane.Entities
         /// Both this and PersonelKurul point at Personel and differ only by the joining column.
         /// Plain auto-properties, so setting them raises no change notification.
         /// </summary>
-        [Relation(RelationType.ManyToOne, RelationColumns = "SEVK_EDEN_DOKTOR_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "SEVK_EDEN_DOKTOR_ID")]
         public Personel PersonelSevkEden { get; set; }
 
-        [Relation(RelationType.ManyToOne, RelationColumns = "KURUL_BASKANI_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "KURUL_BASKANI_ID")]
         public Personel PersonelKurul { get; set; }
 
         /// <summary>
         /// Joined on FORM_ID, the same column that FormID holds.
         /// </summary>
-        [Relation(RelationType.ManyToOne, RelationColumns = "FORM_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "FORM_ID")]
         public HastaForm HastaForm { get; set; }
 
         /// <summary>
         /// Joined on RAPOR_ID, which this record and RaporBilgisiDetay share. The property holds a
         /// single detail record.
         /// </summary>
-        [Relation(RelationType.OneToMany, RelationColumns = "RAPOR_ID")]
+        [Relation(RelationType.HasOne, RelationColumns = "RAPOR_ID")]
         public RaporBilgisiDetay RaporBilgisiDetay { get; set; }
     }
 

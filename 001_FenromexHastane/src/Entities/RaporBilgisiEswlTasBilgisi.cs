@@ -2,7 +2,6 @@ using Fenromex.DBLayer;
 using Fenromex.DBLayer.Attributes;
 using System.ComponentModel.DataAnnotations;
 using Fenromex.Hastane.Enums;
-using Fenromex.Medula.Enums;
 
 namespace Fenromex.Hastane.Entities
 {

@@ -2,7 +2,6 @@ using Fenromex.Hastane.Enums;
 using Fenromex.DBLayer.Attributes;
 using Fenromex.DBLayer;
 using System.ComponentModel.DataAnnotations;
-using Fenromex.Medula.Enums;
 
 
 namespace Fenromex.Hastane.Entities

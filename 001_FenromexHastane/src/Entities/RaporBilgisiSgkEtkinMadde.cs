@@ -163,7 +163,7 @@ namespace Fenromex.Hastane.Entities
 		/// Loaded through SGK_ETKIN_MADDE_ID. It is a plain auto-property with no change
 		/// notification, so assigning it does not update SgkEtkinMaddeID.
 		/// </summary>
-		[Relation(RelationType.OneToOne, RelationColumns = "SGK_ETKIN_MADDE_ID")]
+		[Relation(RelationType.BelongsToOne, RelationColumns = "SGK_ETKIN_MADDE_ID")]
 		public SgkIlacEtkinMadde SgkIlacEtkinMadde { get; set; }
 		
 		public RaporBilgisiSgkEtkinMadde()

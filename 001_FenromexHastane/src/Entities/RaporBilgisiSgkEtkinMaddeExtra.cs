@@ -249,7 +249,7 @@ namespace Fenromex.Hastane.Entities
 		/// <summary>
 		/// The navigation property is not kept in sync with SgkEtkinMaddeID and raises no change.
 		/// </summary>
-		[Relation(RelationType.OneToOne, RelationColumns = "SGK_ETKIN_MADDE_ID")]
+		[Relation(RelationType.BelongsToOne, RelationColumns = "SGK_ETKIN_MADDE_ID")]
 		public SgkIlacEtkinMadde SgkIlacEtkinMadde { get; set; }
 		
 		public RaporBilgisiSgkEtkinMaddeExtra()

@@ -100,11 +100,11 @@ namespace Fenromex.Hastane.Entities
 		/// Teshisler is joined on TANI_ID and IlacKullanimTeshisleri on TESHIS_ID; the join columns
 		/// are easy to swap by mistake.
 		/// </summary>
-		[Relation(RelationType.OneToOne, RelationColumns = "TANI_ID")]
+		[Relation(RelationType.BelongsToOne, RelationColumns = "TANI_ID")]
 		public Teshisler Teshisler { get; set; }
 		
 		
-		[Relation(RelationType.OneToOne, RelationColumns = "TESHIS_ID")]
+		[Relation(RelationType.BelongsToOne, RelationColumns = "TESHIS_ID")]
 		public IlacKullanimTeshisleri IlacKullanimTeshisleri { get; set; }
 		
 		public RaporBilgisiTeshisTani()

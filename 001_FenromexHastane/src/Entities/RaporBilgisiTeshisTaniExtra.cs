@@ -207,13 +207,13 @@ namespace Fenromex.Hastane.Entities
         /// The related Teshisler record is joined through TANI_ID, not through a column named after
         /// Teshisler. TaniID must be set before this relation can load.
         /// </summary>
-        [Relation(RelationType.ManyToOne, RelationColumns = "TANI_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "TANI_ID")]
         public Teshisler Teshisler { get; set; }
 
         /// <summary>
         /// IlacKullanimTeshisleri is joined through TESHIS_ID, so TeshisID drives this relation.
         /// </summary>
-        [Relation(RelationType.ManyToOne, RelationColumns = "TESHIS_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "TESHIS_ID")]
         public IlacKullanimTeshisleri IlacKullanimTeshisleri { get; set; }
 
     }

@@ -143,7 +143,7 @@ namespace Fenromex.Hastane.Entities
         /// The Personel relation is resolved from PERSONEL_ID, so it stays empty while PersonelID
         /// is unset.
         /// </summary>
-        [Relation(RelationType.ManyToOne, RelationColumns = "PERSONEL_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "PERSONEL_ID")]
         public Personel Personel { get; set; }
     }
 }

@@ -100,7 +100,7 @@ namespace Fenromex.Hastane.Entities
         /// <summary>
         /// Loaded through PERSONEL_ID, so it must stay consistent with PersonelId.
         /// </summary>
-        [Relation(RelationType.OneToOne, RelationColumns = "PERSONEL_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "PERSONEL_ID")]
         public Personel Personel { get; set; }
     }
 }

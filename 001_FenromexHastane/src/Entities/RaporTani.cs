@@ -89,7 +89,7 @@ namespace Fenromex.Hastane.Entities
         /// <summary>
         /// Teshisler is joined through TANI_ID, the same column as TaniID.
         /// </summary>
-        [Relation(RelationType.ManyToOne, RelationColumns="TANI_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns="TANI_ID")]
         public Teshisler Teshisler { get; set; }
     }
 }

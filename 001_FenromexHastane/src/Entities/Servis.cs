@@ -352,25 +352,25 @@ namespace Fenromex.Hastane.Entities
 
       //---------------------------------- RELATIONS --------------------------------------
 
-    [Relation(RelationType.HasOne, JoinType = JoinType.Left, RelationColumns = "UST_SERVIS_ID")]
+    [Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "UST_SERVIS_ID")]
     public Servis UstServis { get; set; }
 
     /// <summary>
     /// Left join, so a service without a default template still loads.
     /// </summary>
-    [Relation(RelationType.HasOne, JoinType = JoinType.Left, RelationColumns = "DEFAULT_RANDEVU_SABLON_ID")]
+    [Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "DEFAULT_RANDEVU_SABLON_ID")]
     public RandevuSablon DefaultRandevuSablon { get; set; }
 
     /// <summary>
     /// Left join on UST_PERSONEL_ID, so a service with no responsible staff member still loads.
     /// </summary>
-    [Relation(RelationType.HasOne, JoinType = JoinType.Left, RelationColumns = "UST_PERSONEL_ID")]
+    [Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "UST_PERSONEL_ID")]
     public Personel BirimSorumlusu { get; set; }
 
     /// <summary>
     /// Left join on SERVIS_GRUP_ID; services outside any group still load with ServisGrup null.
     /// </summary>
-    [Relation(RelationType.HasOne, JoinType = JoinType.Left, RelationColumns = "SERVIS_GRUP_ID")]
+    [Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "SERVIS_GRUP_ID")]
     public ServisGrup ServisGrup { get; set; }
 
 

@@ -2,7 +2,6 @@ using Fenromex.DBLayer.Attributes;
 using Fenromex.Helper;
 using System.ComponentModel.DataAnnotations;
 using Fenromex.Hastane.Enums;
-using Fenromex.Hastane.Helper;
 
 namespace Fenromex.Hastane.Entities
 {
@@ -100,10 +99,10 @@ namespace Fenromex.Hastane.Entities
     /// Inner joins on both relations, so a row whose acceptance type or group is missing drops out
     /// of results loading them.
     /// </summary>
-    [Relation(RelationType.HasOne, JoinType = JoinType.Inner, RelationColumns = "KABUL_SEKLI_ID")]
+    [Relation(RelationType.BelongsToOne, JoinType = JoinType.Inner, RelationColumns = "KABUL_SEKLI_ID")]
     public HastaKabulSekli HastaKabulSekli { get; set; }
 
-    [Relation(RelationType.HasOne, JoinType = JoinType.Inner, RelationColumns = "SERVIS_GRUP_ID")]
+    [Relation(RelationType.BelongsToOne, JoinType = JoinType.Inner, RelationColumns = "SERVIS_GRUP_ID")]
     public ServisGrup ServisGrup { get; set; }
   }
 }

@@ -238,7 +238,7 @@ namespace Fenromex.Hastane.Entities
         /// CikisNedeni is resolved through CIKIS_NEDENI_ID, so it is only filled once an exit
         /// reason has been set.
         /// </summary>
-        [Relation(RelationType.ManyToOne, RelationColumns = "CIKIS_NEDENI_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "CIKIS_NEDENI_ID")]
         public CikisNedenleri CikisNedeni { get; set; }
     }
 }

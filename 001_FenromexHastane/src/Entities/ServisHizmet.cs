@@ -2,7 +2,6 @@ using Fenromex.DBLayer.Attributes;
 using Fenromex.Helper;
 using System.ComponentModel.DataAnnotations;
 using Fenromex.Hastane.Enums;
-using Fenromex.Hastane.Helper;
 
 namespace Fenromex.Hastane.Entities
 {
@@ -49,7 +48,7 @@ namespace Fenromex.Hastane.Entities
     
       //---------------------------------- RELATIONS --------------------------------------
 
-    [Relation(RelationType.HasOne, JoinType = JoinType.Left, RelationColumns = "SERVIS_ID")]
+    [Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "SERVIS_ID")]
     public Servis Servis { get; set; }
   }
 }

@@ -2,7 +2,6 @@ using Fenromex.DBLayer.Attributes;
 using Fenromex.Helper;
 using System.ComponentModel.DataAnnotations;
 using Fenromex.Hastane.Enums;
-using Fenromex.Hastane.Common.Toolbars;
 
 namespace Fenromex.Hastane.Entities
 {
@@ -142,7 +141,7 @@ namespace Fenromex.Hastane.Entities
 
       //---------------------------------- RELATIONS --------------------------------------
 
-    [Relation(RelationType.HasOne, JoinType = JoinType.Left, RelationColumns = "SKRS_ID")]
+    [Relation(RelationType.BelongsToOne, JoinType = JoinType.Left, RelationColumns = "SKRS_ID")]
     public SkrServis SkrServis { get; set; }
   }
 }

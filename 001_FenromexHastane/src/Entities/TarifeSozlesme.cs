@@ -15,7 +15,7 @@ namespace Fenromex.Hastane.Entities
         /// The related Tarife is joined through TARIFE_ID, the same column as the TarifeID key part
         /// below.
         /// </summary>
-        [Relation(RelationType.OneToOne, RelationColumns = "TARIFE_ID")]
+        [Relation(RelationType.BelongsToOne, RelationColumns = "TARIFE_ID")]
         public Tarife Tarife { get; set; }
 
         private int _sozlesmeid;

@@ -5,6 +5,10 @@ namespace Fenromex.Hastane.Enums
     public enum EvetHayirInt
     {
         /// <summary>
+        /// Not set: 0 is written as NULL.
+        /// </summary>
+        Null = 0,
+        /// <summary>
         /// Same names as EvetHayir but stored as digits: Hayir is "0" and Evet is "1". Default is
         /// an alias of Hayir.
         /// </summary>

@@ -11,6 +11,7 @@ using Fenromex.Hastane.Enums;
 
 using Fenromex.Medula;
 using Fenromex.Medula.Servis;
+using hastaKabulIslemleri = Fenromex.Medula.hastaKabulIslemleri;
 
 namespace Fenromex.Hastane.Servisler
 {

@@ -3,19 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using Fenromex.Hastane.Entities;
 using System.ComponentModel.DataAnnotations;
-using Fenromex.Helper.Utils;
-using Fenromex.Medula.Entities;
-using Fenromex.Helper.Model;
 using Fenromex.Helper;
 using Fenromex.DBLayer;
 using Fenromex.DBLayer.Attributes;
 using Fenromex.Hastane.BO;
 using Fenromex.DBLayer.Queries;
 using Fenromex.DBLayer.SQL;
-using Fenromex.Helper.Servisler;
-using Fenromex.Hastane.Nesneler.Faturalandirma;
-using Fenromex.Medula.HAR;
-using Fenromex.Hastane.DataSet;
 
 namespace Fenromex.Hastane.Servisler
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Fenromex.DBLayer;
-using Fenromex.DBLayer.Interfaces;
 using Fenromex.DBLayer.SQL;
 using Fenromex.DBLayer.Queries;
 using Fenromex.Helper;

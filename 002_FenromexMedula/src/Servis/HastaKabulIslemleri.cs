@@ -8,11 +8,8 @@ using Fenromex.Hastane.Entities;
 using Fenromex.Helper;
 using Fenromex.DBLayer.SQL;
 using Fenromex.Medula.hastaKabulIslemleri;
-using Fenromex.Medula.ExceptionManagement;
 using Fenromex.Medula.yardimciIslemlerWS;
-using Fenromex.Medula.Helpers;
 using Fenromex.Hastane.Enums;
-using Fenromex.Medula.faturaIslemleriWS;
 using Fenromex.Hastane.Servisler;
 
 namespace Fenromex.Medula.Servis

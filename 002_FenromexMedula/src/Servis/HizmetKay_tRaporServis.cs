@@ -1,6 +1,5 @@
 using Fenromex.DBLayer.SQL;
 using Fenromex.Helper;
-using Fenromex.Medula.Rapor;
 using Fenromex.Medula.raporIslemleriWS;
 using System;
 using System.Collections.Generic;

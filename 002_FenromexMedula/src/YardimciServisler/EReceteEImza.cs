@@ -8,7 +8,6 @@ using Fenromex.DBLayer;
 using Fenromex.DBLayer.Queries;
 using Fenromex.Medula.ereceteIslemeriWS;
 using Fenromex.DBLayer.SQL;
-using Eimza;
 using Fenromex.Hastane.Servisler;
 
 namespace Fenromex.Medula.YardimciServisler

@@ -28,5 +28,15 @@ namespace Fenromex.Helper
         {
             return value.Date.AddDays(1).AddSeconds(-1);
         }
+
+        public static DateTime? MinTarih(this DateTime? value)
+        {
+            return value.HasValue ? MinTarih(value.Value) : (DateTime?)null;
+        }
+
+        public static DateTime? MaxTarih(this DateTime? value)
+        {
+            return value.HasValue ? MaxTarih(value.Value) : (DateTime?)null;
+        }
     }
 }
