@@ -843,7 +843,7 @@ namespace Fenromex.Medula
                 // mirrors GetIlaveUcret returning 0 for those forms under this same setting.
                 foreach (HastaFormBO hastaForm in faturaEdilecekFormlar)
                 {
-                    if (hastaForm.FrmTip != FrmTip.Ayakta || hastaForm.AltFrmTip != AltFrmTip.Acil)
+                    if (hastaForm.FrmTip != FrmTip.Ayaktan || hastaForm.AltFrmTip != AltFrmTip.Acil)
                     {
                         FormTutarBilgileri formTutarBilgileri = hastaForm.GetFormTutarBilgileri();
                         altLimitTutar += formTutarBilgileri.ToplamKurumTutar;
@@ -1057,7 +1057,7 @@ namespace Fenromex.Medula
                     ORDER BY CONVERT(VARCHAR(10),L.ONAY_TARIHI,2), L.ORNEK_ID,L.TUPSIRA, L.HIZMETSIRA,L.ALTGRUPSIRA  ", FormID);
             }
 
-            IQuery queryFromSQL2 = QueryBase.FromSQL(strQuery2);
+            IQuerySQL queryFromSQL2 = QueryBase.FromSQL(strQuery2);
 
             List<TempLabOrnekleriView> tempLabOrnekleriViewList = queryFromSQL2.Fetch<TempLabOrnekleriView>().AsList<TempLabOrnekleriView>();
 
@@ -1200,7 +1200,7 @@ namespace Fenromex.Medula
                                 H.TUR_ID = HT.KOD_ID AND
                                 COALESCE(H.GSS_ISLEM_TIPI,HT.GSS_ISLEM_TIPI,'') IN ('tetkikveRadyolojiBilgileri_IsteyenDoktor','tetkikveRadyolojiBilgileri') ORDER BY ISNULL(H.EK10C,0) DESC ", FormID);
             }
-            IQuery queryFromSQL2 = QueryBase.FromSQL(strQuery2);
+            IQuerySQL queryFromSQL2 = QueryBase.FromSQL(strQuery2);
             List<TempRadyolojiText> tempRadyolojiTextList = queryFromSQL2.Fetch<TempRadyolojiText>().AsList<TempRadyolojiText>();
 
             string str = "";
@@ -1252,7 +1252,7 @@ namespace Fenromex.Medula
 
             if (ilaveUcretGonderimSekli == "AcilDosyalardaGöndermeveEnFazlaYuzde200Gonder")
             {
-                if (hastaForm.FrmTip == FrmTip.Ayakta && hastaForm.AltFrmTip == AltFrmTip.Acil)
+                if (hastaForm.FrmTip == FrmTip.Ayaktan && hastaForm.AltFrmTip == AltFrmTip.Acil)
                 {
                     return 0;
                 }

@@ -41,7 +41,7 @@ namespace Fenromex.Medula
 
             // A single-physician report may be given a second report only while its sequence
             // number is 1 or less. Higher sequences must go through a health board referral.
-            if (raporBilgisi.DuzenlemeTuru == Hastane.Enums.RaporDuzenlemeTuru.Hekim)
+            if (raporBilgisi.DuzenlemeTuru == Hastane.Enums.RaporDuzenlemeTuru.Tek_Hekim)
             {
                 if(raporBilgisi.RaporSiraNo>1)
                     throw new UyariException("Hastaya İki Defa Tek Hekim Raporu Verilmiş.Tekrar 2. Rapor Veremezsiniz. Ançak Heyete Sevk Ederek Rapor Verebilirsiniz");
@@ -190,7 +190,7 @@ namespace Fenromex.Medula
             }
             // Local reset runs only after the remote delete is accepted. It clears the submission
             // flag, the submission date and the numeric tracking number.
-            raporBilgisi.GssDurum = Hastane.Enums.EvetHayir.Hayır;
+            raporBilgisi.GssDurum = Hastane.Enums.EvetHayir.Hayir;
             raporBilgisi.GssTarih = null;
             raporBilgisi.RaporTakipNo = 0;
             // The service tracking number is kept when the sequence number is above 1. Other
@@ -372,7 +372,7 @@ namespace Fenromex.Medula
                 {
                     doktorDVO.drBransKodu = raporBilgisi.BransKodu.ToString();
                 }
-                doktorDVO.tipi = Hastane.Enums.RaporDoktorTipi.Hekim.DBValueToStr();
+                doktorDVO.tipi = Hastane.Enums.RaporDoktorTipi.Raporu_Düzenleyen_Doktor.DBValueToStr();
                 doktorListesi.Add(doktorDVO);
             }
             if (raporBilgisi.PersonelKurul != null)
@@ -403,7 +403,7 @@ namespace Fenromex.Medula
             EntityManager em = new EntityManager();
             // The check flag is stored only after the service accepts the update. A rejected
             // update raises before this line and leaves the flag unchanged.
-            isGoremezlik.CalisirKontrol = Hastane.Enums.İşGöremezlikCalisirKontrol.True;
+            isGoremezlik.CalisirKontrol = Hastane.Enums.İşGöremezlikCalisirKontrol.Calisir;
             em.Update(isGoremezlik);
             return cvp;
         }
@@ -468,12 +468,12 @@ namespace Fenromex.Medula
             }
 
             // Enum 3 eve gitti ise tarihler boş göndeçilmek durumunda
-            if (isgoremezlikRaporDVO.yatisDevam == Hastane.Enums.İşGöremezlikYatişDevam.Hayır.DBValueToStr())
+            if (isgoremezlikRaporDVO.yatisDevam == Hastane.Enums.İşGöremezlikYatişDevam.Yatış_Yok.DBValueToStr())
             {
                 baslangicTarihi = "";
                 bitisTarihi = "";
             }
-            if (isgoremezlikRaporDVO.yatisDevam == Hastane.Enums.İşGöremezlikYatişDevam.Evet.DBValueToStr())
+            if (isgoremezlikRaporDVO.yatisDevam == Hastane.Enums.İşGöremezlikYatişDevam.Yatış_Var.DBValueToStr())
             {
                 hastaCikisTarihi = "";
                 hastaYatisTarihi = "";
@@ -491,7 +491,7 @@ namespace Fenromex.Medula
                 isgoremezlikRaporDVO.analikRaporu.hastaneCikisTarihi = hastaCikisTarihi;
                 isgoremezlikRaporDVO.analikRaporu.hastaneYatisTarihi = hastaYatisTarihi;
                 isgoremezlikRaporDVO.analikRaporu.taburcuKodu = taburcuKodu;
-                if (isgoremezlikRaporDVO.yatisDevam != Hastane.Enums.İşGöremezlikYatişDevam.Evet.DBValueToStr())
+                if (isgoremezlikRaporDVO.yatisDevam != Hastane.Enums.İşGöremezlikYatişDevam.Yatış_Var.DBValueToStr())
                 {
                     isgoremezlikRaporDVO.isKazasiRaporu.taburcuTarihi = taburcuTarihi;
                 }
@@ -557,7 +557,7 @@ namespace Fenromex.Medula
                 isgoremezlikRaporDVO.hastalikRaporu.isKontTarihi = isKontTarihi;
                 isgoremezlikRaporDVO.hastalikRaporu.nuks = nuks;
             }
-            if (raporBilgisiIsgormezlik.IsGoremezlikRaporTuru == Hastane.Enums.İşGöremezlikRaporTuru.IsKazasi)
+            if (raporBilgisiIsgormezlik.IsGoremezlikRaporTuru == Hastane.Enums.İşGöremezlikRaporTuru.İş_Kazası)
             {
                 isgoremezlikRaporDVO.isKazasiRaporu = new isGoremezlikWS.IsKazasiRaporDVO();
                 isgoremezlikRaporDVO.isKazasiRaporu.isKazasiTarihi = DateTimeHelper.ToDateString(raporBilgisiIsgormezlik.İsKazasiTarihi);
@@ -565,7 +565,7 @@ namespace Fenromex.Medula
                 isgoremezlikRaporDVO.isKazasiRaporu.bitisTarihi = bitisTarihi;
                 isgoremezlikRaporDVO.isKazasiRaporu.hastaneCikisTarihi = hastaCikisTarihi;
                 isgoremezlikRaporDVO.isKazasiRaporu.hastaneYatisTarihi = hastaYatisTarihi;
-                if (isgoremezlikRaporDVO.yatisDevam != Hastane.Enums.İşGöremezlikYatişDevam.Evet.DBValueToStr())
+                if (isgoremezlikRaporDVO.yatisDevam != Hastane.Enums.İşGöremezlikYatişDevam.Yatış_Var.DBValueToStr())
                 {
                     isgoremezlikRaporDVO.isKazasiRaporu.taburcuTarihi = taburcuTarihi;
                 }
@@ -577,7 +577,7 @@ namespace Fenromex.Medula
                 isgoremezlikRaporDVO.isKazasiRaporu.nuks = nuks;
 
             }
-            if (raporBilgisiIsgormezlik.IsGoremezlikRaporTuru == Hastane.Enums.İşGöremezlikRaporTuru.Meslek)
+            if (raporBilgisiIsgormezlik.IsGoremezlikRaporTuru == Hastane.Enums.İşGöremezlikRaporTuru.Meslek_Hastalığı)
             {
                 isgoremezlikRaporDVO.meslekHastaligiRaporu = new isGoremezlikWS.MeslekHastaligiRaporDVO();
                 isgoremezlikRaporDVO.meslekHastaligiRaporu.baslangicTarihi = baslangicTarihi;
@@ -585,7 +585,7 @@ namespace Fenromex.Medula
                 isgoremezlikRaporDVO.meslekHastaligiRaporu.hastaneCikisTarihi = hastaCikisTarihi;
                 isgoremezlikRaporDVO.meslekHastaligiRaporu.hastaneYatisTarihi = hastaYatisTarihi;
                 isgoremezlikRaporDVO.meslekHastaligiRaporu.taburcuKodu = taburcuKodu;
-                if (isgoremezlikRaporDVO.yatisDevam != Hastane.Enums.İşGöremezlikYatişDevam.Evet.DBValueToStr())
+                if (isgoremezlikRaporDVO.yatisDevam != Hastane.Enums.İşGöremezlikYatişDevam.Yatış_Var.DBValueToStr())
                 {
                     isgoremezlikRaporDVO.isKazasiRaporu.taburcuTarihi = taburcuTarihi;
                 }

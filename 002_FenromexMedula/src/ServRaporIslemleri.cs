@@ -52,7 +52,7 @@ namespace Fenromex.Medula
             }
             // Work-incapacity reports are refused here and have to be deleted through a different
             // service call.
-            if (raporBilgisi.RaporTuru == RaporTuru.İş_Göremezlik_Raporu)
+            if (raporBilgisi.RaporTuru == RaporTuru.İş_Göremezlik)
             {
                 throw new UyariException("İş Göremezlik Raporu Silme Servisi Farklıdır.");
             }
@@ -156,7 +156,7 @@ namespace Fenromex.Medula
             // the tracking numbers and submission flags. These five fields are the ones checked
             // before a delete, and clearing them makes the record count as never sent.
             raporBilgisi.RaporTakipNo = 0;
-            raporBilgisi.GssDurum = EvetHayir.Hayır;
+            raporBilgisi.GssDurum = EvetHayir.Hayir;
             raporBilgisi.GssTarih = null;
             raporBilgisi.MedulaRaporTakipNo = null;
             raporBilgisi.RaporSiraNo = 0;
@@ -252,7 +252,7 @@ namespace Fenromex.Medula
             string taburcuTarihi = "";
             // Discharge code and date are read only for inpatient forms and stay 0 and empty for
             // everyone else.
-            if (raporBilgisi.HastaForm.FrmTip == FrmTip.Yatan_Hasta)
+            if (raporBilgisi.HastaForm.FrmTip == FrmTip.Yatan)
             {
                 HastaFormBO hastaForm = HastaFormBO.FromByFormID(raporBilgisi.FormID, this.userInfo);
                 List<ServisHasta> servisHastalari = hastaForm.GetServisHastaListesi();
@@ -300,13 +300,13 @@ namespace Fenromex.Medula
 
             // While the patient stays in a health centre, the first-report start and end dates are
             // left null.
-            if (isGoreMeslikRaporu.yatisDevam == HelperClass.DBValueToStr(İşGöremezlikYatişDevam.SAĞLIK_MERKEZLERİNDE_YATMAKTA))
+            if (isGoreMeslikRaporu.yatisDevam == HelperClass.DBValueToStr(İşGöremezlikYatişDevam.Yatış_Var))
             {
                 ilkRaporBaslangicTarihi = null; ilkRaporBitisTarihi = null;
             }
             // While the patient is still admitted, admission and exit dates are nulled; in every
             // other state an admission date is required or the build stops.
-            if (isGoreMeslikRaporu.yatisDevam == HelperClass.DBValueToStr(İşGöremezlikYatişDevam.YATMAKTA))
+            if (isGoreMeslikRaporu.yatisDevam == HelperClass.DBValueToStr(İşGöremezlikYatişDevam.Yatış_Var))
             {
                 hastaCikisTarihi = null;
                 hastaYatisTarihi = null;
@@ -317,7 +317,7 @@ namespace Fenromex.Medula
             }
 
             #region Analık Raporu
-            if (raporIsGoremezlik.IsGoremezlikRaporTuru == İşGöremezlikRaporTuru.ANALIK_RAPORU)
+            if (raporIsGoremezlik.IsGoremezlikRaporTuru == İşGöremezlikRaporTuru.Analık)
             {
                 isGoreMeslikRaporu.analikRaporu = new URaporIslemeri.analikRaporDVO();
                 isGoreMeslikRaporu.analikRaporu.baslangicTarihi = ilkRaporBaslangicTarihi;
@@ -329,7 +329,7 @@ namespace Fenromex.Medula
                 isGoreMeslikRaporu.analikRaporu.gebelikTipi = HelperClass.DBValueToInt(raporIsGoremezlik.GebelikTipi);
                 // A birth maternity report sends birth data and clears the pregnancy-week fields;
                 // it also overrides the report status and yatisDevam with fixed values.
-                if (raporIsGoremezlik.AnalikRaporTipi == İşGöremezlikAnalıkRaporTipi.Doğum)
+                if (raporIsGoremezlik.AnalikRaporTipi == İşGöremezlikAnalıkRaporTipi.Doğum_Sonrası)
                 {
                     isGoreMeslikRaporu.analikRaporu.bebekDogumTarihi = DateTimeHelper.ToDateString(raporIsGoremezlik.BebekDogumTarihi);
                     isGoreMeslikRaporu.analikRaporu.canliCocukSayisi = raporIsGoremezlik.CanliCocukSayisi;
@@ -341,7 +341,7 @@ namespace Fenromex.Medula
                     isGoreMeslikRaporu.analikRaporu.raporDurumu = HelperClass.DBValueToStr(İşGöremezlikRaporDurumu.MAZERET_ANALIK_RAPORU);
                     // yatisDevam is overwritten only now, after the date nulling above has already
                     // been decided from the stored value.
-                    isGoreMeslikRaporu.yatisDevam = HelperClass.DBValueToStr(İşGöremezlikYatişDevam.TAMAM);
+                    isGoreMeslikRaporu.yatisDevam = HelperClass.DBValueToStr(İşGöremezlikYatişDevam.Yatış_Var_ve_Taburcu_Olmuş);
                     isGoreMeslikRaporu.analikRaporu.taburcuTarihi = taburcuTarihi;
                     isGoreMeslikRaporu.analikRaporu.gebelikHaftasi1 = 0;
                     isGoreMeslikRaporu.analikRaporu.gebelikHaftasi2 = 0;
@@ -369,7 +369,7 @@ namespace Fenromex.Medula
             #endregion
 
             #region Emzirme Raproru
-            if (raporIsGoremezlik.IsGoremezlikRaporTuru == İşGöremezlikRaporTuru.EMZIRME_RAPORU)
+            if (raporIsGoremezlik.IsGoremezlikRaporTuru == İşGöremezlikRaporTuru.Emzirme)
             {
                 isGoreMeslikRaporu.emzirmeRaporu = new URaporIslemeri.emzirmeRaporDVO();
                 isGoreMeslikRaporu.emzirmeRaporu.anneTcKimlikNo = raporIsGoremezlik.AnneTckimlikNo;
@@ -380,7 +380,7 @@ namespace Fenromex.Medula
             #endregion
 
             #region Hastalık Raproru
-            if (raporIsGoremezlik.IsGoremezlikRaporTuru == İşGöremezlikRaporTuru.HASTALIK_RAPORU)
+            if (raporIsGoremezlik.IsGoremezlikRaporTuru == İşGöremezlikRaporTuru.Hastalık)
             {
                 isGoreMeslikRaporu.hastalikRaporu = new URaporIslemeri.hastalikRaporDVO();
                 isGoreMeslikRaporu.hastalikRaporu.baslangicTarihi = ilkRaporBaslangicTarihi;
@@ -396,7 +396,7 @@ namespace Fenromex.Medula
             #endregion
 
             #region İş Kazasi Raproru
-            if (raporIsGoremezlik.IsGoremezlikRaporTuru == İşGöremezlikRaporTuru.İŞ_KAZASI_RAPORU)
+            if (raporIsGoremezlik.IsGoremezlikRaporTuru == İşGöremezlikRaporTuru.İş_Kazası)
             {
                 isGoreMeslikRaporu.isKazasiRaporu = new URaporIslemeri.isKazasiRaporDVO();
                 isGoreMeslikRaporu.isKazasiRaporu.isKazasiTarihi = DateTimeHelper.ToDateString(raporIsGoremezlik.İsKazasiTarihi);
@@ -406,7 +406,7 @@ namespace Fenromex.Medula
                 isGoreMeslikRaporu.isKazasiRaporu.hastaneYatisTarihi = hastaYatisTarihi;
                 // The discharge date is left out only while the patient is still admitted; the
                 // discharge code is sent either way.
-                if (isGoreMeslikRaporu.yatisDevam != HelperClass.DBValueToStr(İşGöremezlikYatişDevam.YATMAKTA))
+                if (isGoreMeslikRaporu.yatisDevam != HelperClass.DBValueToStr(İşGöremezlikYatişDevam.Yatış_Var))
                 {
                     isGoreMeslikRaporu.isKazasiRaporu.taburcuTarihi = taburcuTarihi;
                 }
@@ -420,7 +420,7 @@ namespace Fenromex.Medula
             #endregion
 
             #region Meslek Hastalık Raproru
-            if (raporIsGoremezlik.IsGoremezlikRaporTuru == İşGöremezlikRaporTuru.MESLEK_HASTALIĞI_RAPORU)
+            if (raporIsGoremezlik.IsGoremezlikRaporTuru == İşGöremezlikRaporTuru.Meslek_Hastalığı)
             {
                 isGoreMeslikRaporu.meslekHastaligiRaporu = new URaporIslemeri.meslekHastaligiRaporDVO();
                 isGoreMeslikRaporu.meslekHastaligiRaporu.baslangicTarihi = ilkRaporBaslangicTarihi;
@@ -428,7 +428,7 @@ namespace Fenromex.Medula
                 isGoreMeslikRaporu.meslekHastaligiRaporu.hastaneCikisTarihi = hastaCikisTarihi;
                 isGoreMeslikRaporu.meslekHastaligiRaporu.hastaneYatisTarihi = hastaYatisTarihi;
                 isGoreMeslikRaporu.meslekHastaligiRaporu.taburcuKodu = taburcuKodu;
-                if (isGoreMeslikRaporu.yatisDevam != HelperClass.DBValueToStr(İşGöremezlikYatişDevam.YATMAKTA))
+                if (isGoreMeslikRaporu.yatisDevam != HelperClass.DBValueToStr(İşGöremezlikYatişDevam.Yatış_Var))
                 {
                     isGoreMeslikRaporu.meslekHastaligiRaporu.taburcuTarihi = taburcuTarihi;
                 }
@@ -541,7 +541,7 @@ namespace Fenromex.Medula
             {
                 // Hyperbaric oxygen and intensive care have their own messages; every other
                 // unknown kind gets the general one.
-                if (raporBilgisi.TedaviRaporTuru == TedaviRaporTuru.Hiperbarik_Oksijen)
+                if (raporBilgisi.TedaviRaporTuru == TedaviRaporTuru.Hiperbarik_Oksijen_Tedavisi)
                 {
                     throw new UyariException("Henüz Program Hazır Değil");
 
@@ -574,7 +574,7 @@ namespace Fenromex.Medula
             dvo.aciklama = raporBilgisi.Aciklama;
             // Work-incapacity reports take the protocol number and date from the institution
             // fields; all others use the form ID and form date.
-            if (raporBilgisi.RaporTuru == RaporTuru.İş_Göremezlik_Raporu)
+            if (raporBilgisi.RaporTuru == RaporTuru.İş_Göremezlik)
             {
                 dvo.protokolNo = raporBilgisi.KurumProtokolNo.ToString();
                 dvo.protokolTarihi = DateTimeHelper.ToDateString(raporBilgisi.KurumProtokolTarih);
@@ -616,7 +616,7 @@ namespace Fenromex.Medula
 
 
             dvo.raporBilgisi.aVakaTKaza = 0;
-            if (raporBilgisi.RaporTuru == RaporTuru.İş_Göremezlik_Raporu)
+            if (raporBilgisi.RaporTuru == RaporTuru.İş_Göremezlik)
             {
                 dvo.hakSahibi = new URaporIslemeri.hakSahibiBilgisiDVO();
                 if (!StringHelper.IsEmpty(raporBilgisi.HastaForm.Hastası.Yupassno))
@@ -639,12 +639,12 @@ namespace Fenromex.Medula
                     dvo.hakSahibi.sigortaliTuru = "2";
                 }
             }
-            if (raporBilgisi.RaporTuru == RaporTuru.İş_Göremezlik_Raporu)
+            if (raporBilgisi.RaporTuru == RaporTuru.İş_Göremezlik)
             {
                 IQuery sorgu = QueryBase.From("RaporBilgisiIsgormezlik", "RB")
                      .WhereAdd("RB.RAPOR_ID = ?", raporBilgisi.RaporID);
-                IQuery and = sorgu.Select("RB");
-                RaporBilgisiIsgormezlik raporBilgisiIsgormezlik = and.Single<RaporBilgisiIsgormezlik>();
+                IQuery isgormezlikSorgu = sorgu.Select("RB");
+                RaporBilgisiIsgormezlik raporBilgisiIsgormezlik = isgormezlikSorgu.Single<RaporBilgisiIsgormezlik>();
                 if (raporBilgisiIsgormezlik == null)
                 {
                     throw new UyariException("İş Göremezlik Rapor Bilgisine Ulaşılamadı Form ID=" + raporBilgisi.FormID);
@@ -671,7 +671,7 @@ namespace Fenromex.Medula
                 {
                     doktor.drBransKodu = raporBilgisi.BransKodu.ToString();
                 }
-                doktor.tipi = HelperClass.DBValueToStr(RaporDoktorTipi.Doktor);
+                doktor.tipi = HelperClass.DBValueToStr(RaporDoktorTipi.Raporu_Düzenleyen_Doktor);
                 doktorBilgisiDVOList.Add(doktor);
             }
             // Doctors are de-duplicated by registration number, so someone already listed keeps

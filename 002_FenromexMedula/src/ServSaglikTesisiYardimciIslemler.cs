@@ -3,7 +3,6 @@ using Fenromex.Helper;
 using Fenromex.Medula.saglikTesisiYardimciIslemleriWS;
 using System.Web.Services;
 using Microsoft.Web.Services3;
-using Microsoft.Web.Services3.Design;
 
 
 namespace Fenromex.Medula

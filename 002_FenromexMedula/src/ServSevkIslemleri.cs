@@ -6,7 +6,6 @@ using Fenromex.Helper;
 using Fenromex.Medula.sevkIslemleriWS;
 using System.Web.Services;
 using Microsoft.Web.Services3;
-using Microsoft.Web.Services3.Design;
 
 
 namespace Fenromex.Medula
@@ -177,7 +176,7 @@ namespace Fenromex.Medula
             // before sending.
             if (ist.sevkNedeniAciklama != null && ist.sevkNedeniAciklama.Length > 254)
             {
-                ist.sevkNedeniAciklama = StringHelper.Mid(ist.sevkNedeniAciklama, 254);
+                ist.sevkNedeniAciklama = StringHelper.Mid(ist.sevkNedeniAciklama, 0, 254);
             }
             else
             {

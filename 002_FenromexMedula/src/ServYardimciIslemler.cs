@@ -8,6 +8,7 @@ using Fenromex.Medula.yardimciIslemlerWS;
 using Fenromex.DBLayer.Queries;
 using Fenromex.Hastane.Enums;
 using Fenromex.Medula.saglikTesisiYardimciIslemleriWS;
+using ilacListesiSorguCevapDVO = Fenromex.Medula.saglikTesisiYardimciIslemleriWS.ilacListesiSorguCevapDVO;
 
 
 namespace Fenromex.Medula
@@ -472,7 +473,7 @@ namespace Fenromex.Medula
             ilac.Barkod = item.barkod.ToString();
             ilac.ReceteTuru = receteTuru;
             ilac.SgkIlacKodu = item.sgkIlacKodu;
-            ilac.SgkMi  = EvetHayir.Hayır;
+            ilac.SgkMi  = EvetHayir.Hayir;
             ilac.TekDozMiktari = item.tekDozMiktari.ToString();
             ilac.IptalFlg = EvetHayirInt.Evet;
             return ilac;

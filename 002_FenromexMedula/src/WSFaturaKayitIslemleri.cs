@@ -114,10 +114,10 @@ namespace Fenromex.Medula
     public static class SecurityTokens
     {
         /// <summary>
-        /// This is created once, when the class is first used. Every later UsernameToken(service)
+        /// The parameter row is read once, when the class is first used. Every later UsernameToken(service)
         /// call reads the GSS credentials from this single instance.
         /// </summary>
-        private static Fenromex.Hastane.Entities.Parametre _Parametre = new Fenromex.Hastane.Entities.Parametre();
+        private static Fenromex.Hastane.Entities.Parametre _Parametre = Fenromex.Hastane.Servisler.Sabitler.Parametre;
 
         public static void UsernameToken(WebServicesClientProtocol service, string UserName, string Passwrod)
         {

@@ -1,7 +1,6 @@
 using System;
 using Fenromex.Helper;
 using Microsoft.Web.Services3;
-using Fenromex.Eimza;
 
 namespace Fenromex.Medula
 {

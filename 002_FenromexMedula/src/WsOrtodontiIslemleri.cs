@@ -2,10 +2,8 @@ using System;
 using System.Web.Services.Protocols;
 using System.Security.Cryptography.X509Certificates;
 using Microsoft.Web.Services3;
-using Microsoft.Web.Services3.Design;
 using Microsoft.Web.Services3.Security;
 using Microsoft.Web.Services3.Security.Tokens;
-using Fenromex.Eimza;
 using Fenromex.Helper;
 
 namespace Fenromex.Medula
@@ -31,7 +29,7 @@ namespace Fenromex.Medula
             ortodontiIslemleriWS.OrtodontiIslemleriService service = new ortodontiIslemleriWS.OrtodontiIslemleriService();
             // The credentials here come from the parameterless overload, not from the request. The
             // token is attached before Url is set.
-            Fenromex.Eimza.SecurityTokens.UsernameToken(service);
+            Fenromex.Medula.SecurityTokens.UsernameToken(service);
             service.Url = Url;
             ortodontiIslemleriWS.ortodontiFormuIptalCevapDVO sonuc;
             try
@@ -60,7 +58,7 @@ namespace Fenromex.Medula
         public static ortodontiIslemleriWS.ortodontiFormuKaydetCevapDVO ortodontiFormuKaydet(ortodontiIslemleriWS.ortodontiFormuKaydetGirisDVO giris)
         {
             ortodontiIslemleriWS.OrtodontiIslemleriService service = new ortodontiIslemleriWS.OrtodontiIslemleriService();
-            Fenromex.Eimza.SecurityTokens.UsernameToken(service);
+            Fenromex.Medula.SecurityTokens.UsernameToken(service);
             service.Url = Url;
             ortodontiIslemleriWS.ortodontiFormuKaydetCevapDVO sonuc;
             try
@@ -86,7 +84,7 @@ namespace Fenromex.Medula
         public static ortodontiIslemleriWS.ortodontiFormuOkuCevapDVO ortodontiFormuOku(ortodontiIslemleriWS.ortodontiFormuOkuGirisDVO giris)
         {
             ortodontiIslemleriWS.OrtodontiIslemleriService service = new ortodontiIslemleriWS.OrtodontiIslemleriService();
-            Fenromex.Eimza.SecurityTokens.UsernameToken(service);
+            Fenromex.Medula.SecurityTokens.UsernameToken(service);
             service.Url = Url;
             ortodontiIslemleriWS.ortodontiFormuOkuCevapDVO sonuc;
             try

@@ -11,6 +11,7 @@ using Fenromex.Medula.hastaKabulIslemleri;
 using Fenromex.Medula.yardimciIslemlerWS;
 using Fenromex.Hastane.Enums;
 using Fenromex.Hastane.Servisler;
+using takipDVO = Fenromex.Medula.hastaKabulIslemleri.takipDVO;
 
 namespace Fenromex.Medula.Servis
 {
@@ -319,7 +320,7 @@ namespace Fenromex.Medula.Servis
 
             // Ayaktan outpatient-clinic forms that ask for a new follow-up cannot use the
             // emergency provision type.
-            if(hastaForm.FrmTip == FrmTip.Ayaktan  && hastaForm.AltFrmTip == AltFrmTip.Polİklİnİk
+            if(hastaForm.FrmTip == FrmTip.Ayaktan  && hastaForm.AltFrmTip == AltFrmTip.Normal
                 && StringHelper.IsEmpty(provizyonGirisDVO.takipNo) && provizyonGirisDVO.provizyonTipi == "A")
                 throw new UyariException("Ayaktan Poliklinik hastalarında hastanın geliş şekli \"Acil\" olamaz form detaydan geliş şeklini normal yapınız.");
 

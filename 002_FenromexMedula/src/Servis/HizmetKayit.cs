@@ -53,7 +53,7 @@ namespace Fenromex.Medula.Servis
                 return new FuncSonuc(false);
             if (hastaForm.TedaviTuru != TedaviTuru.Ayaktan)
                 return new FuncSonuc(false);
-            if (hastaForm.AltFrmTip != AltFrmTip.Muayene)
+            if (hastaForm.AltFrmTip != AltFrmTip.Normal)
                 return new FuncSonuc(false);
 
             var MuayeneHastaFormItem = this.hastaForm.GetMuayeneHastaFormItem();
@@ -83,7 +83,7 @@ namespace Fenromex.Medula.Servis
                 return new FuncSonuc(false);
             if (hastaForm.TedaviTuru != TedaviTuru.Ayaktan)
                 return new FuncSonuc(false);
-            if (hastaForm.AltFrmTip != AltFrmTip.Muayene)
+            if (hastaForm.AltFrmTip != AltFrmTip.Normal)
                 return new FuncSonuc(false);
             if (!(hastaForm.IsDosyadaPaketIslemVarMi()))
                 return new FuncSonuc(false);
@@ -404,13 +404,13 @@ namespace Fenromex.Medula.Servis
 
                 // A C diagnosis on a muayene form requires treatment type 14. Treatment type 14 on
                 // any muayene-type form requires a C diagnosis. Either mismatch stops the send.
-                if (hastaForm.FrmTip == FrmTip.Muayene && hastaForm.AltFrmTip == AltFrmTip.Muayene)
+                if (hastaForm.FrmTip == FrmTip.Ayaktan && hastaForm.AltFrmTip == AltFrmTip.Normal)
                 {
                     if (c && hastaForm.HastaKabulTedaviTipi().MedulaKod != 14)
                         throw new UyariException("Hastaya C tanısı girilmiş.Lütfen Hasta Dosyasını Onkolojik Tedavi Tipine Dönüştürünüz");
                 }
 
-                if (hastaForm.FrmTip == FrmTip.Muayene && !c && hastaForm.HastaKabulTedaviTipi().MedulaKod == 14)
+                if (hastaForm.FrmTip == FrmTip.Ayaktan && !c && hastaForm.HastaKabulTedaviTipi().MedulaKod == 14)
                     throw new UyariException("Hastaya C tanısı girilmeden Onkolojik Tedavi Tipine Dönüştülmüştür.Düzeltiniz");
             }
 

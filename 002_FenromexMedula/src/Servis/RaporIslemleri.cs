@@ -8,6 +8,7 @@ using Fenromex.DBLayer;
 using Fenromex.Medula.raporIslemleriWS;
 using Fenromex.Hastane.Enums;
 using Fenromex.DBLayer.Queries;
+using Fenromex.DBLayer.SQL;
 
 namespace Fenromex.Medula.Servis
 {
@@ -49,18 +50,18 @@ namespace Fenromex.Medula.Servis
             raporDVO rapor = _GetRaporDvo();
             // Only the sub-report that matches RaporTuru is filled. The other two stay null, and
             // the duplicate-handling path in MedulayaGonder depends on this.
-            if (raporBilgisi.RaporTuru == RaporTuru.IsGoremezlik)
+            if (raporBilgisi.RaporTuru == RaporTuru.İş_Göremezlik)
             {
                 giris.isgoremezlikRapor = IsgoremezlikRapor();
                 giris.isgoremezlikRapor.raporDVO = rapor;
             }
-            if (raporBilgisi.RaporTuru == RaporTuru.Tedavi)
+            if (raporBilgisi.RaporTuru == RaporTuru.Tedavi_Raporu)
             {
                 giris.tedaviRapor = TedaviRapor();
                 giris.tedaviRapor.raporDVO = rapor;
             }
 
-            if (raporBilgisi.RaporTuru == RaporTuru.Ilac)
+            if (raporBilgisi.RaporTuru == RaporTuru.İlaç_Kullanım)
             {
                 giris.ilacRapor = IlacRapor();
                 giris.ilacRapor.raporDVO = rapor;
@@ -94,7 +95,7 @@ namespace Fenromex.Medula.Servis
                 // A sick-leave report returns its sequence number and tracking number inside the
                 // nested raporDVO. The other types return one numeric tracking number at the top
                 // level.
-                if (raporBilgisi.RaporTuru == RaporTuru.IsGoremezlik)
+                if (raporBilgisi.RaporTuru == RaporTuru.İş_Göremezlik)
                 {
                     if (cevap.isgoremezlikRapor.raporDVO.raporBilgisi.raporSiraNo == null) //medulada bu değer null gelebiliyor. bunun onumuzu böyle alıyoruz
                     {
@@ -135,15 +136,15 @@ namespace Fenromex.Medula.Servis
                     // raporBilgi stays null for any other RaporTuru, and the next lines then throw
                     // NullReferenceException. This cannot happen for the three types built in
                     // GetRaporGirisDVO.
-                    if (raporBilgisi.RaporTuru == RaporTuru.IsGoremezlik)
+                    if (raporBilgisi.RaporTuru == RaporTuru.İş_Göremezlik)
                     {
                         raporBilgi = giris.isgoremezlikRapor.raporDVO;
                     }
-                    else if (raporBilgisi.RaporTuru == RaporTuru.Ilac)
+                    else if (raporBilgisi.RaporTuru == RaporTuru.İlaç_Kullanım)
                     {
                         raporBilgi = giris.ilacRapor.raporDVO;
                     }
-                    else if (raporBilgisi.RaporTuru == RaporTuru.Tedavi)
+                    else if (raporBilgisi.RaporTuru == RaporTuru.Tedavi_Raporu)
                     {
                         raporBilgi = giris.tedaviRapor.raporDVO;
                     }
@@ -236,7 +237,7 @@ namespace Fenromex.Medula.Servis
 
             // A sick-leave report uses the institution protocol number and date. The other types
             // use the form ID and the form date.
-            if (raporBilgisi.RaporTuru == RaporTuru.IsGoremezlik)
+            if (raporBilgisi.RaporTuru == RaporTuru.İş_Göremezlik)
             {
                 rapor.protokolNo = raporBilgisi.KurumProtokolNo.ToString();
                 rapor.protokolTarihi = DateTimeHelper.ToDateString(raporBilgisi.KurumProtokolTarih);
@@ -283,7 +284,7 @@ namespace Fenromex.Medula.Servis
             // Set to 0 for all types. Only sick-leave reports overwrite it from the
             // RaporBilgisiIsgormezlik row below.
             rapor.raporBilgisi.aVakaTKaza = 0;
-            if (raporBilgisi.RaporTuru == RaporTuru.IsGoremezlik)
+            if (raporBilgisi.RaporTuru == RaporTuru.İş_Göremezlik)
             {
                 rapor.hakSahibi = new hakSahibiBilgisiDVO();
                 // The Yupassno field takes priority over TcNo as the identity number.
@@ -296,7 +297,7 @@ namespace Fenromex.Medula.Servis
                     rapor.hakSahibi.tckimlikNo = raporBilgisi.HastaForm.Hastası.TcNo;
                 }
 
-                if (raporBilgisi.HastaForm.Hastası.Sigortalituru == Sigortalituru.Sigortali)
+                if (raporBilgisi.HastaForm.Hastası.Sigortalituru == Sigortalituru.Çalışan)
                 {
                     // sigortaliTuru is "1" only for Sigortali. Every other value is sent as "2".
                     rapor.hakSahibi.sigortaliTuru = "1";
@@ -308,7 +309,7 @@ namespace Fenromex.Medula.Servis
             }
 
             IQuery sorgu;
-            if (raporBilgisi.RaporTuru == RaporTuru.IsGoremezlik)
+            if (raporBilgisi.RaporTuru == RaporTuru.İş_Göremezlik)
             {
                 var qr = QueryBase
                     .From("RaporBilgisiIsgormezlik", "RB")
@@ -343,7 +344,7 @@ namespace Fenromex.Medula.Servis
                 {
                     doktor.drBransKodu=raporBilgisi.BransKodu.ToString();
                 }
-                doktor.tipi=HelperClass.DBValueToStr(RaporDoktorTipi.Sevkeden);
+                doktor.tipi=HelperClass.DBValueToStr(RaporDoktorTipi.Raporu_İsteyen_Doktor);
                 doktorlar.Add(doktor);
             }
 
@@ -618,7 +619,7 @@ namespace Fenromex.Medula.Servis
             // For inpatient forms the patient must already be discharged. Both the discharge
             // reason and the discharge date come from the first ward-stay record. For other forms,
             // CikisNedeni stays 0 and the discharge date stays empty.
-            if (raporBilgisi.HastaForm.FrmTip == FrmTip.IsGoremezlikYatisli)
+            if (raporBilgisi.HastaForm.FrmTip == FrmTip.Yatan)
             {
                var frm_= HastaFormBO.FromByFormID(raporBilgisi.FormID, userInfo);
                var servisHasta= frm_.GetServisHastaListesi();
@@ -673,7 +674,7 @@ namespace Fenromex.Medula.Servis
 
             // While the stay is ongoing, the hospital admission and discharge dates are left out.
             // In every other case an admission date is required.
-            if (isgoremezlikRapor.yatisDevam == HelperClass.DBValueToStr(İşGöremezlikYatişDevam.Devam))
+            if (isgoremezlikRapor.yatisDevam == HelperClass.DBValueToStr(İşGöremezlikYatişDevam.Yatış_Var))
             {
                 _HastaaYatisTarhi = null;
                 _HastaaCikisTarhi = null;
@@ -684,7 +685,7 @@ namespace Fenromex.Medula.Servis
             }
 
 
-            if (raporBilgisiIsgormezlik.IsGoremezlikRaporTuru == İşGöremezlikRaporTuru.Analik)
+            if (raporBilgisiIsgormezlik.IsGoremezlikRaporTuru == İşGöremezlikRaporTuru.Analık)
             {
                 isgoremezlikRapor.analikRaporu = new analikRaporDVO();
              isgoremezlikRapor.analikRaporu.baslangicTarihi =_HastaYatisTarhi ;
@@ -697,15 +698,15 @@ namespace Fenromex.Medula.Servis
 
              // A post-birth maternity report sends the birth details and forces the report status
              // to post-birth and the stay status to none. The pregnancy week fields are sent as 0.
-             if (raporBilgisiIsgormezlik.AnalikRaporTipi == İşGöremezlikAnalıkRaporTipi.DogumraporuSonra)
+             if (raporBilgisiIsgormezlik.AnalikRaporTipi == İşGöremezlikAnalıkRaporTipi.Doğum_Sonrası)
              {
                  isgoremezlikRapor.analikRaporu.bebekDogumTarihi = DateTimeHelper.ToDateString(raporBilgisiIsgormezlik.BebekDogumTarihi);
                  isgoremezlikRapor.analikRaporu.canliCocukSayisi = raporBilgisiIsgormezlik.CanliCocukSayisi;
                  isgoremezlikRapor.analikRaporu.doganCocukSayisi = raporBilgisiIsgormezlik.DoganCocukSayisi;
                  isgoremezlikRapor.analikRaporu.norSezFor = raporBilgisiIsgormezlik.NorSezFor.ToString();
                  isgoremezlikRapor.analikRaporu.bebekDogumHaftasi = raporBilgisiIsgormezlik.BebekDogumHaftasi;
-                 isgoremezlikRapor.analikRaporu.raporDurumu = HelperClass.DBValueToStr(İşGöremezlikRaporDurumu.DogumSonrası);
-                 isgoremezlikRapor.yatisDevam = HelperClass.DBValueToStr(İşGöremezlikYatişDevam.Yok);
+                 isgoremezlikRapor.analikRaporu.raporDurumu = HelperClass.DBValueToStr(İşGöremezlikRaporDurumu.Analık_Doğum_Sonrası);
+                 isgoremezlikRapor.yatisDevam = HelperClass.DBValueToStr(İşGöremezlikYatişDevam.Yatış_Yok);
 
                  isgoremezlikRapor.analikRaporu.taburcuTarihi = _HastaCikisTarhi;
                  isgoremezlikRapor.analikRaporu.gebelikHaftasi1 = 0;
@@ -749,7 +750,7 @@ namespace Fenromex.Medula.Servis
             }
 
 
-            if (raporBilgisiIsgormezlik.IsGoremezlikRaporTuru == İşGöremezlikRaporTuru.HastalikRaporu)
+            if (raporBilgisiIsgormezlik.IsGoremezlikRaporTuru == İşGöremezlikRaporTuru.Hastalık)
             {
                 isgoremezlikRapor.hastalikRaporu = new hastalikRaporDVO();
                 isgoremezlikRapor.hastalikRaporu.baslangicTarihi = _HastaYatisTarhi;
@@ -764,7 +765,7 @@ namespace Fenromex.Medula.Servis
                 isgoremezlikRapor.hastalikRaporu.nuks = Nuks;
             }
 
-            if (raporBilgisiIsgormezlik.IsGoremezlikRaporTuru == İşGöremezlikRaporTuru.IsKazasiRaporu)
+            if (raporBilgisiIsgormezlik.IsGoremezlikRaporTuru == İşGöremezlikRaporTuru.İş_Kazası)
             {
                 isgoremezlikRapor.isKazasiRaporu = new isKazasiRaporDVO();
                 isgoremezlikRapor.isKazasiRaporu.isKazasiTarihi = DateTimeHelper.ToDateString(raporBilgisiIsgormezlik.İsKazasiTarihi);
@@ -774,7 +775,7 @@ namespace Fenromex.Medula.Servis
                 isgoremezlikRapor.isKazasiRaporu.hastaneYatisTarihi = _HastaaYatisTarhi;
 
                 // The discharge date is sent only when the stay is not ongoing.
-                if (isgoremezlikRapor.yatisDevam != HelperClass.DBValueToStr(İşGöremezlikYatişDevam.Devam))
+                if (isgoremezlikRapor.yatisDevam != HelperClass.DBValueToStr(İşGöremezlikYatişDevam.Yatış_Var))
                 {
                     isgoremezlikRapor.isKazasiRaporu.taburcuTarihi = _HastaCikisTarhi;
                 }
@@ -789,7 +790,7 @@ namespace Fenromex.Medula.Servis
             }
 
             //meslek hastalığı raporu
-            if (raporBilgisiIsgormezlik.IsGoremezlikRaporTuru == İşGöremezlikRaporTuru.MeslekHastalikaRaporu)
+            if (raporBilgisiIsgormezlik.IsGoremezlikRaporTuru == İşGöremezlikRaporTuru.Meslek_Hastalığı)
             {
                 isgoremezlikRapor.meslekHastaligiRaporu = new meslekHastaligiRaporDVO();
                 isgoremezlikRapor.meslekHastaligiRaporu.baslangicTarihi = _HastaYatisTarhi;
@@ -799,7 +800,7 @@ namespace Fenromex.Medula.Servis
                 isgoremezlikRapor.meslekHastaligiRaporu.taburcuKodu = CikisNedeni;
 
 
-                if (isgoremezlikRapor.yatisDevam != HelperClass.DBValueToStr(İşGöremezlikYatişDevam.Devam))
+                if (isgoremezlikRapor.yatisDevam != HelperClass.DBValueToStr(İşGöremezlikYatişDevam.Yatış_Var))
                 {
                     isgoremezlikRapor.meslekHastaligiRaporu.taburcuTarihi = _HastaCikisTarhi;
                 }
@@ -850,7 +851,7 @@ namespace Fenromex.Medula.Servis
                 diyalizRaporBilgisi.refakatVarMi = "H";
                 islem.diyalizRaporBilgisi = diyalizRaporBilgisi;
             }
-            else if (raporBilgisi.TedaviRaporTuru == TedaviRaporTuru.Eswl)
+            else if (raporBilgisi.TedaviRaporTuru == TedaviRaporTuru.ESWL)
             {
                 eswlRaporBilgisiDVO eswlRaporBilgisi = new eswlRaporBilgisiDVO();
 
@@ -880,7 +881,7 @@ namespace Fenromex.Medula.Servis
 
                 islem.eswlRaporBilgisi = eswlRaporBilgisi;
             }
-            else if (raporBilgisi.TedaviRaporTuru == TedaviRaporTuru.Eswt)
+            else if (raporBilgisi.TedaviRaporTuru == TedaviRaporTuru.ESWT)
             {
                 eswtRaporBilgisiDVO eswtRaporBilgisi = new eswtRaporBilgisiDVO();
                 eswtRaporBilgisi.seansGun = raporTedavi.SeansGun;
@@ -896,7 +897,7 @@ namespace Fenromex.Medula.Servis
 
                 islem.eswtRaporBilgisi = eswtRaporBilgisi;
             }
-            else if (ObjectHelper.In(raporBilgisi.TedaviRaporTuru, TedaviRaporTuru.Fiziktedavi, TedaviRaporTuru.Rehabilitasyon))
+            else if (ObjectHelper.In(raporBilgisi.TedaviRaporTuru, TedaviRaporTuru.FTR, TedaviRaporTuru.FTR))
             {
                 ftrRaporBilgisiDVO ftrRapor = new ftrRaporBilgisiDVO();
                 ftrRapor.tedaviTuru = HelperClass.DBValueToStr(raporBilgisi.TedaviRaporTuru);

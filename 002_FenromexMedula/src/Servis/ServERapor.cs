@@ -518,10 +518,10 @@ namespace Fenromex.Medula.Servis
 			// anything is sent.
 			if(StringHelper.IsEmpty(eraporDVO.takipNo) && raporBilgisi.HastaForm.BagliFormID>0)
 			{
-				HastaFormBO hastaForm=HastaFormBO.FromByFormID(raporBilgisi.HastaForm.BagliFormID,userInfo);
-				if(hastaForm==null)
+				HastaFormBO bagliHastaForm=HastaFormBO.FromByFormID(raporBilgisi.HastaForm.BagliFormID,userInfo);
+				if(bagliHastaForm==null)
 					throw new UyariException("Bağlı Formu Bulunamadı.Bağlı Form ID="+raporBilgisi.HastaForm.BagliFormID);
-				eraporDVO.takipNo=hastaForm.GssTakipNo;
+				eraporDVO.takipNo=bagliHastaForm.GssTakipNo;
 			}
 			if(StringHelper.IsEmpty(eraporDVO.takipNo))
 				throw new UyariException("Hasta Formu GSS Takip Almadığı İçin Rapor Kaydedemezsiniz");

@@ -89,7 +89,7 @@ namespace Fenromex.Medula.Servis
             // step with the remote one.
             EntityManager em = new EntityManager();
             e.EreceteNo = "";
-            e.EimzaMi = EvetHayirInt.H;
+            e.EimzaMi = EvetHayirInt.Hayir;
             em.Update(e);
             return cevap;
             
@@ -136,7 +136,7 @@ namespace Fenromex.Medula.Servis
                 // explanation sent.
                 cevap = _WSEReceteIslemleri.ereceteAciklamaEkle(eistek, Password);
                 EntityManager em = new EntityManager();
-                x.Gonderildi = EvetHayirInt.E;
+                x.Gonderildi = EvetHayirInt.Evet;
                 em.Update(x);
             }
             return cevap;
@@ -184,7 +184,7 @@ namespace Fenromex.Medula.Servis
 
                 cevap = _WSEReceteIslemleri.ereceteIlacAciklamaEkle(eistek, Password);
                 EntityManager em = new EntityManager();
-                x.Gonderildi = EvetHayirInt.E;
+                x.Gonderildi = EvetHayirInt.Evet;
                 em.Update(x);
             }
             return cevap;
@@ -227,7 +227,7 @@ namespace Fenromex.Medula.Servis
                 eistek.ereceteTaniDVO.taniKodu = x.Teshisler.Kod;
                 cevap = _WSEReceteIslemleri.ereceteTaniEkle(eistek, Password);
                 EntityManager em = new EntityManager();
-                x.Gonderildi = EvetHayirInt.E;
+                x.Gonderildi = EvetHayirInt.Evet;
                 em.Update(x);
             }
             return cevap;
@@ -515,7 +515,7 @@ namespace Fenromex.Medula.Servis
              // record unchanged.
              EntityManager em = new EntityManager();
              e.EreceteNo = cevap.ereceteDVO.ereceteNo;
-             e.EimzaMi = EvetHayirInt.E;
+             e.EimzaMi = EvetHayirInt.Evet;
              em.Update(e);
             return cevap;
          }

@@ -1,7 +1,6 @@
 using System;
 using System.Web.Services.Protocols;
 using System.Security.Cryptography.X509Certificates;
-using Fenromex.Eimza;
 using Fenromex.Helper;
 
 namespace Fenromex.Medula.WSService

@@ -3,10 +3,8 @@ using System.Web.Services.Protocols;
 using System.Security.Cryptography.X509Certificates;
 
 using Microsoft.Web.Services3;
-using Microsoft.Web.Services3.Design;
 using Microsoft.Web.Services3.Security;
 using Microsoft.Web.Services3.Security.Tokens;
-using Fenromex.Eimza;
 using Fenromex.Helper;
 
 namespace Fenromex.Medula.WSService
@@ -22,7 +20,7 @@ namespace Fenromex.Medula.WSService
         public WSOptikSaglikTesisiIslemleri(UserInfo info):base(info)
         {
             // This runs once per instance, before any proxy is created.
-            Fenromex.Eimza.SecurityTokens.SertifikaHastasıDuzeltme();
+            Fenromex.Medula.SecurityTokens.SertifikaHastasıDuzeltme();
         }
 
         /// <summary>
@@ -39,7 +37,7 @@ namespace Fenromex.Medula.WSService
             string login = giris.doktorTcKimlikNo.ToString();
             // The token has to be attached before the service call. Because it runs outside the
             // try, any exception it raises reaches the caller unwrapped.
-            Fenromex.Eimza.SecurityTokens.UsernameToken(service, login, Password);
+            Fenromex.Medula.SecurityTokens.UsernameToken(service, login, Password);
             OptikSaglikTesisiReceteIslemleriWS.sonucDVO sonuc;
             try
             {
@@ -63,7 +61,7 @@ namespace Fenromex.Medula.WSService
             OptikSaglikTesisiReceteIslemleriWS.OptikSaglikTesisiReceteIslemleriService service = new OptikSaglikTesisiReceteIslemleriWS.OptikSaglikTesisiReceteIslemleriService();
             service.Url = Url;
             string login = giris.doktorTcKimlikNo.ToString();
-            Fenromex.Eimza.SecurityTokens.UsernameToken(service, login, Password);
+            Fenromex.Medula.SecurityTokens.UsernameToken(service, login, Password);
             OptikSaglikTesisiReceteIslemleriWS.sonucDVO sonuc;
             try
             {
@@ -83,7 +81,7 @@ namespace Fenromex.Medula.WSService
             OptikSaglikTesisiReceteIslemleriWS.OptikSaglikTesisiReceteIslemleriService service = new OptikSaglikTesisiReceteIslemleriWS.OptikSaglikTesisiReceteIslemleriService();
             service.Url = Url;
             string login = giris.doktorTcKimlikNo.ToString();
-            Fenromex.Eimza.SecurityTokens.UsernameToken(service, login, Password);
+            Fenromex.Medula.SecurityTokens.UsernameToken(service, login, Password);
             OptikSaglikTesisiReceteIslemleriWS.ereceteListeSorguCevapDVO sonuc;
             try
             {
@@ -103,7 +101,7 @@ namespace Fenromex.Medula.WSService
             OptikSaglikTesisiReceteIslemleriWS.OptikSaglikTesisiReceteIslemleriService service = new OptikSaglikTesisiReceteIslemleriWS.OptikSaglikTesisiReceteIslemleriService();
             service.Url = Url;
             string login = giris.doktorTcKimlikNo.ToString();
-            Fenromex.Eimza.SecurityTokens.UsernameToken(service, login, Password);
+            Fenromex.Medula.SecurityTokens.UsernameToken(service, login, Password);
             OptikSaglikTesisiReceteIslemleriWS.ereceteSorguCevapDVO sonuc;
             try
             {
@@ -127,7 +125,7 @@ namespace Fenromex.Medula.WSService
             OptikSaglikTesisiReceteIslemleriWS.OptikSaglikTesisiReceteIslemleriService service = new OptikSaglikTesisiReceteIslemleriWS.OptikSaglikTesisiReceteIslemleriService();
             service.Url = Url;
             string login = giris.doktorTcKimlikNo.ToString();
-            Fenromex.Eimza.SecurityTokens.UsernameToken(service, login, Password);
+            Fenromex.Medula.SecurityTokens.UsernameToken(service, login, Password);
             OptikSaglikTesisiReceteIslemleriWS.imzaliEreceteGirisCevapDVO sonuc;
             try
             {

@@ -3,10 +3,8 @@ using System.Web.Services.Protocols;
 using System.Security.Cryptography.X509Certificates;
 
 using Microsoft.Web.Services3;
-using Microsoft.Web.Services3.Design;
 using Microsoft.Web.Services3.Security;
 using Microsoft.Web.Services3.Security.Tokens;
-using Fenromex.Eimza;
 using Fenromex.Helper;
 
 namespace Fenromex.Medula.WSService
@@ -24,7 +22,7 @@ namespace Fenromex.Medula.WSService
             : base(info)
         {
             // This runs once per instance, before any call is made.
-            Fenromex.Eimza.SecurityTokens.SertifikaHastasıDuzeltme();
+            Fenromex.Medula.SecurityTokens.SertifikaHastasıDuzeltme();
         }
 
         /// <summary>
@@ -41,7 +39,7 @@ namespace Fenromex.Medula.WSService
             string login = giris.doktorTcKimlikNo.ToString();
             // This has to follow the Url assignment and precede the call. Exceptions raised here
             // are not converted to code "1000".
-            Fenromex.Eimza.SecurityTokens.UsernameToken(service, login, Password);
+            Fenromex.Medula.SecurityTokens.UsernameToken(service, login, Password);
             optikSaglikTesisiRaporIslemleriWS.eRaporSonucDVO sonuc;
             try
             {
@@ -63,7 +61,7 @@ namespace Fenromex.Medula.WSService
             optikSaglikTesisiRaporIslemleriWS.OptikSaglikTesisiRaporIslemleriService service = new optikSaglikTesisiRaporIslemleriWS.OptikSaglikTesisiRaporIslemleriService();
             service.Url = Url;
             string login = giris.doktorTcKimlikNo.ToString();
-            Fenromex.Eimza.SecurityTokens.UsernameToken(service, login, Password);
+            Fenromex.Medula.SecurityTokens.UsernameToken(service, login, Password);
             optikSaglikTesisiRaporIslemleriWS.eRaporSonucDVO sonuc;
             try
             {
@@ -87,7 +85,7 @@ namespace Fenromex.Medula.WSService
             optikSaglikTesisiRaporIslemleriWS.OptikSaglikTesisiRaporIslemleriService service = new optikSaglikTesisiRaporIslemleriWS.OptikSaglikTesisiRaporIslemleriService();
             service.Url = Url;
             string login = giris.doktorTcKimlikNo.ToString();
-            Fenromex.Eimza.SecurityTokens.UsernameToken(service, login, Password);
+            Fenromex.Medula.SecurityTokens.UsernameToken(service, login, Password);
             optikSaglikTesisiRaporIslemleriWS.eraporBashekimOnayCevapDVO sonuc;
             try
             {
@@ -107,7 +105,7 @@ namespace Fenromex.Medula.WSService
             optikSaglikTesisiRaporIslemleriWS.OptikSaglikTesisiRaporIslemleriService service = new optikSaglikTesisiRaporIslemleriWS.OptikSaglikTesisiRaporIslemleriService();
             service.Url = Url;
             string login = giris.doktorTcKimlikNo.ToString();
-            Fenromex.Eimza.SecurityTokens.UsernameToken(service, login, Password);
+            Fenromex.Medula.SecurityTokens.UsernameToken(service, login, Password);
             optikSaglikTesisiRaporIslemleriWS.eraporBashekimOnayBekleyenListeSorguCevapDVO sonuc;
             try
             {
@@ -131,7 +129,7 @@ namespace Fenromex.Medula.WSService
             optikSaglikTesisiRaporIslemleriWS.OptikSaglikTesisiRaporIslemleriService service = new optikSaglikTesisiRaporIslemleriWS.OptikSaglikTesisiRaporIslemleriService();
             service.Url = Url;
             string login = giris.doktorTcKimlikNo.ToString();
-            Fenromex.Eimza.SecurityTokens.UsernameToken(service, login, Password);
+            Fenromex.Medula.SecurityTokens.UsernameToken(service, login, Password);
             optikSaglikTesisiRaporIslemleriWS.eraporOnayBekleyenListeSorguCevapDVO sonuc;
             try
             {
@@ -155,7 +153,7 @@ namespace Fenromex.Medula.WSService
             optikSaglikTesisiRaporIslemleriWS.OptikSaglikTesisiRaporIslemleriService service = new optikSaglikTesisiRaporIslemleriWS.OptikSaglikTesisiRaporIslemleriService();
             service.Url = Url;
             string login = giris.doktorTcKimlikNo.ToString();
-            Fenromex.Eimza.SecurityTokens.UsernameToken(service, login, Password);
+            Fenromex.Medula.SecurityTokens.UsernameToken(service, login, Password);
             optikSaglikTesisiRaporIslemleriWS.eraporListeSorguCevapDVO sonuc;
             try
             {
@@ -179,7 +177,7 @@ namespace Fenromex.Medula.WSService
             optikSaglikTesisiRaporIslemleriWS.OptikSaglikTesisiRaporIslemleriService service = new optikSaglikTesisiRaporIslemleriWS.OptikSaglikTesisiRaporIslemleriService();
             service.Url = Url;
             string login = giris.doktorTcKimlikNo.ToString();
-            Fenromex.Eimza.SecurityTokens.UsernameToken(service, login, Password);
+            Fenromex.Medula.SecurityTokens.UsernameToken(service, login, Password);
             optikSaglikTesisiRaporIslemleriWS.eraporSorguCevapDVO sonuc;
             try
             {
@@ -203,7 +201,7 @@ namespace Fenromex.Medula.WSService
             optikSaglikTesisiRaporIslemleriWS.OptikSaglikTesisiRaporIslemleriService service = new optikSaglikTesisiRaporIslemleriWS.OptikSaglikTesisiRaporIslemleriService();
             service.Url = Url;
             string login = giris.doktorTcKimlikNo.ToString();
-            Fenromex.Eimza.SecurityTokens.UsernameToken(service, login, Password);
+            Fenromex.Medula.SecurityTokens.UsernameToken(service, login, Password);
             optikSaglikTesisiRaporIslemleriWS.eraporOnayCevapDVO sonuc;
             try
             {

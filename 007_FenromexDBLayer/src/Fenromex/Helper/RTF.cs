@@ -5,6 +5,11 @@ namespace Fenromex.Helper
 {
     public static class RTF
     {
+        public static bool IsRtfText(this string text)
+        {
+            return text != null && text.TrimStart().StartsWith("{\\rtf");
+        }
+
         /// <summary>
         /// Plain text of an RTF document: groups such as font and colour tables are dropped,
         /// \par and \line become new lines, \'xx is read in the Turkish code page (1254), \uN as Unicode.
@@ -12,7 +17,7 @@ namespace Fenromex.Helper
         /// </summary>
         public static string RTFToText(this string rtf)
         {
-            if (rtf == null || !rtf.TrimStart().StartsWith("{\\rtf")) return rtf;
+            if (!rtf.IsRtfText()) return rtf;
 
             var encoding = Encoding.GetEncoding(1254);
             var text = new StringBuilder();

@@ -35,7 +35,7 @@ namespace Fenromex.Helper
             return !IsEmpty(value) && value.Trim().All(char.IsDigit);
         }
 
-        public static int ToInt32(string value)
+        public static int ToInt32(this string value)
         {
             int result;
             return int.TryParse((value ?? "").Trim(), out result) ? result : 0;
