@@ -2,7 +2,6 @@ using System;
 using System.Data.Common;
 using System.Data;
 using System.Collections.Generic;
-using Core.Model.DataPopulate;
 using Core.Model.Cache;
 using Core.Model.DataTypeClass;
 using Core.Model.Db;

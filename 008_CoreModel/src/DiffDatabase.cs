@@ -1,6 +1,5 @@
 using System;
 using Core.Model.DataTypeClass;
-using Core.Model.Extender;
 
 
 namespace Core.Model

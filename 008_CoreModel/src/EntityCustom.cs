@@ -1,5 +1,5 @@
 using System;
-using Core.Model.Extender;using Core.Model.Db;
+using Core.Model.Db;
 using System.Collections.Generic;using System.Text;
 using Core.Model.DataTypeClass;
 

@@ -1,6 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
-using Core.Model.Extender;using Core.Model.Db;
+using Core.Model.Db;
 using System.Reflection;using Core.Model.DataTypeClass;
 
 namespace Core.Model

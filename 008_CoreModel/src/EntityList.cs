@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 using System.Data;
 using System.Windows.Forms;
 using Core.Model.Db;
-using Core.Model.Reflection;
 using Core.Model.Cache;
 using System.Globalization;
 using System.ComponentModel;

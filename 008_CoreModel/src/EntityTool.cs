@@ -484,6 +484,14 @@ namespace Core.Model
 
         }
 
+        /// <summary>
+        /// Same as the three-argument form, with isEntity taken from the property's type.
+        /// </summary>
+        public void NotifyPropertyChanged(string propertyName, object value)
+        {
+            NotifyPropertyChanged(propertyName, value, typeof(BaseEntity).IsAssignableFrom(entity.GetType().GetProperty(propertyName).PropertyType));
+        }
+
         public EntityType Oku<EntityType>(Int64 iD, bool tanimlamaModundaOku, bool readJoin, DbSession session) where EntityType : BaseEntity
         {
             return Utility.Service.ReadEntity<EntityType>(iD, tanimlamaModundaOku, readJoin, session);

@@ -89,6 +89,13 @@ namespace Core.Model
             this.dField = dField;
         }
 
+        /// <summary>
+        /// An entity reference joined with the given join type.
+        /// </summary>
+        public FieldSettingAttribute(bool _isRead, bool _isNullable, string _notNullMessage, JoinType _joinType)
+            : this(_isRead, _isNullable, _notNullMessage, _joinType, "", false, false)
+        {
+        }
 
         /// <summary>
         /// Joinli field lar için

@@ -58,13 +58,13 @@ namespace Core.Model
                 {
                     provider = new MySqlProvider(inf);
                 }
-                else if (this.ProviderType == ProviderType.MSSQL)
+                else if (this.ProviderType == ProviderType.SQLSERVER)
                 {
                     provider = new SqlServerProvider(inf);
                 }
                 else
                 {
-                    // Any provider type other than MYSQL or MSSQL throws.
+                    // Any provider type other than MYSQL or SQLSERVER throws.
                     throw new CoreException("NotSportedProvider");
                 }
             }

@@ -10,7 +10,6 @@ using Core.Model.Cache;
 using Core.Model.Permission;
 using Core.Model.Events;
 using Core.Model.DataTypeClass;
-using Core.Model.DataTypes;
 
 namespace Core.Model
 {

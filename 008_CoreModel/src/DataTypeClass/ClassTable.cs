@@ -583,7 +583,7 @@ namespace Core.Model.DataTypeClass
                 throw new CoreException("Bu Entity Oluşturulamaz.Özel Entitydir.");
             if (isBase)
                 throw new CoreException("Bu Entity Base dir Database de Tablosu Olmaz.");
-            DbSession session = new Core.Model.Db.DbSession(false, null);
+            DbSession session = new DbSession(false, null);
             // The existence check uses the bare entityName, and the counter is keyed by
             // EntityName. Both must match the table name that Create and Alter use.
             Boolean isTable = session.TableExists(entityName);
@@ -607,7 +607,7 @@ namespace Core.Model.DataTypeClass
                 TableControler();
                 return;
             }
-            DbSession session = new Core.Model.Db.DbSession(false, null);
+            DbSession session = new DbSession(false, null);
             // Non-root tables are named entity name followed by the database name, for example
             // "Musteri" + "DB1" gives "MusteriDB1".
             Boolean isTable = session.TableExists(entityName + database.DatabaseName);
@@ -621,7 +621,7 @@ namespace Core.Model.DataTypeClass
         private void Create()
         {
             String Sql = CreateSqlScript(this.EntityName);
-            DbSession session = new Core.Model.Db.DbSession(false, null);
+            DbSession session = new DbSession(false, null);
             session.ExecuteSqlScript(Sql, null);
             session.Command.Parameters.Clear();
             session.Commit(null);
@@ -630,14 +630,14 @@ namespace Core.Model.DataTypeClass
         private void Create(DiffDatabase database)
         {
             String Sql = CreateSqlScript(this.EntityName + database.DatabaseName);
-            DbSession session = new Core.Model.Db.DbSession(false, null);
+            DbSession session = new DbSession(false, null);
             session.ExecuteSqlScript(Sql, null);
             session.Command.Parameters.Clear();
             session.Commit(null);
         }
         private void Alter()
         {
-            DbSession session = new Core.Model.Db.DbSession(false, null);
+            DbSession session = new DbSession(false, null);
             // The name read here gets the active database's name added for non-root entities. The
             // ALTER statement below is built from EntityName alone, so the two names differ
             // whenever this entity is not root.
@@ -658,7 +658,7 @@ namespace Core.Model.DataTypeClass
             }
             if (alterFields.Count > 0)
             {
-                session = new Core.Model.Db.DbSession(false, null);
+                session = new DbSession(false, null);
                 session.ExecuteSqlScript(AlterSqlScript( alterFields, EntityName), null);
                 session.Command.Parameters.Clear();
                 session.Commit(null);
@@ -666,7 +666,7 @@ namespace Core.Model.DataTypeClass
         }
         private void Alter(DiffDatabase database)
         {
-            DbSession session = new Core.Model.Db.DbSession(false, null);
+            DbSession session = new DbSession(false, null);
             // The table read here is named after the active database, while the ALTER targets the
             // name built from the database that was passed in.
             String tableName = this.entityName;
@@ -683,7 +683,7 @@ namespace Core.Model.DataTypeClass
             }
             if (alterFields.Count > 0)
             {
-                session = new Core.Model.Db.DbSession(false, null);
+                session = new DbSession(false, null);
                 session.ExecuteSqlScript(AlterSqlScript( alterFields, EntityName + database.DatabaseName), null);
                 session.Command.Parameters.Clear();
                 session.Commit(null);

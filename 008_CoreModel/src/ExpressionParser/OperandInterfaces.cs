@@ -1,6 +1,15 @@
 namespace ExpressionParser
 {
     /// <summary>
+    /// A value in an expression: a constant or a named variable.
+    /// </summary>
+    public interface IOperand
+    {
+        string Name { get; }
+        object Value { get; set; }
+    }
+
+    /// <summary>
     /// Each operation takes the right-hand operand and returns a new operand holding the result.
     /// </summary>
     public interface IArithmeticOperations
