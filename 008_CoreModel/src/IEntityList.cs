@@ -8,7 +8,7 @@ namespace Core.Model
     /// <summary>
     /// Entity listelerinin temel Interface i
     /// </summary>
-    public interface IEntityList : ICollection
+    public interface IEntityList : IList
     {
         /// <summary>
         /// Listedeki değişenleri gönderir

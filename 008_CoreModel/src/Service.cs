@@ -545,6 +545,31 @@ namespace Core.Model
             return result;
         }
 
+        public EntityType ReadEntity<EntityType>() where EntityType : BaseEntity
+        {
+            return ReadEntity<EntityType>((Filtre)null, false, null);
+        }
+
+        public EntityType ReadEntity<EntityType>(Filtre filtre) where EntityType : BaseEntity
+        {
+            return ReadEntity<EntityType>(filtre, false, null);
+        }
+
+        public EntityType ReadEntity<EntityType>(Filtre filtre, bool tanimlamaModundaOku) where EntityType : BaseEntity
+        {
+            return ReadEntity<EntityType>(filtre, tanimlamaModundaOku, null);
+        }
+
+        public EntityType ReadEntity<EntityType>(long iD) where EntityType : BaseEntity
+        {
+            return ReadEntity<EntityType>(iD, false, null);
+        }
+
+        public EntityType ReadEntity<EntityType>(long iD, bool tanimlamaModundaOku) where EntityType : BaseEntity
+        {
+            return ReadEntity<EntityType>(iD, tanimlamaModundaOku, null);
+        }
+
         #endregion
 
         #region ReadDataReader Metotları
@@ -563,6 +588,21 @@ namespace Core.Model
         }
 
         #endregion
+
+        public static EntityList<EntityType> RunCustomQuery<EntityType>(string query) where EntityType : BaseEntity
+        {
+            return RunCustomQuery<EntityType>(query, null, null);
+        }
+
+        public static EntityList<EntityType> RunCustomQuery<EntityType>(string query, Core.Model.Db.DataParameterCollection parameters) where EntityType : BaseEntity
+        {
+            return RunCustomQuery<EntityType>(query, parameters, null);
+        }
+
+        public static object RunCustomQueryScalar(string query, Core.Model.Db.DataParameterCollection parameters)
+        {
+            return RunCustomQueryScalar(query, parameters, null);
+        }
 
         public static EntityList<EntityType> RunCustomQuery<EntityType>(string query, Core.Model.Db.DataParameterCollection parameters, DbSession session) where EntityType : BaseEntity
         {
@@ -766,6 +806,36 @@ namespace Core.Model
         {
             EntityListType retValue = ReadCollection<EntityListType, EntityType>(whereSql, null, null, null, parameters, readJoin, tanimlamaModundaOku, "", null, session, null);
             return retValue;
+        }
+
+        public EntityList<EntityType> ReadCollection<EntityType>() where EntityType : BaseEntity
+        {
+            return ReadCollection<EntityType>(false, false);
+        }
+
+        public EntityList<EntityType> ReadCollection<EntityType>(Filtre filtre) where EntityType : BaseEntity
+        {
+            return ReadCollection<EntityType>(filtre, false, false, null);
+        }
+
+        public EntityList<EntityType> ReadCollection<EntityType>(Filtre filtre, bool readJoin) where EntityType : BaseEntity
+        {
+            return ReadCollection<EntityType>(filtre, readJoin, false, null);
+        }
+
+        public EntityList<EntityType> ReadCollection<EntityType>(Filtre filtre, bool readJoin, bool tanimlamaModundaOku) where EntityType : BaseEntity
+        {
+            return ReadCollection<EntityType>(filtre, readJoin, tanimlamaModundaOku, null);
+        }
+
+        public EntityList<EntityType> ReadCollection<EntityType>(string whereSql, Core.Model.Db.DataParameterCollection parameters) where EntityType : BaseEntity
+        {
+            return ReadCollection<EntityType>(whereSql, parameters, false, false, null);
+        }
+
+        public IEntityList ReadCollection(string entityName, string whereSql, string orderSql, string groupbySql, string havingSql, Core.Model.Db.DataParameterCollection parameters, bool readJoin, bool tanimlamaModundaOku)
+        {
+            return ReadCollection(entityName, whereSql, orderSql, groupbySql, havingSql, parameters, readJoin, tanimlamaModundaOku, "", null, null);
         }
 
         public EntityList<EntityType> ReadCollection<EntityType>(bool readJoin, bool tanimlamaModundaOku) where EntityType : BaseEntity
@@ -1011,6 +1081,11 @@ namespace Core.Model
             else
                 retEntity.Setting().startedRead = true;
             return retEntity;
+        }
+
+        public static EntityType CreateEntity<EntityType>() where EntityType : BaseEntity
+        {
+            return CreateEntity<EntityType>(false);
         }
 
         public static IEntityList CreateEntityList()

@@ -28,6 +28,11 @@ namespace Core.Model.Exceptions
         /// <summary>
         /// Message goes to Source, so Exception.Message keeps the default text.
         /// </summary>
+        public NullException(string message)
+            : this(message, (BaseEntity)null)
+        {
+        }
+
         public NullException(string message, BaseEntity _entity)
         {
             this.Source = message;
