@@ -14,6 +14,14 @@ namespace Core.Model
         private bool isRoot;
         private bool autoIncrement;
 
+        /// <summary>
+        /// A table named after the class, shared by every period.
+        /// </summary>
+        public ClassSettingAttribute()
+        {
+            this.isRoot = true;
+        }
+
         public ClassSettingAttribute(bool cachable)
         {
             this.cachable = cachable;
@@ -86,5 +94,32 @@ namespace Core.Model
             get { return autoIncrement; }
             set { autoIncrement = value; }
         }
+
+        public string TableName
+        {
+            get { return dTable; }
+            set { dTable = value; }
+        }
+
+        public bool IsCustomeEntity
+        {
+            get { return IsCustomClass; }
+            set { IsCustomClass = value; }
+        }
+
+        /// <summary>
+        /// Keeps read entities in the cache, as Cachable does.
+        /// </summary>
+        public bool UsePool
+        {
+            get { return cachable; }
+            set { cachable = value; }
+        }
+
+        public bool ClassTip { get; set; }
+        public string ClassJoinClause { get; set; }
+        public bool IsTable { get; set; }
+        public bool IsView { get; set; }
+        public bool IsCategorical { get; set; }
     }
 }

@@ -17,7 +17,11 @@ namespace Core.Model
             get { return isIdentity; }
             set { isIdentity = value; }
         }
-        bool isRead = false;
+        /// <summary>
+        /// A column is read and written unless a constructor says otherwise, so a bare
+        /// [FieldSetting()] or a named-argument form marks a column.
+        /// </summary>
+        bool isRead = true;
 
         public bool IsRead
         {
@@ -64,6 +68,95 @@ namespace Core.Model
         }
         public FieldSettingAttribute()
         { }
+
+        public FieldSettingAttribute(bool _isRead)
+        {
+            isRead = _isRead;
+        }
+
+        public FieldSettingAttribute(bool _isRead, bool _isNullable, string _notNullMessage)
+            : this(_isRead, _isNullable, _notNullMessage, "")
+        {
+        }
+
+        public FieldSettingAttribute(bool _isRead, bool _isNullable, string _notNullMessage, JoinType _joinType, string dField)
+            : this(_isRead, _isNullable, _notNullMessage, _joinType, dField, false, false)
+        {
+        }
+
+        public FieldSettingAttribute(bool _isRead, bool _isNullable, string _notNullMessage, JoinType _joinType, string dField, bool isLazy)
+            : this(_isRead, _isNullable, _notNullMessage, _joinType, dField, isLazy, false)
+        {
+        }
+
+        /// <summary>
+        /// Column form led by the join type: a non-empty message makes the field required;
+        /// joinColumn, when given, is the column holding the reference.
+        /// </summary>
+        public FieldSettingAttribute(bool _isEntity, JoinType _joinType, string _notNullMessage, string dField = "", bool isID = false, bool isLazy = false, string joinTable = "", string joinColumn = "")
+        {
+            isEntity = _isEntity;
+            joinType = _joinType;
+            UyariTipi = _notNullMessage;
+            this.dField = dField;
+            isIdentity = isID;
+            this.isLazy = isLazy;
+            JoinColumn = joinColumn;
+        }
+
+        /// <summary>
+        /// Named-argument form: objectTableName is the column, validationRules the message of a
+        /// required field, primarykey the identity, dontLoadWithObjectSetting a lazy reference.
+        /// Every column is inserted; notifyParentPropertyChange has no effect here.
+        /// </summary>
+        public FieldSettingAttribute(bool insertable = true, bool updatable = true, string validationRules = "", JoinType joinType = JoinType.LeftJoin, string objectTableName = "", bool primarykey = false, bool notifyParentPropertyChange = false, bool dontLoadWithObjectSetting = false)
+        {
+            Updatable = updatable;
+            UyariTipi = validationRules;
+            this.joinType = joinType;
+            dField = objectTableName;
+            isIdentity = primarykey;
+            isLazy = dontLoadWithObjectSetting;
+        }
+
+        /// <summary>
+        /// False leaves the column out of updates.
+        /// </summary>
+        public bool Updatable { get; set; } = true;
+
+        public bool Visible
+        {
+            get { return isRead; }
+            set { isRead = value; }
+        }
+
+        public bool IsKey { get; set; }
+
+        /// <summary>
+        /// The message shown when the field is left empty; a non-empty message makes it required.
+        /// </summary>
+        public string UyariTipi
+        {
+            get { return notNullMessage; }
+            set
+            {
+                notNullMessage = value;
+                isNull = string.IsNullOrEmpty(value);
+            }
+        }
+
+        /// <summary>
+        /// The column that holds the reference; empty keeps the default name.
+        /// </summary>
+        public string JoinColumn
+        {
+            get { return dField; }
+            set
+            {
+                if (!string.IsNullOrEmpty(value))
+                    dField = value;
+            }
+        }
 
         /// <summary>
         /// Same as the four-argument form but also sets IsIdentity; IsList, IsEntity and IsLazy

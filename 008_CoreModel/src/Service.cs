@@ -188,6 +188,8 @@ namespace Core.Model
             foreach (string degisenAlan in entity.Setting().degisenAlanlar.Keys)
             {
                 FieldSettingAttribute FieldMap = tableSetting.FieldsTableMap[degisenAlan];
+                if (!FieldMap.Updatable)
+                    continue;
 
                 DbParameter param = Utility.Provider.DbProvider.CreateParameter();
                 param.SourceColumn = FieldMap.DField;
@@ -210,6 +212,8 @@ namespace Core.Model
             foreach (string degisenEntityAlanName in entity.Setting().degisenEntityAlanlar.Keys)
             {
                 FieldSettingAttribute fieldMap = Entitys[entity.Setting().EntityType.FullName].FieldsTableMap[degisenEntityAlanName];
+                if (!fieldMap.Updatable)
+                    continue;
 
                 DbParameter param = Utility.Provider.DbProvider.CreateParameter();
                 param.SourceColumn = fieldMap.DField;
@@ -226,6 +230,8 @@ namespace Core.Model
 
             }
 
+            if (sqlString.Length == 0)
+                return;
             sqlString = sqlString.Remove(sqlString.Length - 1, 1);
             FieldSettingAttribute fieldMapIdentity = tableSetting.FieldsTableMap[entity.IdentityProperty];
             string wherePhrase = fieldMapIdentity.DField + " = " + prefix + "p" + fieldMapIdentity.FieldName;
