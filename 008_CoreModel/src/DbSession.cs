@@ -101,6 +101,7 @@ namespace Core.Model
             if (Command.Transaction != null)
             {
                 Command.Transaction.Commit();
+                Command.Transaction = null;
                 Service.TemporyTransectionsRemove(this);
             }
             // Inserted entities reach the cache only after commit, so a failed transaction leaves
@@ -147,6 +148,7 @@ namespace Core.Model
             if (Command.Transaction != null)
             {
                 Command.Transaction.Commit();
+                Command.Transaction = null;
                 Service.TemporyTransectionsRemove(this);
             }
             Connection.Close();
@@ -156,6 +158,7 @@ namespace Core.Model
             if (Command.Transaction != null)
             {
                 Command.Transaction.Rollback();
+                Command.Transaction = null;
                 Service.TemporyTransectionsRemove(this);
             }
             Connection.Close();
@@ -248,6 +251,7 @@ namespace Core.Model
                     if (Command.Transaction != null)
                     {
                         Command.Transaction.Rollback();
+                        Command.Transaction = null;
                     }
                     Connection.Close();
                 }
@@ -302,6 +306,7 @@ namespace Core.Model
                 if (Command.Transaction != null)
                 {
                     Command.Transaction.Rollback();
+                    Command.Transaction = null;
                 }
                 Connection.Close();
                 throw new CoreException("!! Data Okumada Hata Var !!\n" + script, exception);

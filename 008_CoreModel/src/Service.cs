@@ -346,13 +346,12 @@ namespace Core.Model
 
             int count = entity.Setting().CurrentSession.ExecuteSqlScript(sql, null);
 
+            // The identity comes back in the parameter's own type (int for the 0 it was given).
             if (autoIncrement)
-                SetPropertyValue(entity, entity.IdentityProperty, paramIdentity.Value);
+                SetPropertyValue(entity, entity.IdentityProperty, Convert.ChangeType(paramIdentity.Value, entity.GetType().GetProperty(entity.IdentityProperty).PropertyType));
             if (count <= 0)
                 throw new CoreException("Ekleme İşlemi Başarısız.");
 
-            if (tableSetting.ClassTableMap.IsCustomClass)
-                SetPropertyValue(entity, entity.IdentityProperty, paramIdentity.Value);
             entity.Setting().CurrentSession.Command.Parameters.Clear();
             entity.Setting().CurrentSession.commitedEntitys.Add(entity);
 
