@@ -489,7 +489,7 @@ namespace Core.Model
         /// </summary>
         public void NotifyPropertyChanged(string propertyName, object value)
         {
-            NotifyPropertyChanged(propertyName, value, typeof(BaseEntity).IsAssignableFrom(entity.GetType().GetProperty(propertyName).PropertyType));
+            NotifyPropertyChanged(propertyName, value, typeof(BaseEntity).IsAssignableFrom(EntitySetting.FieldsTableMap[propertyName].Type));
         }
 
         public EntityType Oku<EntityType>(Int64 iD, bool tanimlamaModundaOku, bool readJoin, DbSession session) where EntityType : BaseEntity
