@@ -47,10 +47,13 @@ namespace Core.Model
                     fieldTable.FieldName = item.Name;
                     fieldTable.Type = item.PropertyType;
                     // The property's type tells a reference or a child list whatever form the attribute takes.
-                    if (typeof(BaseEntity).IsAssignableFrom(item.PropertyType))
-                        fieldTable.IsEntity = true;
-                    else if (typeof(IEntityList).IsAssignableFrom(item.PropertyType))
+                    if (typeof(IEntityList).IsAssignableFrom(item.PropertyType))
+                    {
                         fieldTable.IsList = true;
+                        fieldTable.IsEntity = false;
+                    }
+                    else if (!fieldTable.IsList && typeof(BaseEntity).IsAssignableFrom(item.PropertyType))
+                        fieldTable.IsEntity = true;
                     if (string.IsNullOrEmpty(fieldTable.DField))
                     {
                         // Default column is the property name, with "_ID" added for entity
