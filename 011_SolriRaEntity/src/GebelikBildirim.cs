@@ -2,7 +2,6 @@
 
 using System;
 using System.Security;
-using Core.Common;
 
 #endregion
 

@@ -1,6 +1,5 @@
 using System;
 using System.Security;
-using Core.Common;
 
 namespace SolriRa.Entity
 {

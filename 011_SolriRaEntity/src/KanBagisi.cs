@@ -1,5 +1,4 @@
 using System.Linq;
-using SolriRa.Util;
 
 namespace SolriRa.Entity
 {

@@ -6,11 +6,11 @@ namespace SolriRa.Entity.Core
     {
 
         /// <summary>
-        /// Year, month and day are written as yyyyMMdd. When saniye is true, hour and minute are
-        /// also added, but seconds never are. The year is not padded: Year=2021, Month=3, Day=5
+        /// Year, month and day are written as yyyyMMdd. When saniye is true (it is false when left
+        /// out, as for birth dates), hour and minute are also added, but seconds never are. The year is not padded: Year=2021, Month=3, Day=5
         /// gives "20210305", and DateTime.MinValue gives "10101".
         /// </summary>
-        public static string ConvertDateTimeToString(DateTime datetime, bool saniye)
+        public static string ConvertDateTimeToString(DateTime datetime, bool saniye = false)
         {
             string reString = datetime.Year + SayiCevir(datetime.Month) + SayiCevir(datetime.Day);
             if (saniye)
