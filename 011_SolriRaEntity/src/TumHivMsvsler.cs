@@ -138,7 +138,7 @@ namespace SolriRa.Entity
             "      </receiver>\r\n" +
             "      <sender typeCode='SND'>\r\n" +
             "        <device determinerCode='INSTANCE' classCode='DEV'>\r\n" +
-            "          <id root='2.16.840.1.113883.3.129.1.1.5' extension='SENDER_CODE_PLACEHOLDER' />\r\n" +
+            "          <id root='2.16.840.1.113883.3.129.1.1.5' extension='" + Header.SenderKod + "' />\r\n" +
             "        </device>\r\n" +
             "      </sender>\r\n" +
             "      <controlActEvent moodCode='EVN' classCode='CACT'>\r\n" +

@@ -12,7 +12,7 @@ namespace SolriRa.Library
     /// lists, so an unknown form gives empty or default objects instead of an exception, except
     /// where noted below.
     /// </summary>
-    public static class SolriRaMsvs
+    public static partial class SolriRaMsvs
     {
         /// <summary>
         /// Fills complaint, findings and treatment text, diagnoses and reports for one form. The

@@ -5,10 +5,8 @@ using System.Data.SqlClient;
 using System.Data;
 using SolriRa.Entity;
 using SolriRa.DbLayer;
-using SolriRa.DbLayer.VedaReference;
 using System.Xml.Serialization;
 using Fenromex.Helper;
-using SolriRa.Library.ChapsServiceReference;
 
 namespace SolriRa.Library
 {

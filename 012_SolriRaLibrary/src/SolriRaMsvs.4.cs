@@ -5,7 +5,6 @@ using SolriRa.Entity;
 using SolriRa.DbLayer;
 using System.Data.SqlClient;
 using System.Data;
-using Fenromex.Helper.ConverterHelper;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 

@@ -521,7 +521,7 @@
 
           /// <summary>
           /// Fills the static Header from the first row of SolriRaParametre. HastaneSkrsKodu
-          /// serves as both the user name and the institution code. With no row, dRow is null and
+          /// serves as the user name, the institution code and the sender code. With no row, dRow is null and
           /// the failure is rethrown through the generic catch.
           /// </summary>
           public static void HeaderDoldur()
@@ -538,6 +538,8 @@
                   Header.SolriRaSifre = dRow["SolriRaSifre"].ToString();
 
                   Header.KurumKod = dRow["HastaneSkrsKodu"].ToString();
+                  // The facility's SKRS code is also the sender device id of every message.
+                  Header.SenderKod = dRow["HastaneSkrsKodu"].ToString();
                              
 
                   // The institution name comes from a separate helper, not from the parameter row.

@@ -10,7 +10,7 @@ namespace SolriRa.Library
     /// record object passed in; no method here opens a transaction, so each query may see a
     /// different moment of the data.
     /// </summary>
-    public static class SolriRaMsvs
+    public static partial class SolriRaMsvs
     {
 
         /// <summary>
