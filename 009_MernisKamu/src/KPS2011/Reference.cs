@@ -385,7 +385,8 @@ namespace MernisKamu.KPS2011
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public class KPSServicesClient : System.ServiceModel.ClientBase<KPSServices>, KPSServices {
         
-        public KPSServicesClient() {
+        public KPSServicesClient() : 
+                base(new System.ServiceModel.BasicHttpBinding(), new System.ServiceModel.EndpointAddress(global::MernisKamu.Properties.Settings.Default.MernisKamu_KPS2011_KPSServices)) {
         }
         
         public KPSServicesClient(string endpointConfigurationName) : 
@@ -465,7 +466,195 @@ namespace MernisKamu.KPS2011
         }
     }
 
-
-
-
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="AdresTipi", Namespace="http://www.saglik.gov.tr/KPS/2011")]
+    public enum AdresTipi : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Bilinmiyor = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        IlIlceMerkezi = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Belde = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Koy = 3,
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="Il", Namespace="http://www.saglik.gov.tr/KPS/2011")]
+    public class Il : object, System.Runtime.Serialization.IExtensibleDataObject {
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int IlKodu { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string IlAdi { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="Ilce", Namespace="http://www.saglik.gov.tr/KPS/2011")]
+    public class Ilce : object, System.Runtime.Serialization.IExtensibleDataObject {
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int IlKodu { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int IlceKodu { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string IlceAdi { get; set; }
+    }
+    
+    // The person as TcKimlikNoSorgula searches for it: its arguments are these fields.
+    [System.Runtime.Serialization.DataContractAttribute(Name="KisiTemelBilgisi", Namespace="http://www.saglik.gov.tr/KPS/2011")]
+    public class KisiTemelBilgisi : object, System.Runtime.Serialization.IExtensibleDataObject {
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long TcKimlikNo { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Ad { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Soyad { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string BabaAdi { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AnaAdi { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string DogumYeri { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string DogumTarihi { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Cinsiyet { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="KisiCuzdanBilgisi", Namespace="http://www.saglik.gov.tr/KPS/2011")]
+    public class KisiCuzdanBilgisi : object, System.Runtime.Serialization.IExtensibleDataObject {
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long TcKimlikNo { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CuzdanSeri { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CuzdanNo { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string VerildigiIlce { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string VerilmeNedeni { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string VerilmeTarihi { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="YabanciKisiBilgisi", Namespace="http://www.saglik.gov.tr/KPS/2011")]
+    public class YabanciKisiBilgisi : object, System.Runtime.Serialization.IExtensibleDataObject {
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long KimlikNo { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Ad { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Soyad { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string DogumTarihi { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Cinsiyet { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Uyruk { get; set; }
+    }
+    
+    // Every operation answers a result of this shape: Sonuc, or Hata when there is none.
+    [System.Runtime.Serialization.DataContractAttribute(Name="KPSServisSonucuArrayOfIl", Namespace="http://www.saglik.gov.tr/KPS/2011")]
+    public class KPSServisSonucuArrayOfIl : object, System.Runtime.Serialization.IExtensibleDataObject {
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Hata { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Il[] Sonuc { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="KPSServisSonucuArrayOfIlce", Namespace="http://www.saglik.gov.tr/KPS/2011")]
+    public class KPSServisSonucuArrayOfIlce : object, System.Runtime.Serialization.IExtensibleDataObject {
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Hata { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Ilce[] Sonuc { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="KPSServisSonucuKisiTemelBilgisi", Namespace="http://www.saglik.gov.tr/KPS/2011")]
+    public class KPSServisSonucuKisiTemelBilgisi : object, System.Runtime.Serialization.IExtensibleDataObject {
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Hata { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public KisiTemelBilgisi Sonuc { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="KPSServisSonucuArrayOfKisiTemelBilgisi", Namespace="http://www.saglik.gov.tr/KPS/2011")]
+    public class KPSServisSonucuArrayOfKisiTemelBilgisi : object, System.Runtime.Serialization.IExtensibleDataObject {
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Hata { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public KisiTemelBilgisi[] Sonuc { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="KPSServisSonucuKisiCuzdanBilgisi", Namespace="http://www.saglik.gov.tr/KPS/2011")]
+    public class KPSServisSonucuKisiCuzdanBilgisi : object, System.Runtime.Serialization.IExtensibleDataObject {
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Hata { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public KisiCuzdanBilgisi Sonuc { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="KPSServisSonucuYabanciKisiBilgisi", Namespace="http://www.saglik.gov.tr/KPS/2011")]
+    public class KPSServisSonucuYabanciKisiBilgisi : object, System.Runtime.Serialization.IExtensibleDataObject {
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Hata { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public YabanciKisiBilgisi Sonuc { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="KPSServisSonucuKisiAdresBilgisi", Namespace="http://www.saglik.gov.tr/KPS/2011")]
+    public class KPSServisSonucuKisiAdresBilgisi : object, System.Runtime.Serialization.IExtensibleDataObject {
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Hata { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public KisiAdresBilgisi Sonuc { get; set; }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.saglik.gov.tr/KPS/2011", ConfigurationName="KPS2011.KPSServices")]
+    public interface KPSServices {
+        [System.ServiceModel.OperationContractAttribute()]
+        System.DateTime ServisUTCZamani();
+        [System.ServiceModel.OperationContractAttribute()]
+        string IstekIpAdres();
+        [System.ServiceModel.OperationContractAttribute()]
+        string[] KullanilabilirMetodListesi();
+        [System.ServiceModel.OperationContractAttribute()]
+        KPSServisSonucuArrayOfIl IlListesi();
+        [System.ServiceModel.OperationContractAttribute()]
+        KPSServisSonucuArrayOfIlce IleAitIlceistesi(int ilKod);
+        [System.ServiceModel.OperationContractAttribute()]
+        KPSServisSonucuKisiTemelBilgisi TcKimlikNoIleKisiSorgula(long tcNo);
+        [System.ServiceModel.OperationContractAttribute()]
+        KPSServisSonucuArrayOfKisiTemelBilgisi TcKimlikNoSorgula(string ad, string soyad, string babaAdi, string anaAdi, string dogumYeri, string dogumTarihi, string cinsiyet);
+        [System.ServiceModel.OperationContractAttribute()]
+        KPSServisSonucuKisiCuzdanBilgisi TcKimlikNoIleNufusCuzdanBilgisiSorgula(long tcNo);
+        [System.ServiceModel.OperationContractAttribute()]
+        KPSServisSonucuYabanciKisiBilgisi YabanciTcKimlikNoIleKisiSorgula(long yabaciKimlikNo);
+        [System.ServiceModel.OperationContractAttribute()]
+        KPSServisSonucuArrayOfKisiTemelBilgisi TcKimlikNoIleNufusKayitOrnegiSorgula(long tcNo);
+        [System.ServiceModel.OperationContractAttribute()]
+        KPSServisSonucuKisiAdresBilgisi TcKimlikNoIleAdresBilgisiSorgula(long tcNo);
+        [System.ServiceModel.OperationContractAttribute()]
+        KPSServisSonucuKisiAdresBilgisi TcKimlikNoIleKoyAdresBilgisiSorgula(long tcNo);
+        [System.ServiceModel.OperationContractAttribute()]
+        KPSServisSonucuKisiAdresBilgisi TcKimlikNoIleBeldeAdresBilgisiSorgula(long tcNo);
+        [System.ServiceModel.OperationContractAttribute()]
+        KPSServisSonucuKisiAdresBilgisi TcKimlikNoIleIlceMerkeziAdresBilgisiSorgula(long tcNo);
+        [System.ServiceModel.OperationContractAttribute()]
+        KPSServisSonucuAdresTipi TcKimlikNoAdresTipiSorgula(long tcNo);
+    }
 }

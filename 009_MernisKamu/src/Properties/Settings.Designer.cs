@@ -12,5 +12,15 @@ namespace MernisKamu.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18092/KPSServices")]
+        public string MernisKamu_KPS2011_KPSServices {
+            get {
+                return ((string)(this["MernisKamu_KPS2011_KPSServices"]));
+            }
+        }
     }
 }
