@@ -190,7 +190,7 @@ namespace SolriRa.Entity
             // even when sending fails.
             operationResult.GidenXml = sendXML;
             string buf = sendXML;
-            HttpWebRequest req = WebRequest.Create("https://wstest.solrira.saglik.gov.tr/WSHastaOzluk") as HttpWebRequest;
+            HttpWebRequest req = WebRequest.Create(Properties.Settings.Default.WSHastaOzluk) as HttpWebRequest;
             req.Headers.Add("SOAPAction", "\"urn:hl7-org:v3:MCCI_IN000001TR01\"");
             req.ContentType = "text/xml; charset=\"utf-8\"";
             req.Accept = "text/xml";

@@ -266,7 +266,7 @@ namespace SolriRa.Entity
              // even when sending fails.
              operationResult.GidenXml = sendXML;
             string buf = sendXML;
-            HttpWebRequest req = WebRequest.Create("https://wstest.solrira.saglik.gov.tr/WSHiv") as HttpWebRequest;
+            HttpWebRequest req = WebRequest.Create(Properties.Settings.Default.WSHiv) as HttpWebRequest;
             req.Headers.Add("SOAPAction", "\"urn:hl7-org:v3:MCCI_IN000001TR01\"");
             req.ContentType = "text/xml; charset=\"utf-8\"";
             req.Accept = "text/xml";

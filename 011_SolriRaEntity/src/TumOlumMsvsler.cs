@@ -154,7 +154,7 @@ namespace SolriRa.Entity
             OperationResult opr = new OperationResult();
             opr.GidenXml = xml;
             string strPOST = xml;
-            HttpWebRequest req = (HttpWebRequest)WebRequest.Create("http://wstest.solrira.saglik.gov.tr/WSOlumBildirim");
+            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(Properties.Settings.Default.WSOlumBildirim);
             req.Headers.Add("SOAPAction", "\"urn:hl7-org:v3:MCCI_IN000001TR01\"");
             req.ContentType = "text/xml; charset=\"utf-8\"";
             req.Accept = "text/xml";

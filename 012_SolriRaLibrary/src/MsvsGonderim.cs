@@ -540,7 +540,7 @@ namespace SolriRa.Library
 
             // Here the request is built and sent directly instead of going through
             // SendToWebService. This is so that the body can be gzip-compressed.
-            var request = (HttpWebRequest)WebRequest.Create("https://ws.solrira.saglik.gov.tr/WSYatanHasta");
+            var request = (HttpWebRequest)WebRequest.Create(Properties.Settings.Default.WSYatanHasta);
 
             // The SOAPAction must match the interaction code written into the XML. For updates,
             // YatanHastaGonderim has already swapped MCCI_IN000001TR01 for MCCI_IN000003TR01, so

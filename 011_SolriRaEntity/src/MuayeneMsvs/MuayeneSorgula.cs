@@ -153,7 +153,7 @@ namespace SolriRa.Entity.MuayeneMsvs
 
                 string sendingXMLString = request;
 
-                var Request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("https://ws.solrira.saglik.gov.tr/WSMuayene");
+                var Request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(Properties.Settings.Default.WSMuayene);
 
                 #region data tanimlari
                 // The quotes inside the SOAPAction value are part of the header text the service
