@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Xml.Linq;
+using SolriRa.Entity;
+using SolriRa.Entity.Core;
+using SolriRa.Entity.MuayeneMsvs;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Starts stubs/msvs (the Sağlık.NET stand-in on 127.0.0.1:18091) when nothing listens there yet.
+    /// </summary>
+    public class MsvsStandIn : IDisposable
+    {
+        Process process;
+        string data;
+
+        public MsvsStandIn()
+        {
+            if (Listening()) return;
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
+            while (!Directory.Exists(Path.Combine(root, "stubs", "msvs"))) root = Path.GetDirectoryName(root);
+            string dll = Path.Combine(root, "stubs", "msvs", "bin", "Debug", "net10.0", "msvs-stub.dll");
+            if (!File.Exists(dll))
+                Process.Start(new ProcessStartInfo("dotnet", "build \"" + Path.Combine(root, "stubs", "msvs", "msvs.csproj") + "\"") { UseShellExecute = false }).WaitForExit();
+            data = Path.Combine(Path.GetTempPath(), "msvs-" + Guid.NewGuid().ToString("N"));
+            process = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" 18091 \"" + data + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            for (int i = 0; i < 100 && !Listening(); i++) System.Threading.Thread.Sleep(100);
+        }
+
+        static bool Listening()
+        {
+            try { using (var c = new TcpClient("127.0.0.1", 18091)) return true; } catch (SocketException) { return false; }
+        }
+
+        public void Dispose()
+        {
+            if (process != null && !process.HasExited) { process.Kill(); process.WaitForExit(); }
+            if (data != null && Directory.Exists(data)) Directory.Delete(data, true);
+        }
+    }
+
+    public class SolriRaTests : IClassFixture<MsvsStandIn>
+    {
+        static CodeSystem Kod(string code) { return new CodeSystem { Code = code, Value = " " }; }
+
+        static Hasta Vatandas()
+        {
+            return new Hasta { vatandasHasta = new VatandasHasta { HastaTcNo = "10000000146", Ad = "Ali", Soyad = "Veli", DogumTarihi = new DateTime(1980, 5, 4), Cinsiyet = Kod("E"), Uyruk = Kod("TR") } };
+        }
+
+        static Muayene Muayene()
+        {
+            return new Muayene { Poliklinik = Kod("5221"), MuayeneBaslangicTarihi = new DateTime(2024, 3, 1, 10, 5, 0), MuayeneBitisTarihi = new DateTime(2024, 3, 1, 10, 10, 0), AnaTani = Kod("J06.9"), MuayeneTuru = Kod("1"), Mudahale = new List<CodeSystem> { Kod("520030") } };
+        }
+
+        static void HeaderOf(string protokolNo, string sifre)
+        {
+            Header.SolriRaKullaniciAdi = "999999"; Header.SolriRaSifre = sifre; Header.KurumKod = "999999"; Header.SenderKod = "999999";
+            Header.KurumAd = "Deneme Hastanesi"; Header.HekimKimlikNo = "10000000078"; Header.ProtokolNo = protokolNo;
+        }
+
+        static TumMuayeneMsvsler MuayeneMesaji(string protokolNo)
+        {
+            HeaderOf(protokolNo, "test123");
+            return new TumMuayeneMsvsler
+            {
+                mesaj_id = Guid.NewGuid().ToString(), hasta = Vatandas(), muayene = Muayene(),
+                hastaKabul = new HastaKabul { KabulZamani = new DateTime(2024, 3, 1, 10, 0, 0), KabulSekli = Kod("1"), VakaTuru = Kod("1") },
+                hastaCikisi = new HastaCikis { CikisZamani = new DateTime(2024, 3, 1, 10, 12, 0), CikisSekli = Kod("1") },
+            };
+        }
+
+        static string Sections(XDocument doc)
+        {
+            XNamespace hl7 = "urn:hl7-org:v3";
+            return string.Join(",", doc.Descendants(hl7 + "structuredBody").Elements(hl7 + "component").Elements(hl7 + "section")
+                .Select(s => s.Element(hl7 + "code").Attribute("code").Value));
+        }
+
+        [Fact]
+        public void TumMuayeneMsvsler_GetXml_IsOneDocumentWithThePatientAndOnlyTheSectionsSet()
+        {
+            var doc = XDocument.Parse(MuayeneMesaji("P-1-5221").GetXml());
+            XNamespace hl7 = "urn:hl7-org:v3";
+            var cd = doc.Descendants(hl7 + "ClinicalDocument").Single();
+            Assert.Equal("P-1-5221", cd.Element(hl7 + "id").Attribute("extension").Value);
+            Assert.Equal("MUAYENE", cd.Element(hl7 + "code").Attribute("code").Value);
+            Assert.Equal("10000000146", cd.Descendants(hl7 + "patientRole").Single().Element(hl7 + "id").Attribute("extension").Value);
+            Assert.Equal("999999", doc.Descendants(hl7 + "sender").Descendants(hl7 + "id").Single().Attribute("extension").Value);
+            Assert.Equal("HASTA_KABUL,MUAYENE,HASTA_CIKIS", Sections(doc));
+        }
+
+        [Fact]
+        public void TumMuayeneMsvsler_GetXml_RefusesASectionWithoutItsRequiredValue()
+        {
+            var msvs = MuayeneMesaji("P-2-5221");
+            msvs.hastaCikisi.CikisSekli = null;
+            var ex = Assert.Throws<ApplicationException>(() => msvs.GetXml());
+            Assert.Contains("CikisSekli", ex.Message);
+        }
+
+        [Fact]
+        public void TumYatanMsvsler_GetXml_LeavesTheUpdatePlaceholderInTheHeaderParameters()
+        {
+            HeaderOf("Y-1-106", "test123");
+            var msvs = new TumYatanMsvsler
+            {
+                mesaj_id = "m1", hasta = Vatandas(),
+                hastaKabul = new YatanHastaKabul { HekimTcNo = "10000000078", YatisiYapanHekimTcNo = "10000000078", Poliklinik = Kod("106"), VakaTuru = Kod("1"), HastaKabulTarihi = new DateTime(2024, 3, 1), YatisinAciliyeti = Kod("1"), OdemeSekli = Kod("1"), AnaTani = Kod("J18.9") },
+                yatanHasta = new YatanHasta { Mudahale = new List<CodeSystem> { Kod("P619920") }, KullanilanTibbiMalzeme = new List<CodeSystem>() },
+            };
+            string xml = msvs.GetXml();
+            XNamespace param = "http://solrira.saglik.gov.tr/parametreler/";
+            var parameters = XDocument.Parse(xml.Replace("#UPDATEDILECEK#", "<param:parameter name=\"islemKodu\">1</param:parameter>")).Descendants(param + "SolriRaParameters").Single();
+            Assert.Equal("1", parameters.Elements().First().Value);
+            Assert.Equal("YATAN_HASTA_KABUL,YATAN_HASTA", Sections(XDocument.Parse(xml.Replace("#UPDATEDILECEK#", ""))));
+        }
+
+        [Fact]
+        public void HastaOzluk_OutXml_WritesTheRequiredPartsAndOnlyTheOptionalOnesSet()
+        {
+            var ozluk = new HastaOzluk
+            {
+                adresBilgileri = new AdresBilgileri { AcikAdres = "Cad. 1 & 2", AdresKodu = Kod("1"), AdresKoduSeviyesi = Kod("1"), AdresTipi = Kod("1") },
+                telefonBilgileri = new TelefonBilgileri { TelefonTipi = Kod("1"), TelefonNo = "5551112233" },
+                AmeliyatGecmisi = Kod("2"), YaralanmaGecmisi = Kod("2"), OzurlulukDurumu = Kod("0"), KanGrubu = Kod("A+"),
+                Alerjiler = new[] { Kod("a1"), Kod("a2") }, Boy = 170,
+            };
+            var section = XElement.Parse("<r xmlns:cda='urn:hl7-org:v3' xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance'>" + ozluk.OutXml() + "</r>");
+            var codes = section.Descendants().Where(e => e.Name.LocalName == "code").Select(e => e.Attribute("code").Value).ToList();
+            Assert.Contains("KAN_GRUBU", codes);
+            Assert.Equal(2, codes.Count(c => c == "ALERJILER"));
+            Assert.Contains("BOY", codes);
+            Assert.DoesNotContain("MEDENI_HALI", codes);
+            Assert.DoesNotContain("AGIRLIK", codes);
+            Assert.Contains(section.Descendants().Where(e => e.Name.LocalName == "value"), v => v.Value == "Cad. 1 & 2");
+        }
+
+        [Fact]
+        public void ConvertDateTimeToString_OneArgumentWritesTheDateOnly()
+        {
+            Assert.Equal("19800504", Tools.ConvertDateTimeToString(new DateTime(1980, 5, 4, 13, 45, 0)));
+        }
+
+        // S5: the host sends the outpatient document MuayeneMsvsGonderim builds; the query finds it.
+        [Fact]
+        public void MuayeneSorgula_FindsTheSentExamWithItsTransactionCode()
+        {
+            string protokolNo = "P-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "-5221";
+            string ack;
+            using (var wc = new WebClient()) { wc.Headers.Add("Content-Type", "text/xml; charset=utf-8"); ack = wc.UploadString(SolriRaUrl("WSMuayene"), MuayeneMesaji(protokolNo).GetXml()); }
+            Assert.Contains("<typeCode code=\"AA\"/>", ack);
+
+            var sorgu = new MuayeneSorgula { hasta = Vatandas(), protokolNo = protokolNo, hekimKimlikNo = "10000000078", poliklinik = Kod("5221") };
+            var result = sorgu.SendToWebService();
+            Assert.True(result.isSuccess, result.errorMessage);
+            Assert.Contains(result.islemKodu, ack);
+
+            sorgu.protokolNo = "P-yok-5221";
+            result = sorgu.SendToWebService();
+            Assert.False(result.isSuccess);
+            Assert.Contains("bulunamadı", result.errorMessage);
+        }
+
+        // S4: the HIV message goes to WSHiv; a wrong password comes back as the service's error text.
+        [Fact]
+        public void TumHivMsvsler_SendToWebService_ReadsTheCodeOrTheRefusal()
+        {
+            HeaderOf("H-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "-5221", "test123");
+            var hiv = new TumHivMsvsler { HastaID = 7, mesaj_id = Guid.NewGuid().ToString(), hasta = Vatandas(), muayene = Muayene() };
+            var result = hiv.SendToWebService(true);
+            Assert.True(result.isSuccess, result.errorMessage);
+            Assert.StartsWith("WSHiv-", result.islemKodu);
+
+            Header.SolriRaSifre = "yanlis";
+            result = hiv.SendToWebService(true);
+            Assert.False(result.isSuccess);
+            Assert.Equal("Kullanıcı adı veya şifre hatalı\r\n", result.errorMessage);
+        }
+
+        static string SolriRaUrl(string name)
+        {
+            return "http://127.0.0.1:18091/" + name;
+        }
+    }
+}
