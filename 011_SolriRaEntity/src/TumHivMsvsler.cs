@@ -138,7 +138,7 @@ namespace SolriRa.Entity
             "      </receiver>\r\n" +
             "      <sender typeCode='SND'>\r\n" +
             "        <device determinerCode='INSTANCE' classCode='DEV'>\r\n" +
-            "          <id root='2.16.840.1.113883.3.129.1.1.5' extension='SENDER_CODE_PLACEHOLDER' />\r\n" +
+            "          <id root='2.16.840.1.113883.3.129.1.1.5' extension='" + Header.SenderKod + "' />\r\n" +
             "        </device>\r\n" +
             "      </sender>\r\n" +
             "      <controlActEvent moodCode='EVN' classCode='CACT'>\r\n" +
@@ -266,7 +266,7 @@ namespace SolriRa.Entity
              // even when sending fails.
              operationResult.GidenXml = sendXML;
             string buf = sendXML;
-            HttpWebRequest req = WebRequest.Create("https://wstest.solrira.saglik.gov.tr/WSHiv") as HttpWebRequest;
+            HttpWebRequest req = WebRequest.Create(Properties.Settings.Default.WSHiv) as HttpWebRequest;
             req.Headers.Add("SOAPAction", "\"urn:hl7-org:v3:MCCI_IN000001TR01\"");
             req.ContentType = "text/xml; charset=\"utf-8\"";
             req.Accept = "text/xml";
