@@ -1,6 +1,6 @@
 -- Tables of the 004 NordeZa entities, as 008's ORM maps them: [ClassSetting(cachable, table,
 -- isRoot, autoIncrement)] names the table (the class name when blank); a class that is not root
--- gets the active period's DiffDatabase.DatabaseName after it (2026 here, the seeded period);
+-- gets the active period's DiffDatabase.DatabaseName after it (2008 here, the seeded period);
 -- [FieldSetting] names the column (the property name when blank, plus _ID for an entity
 -- reference). Entity classes carry ID/InsUser/UpdUser/InsTime/UpdTime/IptFlg, ID from UniqueID,
 -- or IDENTITY when autoIncrement is set; EntityCustom classes on a named legacy table have their
@@ -8,7 +8,7 @@
 -- Each table is preceded by the classes that map it.
 
 -- AkbsAktarim
-CREATE TABLE [AkbsAktarim2026] (
+CREATE TABLE [AkbsAktarim2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -278,7 +278,7 @@ CREATE TABLE [BHOVTani] (
 GO
 
 -- Banka
-CREATE TABLE [Banka2026] (
+CREATE TABLE [Banka2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -317,7 +317,7 @@ CREATE TABLE [BankaArasiTransfer] (
 GO
 
 -- BankaHareketi
-CREATE TABLE [BankaHareketi2026] (
+CREATE TABLE [BankaHareketi2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -493,7 +493,7 @@ CREATE TABLE [DogumYontemiSaglikMap] (
 GO
 
 -- DovizTipi
-CREATE TABLE [DovizTipi2026] (
+CREATE TABLE [DovizTipi2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -547,7 +547,7 @@ CREATE TABLE [FATURA_ITEM] (
 GO
 
 -- FaturaMuhasebeMap
-CREATE TABLE [FaturaMuhasebeMap2026] (
+CREATE TABLE [FaturaMuhasebeMap2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -789,7 +789,7 @@ CREATE TABLE [GRUP_DIGER_YETKI] (
 GO
 
 -- HPDinamikRapor
-CREATE TABLE [HPDinamikRapor2026] (
+CREATE TABLE [HPDinamikRapor2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -802,7 +802,7 @@ CREATE TABLE [HPDinamikRapor2026] (
 GO
 
 -- HPDinamikRaporItem
-CREATE TABLE [HPDinamikRaporItem2026] (
+CREATE TABLE [HPDinamikRaporItem2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -818,7 +818,7 @@ CREATE TABLE [HPDinamikRaporItem2026] (
 GO
 
 -- HPDinamikRaporItemItem
-CREATE TABLE [HPDinamikRaporItemItem2026] (
+CREATE TABLE [HPDinamikRaporItemItem2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -832,7 +832,7 @@ CREATE TABLE [HPDinamikRaporItemItem2026] (
 GO
 
 -- HastaHizmet
-CREATE TABLE [HASTA_HIZMET2026] (
+CREATE TABLE [HASTA_HIZMET2008] (
     [ITEM_ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [ACIKLAMA] NVARCHAR(MAX) NULL,
     [FORM_ID] BIGINT NULL,
@@ -919,8 +919,8 @@ CREATE TABLE [HastaKimlik] (
 GO
 
 -- HesapPlani
-CREATE TABLE [HesapPlani2026] (
-    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+CREATE TABLE [HesapPlani2008] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
     [InsTime] DATETIME NULL,
@@ -953,7 +953,7 @@ CREATE TABLE [HesapPlaniFisTipiMap] (
 GO
 
 -- HesapPlaniView
-CREATE TABLE [HesapPlaniView2026] (
+CREATE TABLE [HesapPlaniView2008] (
     [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Adi] NVARCHAR(200) NULL,
     [BorcTutari] DECIMAL(18,4) NULL,
@@ -978,7 +978,7 @@ CREATE TABLE [ILLER] (
 GO
 
 -- Ilce
-CREATE TABLE [Ilce2026] (
+CREATE TABLE [Ilce2008] (
     [ILCE_ID] BIGINT NOT NULL PRIMARY KEY,
     [ADI] NVARCHAR(200) NULL,
     [IL_ID] BIGINT NULL
@@ -1020,7 +1020,7 @@ CREATE TABLE [KdvHesapPlaniMap] (
 GO
 
 -- KdvSabiti
-CREATE TABLE [KdvSabiti2026] (
+CREATE TABLE [KdvSabiti2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1069,7 +1069,7 @@ CREATE TABLE [MonitorUser] (
 GO
 
 -- MuhTahsilFisi
-CREATE TABLE [MuhTahsilFisi2026] (
+CREATE TABLE [MuhTahsilFisi2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1086,7 +1086,7 @@ CREATE TABLE [MuhTahsilFisi2026] (
 GO
 
 -- MuhTahsilFisiSatiri
-CREATE TABLE [MuhTahsilFisiSatiri2026] (
+CREATE TABLE [MuhTahsilFisiSatiri2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1104,7 +1104,7 @@ CREATE TABLE [MuhTahsilFisiSatiri2026] (
 GO
 
 -- MuhTediyeFisi
-CREATE TABLE [MuhTediyeFisi2026] (
+CREATE TABLE [MuhTediyeFisi2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1124,7 +1124,7 @@ CREATE TABLE [MuhTediyeFisi2026] (
 GO
 
 -- MuhTediyeFisiSatiri
-CREATE TABLE [MuhTediyeFisiSatiri2026] (
+CREATE TABLE [MuhTediyeFisiSatiri2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1193,7 +1193,7 @@ CREATE TABLE [MuhasebeFisSira] (
 GO
 
 -- MuhasebeFisi
-CREATE TABLE [MuhasebeFisi2026] (
+CREATE TABLE [MuhasebeFisi2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1214,7 +1214,7 @@ CREATE TABLE [MuhasebeFisi2026] (
 GO
 
 -- MuhasebeFisiSatiri
-CREATE TABLE [MuhasebeFisiSatiri2026] (
+CREATE TABLE [MuhasebeFisiSatiri2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1303,7 +1303,7 @@ CREATE TABLE [PersonelCalismaTablosu] (
 GO
 
 -- PersonelCariHareket
-CREATE TABLE [PersonelCariHareket2026] (
+CREATE TABLE [PersonelCariHareket2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1350,7 +1350,7 @@ CREATE TABLE [PERSONEL_GRUP] (
 GO
 
 -- PersonelHakedisi
-CREATE TABLE [PersonelHakedisi2026] (
+CREATE TABLE [PersonelHakedisi2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1365,7 +1365,7 @@ CREATE TABLE [PersonelHakedisi2026] (
 GO
 
 -- PersonelHizTuruHesPlani
-CREATE TABLE [PersonelHizTuruHesPlani2026] (
+CREATE TABLE [PersonelHizTuruHesPlani2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1379,7 +1379,7 @@ CREATE TABLE [PersonelHizTuruHesPlani2026] (
 GO
 
 -- PersonelHizmetHesPlani
-CREATE TABLE [PersonelHizmetHesPlani2026] (
+CREATE TABLE [PersonelHizmetHesPlani2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1414,7 +1414,7 @@ CREATE TABLE [PersonelHizmetIciPlani] (
 GO
 
 -- PersonelIzin
-CREATE TABLE [PersonelIzin2026] (
+CREATE TABLE [PersonelIzin2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1442,7 +1442,7 @@ CREATE TABLE [PersonelIzin2026] (
 GO
 
 -- PersonelIzinSuresi
-CREATE TABLE [PersonelIzinSuresi2026] (
+CREATE TABLE [PersonelIzinSuresi2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1457,7 +1457,7 @@ CREATE TABLE [PersonelIzinSuresi2026] (
 GO
 
 -- PersonelIzinTanimi
-CREATE TABLE [PersonelIzinTanimi2026] (
+CREATE TABLE [PersonelIzinTanimi2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1471,7 +1471,7 @@ CREATE TABLE [PersonelIzinTanimi2026] (
 GO
 
 -- PersonelIzinTipi
-CREATE TABLE [PersonelIzinTipi2026] (
+CREATE TABLE [PersonelIzinTipi2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1485,7 +1485,7 @@ CREATE TABLE [PersonelIzinTipi2026] (
 GO
 
 -- PersonelMaas
-CREATE TABLE [PersonelMaas2026] (
+CREATE TABLE [PersonelMaas2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1500,7 +1500,7 @@ CREATE TABLE [PersonelMaas2026] (
 GO
 
 -- PersonelMaasAlacakTipi
-CREATE TABLE [PersonelMaasAlacakTipi2026] (
+CREATE TABLE [PersonelMaasAlacakTipi2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1512,7 +1512,7 @@ CREATE TABLE [PersonelMaasAlacakTipi2026] (
 GO
 
 -- PersonelMaasBordro
-CREATE TABLE [PersonelMaasBordro2026] (
+CREATE TABLE [PersonelMaasBordro2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1534,7 +1534,7 @@ CREATE TABLE [PersonelMaasBordro2026] (
 GO
 
 -- PersonelMaasDigerAlacak
-CREATE TABLE [PersonelMaasDigerAlacak2026] (
+CREATE TABLE [PersonelMaasDigerAlacak2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1549,7 +1549,7 @@ CREATE TABLE [PersonelMaasDigerAlacak2026] (
 GO
 
 -- PersonelMaasKesinti
-CREATE TABLE [PersonelMaasKesinti2026] (
+CREATE TABLE [PersonelMaasKesinti2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1565,7 +1565,7 @@ CREATE TABLE [PersonelMaasKesinti2026] (
 GO
 
 -- PersonelMaasKesintiTipi
-CREATE TABLE [PersonelMaasKesintiTipi2026] (
+CREATE TABLE [PersonelMaasKesintiTipi2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -2592,7 +2592,7 @@ CREATE TABLE [VEZNE_KASA_TRANSFER] (
 GO
 
 -- VezneTahsilMuhasebeMap
-CREATE TABLE [VezneTahsilMuhasebeMap2026] (
+CREATE TABLE [VezneTahsilMuhasebeMap2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -2607,7 +2607,7 @@ CREATE TABLE [VezneTahsilMuhasebeMap2026] (
 GO
 
 -- VezneTediyeMuhasebeMap
-CREATE TABLE [VezneTediyeMuhasebeMap2026] (
+CREATE TABLE [VezneTediyeMuhasebeMap2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -2652,7 +2652,7 @@ CREATE TABLE [Yatak] (
 GO
 
 -- YtkGenelSablonItem
-CREATE TABLE [YtkGenelSablonItem2026] (
+CREATE TABLE [YtkGenelSablonItem2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -2668,7 +2668,7 @@ CREATE TABLE [YtkGenelSablonItem2026] (
 GO
 
 -- YtkGenelUserItem
-CREATE TABLE [YtkGenelUserItem2026] (
+CREATE TABLE [YtkGenelUserItem2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -2684,7 +2684,7 @@ CREATE TABLE [YtkGenelUserItem2026] (
 GO
 
 -- YtkKontrolSablonItem
-CREATE TABLE [YtkKontrolSablonItem2026] (
+CREATE TABLE [YtkKontrolSablonItem2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -2701,7 +2701,7 @@ CREATE TABLE [YtkKontrolSablonItem2026] (
 GO
 
 -- YtkKontrolUserItem
-CREATE TABLE [YtkKontrolUserItem2026] (
+CREATE TABLE [YtkKontrolUserItem2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -2718,7 +2718,7 @@ CREATE TABLE [YtkKontrolUserItem2026] (
 GO
 
 -- YtkKullanici
-CREATE TABLE [YtkKullanici2026] (
+CREATE TABLE [YtkKullanici2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -2732,7 +2732,7 @@ CREATE TABLE [YtkKullanici2026] (
 GO
 
 -- YtkMenuItemSablon
-CREATE TABLE [YtkMenuItemSablon2026] (
+CREATE TABLE [YtkMenuItemSablon2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -2745,7 +2745,7 @@ CREATE TABLE [YtkMenuItemSablon2026] (
 GO
 
 -- YtkMenuItemUser
-CREATE TABLE [YtkMenuItemUser2026] (
+CREATE TABLE [YtkMenuItemUser2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -2758,7 +2758,7 @@ CREATE TABLE [YtkMenuItemUser2026] (
 GO
 
 -- YtkSablon
-CREATE TABLE [YtkSablon2026] (
+CREATE TABLE [YtkSablon2008] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
