@@ -10,7 +10,6 @@ using Core.Model.Cache;
 using Core.Model.Permission;
 using Core.Model.Events;
 using Core.Model.DataTypeClass;
-using Core.Model.DataTypes;
 
 namespace Core.Model
 {
@@ -189,6 +188,8 @@ namespace Core.Model
             foreach (string degisenAlan in entity.Setting().degisenAlanlar.Keys)
             {
                 FieldSettingAttribute FieldMap = tableSetting.FieldsTableMap[degisenAlan];
+                if (!FieldMap.Updatable)
+                    continue;
 
                 DbParameter param = Utility.Provider.DbProvider.CreateParameter();
                 param.SourceColumn = FieldMap.DField;
@@ -211,6 +212,8 @@ namespace Core.Model
             foreach (string degisenEntityAlanName in entity.Setting().degisenEntityAlanlar.Keys)
             {
                 FieldSettingAttribute fieldMap = Entitys[entity.Setting().EntityType.FullName].FieldsTableMap[degisenEntityAlanName];
+                if (!fieldMap.Updatable)
+                    continue;
 
                 DbParameter param = Utility.Provider.DbProvider.CreateParameter();
                 param.SourceColumn = fieldMap.DField;
@@ -227,6 +230,8 @@ namespace Core.Model
 
             }
 
+            if (sqlString.Length == 0)
+                return;
             sqlString = sqlString.Remove(sqlString.Length - 1, 1);
             FieldSettingAttribute fieldMapIdentity = tableSetting.FieldsTableMap[entity.IdentityProperty];
             string wherePhrase = fieldMapIdentity.DField + " = " + prefix + "p" + fieldMapIdentity.FieldName;
@@ -341,13 +346,12 @@ namespace Core.Model
 
             int count = entity.Setting().CurrentSession.ExecuteSqlScript(sql, null);
 
+            // The identity comes back in the parameter's own type (int for the 0 it was given).
             if (autoIncrement)
-                SetPropertyValue(entity, entity.IdentityProperty, paramIdentity.Value);
+                SetPropertyValue(entity, entity.IdentityProperty, Convert.ChangeType(paramIdentity.Value, entity.GetType().GetProperty(entity.IdentityProperty).PropertyType));
             if (count <= 0)
                 throw new CoreException("Ekleme İşlemi Başarısız.");
 
-            if (tableSetting.ClassTableMap.IsCustomClass)
-                SetPropertyValue(entity, entity.IdentityProperty, paramIdentity.Value);
             entity.Setting().CurrentSession.Command.Parameters.Clear();
             entity.Setting().CurrentSession.commitedEntitys.Add(entity);
 
@@ -546,6 +550,31 @@ namespace Core.Model
             return result;
         }
 
+        public EntityType ReadEntity<EntityType>() where EntityType : BaseEntity
+        {
+            return ReadEntity<EntityType>((Filtre)null, false, null);
+        }
+
+        public EntityType ReadEntity<EntityType>(Filtre filtre) where EntityType : BaseEntity
+        {
+            return ReadEntity<EntityType>(filtre, false, null);
+        }
+
+        public EntityType ReadEntity<EntityType>(Filtre filtre, bool tanimlamaModundaOku) where EntityType : BaseEntity
+        {
+            return ReadEntity<EntityType>(filtre, tanimlamaModundaOku, null);
+        }
+
+        public EntityType ReadEntity<EntityType>(long iD) where EntityType : BaseEntity
+        {
+            return ReadEntity<EntityType>(iD, false, null);
+        }
+
+        public EntityType ReadEntity<EntityType>(long iD, bool tanimlamaModundaOku) where EntityType : BaseEntity
+        {
+            return ReadEntity<EntityType>(iD, tanimlamaModundaOku, null);
+        }
+
         #endregion
 
         #region ReadDataReader Metotları
@@ -564,6 +593,21 @@ namespace Core.Model
         }
 
         #endregion
+
+        public static EntityList<EntityType> RunCustomQuery<EntityType>(string query) where EntityType : BaseEntity
+        {
+            return RunCustomQuery<EntityType>(query, null, null);
+        }
+
+        public static EntityList<EntityType> RunCustomQuery<EntityType>(string query, Core.Model.Db.DataParameterCollection parameters) where EntityType : BaseEntity
+        {
+            return RunCustomQuery<EntityType>(query, parameters, null);
+        }
+
+        public static object RunCustomQueryScalar(string query, Core.Model.Db.DataParameterCollection parameters)
+        {
+            return RunCustomQueryScalar(query, parameters, null);
+        }
 
         public static EntityList<EntityType> RunCustomQuery<EntityType>(string query, Core.Model.Db.DataParameterCollection parameters, DbSession session) where EntityType : BaseEntity
         {
@@ -767,6 +811,36 @@ namespace Core.Model
         {
             EntityListType retValue = ReadCollection<EntityListType, EntityType>(whereSql, null, null, null, parameters, readJoin, tanimlamaModundaOku, "", null, session, null);
             return retValue;
+        }
+
+        public EntityList<EntityType> ReadCollection<EntityType>() where EntityType : BaseEntity
+        {
+            return ReadCollection<EntityType>(false, false);
+        }
+
+        public EntityList<EntityType> ReadCollection<EntityType>(Filtre filtre) where EntityType : BaseEntity
+        {
+            return ReadCollection<EntityType>(filtre, false, false, null);
+        }
+
+        public EntityList<EntityType> ReadCollection<EntityType>(Filtre filtre, bool readJoin) where EntityType : BaseEntity
+        {
+            return ReadCollection<EntityType>(filtre, readJoin, false, null);
+        }
+
+        public EntityList<EntityType> ReadCollection<EntityType>(Filtre filtre, bool readJoin, bool tanimlamaModundaOku) where EntityType : BaseEntity
+        {
+            return ReadCollection<EntityType>(filtre, readJoin, tanimlamaModundaOku, null);
+        }
+
+        public EntityList<EntityType> ReadCollection<EntityType>(string whereSql, Core.Model.Db.DataParameterCollection parameters) where EntityType : BaseEntity
+        {
+            return ReadCollection<EntityType>(whereSql, parameters, false, false, null);
+        }
+
+        public IEntityList ReadCollection(string entityName, string whereSql, string orderSql, string groupbySql, string havingSql, Core.Model.Db.DataParameterCollection parameters, bool readJoin, bool tanimlamaModundaOku)
+        {
+            return ReadCollection(entityName, whereSql, orderSql, groupbySql, havingSql, parameters, readJoin, tanimlamaModundaOku, "", null, null);
         }
 
         public EntityList<EntityType> ReadCollection<EntityType>(bool readJoin, bool tanimlamaModundaOku) where EntityType : BaseEntity
@@ -1012,6 +1086,11 @@ namespace Core.Model
             else
                 retEntity.Setting().startedRead = true;
             return retEntity;
+        }
+
+        public static EntityType CreateEntity<EntityType>() where EntityType : BaseEntity
+        {
+            return CreateEntity<EntityType>(false);
         }
 
         public static IEntityList CreateEntityList()
