@@ -14,11 +14,15 @@ namespace Fenromex.DBLayer
                 return _Enum_DbToProperty(type, dbValue);
             else
             {
-                // DBNull becomes null; every other value is returned unchanged.
-                if (dbValue != DBNull.Value)
-                    return dbValue;
-                else
+                // DBNull becomes null. A number or text read into a property of another simple
+                // type (a BIGINT column into an int, an INT into a double) is converted to it.
+                if (dbValue == DBNull.Value)
                     return null;
+                Type target = Nullable.GetUnderlyingType(type) ?? type;
+                if (dbValue is IConvertible && dbValue.GetType() != target
+                    && (target.IsPrimitive || target == typeof(decimal) || target == typeof(string)))
+                    return Convert.ChangeType(dbValue, target, System.Globalization.CultureInfo.InvariantCulture);
+                return dbValue;
             }
         }
         public static object PropertyToDB(this Type type, object propertyValue)

@@ -31,7 +31,7 @@ namespace Fenromex.Hastane.Entities
         public string Soyadi { get { return _soyadi; } set { _soyadi = value; RaisePropertyChange("Soyadi", value); } }
         [DataField("TC_NO")]
         public string TcNo { get { return _tcno; } set { _tcno = value; RaisePropertyChange("TcNo", value); } }
-        [DataField("YUPASSNO")]
+        [DataField("YUPASS_NO")]
         public string Yupassno { get { return _yupassno; } set { _yupassno = value; RaisePropertyChange("Yupassno", value); } }
         [DataField("CINSIYET")]
         public Cinsiyet Cinsiyet { get { return _cinsiyet; } set { _cinsiyet = value; RaisePropertyChange("Cinsiyet", value); } }

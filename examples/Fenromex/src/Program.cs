@@ -1,0 +1,119 @@
+using System;
+using System.Collections;
+using System.Configuration;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using Fenromex.DBLayer;
+using Fenromex.DBLayer.Queries;
+using Fenromex.Hastane.Entities;
+using Fenromex.Helper;
+
+namespace Fenromex.Example
+{
+    /// <summary>
+    /// Fenromex.Example Servis Metot [değer ...]      a public method of a service (HastaFormServis, TarifeServis, ServENabiz, ...)
+    /// Fenromex.Example Ekle Entity Özellik=Değer ...  a new row (Hasta, HastaForm, HastaFormItem, ...); prints it with its key
+    /// Fenromex.Example Liste Entity [KOLON=Değer ...] the rows of an entity
+    /// The user is FENROMEX_USER (default "ornek"); the database is the "Fenromex" connection string.
+    /// </summary>
+    public static class Program
+    {
+        static readonly Assembly Hastane = typeof(HastaForm).Assembly;
+
+        public static int Main(string[] args)
+        {
+            if (args.Length < 2)
+            {
+                Console.Error.WriteLine("Kullanım: Fenromex.Example Servis Metot [değer ...] | Ekle Entity Özellik=Değer ... | Liste Entity [KOLON=Değer ...]");
+                return 2;
+            }
+            Database.SetDefaultConnectionString(ConfigurationManager.ConnectionStrings["Fenromex"].ConnectionString);
+            var userInfo = new UserInfo(Environment.GetEnvironmentVariable("FENROMEX_USER") ?? "ornek", "");
+            try
+            {
+                if (args[0] == "Ekle")
+                    Yaz(Ekle(args[1], args.Skip(2).ToArray()));
+                else if (args[0] == "Liste")
+                    Yaz(Liste(args[1], args.Skip(2).ToArray()));
+                else
+                    Yaz(Cagir(userInfo, args[0], args[1], args.Skip(2).ToArray()));
+                return 0;
+            }
+            catch (TargetInvocationException ex)
+            {
+                Console.Error.WriteLine(ex.InnerException.GetType().Name + ": " + ex.InnerException.Message);
+                return 1;
+            }
+            catch (UyariException ex)
+            {
+                Console.Error.WriteLine("UyariException: " + ex.Message);
+                return 1;
+            }
+        }
+
+        public static object Cagir(UserInfo userInfo, string servis, string metot, string[] degerler)
+        {
+            Type type = Hastane.GetTypes().First(t => t.Name == servis && t.IsClass);
+            MethodInfo method = type.GetMethods().First(m => m.Name == metot && m.GetParameters().Length >= degerler.Length
+                && m.GetParameters().Skip(degerler.Length).All(p => p.IsOptional));
+            object[] parametreler = method.GetParameters()
+                .Select((p, i) => i < degerler.Length ? Cevir(degerler[i], p.ParameterType) : p.DefaultValue).ToArray();
+            object servisNesnesi = method.IsStatic ? null : Activator.CreateInstance(type, userInfo);
+            object sonuc = method.Invoke(servisNesnesi, parametreler);
+            return method.ReturnType == typeof(void) ? "Tamam" : sonuc;
+        }
+
+        public static object Ekle(string entity, string[] ozellikler)
+        {
+            object nesne = Activator.CreateInstance(EntityTipi(entity));
+            foreach (string ozellik in ozellikler)
+            {
+                string[] p = ozellik.Split(new[] { '=' }, 2);
+                PropertyInfo info = nesne.GetType().GetProperty(p[0]);
+                info.SetValue(nesne, Cevir(p[1], info.PropertyType), null);
+            }
+            new EntityManager().Insert(nesne);
+            return nesne;
+        }
+
+        public static IList Liste(string entity, string[] kosullar)
+        {
+            IQuery query = QueryBase.From(entity, "T");
+            foreach (string kosul in kosullar)
+            {
+                string[] p = kosul.Split(new[] { '=' }, 2);
+                query.WhereAdd("T." + p[0] + " = ?", p[1]);
+            }
+            return (IList)typeof(IQueryBase).GetMethod("AsList").MakeGenericMethod(EntityTipi(entity)).Invoke(query, null);
+        }
+
+        static Type EntityTipi(string entity)
+        {
+            return Hastane.GetType("Fenromex.Hastane.Entities." + entity, true);
+        }
+
+        static object Cevir(string deger, Type tip)
+        {
+            tip = Nullable.GetUnderlyingType(tip) ?? tip;
+            if (tip.IsEnum) return Enum.Parse(tip, deger);
+            if (tip == typeof(DateTime)) return DateTime.Parse(deger, CultureInfo.InvariantCulture);
+            return Convert.ChangeType(deger, tip, CultureInfo.InvariantCulture);
+        }
+
+        static void Yaz(object sonuc)
+        {
+            if (sonuc == null) { Console.WriteLine("(yok)"); return; }
+            if (sonuc is string || sonuc.GetType().IsPrimitive || sonuc is decimal) { Console.WriteLine(sonuc); return; }
+            if (sonuc is IEnumerable)
+            {
+                foreach (object item in (IEnumerable)sonuc) Yaz(item);
+                return;
+            }
+            Console.WriteLine(sonuc.GetType().Name + " " + string.Join(" ", sonuc.GetType().GetProperties()
+                .Where(p => p.GetIndexParameters().Length == 0 && (p.PropertyType.IsPrimitive || p.PropertyType.IsEnum || p.PropertyType == typeof(string)
+                            || p.PropertyType == typeof(decimal) || p.PropertyType == typeof(DateTime)))
+                .Select(p => p.Name + "=" + Convert.ToString(p.GetValue(sonuc, null), CultureInfo.InvariantCulture))));
+        }
+    }
+}
