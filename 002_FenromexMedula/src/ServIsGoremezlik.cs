@@ -350,7 +350,7 @@ namespace Fenromex.Medula
             }
             isgoremezlikRaporDVO.hakSahibi.sigortaliTuru = "";
             // Any insurance type other than SGK is sent as "2".
-            if (raporBilgisi.HastaForm.Hastası.Sigortalituru == Hastane.Enums.Sigortalituru.SGK)
+            if (raporBilgisi.HastaForm.Hastası.Sigortalituru == Hastane.Enums.Sigortalituru.Hasta_Kendisi)
             {
                 isgoremezlikRaporDVO.hakSahibi.sigortaliTuru = "1";
             }
@@ -386,7 +386,7 @@ namespace Fenromex.Medula
                 {
                     doktorDVO.drBransKodu = raporBilgisi.BransKodu.ToString();
                 }
-                doktorDVO.tipi = Hastane.Enums.RaporDoktorTipi.Kurul.DBValueToStr();
+                doktorDVO.tipi = Hastane.Enums.RaporDoktorTipi.Sağlık_Kurulu_Üyesi.DBValueToStr();
                 doktorListesi.Add(doktorDVO);
             }
             isgoremezlikRaporDVO.doktorArr = doktorListesi.ToArray();

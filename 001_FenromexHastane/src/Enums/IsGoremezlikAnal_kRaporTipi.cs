@@ -11,6 +11,11 @@ namespace Fenromex.Hastane.Enums
         Doğum_Öncesi = 1,
 
         [DBValue("2")]
-        Doğum_Sonrası = 2
+        Doğum_Sonrası = 2,
+        /// <summary>
+        /// Named by 002 (Medula); the enum had no member for it.
+        /// </summary>
+        [DBValue("3")]
+        BebekAnneVefati = 3
     }
 }

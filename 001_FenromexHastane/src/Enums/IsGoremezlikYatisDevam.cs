@@ -14,6 +14,13 @@ namespace Fenromex.Hastane.Enums
         [DBValue("3")]
         Yatış_Var_ve_Taburcu_Olmuş = 3,
         [DBValue("4")]
-        Karma = 4
+        Karma = 4,
+        /// <summary>
+        /// Named by 002 (Medula); the enum had no member for it.
+        /// </summary>
+        [DBValue("5")]
+        Bekleniyor = 5,
+        [DBValue("6")]
+        EvdeAnneSagServisleriTemiz = 6
     }
 }

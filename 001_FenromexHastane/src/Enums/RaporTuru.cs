@@ -48,6 +48,11 @@ namespace Fenromex.Hastane.Enums
         /// character.
         /// </summary>
         [DBValue("20")]
-        Çalışabilir_Kağıdı = 20
+        Çalışabilir_Kağıdı = 20,
+        /// <summary>
+        /// Named by 002 (Medula); the enum had no member for it.
+        /// </summary>
+        [DBValue("21")]
+        Doktor_Raporu = 21
     }
 }

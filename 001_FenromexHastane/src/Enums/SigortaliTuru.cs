@@ -10,6 +10,11 @@ namespace Fenromex.Hastane.Enums
         [DBValue("H")]
         Çalışan = 1,
         [DBValue("E")]
-        Emekli = 2
+        Emekli = 2,
+        /// <summary>
+        /// The patient is the insured person (002 also calls it SGK); the enum had no member for it.
+        /// </summary>
+        [DBValue("K")]
+        Hasta_Kendisi = 3
     }
 }

@@ -22,6 +22,15 @@ namespace Fenromex.Hastane.Enums
         [DBValue("7")]
         FTR_Trafik_Kazası = 7,
         [DBValue("8")]
-        Ev_Hemodiyalizi =8
+        Ev_Hemodiyalizi =8,
+        /// <summary>
+        /// Named by 002 (Medula); the enum had no member for it.
+        /// </summary>
+        [DBValue("9")]
+        BilgisayarlıFizikTedavi = 9,
+        [DBValue("10")]
+        PressTherapy = 10,
+        [DBValue("11")]
+        YOĞUN_BAKIM = 11
     }
 }

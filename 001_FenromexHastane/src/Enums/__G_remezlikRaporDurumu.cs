@@ -47,7 +47,14 @@ namespace Fenromex.Hastane.Enums
         Analık_Çalışmaz_Doğum_Öcesi = 11,
 
         [DBValue("12")]
-        Analık_Doğum_Sonrası = 12
+        Analık_Doğum_Sonrası = 12,
+        /// <summary>
+        /// Named by 002 (Medula); the enum had no member for it.
+        /// </summary>
+        [DBValue("13")]
+        AyıkSıfat2 = 13,
+        [DBValue("14")]
+        MAZERET_ANALIK_RAPORU = 14
 
     }
 }

@@ -373,7 +373,7 @@ namespace Fenromex.Medula.Servis
                     {
                         doktor.drBransKodu=raporBilgisi.BransKodu.ToString();
                     }
-                    doktor.tipi=HelperClass.DBValueToStr(RaporDoktorTipi.Kurul);
+                    doktor.tipi=HelperClass.DBValueToStr(RaporDoktorTipi.Sağlık_Kurulu_Üyesi);
                     doktorlar.Add(doktor);
                 }
             }
@@ -509,7 +509,7 @@ namespace Fenromex.Medula.Servis
 
                         doktor.drBransKodu=item.Personel.BransKodu.ToString();
 
-                        doktor.tipi=HelperClass.DBValueToStr(RaporDoktorTipi.Kurul);
+                        doktor.tipi=HelperClass.DBValueToStr(RaporDoktorTipi.Sağlık_Kurulu_Üyesi);
                         doktorlar.Add(doktor);
                     }              
 
