@@ -19,7 +19,7 @@ namespace Fenromex.Medula
         /// All e-report calls go to this endpoint. It is separate from the invoice host used by
         /// WSFaturaKayitIslemleri.
         /// </summary>
-        private string Url = "https://medeczane.sgk.gov.tr/eczanews/services/SaglikTesisiRaporIslemleri";
+        private string Url = global::Fenromex.Medula.Properties.Settings.Default.Fenromex_Medula_eraporWS_SaglikTesisiRaporIslemleriService;
         public WSERapor(UserInfo info)
             : base(info)
         {

@@ -17,7 +17,7 @@ namespace Fenromex.Medula
         /// Both the plain and the signed prescription operations use this single endpoint. It is
         /// assigned to every proxy, so changing it here moves every call.
         /// </summary>
-        private string Url = "https://medeczane.sgk.gov.tr/medula/eczane/saglikTesisiReceteIslemleriWS";
+        private string Url = global::Fenromex.Medula.Properties.Settings.Default.Fenromex_Medula_ereceteIslemeriWS_SaglikTesisiReceteIslemleriService;
 
         /// <summary>
         /// The base class keeps the UserInfo that every method writes the request and reply into. A

@@ -15,7 +15,7 @@ namespace Fenromex.Medula
         /// <summary>
         /// This endpoint is on a different host from the e-report service.
         /// </summary>
-        private static string Url = "https://medula.sgk.gov.tr/medula/hastane/faturaKayitIslemleriWS";
+        private static string Url = global::Fenromex.Medula.Properties.Settings.Default.Fenromex_Medula_faturaKayitIslemleriWS_FaturaKayitIslemleriService;
         public WSFaturaKayitIslemleri(UserInfo info) : base(info)
         {
         }

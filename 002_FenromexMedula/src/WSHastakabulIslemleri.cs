@@ -19,7 +19,7 @@ namespace Fenromex.Medula
     public class WSHastakabulIslemleri : BaseServis
     {
         Parametre _Parametre = null;
-        private string Url = "https://medula.sgk.gov.tr/medula/hastane/hastaKabulIslemleriWS";
+        private string Url = global::Fenromex.Medula.Properties.Settings.Default.Fenromex_Medula_hastaKabulIslemleri_HastaKabulIslemleriService;
 
         public WSHastakabulIslemleri(Fenromex.Helper.UserInfo info)
             : base(info)

@@ -7,7 +7,7 @@ namespace Fenromex.Medula
 {
     public class WSHizmetKayitIslemleri : BaseServis
     {
-        private string Url = "https://medula.sgk.gov.tr/medula/hastane/hizmetKayitIslemleriWS";
+        private string Url = global::Fenromex.Medula.Properties.Settings.Default.Fenromex_Medula_hizmetKayitIslemleriWS_HizmetKayitIslemleriServiceService;
         public WSHizmetKayitIslemleri(UserInfo info)
             : base(info)
         {

@@ -14,7 +14,7 @@ namespace Fenromex.Medula
         /// This service is addressed on a different host from the hospital services in the other
         /// wrappers.
         /// </summary>
-        string Url = "https://medeczane.sgk.gov.tr/medula/eczane/saglikTesisiYardimciIslemleriWS";
+        string Url = global::Fenromex.Medula.Properties.Settings.Default.Fenromex_Medula_saglikTesisiYardimciIslemleriWS_SaglikTesisiYardimciIslemleriService;
 
         public WSSaglikTesisiYardimciIslemler(UserInfo info) : base(info) { }
 

@@ -13,7 +13,7 @@ namespace Fenromex.Medula
         /// <summary>
         /// All referral calls use this address in place of the generated proxy's default.
         /// </summary>
-        string Url = "https://medula.sgk.gov.tr/medula/hastane/sevkIslemleriWS";
+        string Url = global::Fenromex.Medula.Properties.Settings.Default.Fenromex_Medula_sevkIslemleriWS_SevkIslemleriService;
 
         public WSSevkIslemleri(UserInfo info) : base(info) { }
 

@@ -17,7 +17,7 @@ namespace Fenromex.Medula
         /// Every method assigns this endpoint to its proxy after creating it, so changing it here
         /// redirects all calls in this class.
         /// </summary>
-        private string Url = "https://medula.sgk.gov.tr/medula/hastane/yardimciIslemlerWS";
+        private string Url = global::Fenromex.Medula.Properties.Settings.Default.Fenromex_Medula_yardimciIslemlerWS_YardimciIslemlerService;
 
         /// <summary>
         /// The UserInfo passed to the base class is the object whose WebServisGiris and

@@ -18,7 +18,7 @@ namespace Fenromex.Medula
         /// <summary>
         /// This is shared by all three methods. Being static, it applies process-wide.
         /// </summary>
-        private static string Url = "https://medula.sgk.gov.tr/medula/hastane/ortodontiIslemleriWS";
+        private static string Url = global::Fenromex.Medula.Properties.Settings.Default.Fenromex_Medula_ortodontiIslemleriWS_OrtodontiIslemleriService;
 
         /// <summary>
         /// Connection failures throw code "1000". A service-side rejection throws the service's own

@@ -15,7 +15,7 @@ namespace Fenromex.Medula
         /// All methods of this class send to this address. It replaces whatever address the
         /// generated proxy carries by default.
         /// </summary>
-        string Url = "https://medula.sgk.gov.tr/medula/hastane/raporIslemleriWS";
+        string Url = global::Fenromex.Medula.Properties.Settings.Default.Fenromex_Medula_raporIslemleriWS_RaporIslemleriService;
 
         public WSRaporIslemleri(UserInfo info) : base(info) { }
 

@@ -13,7 +13,7 @@ namespace Fenromex.Medula
         /// <summary>
         /// All commitment calls use this address in place of the proxy's default.
         /// </summary>
-        string Url = "https://medula.sgk.gov.tr/medula/hastane/taahhutIslemleriWS";
+        string Url = global::Fenromex.Medula.Properties.Settings.Default.Fenromex_Medula_taahhutIslemleriWS_TaahhutIslemleriService;
 
         public WSTaahhutIslemleri(UserInfo info) : base(info) { }
 

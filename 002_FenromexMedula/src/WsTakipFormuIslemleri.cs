@@ -13,7 +13,7 @@ namespace Fenromex.Medula
         /// <summary>
         /// All follow-up form calls use this address in place of the proxy's default.
         /// </summary>
-        string Url = "https://medula.sgk.gov.tr/medula/hastane/takipFormuIslemleriWS";
+        string Url = global::Fenromex.Medula.Properties.Settings.Default.Fenromex_Medula_takipFormuIslemleriWS_TakipFormuIslemleriService;
 
         public WSTakipFormuIslemleri(UserInfo info) : base(info) { }
 

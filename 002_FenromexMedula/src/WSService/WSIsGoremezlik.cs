@@ -16,7 +16,7 @@ namespace Fenromex.Medula.WSService
         /// Every method in this class sends to this single endpoint. It overrides whatever Url the
         /// generated proxy carries.
         /// </summary>
-        private string Url = "https://gss.sgk.gov.tr/WS_isGoremezlik2011/services/SorgulaWS";
+        private string Url = global::Fenromex.Medula.Properties.Settings.Default.Fenromex_Medula_isGoremezlikWS_SorgulaWSService;
              
         public WSIsGoremezlik(UserInfo info):base(info)
         {

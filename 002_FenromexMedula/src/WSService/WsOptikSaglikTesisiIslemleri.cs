@@ -15,7 +15,7 @@ namespace Fenromex.Medula.WSService
     /// </summary>
     public class WSOptikSaglikTesisiIslemleri:BaseServis
     {
-        private string Url = "https://optik.sgk.gov.tr/medula/optik/OptikSaglikTesisiReceteIslemleriWS";
+        private string Url = global::Fenromex.Medula.Properties.Settings.Default.Fenromex_Medula_OptikSaglikTesisiReceteIslemleriWS_OptikSaglikTesisiReceteIslemleriService;
 
         public WSOptikSaglikTesisiIslemleri(UserInfo info):base(info)
         {

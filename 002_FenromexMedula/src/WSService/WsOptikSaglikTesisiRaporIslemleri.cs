@@ -16,7 +16,7 @@ namespace Fenromex.Medula.WSService
     /// </summary>
     public class WSOptikSaglikTesisiRaporIslemleri:BaseServis
     {
-        private string Url = "https://optik.sgk.gov.tr/medula/optik/OptikSaglikTesisiRaporIslemleriWS";
+        private string Url = global::Fenromex.Medula.Properties.Settings.Default.Fenromex_Medula_optikSaglikTesisiRaporIslemleriWS_OptikSaglikTesisiRaporIslemleriService;
 
         public WSOptikSaglikTesisiRaporIslemleri(UserInfo info)
             : base(info)
