@@ -35,16 +35,21 @@ namespace Fenromex.DBLayer
 
         private static object _Enum_PropertyToDB(Type type, object propertyValue)
         {
-            // An integer with no named member returns null.
+            // An integer with no named member returns null. Where several names share the value
+            // (Default = Hayir), the DBValue of any of them is taken.
             string constValue = Enum.GetName(type, propertyValue);
             if (constValue == null)
                 return null;
-            object[] attributes = type.GetField(constValue).GetCustomAttributes(true);
-            foreach (Attribute attribute in attributes)
+            foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Static))
             {
-                if (attribute is DBValue)
+                if (!Equals(field.GetValue(null), propertyValue))
+                    continue;
+                foreach (Attribute attribute in field.GetCustomAttributes(true))
                 {
-                    return (attribute as DBValue).Value;
+                    if (attribute is DBValue)
+                    {
+                        return (attribute as DBValue).Value;
+                    }
                 }
             }
             return propertyValue;

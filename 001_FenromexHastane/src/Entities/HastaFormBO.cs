@@ -24,6 +24,13 @@ namespace Fenromex.Hastane.Entities
 
         #region "Property"
 
+        /// <summary>
+        /// The form row itself, for the services that write it through an EntityManager.
+        /// </summary>
+        public HastaForm HastaForm
+        {
+            get { return hastaForm; }
+        }
 
         public int FormID
         {

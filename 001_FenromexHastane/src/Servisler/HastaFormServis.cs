@@ -201,7 +201,7 @@ namespace Fenromex.Hastane.Servisler
                 int eskiBagliFormID = hastaFormBO.BagliFormID;
                 hastaFormBO.BagliFormID = 0;
 
-                entityManager.Update(hastaFormBO);
+                entityManager.Update(hastaFormBO.HastaForm);
 
                 Delete delete = new Delete("HASTA_FORM_LINK");
 
@@ -244,7 +244,7 @@ namespace Fenromex.Hastane.Servisler
                     hastaFormBO.AltFrmTip = hedef.YeniAltFrmTip;
                 }
 
-                entityManager.Update(hastaFormBO);
+                entityManager.Update(hastaFormBO.HastaForm);
             #endregion
 
             #region --DefaultHizmetID UPDATE--
@@ -362,7 +362,7 @@ namespace Fenromex.Hastane.Servisler
 
             EntityManager entityManager = new EntityManager();
 
-            entityManager.Update(hastaFormBO);
+            entityManager.Update(hastaFormBO.HastaForm);
 
             Update update = new Update("SERVIS_HASTA");
 
@@ -601,7 +601,7 @@ namespace Fenromex.Hastane.Servisler
 
             EntityManager entityManager = new EntityManager();
             hFormBO.AcikKapali = AcikKapali.FormAcik;
-            entityManager.Update(hFormBO);
+            entityManager.Update(hFormBO.HastaForm);
         }
 
         //--20--
@@ -615,7 +615,7 @@ namespace Fenromex.Hastane.Servisler
 
             EntityManager entityManager = new EntityManager();
             hFormBO.AcikKapali = AcikKapali.FormKapali;
-            entityManager.Update(hFormBO);
+            entityManager.Update(hFormBO.HastaForm);
         }
 
         
@@ -700,7 +700,7 @@ namespace Fenromex.Hastane.Servisler
 
             EntityManager entityManager = new EntityManager();
             hFormBO.Kilit = EvetHayir.Evet;
-            entityManager.Update(hFormBO);
+            entityManager.Update(hFormBO.HastaForm);
         }
 
         //--23--
@@ -714,7 +714,7 @@ namespace Fenromex.Hastane.Servisler
 
             EntityManager entityManager = new EntityManager();
             hFormBO.Kilit = EvetHayir.Hayir;
-            entityManager.Update(hFormBO);
+            entityManager.Update(hFormBO.HastaForm);
         }
 
         //--24--

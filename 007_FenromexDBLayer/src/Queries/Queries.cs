@@ -517,8 +517,8 @@ namespace Fenromex.DBLayer.Queries
 
             if (retVal == null) return 0;
 
-            // The cast requires the scalar to be a boxed int.
-            return (int)retVal;
+            // SQL Server counts in an int; a server that counts in a bigint gives a long.
+            return Convert.ToInt32(retVal);
         }
         #endregion
 
