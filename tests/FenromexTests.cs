@@ -3,6 +3,7 @@ using System.Linq;
 using Fenromex.DBLayer;
 using Fenromex.DBLayer.Queries;
 using Fenromex.Hastane.Entities;
+using Fenromex.Hastane.EntitiesTemp;
 using Fenromex.Hastane.Enums;
 using Fenromex.Hastane.Servisler;
 using Fenromex.Helper;
@@ -116,8 +117,12 @@ namespace Tests
             var hizmet = new ServHizmet(userInfo).Kaydet(new Hizmet { KodText = "8" + ek.Substring(0, 5), Adi = "Hizmet " + ek, TurID = tur.KodID, HizmetTip = HizmetTipi.Laboratuar });
             Assert.True(hizmet.KodID > 0);
 
-            int listeID = FiyatListesi(hizmet.KodID, 40m);
-            Ekle(new HizmetFiyatListesiItem { FiyatListeID = listeID, HizmetID = hizmet.KodID, DoktorID = 77, FiyatAyk = 55m });
+            int listeID = new Random().Next(100000, int.MaxValue);
+            var servHizmet = new ServHizmet(userInfo);
+            servHizmet.KaydetHizmetFiyatListesi(new HizmetFiyatListesi { ID = listeID, Adi = "Liste " + ek });
+            servHizmet.KaydetHizmetFiyatItem(new TempHizmetFiyatListesi { FiyatListeID = listeID, HizmetID = hizmet.KodID, FiyatAyk = 30m });
+            servHizmet.KaydetHizmetFiyatItem(new TempHizmetFiyatListesi { FiyatListeID = listeID, HizmetID = hizmet.KodID, DoktorID = 77, FiyatAyk = 55m });
+            servHizmet.KaydetHizmetFiyatItem(new TempHizmetFiyatListesi { FiyatListeID = listeID, HizmetID = hizmet.KodID, FiyatAyk = 40m });
             var tarife = Ekle(new Tarife { TarifeAdi = "Tarife " + ek, DefaultKurumFiyatListeID = listeID });
             var (form, _, _) = AcikForm();
             var hastaForm = HastaFormBO.FromByFormID(form.FormID, userInfo);

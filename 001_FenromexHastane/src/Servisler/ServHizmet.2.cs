@@ -393,14 +393,18 @@ namespace Fenromex.Hastane.Servisler
             {
                 iqueryHizmetFiyatListe = iqueryHizmetFiyatListe.WhereAdd("HFI.BransKodu = ?", bransKodu);
             }
+            else
+            {
+                // The row for everyone, not a doctor's or a branch's row of the same list.
+                iqueryHizmetFiyatListe = iqueryHizmetFiyatListe.WhereAdd("ISNULL(HFI.DoktorID,0) = 0 AND ISNULL(HFI.BransKodu,0) = 0");
+            }
             HizmetFiyatListesiItem hizmetFiyatListesiItem = iqueryHizmetFiyatListe.Select("HFI").Single<HizmetFiyatListesiItem>();
             return hizmetFiyatListesiItem;
         }
 
         /// <summary>
-        /// Upserts the price item matching the given key. On insert, the list ID comes from
-        /// hizmetFiyatListesi.ID, while the lookup above used FiyatListeID. The method returns the
-        /// input object, not the saved item.
+        /// Upserts the price item matching the given key (service, list, branch, doctor). The method
+        /// returns the input object, not the saved item.
         /// </summary>
         public TempHizmetFiyatListesi KaydetHizmetFiyatItem(TempHizmetFiyatListesi hizmetFiyatListesi)
         {
@@ -431,7 +435,7 @@ namespace Fenromex.Hastane.Servisler
                 hizmetFiyatListesiItem.InsertUser = Sabitler.UserName;
                 hizmetFiyatListesiItem.HizmetID = hizmetFiyatListesi.HizmetID;
                 hizmetFiyatListesiItem.BransKodu = hizmetFiyatListesi.BransKodu;
-                hizmetFiyatListesiItem.FiyatListeID = hizmetFiyatListesi.ID;
+                hizmetFiyatListesiItem.FiyatListeID = hizmetFiyatListesi.FiyatListeID;
                 hizmetFiyatListesiItem.DoktorID = hizmetFiyatListesi.DoktorID;
             }
 

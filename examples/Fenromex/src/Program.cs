@@ -55,10 +55,21 @@ namespace Fenromex.Example
         public static object Cagir(UserInfo userInfo, string servis, string metot, string[] degerler)
         {
             Type type = Hastane.GetTypes().First(t => t.Name == servis && t.IsClass);
-            MethodInfo method = type.GetMethods().First(m => m.Name == metot && m.GetParameters().Length >= degerler.Length
-                && m.GetParameters().Skip(degerler.Length).All(p => p.IsOptional));
-            object[] parametreler = method.GetParameters()
-                .Select((p, i) => i < degerler.Length ? Cevir(degerler[i], p.ParameterType) : p.DefaultValue).ToArray();
+            MethodInfo method;
+            object[] parametreler;
+            // A single object parameter (Hizmet, TarifeSorguGiris, ...) is written as Alan=Değer ...
+            method = type.GetMethods().FirstOrDefault(m => m.Name == metot && m.GetParameters().Length == 1
+                && m.GetParameters()[0].ParameterType.IsClass && m.GetParameters()[0].ParameterType != typeof(string)
+                && degerler.Length > 0 && degerler.All(d => d.Contains("=")));
+            if (method != null)
+                parametreler = new[] { Doldur(Activator.CreateInstance(method.GetParameters()[0].ParameterType), degerler) };
+            else
+            {
+                method = type.GetMethods().First(m => m.Name == metot && m.GetParameters().Length >= degerler.Length
+                    && m.GetParameters().Skip(degerler.Length).All(p => p.IsOptional));
+                parametreler = method.GetParameters()
+                    .Select((p, i) => i < degerler.Length ? Cevir(degerler[i], p.ParameterType) : p.DefaultValue).ToArray();
+            }
             object servisNesnesi = method.IsStatic ? null : Activator.CreateInstance(type, userInfo);
             object sonuc = method.Invoke(servisNesnesi, parametreler);
             return method.ReturnType == typeof(void) ? "Tamam" : sonuc;
@@ -66,14 +77,25 @@ namespace Fenromex.Example
 
         public static object Ekle(string entity, string[] ozellikler)
         {
-            object nesne = Activator.CreateInstance(EntityTipi(entity));
+            object nesne = Doldur(Activator.CreateInstance(EntityTipi(entity)), ozellikler);
+            new EntityManager().Insert(nesne);
+            return nesne;
+        }
+
+        static object Doldur(object nesne, string[] ozellikler)
+        {
             foreach (string ozellik in ozellikler)
             {
                 string[] p = ozellik.Split(new[] { '=' }, 2);
                 PropertyInfo info = nesne.GetType().GetProperty(p[0]);
-                info.SetValue(nesne, Cevir(p[1], info.PropertyType), null);
+                if (info != null)
+                    info.SetValue(nesne, Cevir(p[1], info.PropertyType), null);
+                else
+                {
+                    FieldInfo alan = nesne.GetType().GetField(p[0]);
+                    alan.SetValue(nesne, Cevir(p[1], alan.FieldType));
+                }
             }
-            new EntityManager().Insert(nesne);
             return nesne;
         }
 
@@ -85,7 +107,8 @@ namespace Fenromex.Example
                 string[] p = kosul.Split(new[] { '=' }, 2);
                 query.WhereAdd("T." + p[0] + " = ?", p[1]);
             }
-            return (IList)typeof(IQueryBase).GetMethod("AsList").MakeGenericMethod(EntityTipi(entity)).Invoke(query, null);
+            MethodInfo asList = typeof(IQueryBase).GetMethods().First(m => m.Name == "AsList" && m.IsGenericMethodDefinition);
+            return (IList)asList.MakeGenericMethod(EntityTipi(entity)).Invoke(query, new object[] { null, null });
         }
 
         static Type EntityTipi(string entity)
@@ -110,10 +133,12 @@ namespace Fenromex.Example
                 foreach (object item in (IEnumerable)sonuc) Yaz(item);
                 return;
             }
-            Console.WriteLine(sonuc.GetType().Name + " " + string.Join(" ", sonuc.GetType().GetProperties()
-                .Where(p => p.GetIndexParameters().Length == 0 && (p.PropertyType.IsPrimitive || p.PropertyType.IsEnum || p.PropertyType == typeof(string)
-                            || p.PropertyType == typeof(decimal) || p.PropertyType == typeof(DateTime)))
-                .Select(p => p.Name + "=" + Convert.ToString(p.GetValue(sonuc, null), CultureInfo.InvariantCulture))));
+            Func<Type, bool> basit = t => t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime);
+            var degerler = sonuc.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0 && basit(p.PropertyType))
+                .Select(p => p.Name + "=" + Convert.ToString(p.GetValue(sonuc, null), CultureInfo.InvariantCulture))
+                .Concat(sonuc.GetType().GetFields().Where(f => basit(f.FieldType))
+                .Select(f => f.Name + "=" + Convert.ToString(f.GetValue(sonuc), CultureInfo.InvariantCulture)));
+            Console.WriteLine(sonuc.GetType().Name + " " + string.Join(" ", degerler));
         }
     }
 }
