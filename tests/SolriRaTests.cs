@@ -14,29 +14,31 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Starts stubs/msvs (the Sağlık.NET stand-in on 127.0.0.1:18091) when nothing listens there yet.
+    /// Starts a stand-in of stubs/ (built there when needed) when nothing listens on its port yet.
     /// </summary>
-    public class MsvsStandIn : IDisposable
+    public abstract class StandIn : IDisposable
     {
         Process process;
         string data;
+        readonly int port;
 
-        public MsvsStandIn()
+        protected StandIn(string name, int port)
         {
+            this.port = port;
             if (Listening()) return;
-            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
-            while (!Directory.Exists(Path.Combine(root, "stubs", "msvs"))) root = Path.GetDirectoryName(root);
-            string dll = Path.Combine(root, "stubs", "msvs", "bin", "Debug", "net10.0", "msvs-stub.dll");
+            string root = Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(root, "stubs", name))) root = Path.GetDirectoryName(root);
+            string dir = Path.Combine(root, "stubs", name), dll = Path.Combine(dir, "bin", "Debug", "net10.0", name + "-stub.dll");
             if (!File.Exists(dll))
-                Process.Start(new ProcessStartInfo("dotnet", "build \"" + Path.Combine(root, "stubs", "msvs", "msvs.csproj") + "\"") { UseShellExecute = false }).WaitForExit();
-            data = Path.Combine(Path.GetTempPath(), "msvs-" + Guid.NewGuid().ToString("N"));
-            process = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" 18091 \"" + data + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                Process.Start(new ProcessStartInfo("dotnet", "build \"" + Path.Combine(dir, name + ".csproj") + "\"") { UseShellExecute = false }).WaitForExit();
+            data = Path.Combine(Path.GetTempPath(), name + "-" + Guid.NewGuid().ToString("N"));
+            process = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port + " \"" + data + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
             for (int i = 0; i < 100 && !Listening(); i++) System.Threading.Thread.Sleep(100);
         }
 
-        static bool Listening()
+        bool Listening()
         {
-            try { using (var c = new TcpClient("127.0.0.1", 18091)) return true; } catch (SocketException) { return false; }
+            try { using (var c = new TcpClient("127.0.0.1", port)) return true; } catch (SocketException) { return false; }
         }
 
         public void Dispose()
@@ -44,6 +46,11 @@ namespace Tests
             if (process != null && !process.HasExited) { process.Kill(); process.WaitForExit(); }
             if (data != null && Directory.Exists(data)) Directory.Delete(data, true);
         }
+    }
+
+    public class MsvsStandIn : StandIn
+    {
+        public MsvsStandIn() : base("msvs", 18091) { }
     }
 
     public class SolriRaTests : IClassFixture<MsvsStandIn>
