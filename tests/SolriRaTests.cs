@@ -113,16 +113,21 @@ namespace Tests
             Assert.Contains("CikisSekli", ex.Message);
         }
 
-        [Fact]
-        public void TumYatanMsvsler_GetXml_LeavesTheUpdatePlaceholderInTheHeaderParameters()
+        static TumYatanMsvsler YatanMesaji(string protokolNo)
         {
-            HeaderOf("Y-1-106", "test123");
-            var msvs = new TumYatanMsvsler
+            HeaderOf(protokolNo, "test123");
+            return new TumYatanMsvsler
             {
                 mesaj_id = "m1", hasta = Vatandas(),
                 hastaKabul = new YatanHastaKabul { HekimTcNo = "10000000078", YatisiYapanHekimTcNo = "10000000078", Poliklinik = Kod("106"), VakaTuru = Kod("1"), HastaKabulTarihi = new DateTime(2024, 3, 1), YatisinAciliyeti = Kod("1"), OdemeSekli = Kod("1"), AnaTani = Kod("J18.9") },
                 yatanHasta = new YatanHasta { Mudahale = new List<CodeSystem> { Kod("P619920") }, KullanilanTibbiMalzeme = new List<CodeSystem>() },
             };
+        }
+
+        [Fact]
+        public void TumYatanMsvsler_GetXml_LeavesTheUpdatePlaceholderInTheHeaderParameters()
+        {
+            var msvs = YatanMesaji("Y-1-106");
             string xml = msvs.GetXml();
             XNamespace param = "http://solrira.saglik.gov.tr/parametreler/";
             var parameters = XDocument.Parse(xml.Replace("#UPDATEDILECEK#", "<param:parameter name=\"islemKodu\">1</param:parameter>")).Descendants(param + "SolriRaParameters").Single();
@@ -190,6 +195,31 @@ namespace Tests
             result = hiv.SendToWebService(true);
             Assert.False(result.isSuccess);
             Assert.Equal("Kullanıcı adı veya şifre hatalı\r\n", result.errorMessage);
+        }
+
+        // S2: a large inpatient message goes out gzip-compressed; the stand-in reads and keeps it.
+        [Fact]
+        public void YatanHastaZipliGonder_PostsTheMessageGzipAndKeepsTheReply()
+        {
+            var result = new OperationResult { GidenXml = YatanMesaji("Y-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "-106").GetXml().Replace("#UPDATEDILECEK#", "") };
+            string reply = SolriRa.Library.MsvsGonderim.YatanHastaZipliGonder(result, 0);
+            Assert.Equal(reply, result.DonenXml);
+            Assert.Contains("<typeCode code=\"AA\"/>", reply);
+            Assert.Contains("extension=\"WSYatanHasta-", reply);
+        }
+
+        // S3: the withdrawal message of MsvsSil removes the sent exam; the query then finds none.
+        [Fact]
+        public void MuayeneSil_WithdrawsTheSentExam()
+        {
+            string protokolNo = "P-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "-5221";
+            using (var wc = new WebClient()) Assert.Contains("code=\"AA\"", wc.UploadString(SolriRaUrl("WSMuayene"), MuayeneMesaji(protokolNo).GetXml()));
+
+            var sil = new MsvsSil().MuayeneSil(new MuayeneSil { hasta = Vatandas(), protokolNo = protokolNo, hekimKimlikNo = "10000000078", poliklinik = Kod("5221"), muayeneBaslangicTarihi = new DateTime(2024, 3, 1, 10, 5, 0), gizlilikDerecesi = Kod("1"), silmeNedeni = "Yanlışlıkla Girildi..." });
+            using (var wc = new WebClient()) Assert.Contains("code=\"AA\"", wc.UploadString(SolriRaUrl("WSMuayene"), sil.GidenXml));
+
+            var sorgu = new MuayeneSorgula { hasta = Vatandas(), protokolNo = protokolNo, hekimKimlikNo = "10000000078", poliklinik = Kod("5221") };
+            Assert.False(sorgu.SendToWebService().isSuccess);
         }
 
         static string SolriRaUrl(string name)
