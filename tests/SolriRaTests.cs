@@ -14,29 +14,31 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Starts stubs/msvs (the Sağlık.NET stand-in on 127.0.0.1:18091) when nothing listens there yet.
+    /// Starts a stand-in of stubs/ (built there when needed) when nothing listens on its port yet.
     /// </summary>
-    public class MsvsStandIn : IDisposable
+    public abstract class StandIn : IDisposable
     {
         Process process;
         string data;
+        readonly int port;
 
-        public MsvsStandIn()
+        protected StandIn(string name, int port)
         {
+            this.port = port;
             if (Listening()) return;
-            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
-            while (!Directory.Exists(Path.Combine(root, "stubs", "msvs"))) root = Path.GetDirectoryName(root);
-            string dll = Path.Combine(root, "stubs", "msvs", "bin", "Debug", "net10.0", "msvs-stub.dll");
+            string root = Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(root, "stubs", name))) root = Path.GetDirectoryName(root);
+            string dir = Path.Combine(root, "stubs", name), dll = Path.Combine(dir, "bin", "Debug", "net10.0", name + "-stub.dll");
             if (!File.Exists(dll))
-                Process.Start(new ProcessStartInfo("dotnet", "build \"" + Path.Combine(root, "stubs", "msvs", "msvs.csproj") + "\"") { UseShellExecute = false }).WaitForExit();
-            data = Path.Combine(Path.GetTempPath(), "msvs-" + Guid.NewGuid().ToString("N"));
-            process = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" 18091 \"" + data + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                Process.Start(new ProcessStartInfo("dotnet", "build \"" + Path.Combine(dir, name + ".csproj") + "\"") { UseShellExecute = false }).WaitForExit();
+            data = Path.Combine(Path.GetTempPath(), name + "-" + Guid.NewGuid().ToString("N"));
+            process = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port + " \"" + data + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
             for (int i = 0; i < 100 && !Listening(); i++) System.Threading.Thread.Sleep(100);
         }
 
-        static bool Listening()
+        bool Listening()
         {
-            try { using (var c = new TcpClient("127.0.0.1", 18091)) return true; } catch (SocketException) { return false; }
+            try { using (var c = new TcpClient("127.0.0.1", port)) return true; } catch (SocketException) { return false; }
         }
 
         public void Dispose()
@@ -44,6 +46,11 @@ namespace Tests
             if (process != null && !process.HasExited) { process.Kill(); process.WaitForExit(); }
             if (data != null && Directory.Exists(data)) Directory.Delete(data, true);
         }
+    }
+
+    public class MsvsStandIn : StandIn
+    {
+        public MsvsStandIn() : base("msvs", 18091) { }
     }
 
     public class SolriRaTests : IClassFixture<MsvsStandIn>
@@ -106,16 +113,21 @@ namespace Tests
             Assert.Contains("CikisSekli", ex.Message);
         }
 
-        [Fact]
-        public void TumYatanMsvsler_GetXml_LeavesTheUpdatePlaceholderInTheHeaderParameters()
+        static TumYatanMsvsler YatanMesaji(string protokolNo)
         {
-            HeaderOf("Y-1-106", "test123");
-            var msvs = new TumYatanMsvsler
+            HeaderOf(protokolNo, "test123");
+            return new TumYatanMsvsler
             {
                 mesaj_id = "m1", hasta = Vatandas(),
                 hastaKabul = new YatanHastaKabul { HekimTcNo = "10000000078", YatisiYapanHekimTcNo = "10000000078", Poliklinik = Kod("106"), VakaTuru = Kod("1"), HastaKabulTarihi = new DateTime(2024, 3, 1), YatisinAciliyeti = Kod("1"), OdemeSekli = Kod("1"), AnaTani = Kod("J18.9") },
                 yatanHasta = new YatanHasta { Mudahale = new List<CodeSystem> { Kod("P619920") }, KullanilanTibbiMalzeme = new List<CodeSystem>() },
             };
+        }
+
+        [Fact]
+        public void TumYatanMsvsler_GetXml_LeavesTheUpdatePlaceholderInTheHeaderParameters()
+        {
+            var msvs = YatanMesaji("Y-1-106");
             string xml = msvs.GetXml();
             XNamespace param = "http://solrira.saglik.gov.tr/parametreler/";
             var parameters = XDocument.Parse(xml.Replace("#UPDATEDILECEK#", "<param:parameter name=\"islemKodu\">1</param:parameter>")).Descendants(param + "SolriRaParameters").Single();
@@ -183,6 +195,31 @@ namespace Tests
             result = hiv.SendToWebService(true);
             Assert.False(result.isSuccess);
             Assert.Equal("Kullanıcı adı veya şifre hatalı\r\n", result.errorMessage);
+        }
+
+        // S2: a large inpatient message goes out gzip-compressed; the stand-in reads and keeps it.
+        [Fact]
+        public void YatanHastaZipliGonder_PostsTheMessageGzipAndKeepsTheReply()
+        {
+            var result = new OperationResult { GidenXml = YatanMesaji("Y-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "-106").GetXml().Replace("#UPDATEDILECEK#", "") };
+            string reply = SolriRa.Library.MsvsGonderim.YatanHastaZipliGonder(result, 0);
+            Assert.Equal(reply, result.DonenXml);
+            Assert.Contains("<typeCode code=\"AA\"/>", reply);
+            Assert.Contains("extension=\"WSYatanHasta-", reply);
+        }
+
+        // S3: the withdrawal message of MsvsSil removes the sent exam; the query then finds none.
+        [Fact]
+        public void MuayeneSil_WithdrawsTheSentExam()
+        {
+            string protokolNo = "P-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "-5221";
+            using (var wc = new WebClient()) Assert.Contains("code=\"AA\"", wc.UploadString(SolriRaUrl("WSMuayene"), MuayeneMesaji(protokolNo).GetXml()));
+
+            var sil = new MsvsSil().MuayeneSil(new MuayeneSil { hasta = Vatandas(), protokolNo = protokolNo, hekimKimlikNo = "10000000078", poliklinik = Kod("5221"), muayeneBaslangicTarihi = new DateTime(2024, 3, 1, 10, 5, 0), gizlilikDerecesi = Kod("1"), silmeNedeni = "Yanlışlıkla Girildi..." });
+            using (var wc = new WebClient()) Assert.Contains("code=\"AA\"", wc.UploadString(SolriRaUrl("WSMuayene"), sil.GidenXml));
+
+            var sorgu = new MuayeneSorgula { hasta = Vatandas(), protokolNo = protokolNo, hekimKimlikNo = "10000000078", poliklinik = Kod("5221") };
+            Assert.False(sorgu.SendToWebService().isSuccess);
         }
 
         static string SolriRaUrl(string name)
