@@ -21,7 +21,12 @@ namespace Fenromex.DBLayer
                 Type target = Nullable.GetUnderlyingType(type) ?? type;
                 if (dbValue is IConvertible && dbValue.GetType() != target
                     && (target.IsPrimitive || target == typeof(decimal) || target == typeof(string)))
+                {
+                    // An empty text read as a number is 0, as SQL Server converts '' to 0.
+                    if (dbValue is string && ((string)dbValue).Trim() == "" && target != typeof(string))
+                        return Activator.CreateInstance(target);
                     return Convert.ChangeType(dbValue, target, System.Globalization.CultureInfo.InvariantCulture);
+                }
                 return dbValue;
             }
         }

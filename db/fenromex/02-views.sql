@@ -87,3 +87,53 @@ BEGIN
           FROM [TARIFE] t WHERE t.[TARIFE_ID] = @TARIFE_ID) p
 END
 GO
+
+-- Columns that the hospital services' own SQL reads from tables of solrira/10-solrira.sql and
+-- 02-nordeza.sql: a bed's name, a district's province, what a lab result row holds besides its
+-- value (the form item it answers, its text result, its high/low mark, when it was reported) and the
+-- text of a radiology report.
+ALTER TABLE [YATAKLAR] ADD [YATAK] NVARCHAR(200) NULL
+GO
+ALTER TABLE [ILCELER] ADD [IL_ID] INT NULL
+GO
+ALTER TABLE [LAB_ORNEKLERI] ADD [ISTEM_TARIH] DATETIME NULL
+GO
+ALTER TABLE [LAB_ORNEKLERI_NUMUNE] ADD [TUP_ID] INT NULL
+GO
+ALTER TABLE [LAB_ORNEKLERI_NUMUNE] ADD [TESLIM_TARIHI] DATETIME NULL
+GO
+ALTER TABLE [LAB_ORNEKLERI_ITEM] ADD [FORM_ITEM_ID] INT NULL
+GO
+ALTER TABLE [LAB_ORNEKLERI_ITEM] ADD [ALT_ADI] NVARCHAR(200) NULL
+GO
+ALTER TABLE [LAB_ORNEKLERI_ITEM] ADD [TEXT_BULGU] NVARCHAR(MAX) NULL
+GO
+ALTER TABLE [LAB_ORNEKLERI_ITEM] ADD [HL] NVARCHAR(20) NULL
+GO
+ALTER TABLE [LAB_ORNEKLERI_ITEM] ADD [SONUC_TARIH] DATETIME NULL
+GO
+ALTER TABLE [RADYOLOJI_RAPOR] ADD [RAPOR] NVARCHAR(MAX) NULL
+GO
+
+-- The ICD-10 list the e-Nabız data takes a diagnosis name from (AKTIF = '1' for the codes in use).
+CREATE TABLE [ICD10YENI] (
+    [KODU] NVARCHAR(20) NOT NULL PRIMARY KEY,
+    [ADI] NVARCHAR(400) NULL,
+    [AKTIF] NVARCHAR(1) NULL
+)
+GO
+
+-- Every lab result row of a form with its sample, tube and service, in the order of the report:
+-- by sample, tube, service and parameter.
+CREATE VIEW [LAB_ORNEKLERI_VIEW] AS
+SELECT lo.[FORM_ID], lo.[ORNEK_ID], lo.[ISTEM_TARIH], li.[FORM_ITEM_ID] AS [FORMITEMID], li.[NUMUNE_ID],
+       li.[HIZMET_ID] AS [KOD_ID], h.[ADI], li.[ALT_ADI], li.[BULGU], li.[TEXT_BULGU], li.[BIRIM],
+       li.[MINIMUM], li.[MAXIMUM], li.[HL], li.[ONAY_TARIHI], li.[SONUC_TARIH],
+       n.[ALINDI_TARIHI], n.[TESLIM_TARIHI], t.[ADI] AS [TUPADI],
+       n.[ID] AS [TUPSIRA], li.[HIZMET_ID] AS [HIZMETSIRA], 0 AS [ALTGRUPSIRA], li.[TEXT_BULGU] AS [TEXT]
+FROM [LAB_ORNEKLERI] lo
+INNER JOIN [LAB_ORNEKLERI_ITEM] li ON li.[ORNEK_ID] = lo.[ORNEK_ID]
+INNER JOIN [HIZMETLER] h ON h.[KOD_ID] = li.[HIZMET_ID]
+LEFT JOIN [LAB_ORNEKLERI_NUMUNE] n ON n.[ID] = li.[NUMUNE_ID]
+LEFT JOIN [LAB_TUPLERI] t ON t.[TUP_ID] = n.[TUP_ID]
+GO
