@@ -295,12 +295,13 @@ sealed partial class Rewriter
         if (kind == 'c' && fmt != null)
         {
             var f = Cat("DATE_FORMAT(", e, ", '" + fmt + "')");
-            return len != null ? Cat("LEFT(", f, "," + len + ")") : f;
+            return len != null && type.Count > 2 ? Cat("LEFT(", f, "," + len + ")") : f;
         }
         if (kind == 'd')
         {
             // A date written out with a style and read back: STR_TO_DATE with the same format.
-            if (fmt == null && e.Count > 4 && e[0].Is("DATE_FORMAT") && e[^2].Kind == K.Str) fmt = Unquote(e[^2].Text);
+            int df = e.FindIndex(x => x.Is("DATE_FORMAT"));
+            if (fmt == null && df >= 0 && df <= 2 && e[Lexer.Match(e, df + 1) - 1] is { Kind: K.Str } ft) fmt = Unquote(ft.Text);
             if (fmt != null) return Cat("STR_TO_DATE(", e, ", '" + fmt + "')");
         }
         return Cat("CAST(", e, "AS", cast, ")");

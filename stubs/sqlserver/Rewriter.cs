@@ -331,7 +331,7 @@ sealed partial class Rewriter
 
     /// <summary>In every SELECT: TOP n becomes LIMIT n, name = expr becomes expr AS name, @v = expr becomes INTO @v,
     /// and a bare * after other columns is qualified with the first table of FROM.</summary>
-    List<Tok> Selects(List<Tok> s)
+    List<Tok> Selects(List<Tok> s, bool inList = false)
     {
         // Inner groups first.
         var t = new List<Tok>();
@@ -340,7 +340,8 @@ sealed partial class Rewriter
             if (s[i].IsOp("("))
             {
                 int c = Lexer.Match(s, i);
-                t.Add(s[i]); t.AddRange(Selects(s.GetRange(i + 1, c - i - 1))); t.Add(s[c]);
+                bool list = i > 0 && s[i - 1].IsAny("IN", "ANY", "SOME", "ALL");
+                t.Add(s[i]); t.AddRange(Selects(s.GetRange(i + 1, c - i - 1), list)); t.Add(s[c]);
                 i = c; continue;
             }
             t.Add(s[i]);
@@ -354,6 +355,9 @@ sealed partial class Rewriter
         }
         for (int i = t.Count - 1; i >= 0; i--)
             if (t[i].Is("SELECT")) t = OneSelect(t, i);
+        // MariaDB takes no LIMIT in an IN (…) subquery, but does in a derived table inside it.
+        if (inList && t.Count > 0 && t[0].Is("SELECT") && TopLevel(t).Any(x => x.Is("LIMIT")))
+            t = Cat("SELECT * FROM (", t, ") AS __in");
         return t;
     }
 

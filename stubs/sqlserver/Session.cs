@@ -344,7 +344,7 @@ sealed class Session : ICatalog
         }
         string sql = Lexer.Render(s.Toks, VarValue);
         string verb = s.Verb;
-        if (_cfg.Trace) Log("sql: " + sql);
+        if (_cfg.Trace) Log("sql: " + (sql.Length > 2000 ? sql[..2000] + "…" : sql));
         using var cmd = new MySqlCommand(sql, _db, _tx);
         long affected;
         using (var reader = cmd.ExecuteReader())
