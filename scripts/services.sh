@@ -1,24 +1,47 @@
 #!/usr/bin/env bash
 # Starts or stops what runs beside the code: MariaDB on 127.0.0.1 with a data folder of its own
-# under .run/, and the stand-ins of stubs/ as they come in.  Usage: scripts/services.sh start|stop
+# under .run/, the SQL Server stand-in (stubs/sqlserver) in front of it, and the other stand-ins of
+# stubs/ as they come in. On a fresh data folder the database is created through the stand-in by
+# db/create.sh.  Usage: scripts/services.sh start|stop
+# Settings: SQLSERVER_PORT (1433), SQLSERVER_DATABASE (ZALTARIO).
 set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 run=$root/.run
+data=$run/mariadb
+port=${SQLSERVER_PORT:-1433}
 mkdir -p "$run"
 case "${1:-}" in
 start)
-  if [ ! -d "$run/mysql/mysql" ]; then
-    mysql_install_db --no-defaults --user=root --datadir="$run/mysql" --auth-root-authentication-method=normal >"$run/mysql-install.log" 2>&1
+  fresh=""
+  if [ ! -d "$data/mysql" ]; then
+    # Table names compare without case, as in SQL Server.
+    mysql_install_db --no-defaults --user=root --datadir="$data" --lower-case-table-names=1 \
+      --auth-root-authentication-method=normal >"$run/mysql-install.log" 2>&1
+    fresh=1
   fi
-  mariadbd --no-defaults --user=root --datadir="$run/mysql" --socket="$run/mysql.sock" \
-    --bind-address=127.0.0.1 --port=3306 --pid-file="$run/mysql.pid" --log-error="$run/mysql.err" &
+  mariadbd --no-defaults --user=root --datadir="$data" --socket="$run/mysql.sock" --lower-case-table-names=1 \
+    --bind-address=127.0.0.1 --port=3306 --pid-file="$run/mysql.pid" --log-error="$run/mysql.err" >>"$run/mysql.out" 2>&1 &
   for i in $(seq 1 60); do
     mariadb --no-defaults -uroot --socket="$run/mysql.sock" -e 'select 1' >/dev/null 2>&1 && break
     sleep 0.5
   done
   mariadb --no-defaults -uroot --socket="$run/mysql.sock" -e 'select 1' >/dev/null
+  # The SQL Server stand-in, built here when it is not yet.
+  standin=$root/stubs/sqlserver/bin/Debug/net10.0/SqlServerStandIn.dll
+  [ -f "$standin" ] || dotnet build "$root/stubs/sqlserver/SqlServerStandIn.csproj" -v q -nologo >"$run/sqlserver-build.log"
+  dotnet "$standin" --port "$port" --database "${SQLSERVER_DATABASE:-ZALTARIO}" >"$run/sqlserver.log" 2>&1 &
+  echo $! >"$run/sqlserver.pid"
+  for i in $(seq 1 60); do
+    (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break
+    sleep 0.5
+  done
+  if [ -n "$fresh" ]; then
+    "$root/db/create.sh"
+  fi
   ;;
 stop)
+  [ -f "$run/sqlserver.pid" ] && kill "$(cat "$run/sqlserver.pid")" 2>/dev/null || true
+  rm -f "$run/sqlserver.pid"
   [ -f "$run/mysql.pid" ] && kill "$(cat "$run/mysql.pid")" 2>/dev/null || true
   ;;
 *) echo "usage: $0 start|stop" >&2; exit 2 ;;

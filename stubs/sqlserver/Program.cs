@@ -2,6 +2,7 @@
 // this program listens for TDS (what System.Data.SqlClient speaks) on 127.0.0.1 and hands each
 // statement, rewritten where T-SQL and MariaDB differ, to MariaDB.
 // Usage: SqlServerStandIn [--port 1433] [--mariadb "<MySqlConnector connection string>"] [--database ZALTARIO] [--trace]
+//        SqlServerStandIn --rewrite < batch.sql   (prints the MariaDB statements of a T-SQL batch)
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -29,6 +30,11 @@ static class Program
                 case "--mariadb": cfg.MariaDb = args[++i]; break;
                 case "--database": cfg.Database = args[++i]; break;
                 case "--trace": cfg.Trace = true; break;
+                case "--rewrite":
+                    // Prints what the stand-in makes of the T-SQL on standard input, one statement a line.
+                    foreach (var st in new Rewriter(null).Translate(Console.In.ReadToEnd()))
+                        Console.WriteLine(st.Kind == StmtKind.Sql ? Lexer.Render(st.Toks) : st.Kind + " " + st.Name);
+                    return 0;
                 default: Console.Error.WriteLine("unknown argument " + args[i]); return 2;
             }
         // What the stand-in needs from MySqlConnector: T-SQL variables pass as MariaDB session variables,

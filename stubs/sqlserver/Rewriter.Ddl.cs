@@ -288,16 +288,26 @@ sealed partial class Rewriter
         }
         var order = _cat?.ProcParams(name);
         var values = new List<List<Tok>>();
-        if (order != null && (named.Count > 0 || positional.Count < order.Count))
+        var sets = new List<Tok>();
+        if (order != null)
         {
             for (int i = 0; i < order.Count; i++)
             {
-                var pn = order[i].StartsWith("v_") ? order[i][2..] : order[i];
-                values.Add(i < positional.Count ? positional[i] : Named(pn) ?? Named(order[i]) ?? new List<Tok> { Tok.W("NULL") });
+                var pn = order[i].Name.StartsWith("v_") ? order[i].Name[2..] : order[i].Name;
+                var v = i < positional.Count ? positional[i] : Named(pn) ?? Named(order[i].Name);
+                if (order[i].Out && !(v?.Count == 1 && v[0].Kind == K.Var))
+                {
+                    // An OUTPUT parameter given a value (or none) gets a session variable of its own.
+                    var tmp = new Tok(K.Var, "@__arg" + i);
+                    sets.AddRange(Cat(sets.Count == 0 ? "SET" : ",", tmp, "=", v != null ? Expr(v) : Lex("NULL")));
+                    v = new List<Tok> { tmp };
+                }
+                values.Add(v ?? new List<Tok> { Tok.W("NULL") });
             }
         }
         else values.AddRange(positional);
-        return One(Sql(Cat("CALL", new Tok(K.Ident, name), "(", Lexer.JoinCommas(values.Select(v => Expr(v))), ")")));
+        var call = Sql(Cat("CALL", new Tok(K.Ident, name), "(", Lexer.JoinCommas(values.Select(v => Expr(v))), ")"));
+        return sets.Count > 0 ? new[] { Sql(sets), call } : One(call);
     }
 
     // ---------------- functions and procedures ----------------

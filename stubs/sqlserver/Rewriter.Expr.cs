@@ -36,9 +36,9 @@ sealed partial class Rewriter
     // ---------------- + between strings ----------------
 
     /// <summary>a + 'x' + b, where any operand is a string, becomes CONCAT(a, 'x', b).</summary>
-    static List<Tok> Concat(List<Tok> s) => Emit(Items(s));
+    List<Tok> Concat(List<Tok> s) => Emit(Items(s));
 
-    static List<Item> Items(List<Tok> s)
+    List<Item> Items(List<Tok> s)
     {
         var r = new List<Item>();
         for (int i = 0; i < s.Count; i++)
@@ -94,9 +94,9 @@ sealed partial class Rewriter
         throw new SqlError(102, "Incorrect syntax: CASE without END.");
     }
 
-    static bool Stringy(List<Tok> expr) => Items(expr).Any(i => i.Str) && !Items(expr).Any(i => i.Boundary);
+    bool Stringy(List<Tok> expr) => Items(expr).Any(i => i.Str) && !Items(expr).Any(i => i.Boundary);
 
-    static bool StringCall(string name, List<Tok> inner)
+    bool StringCall(string name, List<Tok> inner)
     {
         if (StringFuncs.Contains(name)) return true;
         var args = Lexer.SplitCommas(inner);
@@ -111,7 +111,7 @@ sealed partial class Rewriter
         return false;
     }
 
-    static List<Tok> Emit(List<Item> items)
+    List<Tok> Emit(List<Item> items)
     {
         var r = new List<Tok>();
         var chain = new List<List<Item>>();
@@ -121,7 +121,7 @@ sealed partial class Rewriter
             if (chain.Count > 0)
             {
                 chain.Add(cur);
-                if (chain.Any(op => op.Any(i => i.Str)))
+                if (chain.Any(op => op.Any(i => i.Str)) || chain.Any(TextColumn))
                 {
                     r.Add(Tok.W("CONCAT")); r.Add(Tok.O("("));
                     for (int k = 0; k < chain.Count; k++) { if (k > 0) r.Add(Tok.O(",")); foreach (var i in chain[k]) r.AddRange(i.T); }
@@ -141,6 +141,38 @@ sealed partial class Rewriter
         }
         Flush();
         return r;
+    }
+
+    /// <summary>The tables of a statement by alias (and by name), for the column types that + needs.</summary>
+    Dictionary<string, string> _aliases = new(StringComparer.OrdinalIgnoreCase);
+
+    void Aliases(List<Tok> s)
+    {
+        _aliases = new(StringComparer.OrdinalIgnoreCase);
+        for (int i = 0; i + 1 < s.Count; i++)
+        {
+            if (!(s[i].IsAny("FROM", "JOIN", "UPDATE", "INTO") || (s[i].IsOp(",") && _aliases.Count > 0))) continue;
+            int p = i + 1;
+            if (!s[p].IsName || Keywords.Contains(s[p].Text)) continue;
+            while (p + 2 < s.Count && s[p + 1].IsOp(".") && s[p + 2].IsName) p += 2;
+            var table = s[p].Text;
+            _aliases[table] = table;
+            int a = p + 1;
+            if (a < s.Count && s[a].Is("AS")) a++;
+            if (a < s.Count && s[a].IsName && !Keywords.Contains(s[a].Text)) _aliases[s[a].Text] = table;
+        }
+    }
+
+    /// <summary>An operand that is a column of a character type, as the database says.</summary>
+    bool TextColumn(List<Item> op)
+    {
+        if (_cat == null) return false;
+        var t = op.SelectMany(i => i.T).ToList();
+        if (t.Count == 1 && t[0].IsName && !Keywords.Contains(t[0].Text))
+            return _aliases.Values.Distinct(StringComparer.OrdinalIgnoreCase).Any(tab => _cat.TextColumn(tab, t[0].Text));
+        if (t.Count == 3 && t[0].IsName && t[1].IsOp(".") && t[2].IsName && _aliases.TryGetValue(t[0].Text, out var table))
+            return _cat.TextColumn(table, t[2].Text);
+        return false;
     }
 
     // ---------------- functions and variables ----------------

@@ -19,8 +19,9 @@ sealed class Stmt
 /// <summary>What the rewriter asks the database: procedure parameter order and inline table functions.</summary>
 interface ICatalog
 {
-    IList<string> ProcParams(string name);
+    IList<(string Name, bool Out)> ProcParams(string name);
     (List<string> Params, string Body)? Tvf(string name);
+    bool TextColumn(string table, string column);
 }
 
 sealed partial class Rewriter
@@ -119,10 +120,12 @@ sealed partial class Rewriter
     {
         var prev = cur[^1];
         var head = cur[0];
-        if (prev.IsAny("UNION", "ALL", "EXCEPT", "INTERSECT", "ON", "FOR", "AFTER", "OF", "AS", "EXISTS", "IN", "ANY", "SOME", "INSTEAD")) return true;
+        string w = x.Upper;
+        if (prev.IsAny("UNION", "ALL", "EXCEPT", "INTERSECT") && w == "SELECT") return true;
+        if (prev.IsAny("ON", "FOR", "AFTER", "OF", "INSTEAD") && w is "INSERT" or "UPDATE" or "DELETE" or "SELECT") return true;
+        if (prev.IsAny("AS", "EXISTS", "IN", "ANY", "SOME")) return true;
         if (prev.IsOp(",")) return true;
         if (head.IsAny("GRANT", "REVOKE", "DENY")) return true;
-        string w = x.Upper;
         if (w == "SET" && prev.IsAny("DELETE", "UPDATE")) return true;
         if (w == "IF" && prev.IsAny("TABLE", "VIEW", "PROCEDURE", "PROC", "FUNCTION", "DATABASE", "INDEX", "TRIGGER", "USER", "SCHEMA", "COLUMN", "CONSTRAINT")) return true;
         if (head.Is("BEGIN") && cur.Count == 1 && w == "TRAN") return true;
@@ -222,7 +225,7 @@ sealed partial class Rewriter
     }
 
     /// <summary>The expression rules: + between strings, then functions, types and variables.</summary>
-    List<Tok> Expr(List<Tok> s) => Funcs(Concat(s));
+    List<Tok> Expr(List<Tok> s) { Aliases(s); return Funcs(Concat(s)); }
 
     /// <summary>dbo.X and [dbo].X become X; master..X becomes X; db..X becomes db.X.</summary>
     static List<Tok> StripSchema(List<Tok> s)

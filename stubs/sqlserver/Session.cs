@@ -23,7 +23,7 @@ sealed class Session : ICatalog
     object _identity;
     long _rowCount;
     Dictionary<string, (List<string>, string)> _tvfs;
-    readonly Dictionary<string, IList<string>> _procs = new(StringComparer.OrdinalIgnoreCase);
+    readonly Dictionary<string, IList<(string, bool)>> _procs = new(StringComparer.OrdinalIgnoreCase);
     readonly HashSet<string> _savepoints = new(StringComparer.OrdinalIgnoreCase);
 
     public Session(TcpClient client, Settings cfg)
@@ -109,8 +109,12 @@ sealed class Session : ICatalog
             _db = new MySqlConnection(_cfg.MariaDb);
             _db.Open();
             Exec("SET SESSION sql_mode = 'MSSQL,NO_BACKSLASH_ESCAPES', SESSION autocommit = 1");
-            CreateDatabase(db);
-            Exec("USE `" + db.Replace("`", "``") + "`");
+            // master stands for the server itself: no database of that name is made.
+            if (!db.Equals("master", StringComparison.OrdinalIgnoreCase))
+            {
+                CreateDatabase(db);
+                Exec("USE `" + db.Replace("`", "``") + "`");
+            }
             _database = db;
         }
         catch (Exception e)
@@ -217,7 +221,7 @@ sealed class Session : ICatalog
         {
             // A procedure by name: CALL with the arguments in the procedure's order.
             var name = proc.Split('.').Last().Trim('[', ']');
-            var order = ProcParams(name) ?? ps.Select(p => p.Name.TrimStart('@')).ToList();
+            var order = ProcParams(name)?.Select(x => x.Name).ToList() ?? ps.Select(p => p.Name.TrimStart('@')).ToList();
             var args = new List<string>();
             var set = new List<string>();
             for (int i = 0; i < order.Count; i++)
@@ -326,7 +330,7 @@ sealed class Session : ICatalog
                 if (s.Name.Equals("master", StringComparison.OrdinalIgnoreCase)) return;   // logins live server-wide in MariaDB
                 Exec("USE `" + s.Name.Replace("`", "``") + "`");
                 w.EnvChange(1, s.Name, _database);
-                _database = s.Name; _tvfs = null; _procs.Clear();
+                _database = s.Name; _tvfs = null; _procs.Clear(); _textColumns.Clear();
                 return;
             case StmtKind.CreateTvf:
                 Exec("CREATE TABLE IF NOT EXISTS __standin_tvf (name VARCHAR(128) PRIMARY KEY, params TEXT, body LONGTEXT)");
@@ -370,7 +374,7 @@ sealed class Session : ICatalog
         }
         else if (verb is "CREATE" or "DROP" or "ALTER")
         {
-            _tvfs = null; _procs.Clear();
+            _tvfs = null; _procs.Clear(); _textColumns.Clear();
             w.Done(done, TokenWriter.DoneMore, 0, 0);
         }
     }
@@ -486,14 +490,32 @@ sealed class Session : ICatalog
 
     // ---------------- catalog ----------------
 
-    public IList<string> ProcParams(string name)
+    public IList<(string Name, bool Out)> ProcParams(string name)
     {
         if (_procs.TryGetValue(name, out var l)) return l;
-        using var c = new MySqlCommand("SELECT PARAMETER_NAME FROM information_schema.PARAMETERS WHERE SPECIFIC_SCHEMA = DATABASE() AND SPECIFIC_NAME = @n AND ROUTINE_TYPE = 'PROCEDURE' ORDER BY ORDINAL_POSITION", _db, _tx);
+        using var c = new MySqlCommand("SELECT PARAMETER_NAME, PARAMETER_MODE FROM information_schema.PARAMETERS WHERE SPECIFIC_SCHEMA = DATABASE() AND SPECIFIC_NAME = @n AND ROUTINE_TYPE = 'PROCEDURE' ORDER BY ORDINAL_POSITION", _db, _tx);
         c.Parameters.AddWithValue("@n", name);
-        var r = new List<string>();
-        using (var rd = c.ExecuteReader()) while (rd.Read()) r.Add(rd.GetString(0));
-        return _procs[name] = r.Count > 0 ? r : null;
+        var r = new List<(string, bool)>();
+        using (var rd = c.ExecuteReader()) while (rd.Read()) r.Add((rd.GetString(0), rd.GetString(1) != "IN"));
+        bool known;
+        using (var e = new MySqlCommand("SELECT COUNT(*) FROM information_schema.ROUTINES WHERE ROUTINE_SCHEMA = DATABASE() AND ROUTINE_NAME = @n", _db, _tx))
+        { e.Parameters.AddWithValue("@n", name); known = System.Convert.ToInt64(e.ExecuteScalar()) > 0; }
+        return _procs[name] = known ? r : null;
+    }
+
+    readonly Dictionary<string, HashSet<string>> _textColumns = new(StringComparer.OrdinalIgnoreCase);
+
+    public bool TextColumn(string table, string column)
+    {
+        if (!_textColumns.TryGetValue(table, out var cols))
+        {
+            cols = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            using var c = new MySqlCommand("SELECT COLUMN_NAME FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @t AND DATA_TYPE IN ('char','varchar','text','tinytext','mediumtext','longtext')", _db, _tx);
+            c.Parameters.AddWithValue("@t", table);
+            using (var rd = c.ExecuteReader()) while (rd.Read()) cols.Add(rd.GetString(0));
+            _textColumns[table] = cols;
+        }
+        return cols.Contains(column);
     }
 
     public (List<string> Params, string Body)? Tvf(string name)
