@@ -23,7 +23,7 @@ sealed class TdsType
     public bool Plp => Length == 0xFFFF && (Type == NVarChar || Type == BigVarChar || Type == BigVarBinary || Type == Xml);
 
     // Turkish_CI_AS: LCID 0x041F, code page 1254.
-    public static readonly byte[] DefaultCollation = { 0x1F, 0x04, 0xD0, 0x00, 0x34 };
+    public static readonly byte[] DefaultCollation = { 0x1F, 0x04, 0xD0, 0x00, 0x00 };
 
     public static TdsType Int(int bytes) => new() { Type = IntN, Length = bytes };
     public static TdsType NVar(int chars) => new() { Type = NVarChar, Length = chars > 4000 ? 0xFFFF : Math.Max(1, chars) * 2 };
