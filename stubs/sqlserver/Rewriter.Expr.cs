@@ -48,17 +48,17 @@ sealed partial class Rewriter
             if (x.Kind == K.Word && i + 1 < s.Count && s[i + 1].IsOp("(") && (!Keywords.Contains(x.Text) || x.IsAny("LEFT", "RIGHT")))
             {
                 int c = Lexer.Match(s, i + 1);
-                var inner = Concat(s.GetRange(i + 2, c - i - 2));
-                it.T = Cat(x, "(", inner, ")");
-                it.Str = StringCall(x.Text, inner);
+                var raw = s.GetRange(i + 2, c - i - 2);
+                it.T = Cat(x, "(", Concat(raw), ")");
+                it.Str = StringCall(x.Text, raw);
                 i = c;
             }
             else if (x.IsOp("("))
             {
                 int c = Lexer.Match(s, i);
-                var inner = Concat(s.GetRange(i + 1, c - i - 1));
-                it.T = Cat("(", inner, ")");
-                it.Str = Stringy(inner);
+                var ii = Items(s.GetRange(i + 1, c - i - 1));
+                it.T = Cat("(", Emit(ii), ")");
+                it.Str = ii.Any(y => y.Str) && !ii.Any(y => y.Boundary);
                 i = c;
             }
             else if (x.Is("CASE"))
@@ -94,7 +94,7 @@ sealed partial class Rewriter
         throw new SqlError(102, "Incorrect syntax: CASE without END.");
     }
 
-    bool Stringy(List<Tok> expr) => Items(expr).Any(i => i.Str) && !Items(expr).Any(i => i.Boundary);
+    bool Stringy(List<Tok> expr) { var ii = Items(expr); return ii.Any(i => i.Str) && !ii.Any(i => i.Boundary); }
 
     bool StringCall(string name, List<Tok> inner)
     {
