@@ -174,10 +174,10 @@ namespace Core.Model
                 // Without auto-increment the ID is taken from Service.NewID for the table. With
                 // auto-increment any tracked ID change is dropped, so the insert does not send an
                 // ID value for the database to reject or override.
-                // The counter row of UniqueID itself cannot be numbered by itself: it takes its
-                // own LastID, so the first NewID does not recurse.
+                // The counter row of UniqueID itself cannot be numbered by itself: it is ID 1,
+                // below the numbers it hands out (from 2), so the first NewID does not recurse.
                 if (!Setting().ClassSetting.AutoIncrement)
-                    this.ID = this is UniqueID && ((UniqueID)this).EntityName == tableName ? ((UniqueID)this).LastID : Service.NewID(tableName);
+                    this.ID = this is UniqueID && ((UniqueID)this).EntityName == tableName ? 1 : Service.NewID(tableName);
                 else if (Setting().degisenAlanlar.ContainsKey(IdentityProperty))
                     Setting().degisenAlanlar.Remove(IdentityProperty);
 
