@@ -1,14 +1,12 @@
 using System;
 using System.Reflection;
 using Core.Model;
-using Core.Model.Log;
 using Core.Model.Exceptions;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa.Entity.Muhasebe;
 using NordeZa.Entity.Fenromex;
 using NordeZa.Entity.Fenromex.Yetki;
 using Microsoft.Win32;
-using NordeZa.Entity.Muhasebe.FaturaStokIslemleri;
 
 namespace NordeZa.Entity
 {

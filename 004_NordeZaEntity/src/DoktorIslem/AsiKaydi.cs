@@ -2,7 +2,6 @@ using System;
 using Core.Model;
 using Core.Model.Exceptions;
 using NordeZa.Entity.Fenromex;
-using NordeZa.Entity.Laboratuar;
 using NordeZa.Entity.Muhasebe;
 
 namespace NordeZa.Entity.DoktorIslem

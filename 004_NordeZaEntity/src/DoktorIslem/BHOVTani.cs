@@ -1,7 +1,7 @@
 using System;
 using System.Configuration;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa.Entity.Fenromex;
 
 namespace NordeZa.Entity.DoktorIslem

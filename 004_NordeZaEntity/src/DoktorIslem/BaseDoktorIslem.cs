@@ -3,8 +3,7 @@ using Core.Model;
 using Core.Model.Exceptions;
 using NordeZa.Entity.Fenromex;
 using NordeZa.Entity.Muhasebe;
-using NordeZa.Entity.Laboratuar;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 namespace NordeZa.Entity.DoktorIslem
 {

@@ -1,6 +1,5 @@
 using System;
 using Core.Model;
-using Core.Model.Query;
 
 namespace NordeZa.Entity.Fenromex
 {

@@ -1,14 +1,8 @@
 using System.Xml.Serialization;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using Core.Model.Db;
 using Core.Model.Exceptions;
-using Core.Model.Process;
-using Core.Model.ModelComponent;
-using Core.Model.Attributes;
-using NordeZa.Entity.Tanimlama;
-using NordeZa.Entity.OMS;
-using NordeZa.Process.Base;
 
 namespace NordeZa.Entity.Fenromex
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using NordeZa;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 
 namespace NordeZa.Entity.Fenromex

@@ -1,7 +1,7 @@
 using System;
 using NordeZa;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 namespace NordeZa.Entity.Fenromex
 {

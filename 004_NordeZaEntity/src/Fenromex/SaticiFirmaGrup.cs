@@ -1,5 +1,5 @@
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 
 namespace NordeZa.Entity.Fenromex

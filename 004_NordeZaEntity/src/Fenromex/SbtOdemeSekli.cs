@@ -1,5 +1,4 @@
 using Core.Model;
-using Core.PersonelBilgileri;
 using NordeZa.Entity.SolriRa;
 
 namespace NordeZa.Entity.Fenromex

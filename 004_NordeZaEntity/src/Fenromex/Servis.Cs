@@ -2,7 +2,7 @@ namespace NordeZa.Entity.Fenromex
 {
     using NordeZa.Entity.SolriRa;
     using Core.Model;
-    using Core.Model.Utility;
+    using static Core.Model.Utility;
     using System.Runtime.CompilerServices;
     using Service = Core.Model.Utility.Service;
 

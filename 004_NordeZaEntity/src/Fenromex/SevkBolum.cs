@@ -1,6 +1,4 @@
-using Core.PersonelBilgileri;
 using Core.Model.Exceptions;
-using Core.SqlBuilder;
 using Core.Model;
 
 namespace NordeZa.Entity.Fenromex

@@ -1,6 +1,5 @@
 using NordeZa.Entity;
 using Core.Model.Exceptions;
-using Core.SqlBuilder;
 using Core.Model;
 
 namespace NordeZa.Entity.Fenromex

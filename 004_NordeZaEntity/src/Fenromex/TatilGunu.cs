@@ -1,6 +1,5 @@
 using System;
 using Core.Model;
-using Core.PersonelBilgileri;
 
 namespace NordeZa.Entity.Fenromex
 {

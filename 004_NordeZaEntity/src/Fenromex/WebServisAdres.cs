@@ -1,5 +1,4 @@
 using Core.Model;
-using Core.PersonelBilgileri;
 
 namespace NordeZa.Entity.Fenromex
 {

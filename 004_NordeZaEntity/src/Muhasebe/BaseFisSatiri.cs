@@ -1,8 +1,7 @@
 using System;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using Core.Model.Exceptions;
-using Core.Model.Reporting;
 
 namespace NordeZa.Entity.Muhasebe
 {

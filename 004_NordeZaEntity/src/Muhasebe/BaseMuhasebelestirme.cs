@@ -1,6 +1,6 @@
 using System;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa.Entity.Muhasebe;
 
 namespace NordeZa.Entity.Muhasebe

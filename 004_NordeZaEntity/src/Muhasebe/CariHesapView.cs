@@ -1,7 +1,7 @@
 using System;
 using Core.Model;
 using Core.Model.Db;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa.Entity;
 
 #region

@@ -1,11 +1,8 @@
 using Core.Model;
 using Core.Model.Db;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa.Entity;
 using NordeZa.Entity.Muhasebe;
-using NordeZa.Entity.Personel;
-using NordeZa.Entity.Etkinlik;
-using NordeZa.Entity.Siparis;
 
 #region
 namespace NordeZa.Entity.Muhasebe

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Core.Model;
 using Core.Model.Exceptions;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa.Entity.Fenromex;
 
 namespace NordeZa.Entity.Muhasebe

@@ -1,8 +1,7 @@
 using System;
 using Core.Model;
 using Core.Model.Db;
-using Core.Model.Utility;
-using NordeZa.Entity.Hasta;
+using static Core.Model.Utility;
 using Core.Model.Exceptions;
 using Service = Core.Model.Utility.Service;
 

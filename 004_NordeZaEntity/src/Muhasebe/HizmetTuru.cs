@@ -1,8 +1,8 @@
 using System.Xml.Serialization;
 using Core.Model;
 using Core.Model.Exceptions;
-using Core.Model.Service;
-using Core.Model.Utility;
+using static Core.Model.Service;
+using static Core.Model.Utility;
 using Core.Model.Db;
 using System.Reflection.Emit;
 

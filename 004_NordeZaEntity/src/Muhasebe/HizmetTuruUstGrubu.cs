@@ -1,6 +1,6 @@
 using Core.Model;
 using Core.Model.Exceptions;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using Core.Model.Db;
 
 namespace NordeZa.Entity.Muhasebe

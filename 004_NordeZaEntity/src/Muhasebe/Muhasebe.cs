@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using Core.Model.Db;
 using Core.Model.Exceptions;
 namespace NordeZa.Entity.Muhasebe

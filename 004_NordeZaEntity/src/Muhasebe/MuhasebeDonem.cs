@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 using Core.Model;
 using Core.Model.Exceptions;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 namespace NordeZa.Entity.Muhasebe
 {

@@ -2,7 +2,7 @@ using System;
 
 using Core.Model;
 using Core.Model.Exceptions;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 
 namespace NordeZa.Entity.Muhasebe

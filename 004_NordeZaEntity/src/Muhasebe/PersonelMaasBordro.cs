@@ -1,9 +1,7 @@
 using System;
 using Core.Model;
-using Core.Model.Utility;
-using Core.Utility;
+using static Core.Model.Utility;
 using Core.Model.Exceptions;
-using NordeZa.Entity.Stok;
 namespace NordeZa.Entity.Muhasebe
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using Core.Model;
-using Core.Utility;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using System.Xml.Serialization;
 using Core.Model.Exceptions;
 

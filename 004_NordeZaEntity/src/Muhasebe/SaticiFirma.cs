@@ -3,11 +3,10 @@ using System.Linq;
 using System.Xml.Serialization;
 
 using Core;
-using Core.Controls;
 using Core.Model;
 using Core.Model.Db;
 using Core.Model.Exceptions;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 using NordeZa;
 using NordeZa.Entity.Fenromex;

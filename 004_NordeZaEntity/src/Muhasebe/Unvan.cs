@@ -1,6 +1,6 @@
 using Core.Model;
-using Core.Model.Provider;
-using Core.Model.Utility;
+using static Core.Model.Provider;
+using static Core.Model.Utility;
 using Core.Model.Exceptions;
 
 namespace NordeZa.Entity.Muhasebe

@@ -1,6 +1,6 @@
 using System;
 using Core.Model;
-using Core.Model.Provider;
+using static Core.Model.Provider;
 using Core.Model.Exceptions;
 
 namespace NordeZa.Entity.Muhasebe

@@ -5,7 +5,6 @@ namespace NordeZa.Entity.Muhasebe
     using System;
     using Core.Model;
     using Core.Model.Exceptions;
-    using NordeZa.Entity.Muhasebe.Abstract;
 
     #endregion Using Directives
 

@@ -1,9 +1,6 @@
 using System;
 using Core.Model;
-using NordeZa.Entity.Ayarlar.Fenromex;
 using Core.Model.Exceptions;
-using NordeZa.Entity.Ayarlar.Baski;
-using NordeZa.Entity.Stoklar.BarkodTakip;
 
 namespace NordeZa.Entity.Muhasebe
 {

@@ -1,5 +1,4 @@
 using Core.Model;
-using NordeZa.Entity.Ayarlar.Fenromex;
 
 namespace NordeZa.Entity.Muhasebe
 {

@@ -1,5 +1,4 @@
 using Core.Model;
-using NordeZa.Entity.Ayarlar.Fenromex;
 using Core.Model.Exceptions;
 
 namespace NordeZa.Entity.Muhasebe

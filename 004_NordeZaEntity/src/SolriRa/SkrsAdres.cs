@@ -1,4 +1,4 @@
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using Core.Model;
 
 namespace NordeZa.Entity.SolriRa

@@ -1,5 +1,4 @@
 using Core.Model;
-using Core.Model.Attributes;
 
 namespace NordeZa.Entity.SolriRa
 {

@@ -1,4 +1,3 @@
-using Core.Model.Attributes;
 using Core.Model;
 
 namespace NordeZa.Entity.SolriRa

@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using NordeZa.Entity;
 using Core.Model;
 using Core.Model.Exceptions;
-using Core.Model.Other;
 using System.Xml.Serialization;
 using NordeZa.TcKimlikWebService;
 

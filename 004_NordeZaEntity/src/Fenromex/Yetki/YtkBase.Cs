@@ -2,7 +2,7 @@ namespace NordeZa.Entity.Fenromex.Yetki
 {
     using Core.Model;
     using Core.Model.Db;
-    using Core.Model.Utility;
+    using static Core.Model.Utility;
     using System;
     using System.Collections.Generic;
     using System.Reflection;

@@ -1,7 +1,7 @@
 namespace NordeZa.Entity.Fenromex.Yetki
 {
     using Core.Model;
-    using Core.Model.Utility;
+    using static Core.Model.Utility;
     using System.Runtime.CompilerServices;
     using Service = Core.Model.Utility.Service;
 

@@ -3,7 +3,7 @@ namespace NordeZa.Entity.Fenromex.Yetki
     using NordeZa.Entity.Muhasebe;
     using Core.Model;
     using Core.Model.Db;
-    using Core.Model.Utility;
+    using static Core.Model.Utility;
     using System.Runtime.CompilerServices;
     using Service = Core.Model.Utility.Service;
 
