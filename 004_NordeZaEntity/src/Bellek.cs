@@ -304,7 +304,7 @@ namespace NordeZa.Entity
             SabitlerKutuphanesi.ParametreEkle("PAZAR_GUNU_IZINDEN_DUSULECEK", "Pazar Günü Personel İzinlerinden Düşülecek Mİ?", "İzin Parametreleri", "E=Evet,H=Hayır", YetkiDataTipi.SabitDeğerliString, "");
             SabitlerKutuphanesi.ParametreEkle("DEFAULT_UYRUK_ID", "Hastalar İçin Varsayılan Uyruğu Belirtiniz!", "Uyruk Bilgisi", "", YetkiDataTipi.ReferansAlır, "NordeZa.Entity.Fenromex.Ulke");
             SabitlerKutuphanesi.ParametreEkle("TCNO_MECBUR_UYRUK_ID", "TC Kimlik No Girilmesi Mecbur Uyruk!", "Uyruk Bilgisi", "", YetkiDataTipi.ReferansAlır, "NordeZa.Entity.Fenromex.Ulke");
-            SabitlerKutuphanesi.parametreler.ChangeState = ChangeState.Unchanged;
+            SabitlerKutuphanesi.parametreler.ChangeState = ChangeState.UnChanged;
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace NordeZa.Entity.DoktorIslem
     /// case can carry several address rows.
     /// </summary>
     [ClassSetting(ClassTip =false, ClassJoinClause ="", IsTable =true, IsView =false)]
-    public class BHKVAdres : Entity
+    public class BHKVAdres : Core.Model.Entity
     {
         public BulasiciHastalikKesinVaka bHVK;
         public Int64 bHVK_ID;

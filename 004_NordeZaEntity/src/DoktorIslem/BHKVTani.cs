@@ -10,7 +10,7 @@ namespace NordeZa.Entity.DoktorIslem
     /// Links a confirmed case to one of its diagnosis criteria; the case is the key side.
     /// </summary>
     [ClassSetting(ClassTip =false, ClassJoinClause ="", IsTable =true, IsView =false)]
-    public class BHKVTani : Entity
+    public class BHKVTani : Core.Model.Entity
     {
         public BulasiciHastalikKesinVaka bHVK;
         public Int64 bHVK_ID;

@@ -11,7 +11,7 @@ namespace NordeZa.Entity.DoktorIslem
     /// probable case.
     /// </summary>
     [ClassSetting(ClassTip =false, ClassJoinClause ="", IsTable =true, IsView =false)]
-    public class BHOVAdres : Entity
+    public class BHOVAdres : Core.Model.Entity
     {
         public BulasiciHastalikOlasiVaka bHOV;
         public Int64 bHOV_ID;

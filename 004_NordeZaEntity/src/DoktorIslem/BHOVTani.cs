@@ -11,7 +11,7 @@ namespace NordeZa.Entity.DoktorIslem
     /// BHKVTani.
     /// </summary>
     [ClassSetting(ClassTip =false, ClassJoinClause ="", IsTable =true, IsView =false)]
-    public class BHOVTani : Entity
+    public class BHOVTani : Core.Model.Entity
     {
         public BulasiciHastalikOlasiVaka bHOV;
         public Int64 bHOV_ID;

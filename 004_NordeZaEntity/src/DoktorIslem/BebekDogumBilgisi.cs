@@ -28,16 +28,16 @@ namespace NordeZa.Entity.DoktorIslem
         public long anne_ID;
         public EntityList<BebekDogumKomplikasyon> komplikasyonlar;
         public EntityList<DogumYontemiSaglikMap> bebekSagligiIslemleri;
-        public NordeZa.Entity.DoktorIslem.ApgarSolunum solunumBir;
-        public NordeZa.Entity.DoktorIslem.ApgarKalpHizi kalpHiziIki;
-        public NordeZa.Entity.DoktorIslem.ApgarKasTonusu kasTonusuIki;
-        public NordeZa.Entity.DoktorIslem.ApgarSolunum solunumIki;
-        public NordeZa.Entity.DoktorIslem.ApgarCiltRengi ciltRengiIki;
-        public NordeZa.Entity.DoktorIslem.ApgarUyarilaraCevap uyarilaraCevapIki;
-        public NordeZa.Entity.DoktorIslem.ApgarCiltRengi ciltRengiBir;
-        public NordeZa.Entity.DoktorIslem.ApgarKasTonusu kasTonusuBir;
-        public NordeZa.Entity.DoktorIslem.ApgarKalpHizi kalpHiziBir;
-        public NordeZa.Entity.DoktorIslem.ApgarUyarilaraCevap uyarilaraCevapBir;
+        public NordeZa.ApgarSolunum solunumBir;
+        public NordeZa.ApgarKalpHizi kalpHiziIki;
+        public NordeZa.ApgarKasTonusu kasTonusuIki;
+        public NordeZa.ApgarSolunum solunumIki;
+        public NordeZa.ApgarCiltRengi ciltRengiIki;
+        public NordeZa.ApgarUyarilaraCevap uyarilaraCevapIki;
+        public NordeZa.ApgarCiltRengi ciltRengiBir;
+        public NordeZa.ApgarKasTonusu kasTonusuBir;
+        public NordeZa.ApgarKalpHizi kalpHiziBir;
+        public NordeZa.ApgarUyarilaraCevap uyarilaraCevapBir;
         public int apgarBirDegeri;
         public int apgarIkiDegeri;
         public int dogumSirasi;
@@ -222,7 +222,7 @@ namespace NordeZa.Entity.DoktorIslem
 
 
         [FieldSettingAttribute(true, true, "", "", false)]
-        public NordeZa.Entity.DoktorIslem.ApgarSolunum SolunumBir
+        public NordeZa.ApgarSolunum SolunumBir
         {
             get { return solunumBir; }
             set { base.Setting().NotifyPropertyChanged("SolunumBir", value, false); }
@@ -231,63 +231,63 @@ namespace NordeZa.Entity.DoktorIslem
 
 
         [FieldSettingAttribute(true, true, "", "", false)]
-        public NordeZa.Entity.DoktorIslem.ApgarKalpHizi KalpHiziIki
+        public NordeZa.ApgarKalpHizi KalpHiziIki
         {
             get { return kalpHiziIki; }
             set { base.Setting().NotifyPropertyChanged("KalpHiziIki", value, false); }
         }
 
         [FieldSettingAttribute(true, true, "", "", false)]
-        public NordeZa.Entity.DoktorIslem.ApgarKasTonusu KasTonusuIki
+        public NordeZa.ApgarKasTonusu KasTonusuIki
         {
             get { return kasTonusuIki; }
             set { base.Setting().NotifyPropertyChanged("KasTonusuIki", value, false); }
         }
 
         [FieldSettingAttribute(true, true, "", "", false)]
-        public NordeZa.Entity.DoktorIslem.ApgarSolunum SolunumIki
+        public NordeZa.ApgarSolunum SolunumIki
         {
             get { return solunumIki; }
             set { base.Setting().NotifyPropertyChanged("SolunumIki", value, false); }
         }
 
         [FieldSettingAttribute(true, true, "", "", false)]
-        public NordeZa.Entity.DoktorIslem.ApgarCiltRengi CiltRengiIki
+        public NordeZa.ApgarCiltRengi CiltRengiIki
         {
             get { return ciltRengiIki; }
             set { base.Setting().NotifyPropertyChanged("CiltRengiIki", value, false); }
         }
 
         [FieldSettingAttribute(true, true, "", "", false)]
-        public NordeZa.Entity.DoktorIslem.ApgarUyarilaraCevap UyarilaraCevapIki
+        public NordeZa.ApgarUyarilaraCevap UyarilaraCevapIki
         {
             get { return uyarilaraCevapIki; }
             set { base.Setting().NotifyPropertyChanged("UyarilaraCevapIki", value, false); }
         }
 
         [FieldSettingAttribute(true, true, "", "", false)]
-        public NordeZa.Entity.DoktorIslem.ApgarCiltRengi CiltRengiBir
+        public NordeZa.ApgarCiltRengi CiltRengiBir
         {
             get { return ciltRengiBir; }
             set { base.Setting().NotifyPropertyChanged("CiltRengiBir", value, false); }
         }
 
         [FieldSettingAttribute(true, true, "", "", false)]
-        public NordeZa.Entity.DoktorIslem.ApgarKasTonusu KasTonusuBir
+        public NordeZa.ApgarKasTonusu KasTonusuBir
         {
             get { return kasTonusuBir; }
             set { base.Setting().NotifyPropertyChanged("KasTonusuBir", value, false); }
         }
 
         [FieldSettingAttribute(true, true, "", "", false)]
-        public NordeZa.Entity.DoktorIslem.ApgarKalpHizi KalpHiziBir
+        public NordeZa.ApgarKalpHizi KalpHiziBir
         {
             get { return kalpHiziBir; }
             set { base.Setting().NotifyPropertyChanged("KalpHiziBir", value, false); }
         }
 
         [FieldSettingAttribute(true, true, "", "", false)]
-        public NordeZa.Entity.DoktorIslem.ApgarUyarilaraCevap UyarilaraCevapBir
+        public NordeZa.ApgarUyarilaraCevap UyarilaraCevapBir
         {
             get { return uyarilaraCevapBir; }
             set { base.Setting().NotifyPropertyChanged("UyarilaraCevapBir", value, false); }

@@ -10,7 +10,7 @@ namespace NordeZa.Entity.DoktorIslem
     /// Birth method definition; ClassTip is true here, unlike the detail rows in this folder.
     /// </summary>
     [ClassSetting(ClassTip =true, ClassJoinClause ="", IsTable =true, IsView =false)]
-    public class DogumYontemi : Entity
+    public class DogumYontemi : Core.Model.Entity
     {
         public string adi;
         public string aciklama;

@@ -9,7 +9,7 @@ namespace NordeZa.Entity.DoktorIslem
     /// Joins a baby's birth record to a baby-health procedure; the birth record is the key side.
     /// </summary>
     [ClassSetting(ClassTip =false, ClassJoinClause ="", IsTable =true, IsView =false)]
-    public class DogumYontemiSaglikMap : Entity
+    public class DogumYontemiSaglikMap : Core.Model.Entity
     {
         public BebekDogumBilgisi bebekDogumBilgisi;
         public Int64 bebekDogumBilgisi_ID;

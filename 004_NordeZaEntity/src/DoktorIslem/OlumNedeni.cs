@@ -11,7 +11,7 @@ namespace NordeZa.Entity.DoktorIslem
     /// causes.
     /// </summary>
     [ClassSetting(ClassTip =false, ClassJoinClause ="", IsTable =true, IsView =false)]
-    public class OlumNedeni : Entity
+    public class OlumNedeni : Core.Model.Entity
     {
         public OlumBildirimi olumBildirimi;
         public Int64 olumBildirimi_ID;

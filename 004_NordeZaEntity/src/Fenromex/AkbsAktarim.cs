@@ -9,7 +9,7 @@ using System.Security.Cryptography;
 namespace NordeZa.Entity.Fenromex
 {
     [ClassSetting(false)]
-    public class AkbsAktarim : Entity
+    public class AkbsAktarim : Core.Model.Entity
     {
         [FieldSetting(true, true)]
         public string Dosya

@@ -45,7 +45,7 @@ namespace NordeZa.Entity.Fenromex
                 Setting().NotifyPropertyChanged("ID", value, false);
             }
         }
-        [FieldSetting(true, true, "", JoinType.Left, "SKRS_ODEME_SEKLI_ID", false, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "SKRS_ODEME_SEKLI_ID", false, false)]
         public NordeZa.Entity.SolriRa.SkrsOdemeSekli SkrsOdemeSekli
         {
             get

@@ -42,7 +42,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, false, "Hizmeti Boş Geçme", JoinType.Left, "HIZMET_ID", false, false)]
+        [FieldSetting(true, false, "Hizmeti Boş Geçme", JoinType.LeftJoin, "HIZMET_ID", false, false)]
         public Hizmet Hizmet
         {
             get

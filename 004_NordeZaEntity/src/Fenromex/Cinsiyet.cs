@@ -28,7 +28,7 @@ namespace NordeZa.Entity.Fenromex
         /// <summary>
         /// The SKRS link is optional; an empty value leaves only the local name.
         /// </summary>
-        [FieldSetting(true, true, "", JoinType.Left, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "", false, false)]
         public NordeZa.Entity.SolriRa.SkrsCinsiyet Skrs
         {
             get

@@ -39,7 +39,7 @@ namespace NordeZa.Entity.Fenromex
         /// <summary>
         /// Diagnosis, form item, type and form are required; the case type is optional.
         /// </summary>
-        [FieldSetting(true, false, "Teşhis Tanısını Boş Geçemezsiniz", JoinType.Left, "TESHIS_ID", false, false)]
+        [FieldSetting(true, false, "Teşhis Tanısını Boş Geçemezsiniz", JoinType.LeftJoin, "TESHIS_ID", false, false)]
         public Tani Teshis
         {
             get
@@ -58,7 +58,7 @@ namespace NordeZa.Entity.Fenromex
         /// ITEM_ID is the column that DoktorTaniTedaviSevk filters on through "FormItem" to list
         /// its diagnoses.
         /// </summary>
-        [FieldSetting(true, false, "FormItem Bilgisi Boş Geçemezsiniz", JoinType.Left, "ITEM_ID", true, false)]
+        [FieldSetting(true, false, "FormItem Bilgisi Boş Geçemezsiniz", JoinType.LeftJoin, "ITEM_ID", true, false)]
         public HastaFormItem FormItem
         {
             get
@@ -104,7 +104,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, false, "Hasta Form Bilgisini Boş Geçemezsiniz", JoinType.Left, "FORM_ID", false, false)]
+        [FieldSetting(true, false, "Hasta Form Bilgisini Boş Geçemezsiniz", JoinType.LeftJoin, "FORM_ID", false, false)]
         public HastaForm Form
         {
             get

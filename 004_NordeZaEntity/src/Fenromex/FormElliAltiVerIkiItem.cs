@@ -39,7 +39,7 @@ namespace NordeZa.Entity.Fenromex
         Int32 sira;
 
 
-        [Core.Model.FieldSetting(true, true, "", Core.Model.JoinType.Join, "")]
+        [Core.Model.FieldSetting(true, true, "", Core.Model.JoinType.InnerJoin, "")]
         public FormElliAltiVerIki Form
         {
             get
@@ -60,7 +60,7 @@ namespace NordeZa.Entity.Fenromex
         /// The service group is required; the message shown when it is missing is the attribute's
         /// text.
         /// </summary>
-        [Core.Model.FieldSetting(true, false, "Servisi Boş Geçemezsiniz", Core.Model.JoinType.Join,"")]
+        [Core.Model.FieldSetting(true, false, "Servisi Boş Geçemezsiniz", Core.Model.JoinType.InnerJoin,"")]
         public ServisGrup Servis
         {
             get

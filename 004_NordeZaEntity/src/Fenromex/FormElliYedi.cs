@@ -97,13 +97,13 @@ namespace NordeZa.Entity.Fenromex
         {
             Satirlar.Clear();
             EntityList<FormElliYediGrubu> Gruplar = Utility.Service.ReadCollection<FormElliYediGrubu>(true, true);
-            Gruplar.Sirala(new Core.Model.Siralama<FormElliYediGrubu>(Core.Model.SortOrder.Asc, "Sira"));
+            Gruplar.Sirala(new Core.Model.Siralama<FormElliYediGrubu>(Core.Model.SortOrder.KucuktenBuyuge, "Sira"));
 
             foreach (FormElliYediGrubu grup in Gruplar)
             {
                 if (grup.Cinsleri.Count > 0)
                 {
-                    grup.Cinsleri.Sirala(new Core.Model.Siralama<FormElliYediCinsi>(Core.Model.SortOrder.Asc, "Sira"));
+                    grup.Cinsleri.Sirala(new Core.Model.Siralama<FormElliYediCinsi>(Core.Model.SortOrder.KucuktenBuyuge, "Sira"));
                     foreach (FormElliYediCinsi cins in grup.Cinsleri)
                     {
                         FormElliYediItem item;

@@ -30,7 +30,7 @@ namespace NordeZa.Entity.Fenromex
             set { Setting().NotifyPropertyChanged("Adi", value, false); }
         }
 
-        [Core.Model.FieldSetting(true, true, "", Core.Model.JoinType.Join, "")]
+        [Core.Model.FieldSetting(true, true, "", Core.Model.JoinType.InnerJoin, "")]
         public FormElliYediGrubu Grubu
         {
             get

@@ -31,7 +31,7 @@ namespace NordeZa.Entity.Fenromex
             set { Setting().NotifyPropertyChanged("Cinsi", value, false); }
         }
 
-        [Core.Model.FieldSetting(true, true, "", Core.Model.JoinType.Join, "")]
+        [Core.Model.FieldSetting(true, true, "", Core.Model.JoinType.InnerJoin, "")]
         public FormElliYedi Form
         {
             get

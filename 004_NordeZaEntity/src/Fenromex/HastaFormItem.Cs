@@ -54,7 +54,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, true, "", JoinType.Melez, "FORM_ID", false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "FORM_ID", false)]
         public NordeZa.Entity.Fenromex.HastaForm HastaForm
         {
             get
@@ -71,7 +71,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, true, "", JoinType.Melez, "HIZMET_ID", false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "HIZMET_ID", false)]
         public NordeZa.Entity.Fenromex.Hizmet Hizmet
         {
             get
@@ -88,7 +88,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, true, "", JoinType.Melez, "SERVIS_ID", false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "SERVIS_ID", false)]
         public NordeZa.Entity.Fenromex.Servis Servis
         {
             get
@@ -131,7 +131,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, true, "", JoinType.Melez, "ISTEYEN_DOKTOR_ID", false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "ISTEYEN_DOKTOR_ID", false)]
         public Personel Personel
         {
             get
@@ -148,7 +148,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, true, "", JoinType.Inner, "HASTA_FATURA_ID", true)]
+        [FieldSetting(true, true, "", JoinType.InnerJoin, "HASTA_FATURA_ID", true)]
         public Fatura HastaFatura
         {
             get
@@ -165,7 +165,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, true, "", JoinType.Inner, "KURUM_FATURA_ID", true)]
+        [FieldSetting(true, true, "", JoinType.InnerJoin, "KURUM_FATURA_ID", true)]
         public Fatura KurumFatura
         {
             get

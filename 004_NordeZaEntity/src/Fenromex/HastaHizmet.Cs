@@ -15,7 +15,7 @@ namespace NordeZa.Entity.Fenromex
         private NordeZa.Entity.Muhasebe.FaturaItem faturaItem;
         private long faturaItem_ID;
 
-        [FieldSetting(true, true, "", JoinType.Inner, "FATURA_ITEM_ID", false)]
+        [FieldSetting(true, true, "", JoinType.InnerJoin, "FATURA_ITEM_ID", false)]
         public NordeZa.Entity.Muhasebe.FaturaItem FaturaItem
         {
             get
@@ -32,7 +32,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, true, "", JoinType.Melez, "HASTA_ID", false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "HASTA_ID", false)]
         public Hasta Hasta
         {
             get

@@ -30,7 +30,7 @@ namespace NordeZa.Entity.Fenromex
             insertable: true,
             updatable: false,
             validationRules: "Hizmeti Boş Geçemezsiniz",
-            joinType: JoinType.INNER,
+            joinType: JoinType.InnerJoin,
             objectTableName: "HIZMET_ID",
             notifyParentPropertyChange: false,
             dontLoadWithObjectSetting: false)]
@@ -58,7 +58,7 @@ namespace NordeZa.Entity.Fenromex
             insertable: true,
             updatable: false,
             validationRules: "Servisi Boş Geçemezsiniz",
-            joinType: JoinType.INNER,
+            joinType: JoinType.InnerJoin,
             objectTableName: "SERVIS_ID",
             notifyParentPropertyChange: false,
             dontLoadWithObjectSetting: false)]

@@ -46,7 +46,7 @@ namespace NordeZa.Entity.Fenromex
         [FieldSetting(
             insertable: true,
             updatable: false,
-            joinType: JoinType.INNER,
+            joinType: JoinType.InnerJoin,
             objectTableName: "IL_ID",
             notifyParentPropertyChange: false,
             dontLoadWithObjectSetting: false)]

@@ -38,7 +38,7 @@ namespace NordeZa.Entity.Fenromex
         private bool tTaburcuOlduguGunMuayeneKontrolu;
         private HastaTedaviTuru tTedaviTuru;
 
-        [FieldSetting(true, true, "", JoinType.None, "DEFAULT_HIZMET_ID", false, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "DEFAULT_HIZMET_ID", false, false)]
         public Hizmet Hizmet
         {
             // Loaded lazily on first access, by hizmet_ID, through the current session and the
@@ -58,7 +58,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, false, "Takip Tipini Boş Geçemezsiniz", JoinType.None, "TAKIP_TIPI", false, false)]
+        [FieldSetting(true, false, "Takip Tipini Boş Geçemezsiniz", JoinType.LeftJoin, "TAKIP_TIPI", false, false)]
         public HastaKabulTakipTipi TakipTipi
         {
             // Same lazy read and cache as Hizmet, keyed by takipTipi_ID.
@@ -76,7 +76,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, false, "Tedavi Tipini Boş Geçemezsiniz", JoinType.None, "TEDAVI_TIPI", false, false)]
+        [FieldSetting(true, false, "Tedavi Tipini Boş Geçemezsiniz", JoinType.LeftJoin, "TEDAVI_TIPI", false, false)]
         public HastaKabulTedaviTipi TedaviTipi
         {
             // Same lazy read and cache as Hizmet, keyed by tedaviTipi_ID.
@@ -94,7 +94,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, false, "Alt Form Tipi Bilgisini Boş Geçemezsiniz", JoinType.None, "YENI_ALT_FRM_TIP", false, false)]
+        [FieldSetting(true, false, "Alt Form Tipi Bilgisini Boş Geçemezsiniz", JoinType.LeftJoin, "YENI_ALT_FRM_TIP", false, false)]
         public HastaKabulAltFormTipi AltFormTipi
         {
             // Same lazy read and cache as Hizmet, keyed by altFormTipi_ID.
@@ -537,7 +537,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, true, "Hasta Kabul Şekli 1 Bilgisini Boş Geçemezsiniz", JoinType.None, "KABUL_ID1", false, false)]
+        [FieldSetting(true, true, "Hasta Kabul Şekli 1 Bilgisini Boş Geçemezsiniz", JoinType.LeftJoin, "KABUL_ID1", false, false)]
         public HastaKabulSekli HastaKabulSekli1
         {
             get
@@ -556,7 +556,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, false, "Hasta K1bul Şekli 2 Bilgisini Boş Geçemezsiniz", JoinType.None, "KABUL_ID2", false, false)]
+        [FieldSetting(true, false, "Hasta K1bul Şekli 2 Bilgisini Boş Geçemezsiniz", JoinType.LeftJoin, "KABUL_ID2", false, false)]
         public HastaKabulSekli HastaKabulSekli2
         {
             get
@@ -575,7 +575,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, false, "Brnaş Bilgisini Boş Geçemezsiniz", JoinType.None, "BRANS_KODU", false, false)]
+        [FieldSetting(true, false, "Brnaş Bilgisini Boş Geçemezsiniz", JoinType.LeftJoin, "BRANS_KODU", false, false)]
         public SevkBolum Brans
         {
             get
@@ -810,7 +810,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, false, "", JoinType.None, "", false, false)]
+        [FieldSetting(true, false, "", JoinType.LeftJoin, "", false, false)]
         public Ilce NufKayitliIlce
         {
             get
@@ -829,7 +829,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, false, "", JoinType.None, "", false, false)]
+        [FieldSetting(true, false, "", JoinType.LeftJoin, "", false, false)]
         public Il NufKayitliIl
         {
             get
@@ -872,7 +872,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, false, "", JoinType.None, "", false, false)]
+        [FieldSetting(true, false, "", JoinType.LeftJoin, "", false, false)]
         public Ulke Uyrugu
         {
             get
@@ -889,7 +889,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, false, "", JoinType.None, "", false, false)]
+        [FieldSetting(true, false, "", JoinType.LeftJoin, "", false, false)]
         public Hasta Hasta
         {
             get
@@ -1080,7 +1080,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, true, "Fiyat Listesi", JoinType.Inner, "FIYAT_LISTE_ID", true, false)]
+        [FieldSetting(true, true, "Fiyat Listesi", JoinType.InnerJoin, "FIYAT_LISTE_ID", true, false)]
         public HizmetFiyatListesi FiyatListesi
         {
             get
@@ -1136,7 +1136,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, true, "", JoinType.None, "SERVIS_ID", true, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "SERVIS_ID", true, false)]
         public Servis Servisi
         {
             get
@@ -1153,7 +1153,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, false, "", JoinType.None, "HIZMET_ID", false, false)]
+        [FieldSetting(true, false, "", JoinType.LeftJoin, "HIZMET_ID", false, false)]
         public Hizmet Hizmet
         {
             get

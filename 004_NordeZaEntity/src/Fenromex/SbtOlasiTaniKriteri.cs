@@ -11,7 +11,7 @@ namespace NordeZa.Entity.Fenromex
     {
         public SbtOlasiTaniKriteri olasiTaniKriteri;
         public long olasiTaniKriteri_ID;
-        [FieldSetting(true, true, "", JoinType.GetOneToOne, "")]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "")]
         public SbtOlasiTaniKriteri OlasiTaniKriteri
         {
             get

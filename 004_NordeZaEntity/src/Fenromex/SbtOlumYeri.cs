@@ -11,7 +11,7 @@ namespace NordeZa.Entity.Fenromex
     {
         public SkrsOlumYeri skrs;
         public long skrs_ID;
-        [FieldSetting(true, true, "",JoinType.GetOneToOne, "")]
+        [FieldSetting(true, true, "",JoinType.LeftJoin, "")]
         public SkrsOlumYeri Skrs
         {
             get

@@ -12,7 +12,7 @@ namespace NordeZa.Entity.Fenromex
     {
         public SkrsSosyalGuvenceTuru skrs;
         public long skrs_ID;
-        [FieldSetting(true, true, "",JoinType.GetOneToOne, "")]
+        [FieldSetting(true, true, "",JoinType.LeftJoin, "")]
         public SkrsSosyalGuvenceTuru Skrs
         {
             get

@@ -16,7 +16,7 @@ namespace NordeZa.Entity.Fenromex
         /// The link is stored in SKRS_ID; the lookup reads again on every access while the result
         /// is null.
         /// </summary>
-        [FieldSetting(true, true, "",JoinType.GetOneToOne, "SKRS_ID")]
+        [FieldSetting(true, true, "",JoinType.LeftJoin, "SKRS_ID")]
         public SkrsCikisSekli Skrs
         {
             get

@@ -11,7 +11,7 @@ namespace NordeZa.Entity.Fenromex
     {
         public SkrsYatisinAciliyeti skrs;
         public long skrs_ID;
-        [FieldSetting(true, true, "",JoinType.GetOneToOne, "")]
+        [FieldSetting(true, true, "",JoinType.LeftJoin, "")]
         public SkrsYatisinAciliyeti Skrs
         {
             get

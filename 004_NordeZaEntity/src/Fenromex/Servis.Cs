@@ -54,7 +54,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, false, "", JoinType.Inner, "SKRS_ID", false)]
+        [FieldSetting(true, false, "", JoinType.InnerJoin, "SKRS_ID", false)]
         public SkrsServis Skrs
         {
             get

@@ -22,7 +22,7 @@ namespace NordeZa.Entity.Fenromex
         }
         public HastaKabulSekli hastaKabulSekli;
         public long hastaKabulSekli_ID;
-        [FieldSetting(true, true, "", JoinType.GetOneToOne, "KABUL_SEKLI_ID" )]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "KABUL_SEKLI_ID" )]
         public HastaKabulSekli HastaKabulSekli
         {
             get
@@ -49,7 +49,7 @@ namespace NordeZa.Entity.Fenromex
         }
         public ServisGrup servisGrubu;
         public long servisGrubu_ID;
-        [FieldSetting(true, false, "Servis Grubunu Boş Geçemezsiniz", JoinType.GetOneToOne, "SERVIS_GRUP_ID")]
+        [FieldSetting(true, false, "Servis Grubunu Boş Geçemezsiniz", JoinType.LeftJoin, "SERVIS_GRUP_ID")]
         public ServisGrup ServisGrubu
         {
             get

@@ -13,7 +13,7 @@ namespace NordeZa.Entity.Fenromex
         public Yatak yatak;
         public long yatak_ID;
 
-        [FieldSetting(true, false, "", JoinType.Inner, "HASTA_FORMU", false)]
+        [FieldSetting(true, false, "", JoinType.InnerJoin, "HASTA_FORMU", false)]
         public HastaForm Form
         {
             get
@@ -30,7 +30,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, false, "", JoinType.Inner, "YATAKLAR", false)]
+        [FieldSetting(true, false, "", JoinType.InnerJoin, "YATAKLAR", false)]
         public Yatak Yatak
         {
             get

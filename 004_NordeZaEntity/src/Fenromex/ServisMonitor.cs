@@ -62,7 +62,7 @@ namespace NordeZa.Entity.Fenromex
         /// <summary>
         /// Group link is read lazily; a null read result is read again on every access.
         /// </summary>
-        [FieldSetting(true, false, "", JoinType.GetOneToOne, "")]
+        [FieldSetting(true, false, "", JoinType.LeftJoin, "")]
         public MonitorUser Grubu
         {
             get

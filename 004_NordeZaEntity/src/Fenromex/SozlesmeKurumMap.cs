@@ -32,7 +32,7 @@ namespace NordeZa.Entity.Fenromex
         }
         public CariHesap kurum;
         public long kurum_ID;
-        [FieldSetting(true, false, "Kurum Sözleşme de Kurumu Boş Geçemezsiniz", JoinType.GetOneToOne, "KURUM_ID" )]
+        [FieldSetting(true, false, "Kurum Sözleşme de Kurumu Boş Geçemezsiniz", JoinType.LeftJoin, "KURUM_ID" )]
         public CariHesap Kurum
         {
             get
@@ -49,7 +49,7 @@ namespace NordeZa.Entity.Fenromex
         }       
         public Sozlesme sozlesme;
         public long sozlesme_ID;
-        [FieldSetting(true, false, "Kurum Sözleşme de Sözleşmeyi Boş Geçemezsiniz", JoinType.GetOneToOne, "SOZLESME_ID")]
+        [FieldSetting(true, false, "Kurum Sözleşme de Sözleşmeyi Boş Geçemezsiniz", JoinType.LeftJoin, "SOZLESME_ID")]
         public Sozlesme Sozlesme
         {
             get

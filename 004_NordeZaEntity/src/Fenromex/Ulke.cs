@@ -45,7 +45,7 @@ namespace NordeZa.Entity.Fenromex
         }
         public SkrsUyruk skrs;
         public long skrs_ID;
-        [FieldSetting(true, false,"", JoinType.GetOneToOne, "")]
+        [FieldSetting(true, false,"", JoinType.LeftJoin, "")]
         public SkrsUyruk Skrs
         {
             get

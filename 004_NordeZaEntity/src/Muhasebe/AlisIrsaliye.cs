@@ -21,7 +21,7 @@ namespace NordeZa.Entity.Muhasebe
         public override void UpdateBefore()
         {
             base.UpdateBefore();
-            if (Setting().Degistimi("IptFlg") && this.IptFlg == EvetHayirFlg.EVET)
+            if (Setting().Degistimi("IptFlg") && this.IptFlg == EvetHayirFlg.Evet)
             {
                 IptalEdenKullanici = Core.Model.Utility.Service.AktifKullanici.UserName;
                 IptalTarihi = Service.CurrentDateTime;

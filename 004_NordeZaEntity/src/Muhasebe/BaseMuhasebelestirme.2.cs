@@ -27,7 +27,7 @@ namespace NordeZa.Entity.Muhasebe
         public virtual EntityList<SonucBilgi> TekFisOlarakMuhasebelestir()
         {
             // Sorted by date so the daily groups and results come out in date order.
-            Siralama<EntityType> sira = new Siralama<EntityType>(SortOrder.ASC, "Tarih");
+            Siralama<EntityType> sira = new Siralama<EntityType>(SortOrder.KucuktenBuyuge, "Tarih");
             Sirala(sira);
             EntityList<SonucBilgi> sonuclar = new EntityList<SonucBilgi>();
             Dictionary<DateTime, List<EntityType>> tum_faturalar = new Dictionary<DateTime, List<EntityType>>();

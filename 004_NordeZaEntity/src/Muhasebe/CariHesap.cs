@@ -354,7 +354,7 @@ namespace NordeZa.Entity.Muhasebe
                         f.Ve("CariMusteriID", FiltreTipleri.Esit, ID);
                     }
 
-                    f.Ve("Iptal", FiltreTipleri.Pasif, "E");
+                    f.Ve("Iptal", FiltreTipleri.EsitDegil, "E");
                     
                     faturalar = Core.Model.Utility.Service.ReadCollection<Fatura>(f, false, false, null);
                 }

@@ -10,7 +10,7 @@ namespace NordeZa.Entity.Muhasebe
     {
         public Hizmet hizmet;
         public long hizmet_ID;
-        [FieldSetting(true, false, "", JoinType.LeftOuter, "HIZMET_ID", false)]
+        [FieldSetting(true, false, "", JoinType.LeftJoin, "HIZMET_ID", false)]
         public Hizmet Hizmet
         {
             get
@@ -24,7 +24,7 @@ namespace NordeZa.Entity.Muhasebe
 
         public Personel uygulayanDoktor;
         public long uygulayanDoktor_ID;
-        [FieldSetting(true, false, "", JoinType.Outer, "UYGULAYAN_DOKTOR_ID")]
+        [FieldSetting(true, false, "", JoinType.LeftJoin, "UYGULAYAN_DOKTOR_ID")]
         public Personel UygulayanDoktor
         {
             get
@@ -45,7 +45,7 @@ namespace NordeZa.Entity.Muhasebe
         }
         public Fatura fatura;
         public long fatura_ID;
-        [FieldSetting(true, false, "", JoinType.LeftOuter, "FATURA_ID")]
+        [FieldSetting(true, false, "", JoinType.LeftJoin, "FATURA_ID")]
         public Fatura Fatura
         {
             get
@@ -59,7 +59,7 @@ namespace NordeZa.Entity.Muhasebe
 
         public Personel isteyenDoktor;
         public long isteyenDoktor_ID;
-        [FieldSetting(true, false, "", JoinType.Outer, "ISTEYEN_DOKTOR_ID")]
+        [FieldSetting(true, false, "", JoinType.LeftJoin, "ISTEYEN_DOKTOR_ID")]
         public Personel IsteyenDoktor
         {
             get
@@ -73,7 +73,7 @@ namespace NordeZa.Entity.Muhasebe
 
         public HastaFormItem hastaFormItem;
         public long hastaFormItem_ID;
-        [FieldSetting(true, true, "", JoinType.Outer, "ITEM_ID")]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "ITEM_ID")]
         public HastaFormItem HastaFormItem
         {
             get

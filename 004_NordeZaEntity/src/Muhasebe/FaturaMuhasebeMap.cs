@@ -11,7 +11,7 @@ namespace NordeZa.Entity.Muhasebe
     {
         public Fatura fatura;
         public long fatura_ID;
-        [FieldSetting(true, false, "", JoinType.Outer, "", false, false)]
+        [FieldSetting(true, false, "", JoinType.LeftJoin, "", false, false)]
         public Fatura Fatura
         {
             get {
@@ -24,7 +24,7 @@ namespace NordeZa.Entity.Muhasebe
 
         public HesapPlani hesapPlani;
         public long hesapPlani_ID;
-        [FieldSetting(true, false, "", JoinType.Outer, "", false, false)]
+        [FieldSetting(true, false, "", JoinType.LeftJoin, "", false, false)]
         public HesapPlani HesapPlani
         {
             get {

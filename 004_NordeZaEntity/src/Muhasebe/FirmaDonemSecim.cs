@@ -20,7 +20,7 @@ namespace NordeZa.Entity.Muhasebe
         {
             // Firma is read here, which loads the company list and picks the first company when
             // none is set.
-            Filtre filter = new Filtre("Firma", FiltreTipleri.Equal, Firma);
+            Filtre filter = new Filtre("Firma", FiltreTipleri.Esit, Firma);
             
             EntityList<MuhasebeFirmaDonemi> donemList = Core.Model.Utility.Service.ReadCollection<MuhasebeFirmaDonemi>(filter, true, false);
             foreach (MuhasebeFirmaDonemi firmaDonemi in donemList)
@@ -76,7 +76,7 @@ namespace NordeZa.Entity.Muhasebe
             // refilled.
             get
             {
-                Filtre filter = new Filtre("Firma", FiltreTipleri.Equal, Firma);
+                Filtre filter = new Filtre("Firma", FiltreTipleri.Esit, Firma);
 
                 EntityList<MuhasebeFirmaDonemi> donemList = Core.Model.Utility.Service.ReadCollection<MuhasebeFirmaDonemi>(filter, true, false);
                 donemler.Clear();

@@ -173,7 +173,7 @@ namespace NordeZa.Entity.Muhasebe
                     return Core.Model.Service.CreateEntity<HesapPlaniView>(true);
                 else
                 {
-                    hesapOzeti = Service.ReadEntity<HesapPlaniView>(new Filtre("ID", FiltreTipleri.Equal, ID), false, null);
+                    hesapOzeti = Service.ReadEntity<HesapPlaniView>(new Filtre("ID", FiltreTipleri.Esit, ID), false, null);
                     return hesapOzeti;
                 }
             }
@@ -188,7 +188,7 @@ namespace NordeZa.Entity.Muhasebe
         {
             get
             {
-                altHesaplar = Service.ReadCollection<HesapPlani>(new Filtre("UstHesap", FiltreTipleri.Equal, this), true, false, null);
+                altHesaplar = Service.ReadCollection<HesapPlani>(new Filtre("UstHesap", FiltreTipleri.Esit, this), true, false, null);
                 return altHesaplar;
             }
         }
@@ -266,7 +266,7 @@ namespace NordeZa.Entity.Muhasebe
             {
                 // Sorted descending and then the last item is taken, so this picks the lowest
                 // code, not the highest.
-                AltHesaplar.Sirala<HesapPlani>(new Siralama<HesapPlani>(SortOrder.DESC, "Kodu"));
+                AltHesaplar.Sirala<HesapPlani>(new Siralama<HesapPlani>(SortOrder.BuyuktenKucuge, "Kodu"));
                 HesapPlani = AltHesaplar.GetEntity<HesapPlani>(AltHesaplar.Count - 1);
                 hareketlerVar = true;
             }
@@ -357,7 +357,7 @@ namespace NordeZa.Entity.Muhasebe
                 return true;
             else
             {
-                IEntityList fisTipleri = hp.FisTipleri.Ara(new Filtre("FisTipi", FiltreTipleri.Equal, fisTipi));
+                IEntityList fisTipleri = hp.FisTipleri.Ara(new Filtre("FisTipi", FiltreTipleri.Esit, fisTipi));
                 if (fisTipleri.Count > 0)
                     return fisTipleri.GetEntity<HesapPlaniFisTipiMap>(0).Borc;
                 else
@@ -381,7 +381,7 @@ namespace NordeZa.Entity.Muhasebe
                 return true;
             else
             {
-                IEntityList fisTipleri = hp.FisTipleri.Ara(new Filtre("FisTipi", FiltreTipleri.Equal, fisTipi));
+                IEntityList fisTipleri = hp.FisTipleri.Ara(new Filtre("FisTipi", FiltreTipleri.Esit, fisTipi));
                 if (fisTipleri.Count > 0)
                     return fisTipleri.GetEntity<HesapPlaniFisTipiMap>(0).Alacak;
                 else

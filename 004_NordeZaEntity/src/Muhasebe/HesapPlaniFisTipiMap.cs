@@ -25,7 +25,7 @@ namespace NordeZa.Entity.Muhasebe
         }
         public HesapPlani hesapPlani;
         public long hesapPlani_ID;
-        [FieldSetting(true, false, "Hesap Planını Boş Geçemezsiniz", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, false, "Hesap Planını Boş Geçemezsiniz", JoinType.InnerJoin, "", false, false)]
         public HesapPlani HesapPlani
         {
             get

@@ -30,7 +30,7 @@ namespace NordeZa.Entity.Muhasebe
         /// The account is optional here, but Validation dereferences HesapPlani, so it still needs
         /// an ID that resolves to an account.
         /// </summary>
-        [FieldSetting(true, true, "", JoinType.Inner, "HesapPlani_ID", false, false)]
+        [FieldSetting(true, true, "", JoinType.InnerJoin, "HesapPlani_ID", false, false)]
         public HesapPlani HesapPlani
         {
             get
@@ -54,7 +54,7 @@ namespace NordeZa.Entity.Muhasebe
 
         public HizmetTuruUstGrubu hizmetTuruGrubu;
         public long hizmetTuruGrubu_ID;
-        [FieldSetting(true, false, "Hizmet Türü Üst Grubunu Boş Geçemezsiniz", JoinType.Inner, "UST_GRUP_ID", false, false)]
+        [FieldSetting(true, false, "Hizmet Türü Üst Grubunu Boş Geçemezsiniz", JoinType.InnerJoin, "UST_GRUP_ID", false, false)]
         public HizmetTuruUstGrubu HizmetTuruGrubu
         {
             get
@@ -68,7 +68,7 @@ namespace NordeZa.Entity.Muhasebe
 
         public HesapPlani alisHesapPlani;
         public long alisHesapPlani_ID;
-        [FieldSetting(true, false, "", JoinType.Inner, "ALIS_HESAP_PLANI_ID", false, false)]
+        [FieldSetting(true, false, "", JoinType.InnerJoin, "ALIS_HESAP_PLANI_ID", false, false)]
         public HesapPlani AlisHesapPlani
         {
             get

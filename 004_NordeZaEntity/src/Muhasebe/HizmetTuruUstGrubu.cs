@@ -31,7 +31,7 @@ namespace NordeZa.Entity.Muhasebe
 
         public HesapPlani hesapPlani;
         public long hesapPlani_ID;
-        [FieldSetting(true, true, "", JoinType.Inner, "HESAP_PLANI_ID", false, false)]
+        [FieldSetting(true, true, "", JoinType.InnerJoin, "HESAP_PLANI_ID", false, false)]
         public HesapPlani HesapPlani
         {
             get
@@ -64,7 +64,7 @@ namespace NordeZa.Entity.Muhasebe
         } 
         public HesapPlani alisHesapPlani;
         public long alisHesapPlani_ID;
-        [FieldSetting(true, false, "", JoinType.Inner, "ALIS_HESAP_PLANI_ID", false, false)]
+        [FieldSetting(true, false, "", JoinType.InnerJoin, "ALIS_HESAP_PLANI_ID", false, false)]
         public HesapPlani AlisHesapPlani
         {
             get

@@ -15,7 +15,7 @@ namespace NordeZa.Entity.Muhasebe
     {
         public VezneKasa kaynakKasa;
         public long kaynakKasa_ID;
-        [FieldSetting(true, false, "Kaynak Kasayı Boş Geçemezsiniz", JoinType.Inner, "", true, false)]
+        [FieldSetting(true, false, "Kaynak Kasayı Boş Geçemezsiniz", JoinType.InnerJoin, "", true, false)]
         public VezneKasa KaynakKasa
         {
             get {
@@ -27,7 +27,7 @@ namespace NordeZa.Entity.Muhasebe
         }
         public VezneKasa hedefKasa;
         public long hedefKasa_ID;
-        [FieldSetting(true, false, "Hedef Kasayı Boş Geçemezsiniz", JoinType.Inner, "", true, false)]
+        [FieldSetting(true, false, "Hedef Kasayı Boş Geçemezsiniz", JoinType.InnerJoin, "", true, false)]
         public VezneKasa HedefKasa
         {
             get {

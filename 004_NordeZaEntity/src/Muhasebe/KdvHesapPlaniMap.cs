@@ -53,7 +53,7 @@ namespace NordeZa.Entity.Muhasebe
         /// Declared as a left join, so rows without a VAT constant still load, even though the
         /// message marks it as required.
         /// </summary>
-        [FieldSetting(true, false, "Kdv Sabitini Boş Geçemesniz", JoinType.Left, "", false, false)]
+        [FieldSetting(true, false, "Kdv Sabitini Boş Geçemesniz", JoinType.LeftJoin, "", false, false)]
         public KdvSabiti KdvSabiti
         {
             get {
@@ -69,7 +69,7 @@ namespace NordeZa.Entity.Muhasebe
         /// <summary>
         /// An inner join: a row whose parameter is missing drops out of the read.
         /// </summary>
-        [FieldSetting(true, false, "", JoinType.Inner, "", true, false)]
+        [FieldSetting(true, false, "", JoinType.InnerJoin, "", true, false)]
         public Parametre Parametre
         {
             get

@@ -27,7 +27,7 @@ namespace NordeZa.Entity.Muhasebe
         /// <summary>
         /// Marked nullable, but Validation dereferences HesapPlani without a null check.
         /// </summary>
-        [FieldSetting(true, true, "Hesap Planını boş Geçemezsiniz.", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, true, "Hesap Planını boş Geçemezsiniz.", JoinType.InnerJoin, "", false, false)]
         public HesapPlani HesapPlani
         {
             get

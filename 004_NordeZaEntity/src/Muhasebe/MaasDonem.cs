@@ -63,7 +63,7 @@ namespace NordeZa.Entity.Muhasebe
         {
             base.SetDefaultValues();
             EntityList<MaasDonem> donemler = Utility.Service.ReadCollection<MaasDonem>();
-            donemler.Sirala<MaasDonem>(new Siralama<MaasDonem>(SortOrder.DESC, "Sira"));
+            donemler.Sirala<MaasDonem>(new Siralama<MaasDonem>(SortOrder.BuyuktenKucuge, "Sira"));
             if (donemler.Count > 0)
                 this.Sira = donemler.GetEntity<MaasDonem>(0).Sira + 1;
             else
@@ -76,7 +76,7 @@ namespace NordeZa.Entity.Muhasebe
             // previous one.
             Filtre f = new Filtre("Sira", FiltreTipleri.Kucuk, Sira);
             EntityList<MaasDonem> donemler = Utility.Service.ReadCollection<MaasDonem>(f);
-            donemler.Sirala<MaasDonem>(new Siralama<MaasDonem>(SortOrder.DESC, "Sira"));
+            donemler.Sirala<MaasDonem>(new Siralama<MaasDonem>(SortOrder.BuyuktenKucuge, "Sira"));
             if (donemler.Count > 0)
                 return donemler.GetEntity<MaasDonem>(0);
 

@@ -68,7 +68,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("Tutar", (decimal)value, false); }
         }
 
-        [FieldSetting(true, true, "Kasa yı Boş Geçemezsiniz", JoinType.LazyWrite, "")]
+        [FieldSetting(true, true, "Kasa yı Boş Geçemezsiniz", JoinType.LeftJoin, "")]
         public VezneKasa Kasa
         {
             get
@@ -125,7 +125,7 @@ namespace NordeZa.Entity.Muhasebe
             }
         }
 
-        [FieldSetting(true, true, "", JoinType.LazyWrite, "")]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "")]
         public AlisIrsaliye Irsaliye
         {
             get
@@ -139,7 +139,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("Irsaliye", (AlisIrsaliye)value, true); }
         }
 
-        [FieldSetting(true, false, "Malzemeyi Boş Geçemezsiniz", JoinType.LazyWrite, "", true)]
+        [FieldSetting(true, false, "Malzemeyi Boş Geçemezsiniz", JoinType.LeftJoin, "", true)]
         public NordeZa.Entity.Fenromex.Hizmet Malzeme
         {
             get
@@ -236,7 +236,7 @@ namespace NordeZa.Entity.Muhasebe
 
         #region Properties
 
-        [FieldSetting(true, false, "Anlaşmalı Kurum Bilgisini Boş Geçemezsiniz", JoinType.LazyWrite, "")]
+        [FieldSetting(true, false, "Anlaşmalı Kurum Bilgisini Boş Geçemezsiniz", JoinType.LeftJoin, "")]
         public CariHesap AnlasmaliKurum
         {
             get
@@ -443,7 +443,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("Kodu", value, false); }
         }
 
-        [FieldSetting(true, true, "", JoinType.LazyWrite, "")]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "")]
         public HesapPlani HesapPlani
         {
             get
@@ -457,7 +457,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("HesapPlani", (HesapPlani)value, true); }
         }
 
-        [FieldSetting(true, true, "", JoinType.LazyWrite, "")]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "")]
         public HesapPlani AlinanCekHesapPlani
         {
             get
@@ -471,7 +471,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("AlinanCekHesapPlani", (HesapPlani)value, true); }
         }
 
-        [FieldSetting(true, true, "", JoinType.LazyWrite, "")]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "")]
         public HesapPlani VerilenCekHesapPlani
         {
             get
@@ -506,7 +506,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("HesapNo", value, false); }
         }
 
-        [FieldSetting(true, true, "Döviz Tipini Boş Geçemezsiniz", JoinType.LazyWrite, "")]
+        [FieldSetting(true, true, "Döviz Tipini Boş Geçemezsiniz", JoinType.LeftJoin, "")]
         public DovizTipi DovizTipi
         {
             get
@@ -536,7 +536,7 @@ namespace NordeZa.Entity.Muhasebe
             }
         }
 
-        [FieldSetting(true, true, "", JoinType.LazyWrite, "")]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "")]
         public CariHesap CariHesap
         {
             get
@@ -617,7 +617,7 @@ namespace NordeZa.Entity.Muhasebe
         #endregion
         #region Properties
 
-        [FieldSetting(true, false, "Bankayı Boş Geçemezsiniz", JoinType.LazyWrite, "")]
+        [FieldSetting(true, false, "Bankayı Boş Geçemezsiniz", JoinType.LeftJoin, "")]
         public Banka Banka
         {
             get
@@ -909,7 +909,7 @@ namespace NordeZa.Entity.Muhasebe
         #endregion
         #region Properties
 
-        [FieldSetting(true, false, "Kaynak Bankayı Boş Geçemezsiniz", JoinType.LazyWrite, "")]
+        [FieldSetting(true, false, "Kaynak Bankayı Boş Geçemezsiniz", JoinType.LeftJoin, "")]
         public Banka KaynakBanka
         {
             get
@@ -923,7 +923,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("KaynakBanka", (Banka)value, true); }
         }
 
-        [FieldSetting(true, false, "Hedef Bankayı Boş Geçemezsiniz", JoinType.LazyWrite, "")]
+        [FieldSetting(true, false, "Hedef Bankayı Boş Geçemezsiniz", JoinType.LeftJoin, "")]
         public Banka HedefBanka
         {
             get

@@ -49,7 +49,7 @@ namespace NordeZa.Entity.Muhasebe
             {
                 if (aktifDonem == null)
                 {
-                    Filtre filtre = new Filtre("Aktif", FiltreTipleri.Equal, true);
+                    Filtre filtre = new Filtre("Aktif", FiltreTipleri.Esit, true);
                     IEntityList donemler = Donemler.Ara(filtre);
 
                     if (donemler.Count>0)
@@ -75,7 +75,7 @@ namespace NordeZa.Entity.Muhasebe
         {
             base.Validation();
 
-            Filtre filtre = new Filtre("Aktif", FiltreTipleri.Equal, true);
+            Filtre filtre = new Filtre("Aktif", FiltreTipleri.Esit, true);
             IEntityList donemler = Donemler.Ara(filtre);
 
             if (donemler.Count > 1)
@@ -97,7 +97,7 @@ namespace NordeZa.Entity.Muhasebe
         public MuhasebeDonem donem;
         public long donem_ID;
         public bool aktif;
-        [FieldSetting(true, true, "Firma", JoinType.Left )]
+        [FieldSetting(true, true, "Firma", JoinType.LeftJoin )]
         public MuhasebeFirma Firma
         {
             get
@@ -114,7 +114,7 @@ namespace NordeZa.Entity.Muhasebe
                 Setting().NotifyPropertyChanged("Firma", value, true); 
             }
         }
-        [FieldSetting(true, false, "Dönemi Boş Geçemezsiniz", JoinType.Left )]
+        [FieldSetting(true, false, "Dönemi Boş Geçemezsiniz", JoinType.LeftJoin )]
         public MuhasebeDonem Donem
         {
             get
@@ -330,7 +330,7 @@ namespace NordeZa.Entity.Muhasebe
             {
                 case MuhasebelestirmeTipi.SatışFaturası:
 
-                    filtre = new Filtre("MuhasebeFisi", FiltreTipleri.Equal, this);
+                    filtre = new Filtre("MuhasebeFisi", FiltreTipleri.Esit, this);
                     faturalar = Core.Model.Utility.Service.ReadCollection<Fatura>(filtre ,false,false, this.Setting().CurrentSession);
 
                     foreach (Fatura fatura in faturalar)
@@ -347,7 +347,7 @@ namespace NordeZa.Entity.Muhasebe
                     break;
                 case MuhasebelestirmeTipi.AlışFaturası:
 
-                    filtre = new Filtre("MuhasebeFisi", FiltreTipleri.Equal, this);
+                    filtre = new Filtre("MuhasebeFisi", FiltreTipleri.Esit, this);
                     alis = Core.Model.Utility.Service.ReadCollection<AlisFatura>(filtre, false, false, this.Setting().CurrentSession);
 
                     foreach (AlisFatura fatura in alis)
@@ -364,7 +364,7 @@ namespace NordeZa.Entity.Muhasebe
                 case MuhasebelestirmeTipi.Kasa:
                     if (MuhasebelestirmeTipi == MuhasebelestirmeTipi.Kasa)
                     {
-                        filtre = new Filtre("MuhasebeFisi", FiltreTipleri.Equal, this);
+                        filtre = new Filtre("MuhasebeFisi", FiltreTipleri.Esit, this);
                         kasalar = Core.Model.Utility.Service.ReadCollection<VezneKasaKapama>(filtre, false, false, this.Setting().CurrentSession);
 
                         foreach (VezneKasaKapama kasa in kasalar)
@@ -379,7 +379,7 @@ namespace NordeZa.Entity.Muhasebe
                     }
                     break;
                 case MuhasebelestirmeTipi.TediyeFişi:
-                    filtre = new Filtre("MuhasebeFisi", FiltreTipleri.Equal, this);
+                    filtre = new Filtre("MuhasebeFisi", FiltreTipleri.Esit, this);
                     tediyeFisleri = Core.Model.Utility.Service.ReadCollection<TediyeFisi>(filtre, false, false, this.Setting().CurrentSession);
 
                     foreach (TediyeFisi fatura in tediyeFisleri)
@@ -394,7 +394,7 @@ namespace NordeZa.Entity.Muhasebe
                     break;
 
                 case MuhasebelestirmeTipi.TahsilFişi:
-                    filtre = new Filtre("MuhasebeFisi", FiltreTipleri.Equal, this);
+                    filtre = new Filtre("MuhasebeFisi", FiltreTipleri.Esit, this);
                     tahsilFisleri = Core.Model.Utility.Service.ReadCollection<VezneKasaAlindisi>(filtre, false, false, this.Setting().CurrentSession);
 
                     foreach (VezneKasaAlindisi fatura in tahsilFisleri)
@@ -533,7 +533,7 @@ namespace NordeZa.Entity.Muhasebe
         /// </summary>
         public override void InsertBefore()
         {
-            EntityList<MuhasebeFisi> tumFisler = Core.Model.Utility.Service.ReadCollection<MuhasebeFisi>(new Filtre("SiraNo", FiltreTipleri.Equal, this.SiraNo), false, false,null);
+            EntityList<MuhasebeFisi> tumFisler = Core.Model.Utility.Service.ReadCollection<MuhasebeFisi>(new Filtre("SiraNo", FiltreTipleri.Esit, this.SiraNo), false, false,null);
             if (tumFisler.Count > 0)
             {
                 throw new Core.Model.Exceptions.NullException(this.SiraNo + " Numaralı Sıra No Daha Önce Kullanışmıştır.", this);
@@ -547,7 +547,7 @@ namespace NordeZa.Entity.Muhasebe
             // unchanged number does not search again.
             if(this.Setting().Degistimi("SiraNo"))
             {
-                EntityList<MuhasebeFisi> tumFisler = Core.Model.Utility.Service.ReadCollection<MuhasebeFisi>(new Filtre("SiraNo", FiltreTipleri.Equal, this.SiraNo), false, false,null);
+                EntityList<MuhasebeFisi> tumFisler = Core.Model.Utility.Service.ReadCollection<MuhasebeFisi>(new Filtre("SiraNo", FiltreTipleri.Esit, this.SiraNo), false, false,null);
                 if (tumFisler.Count > 0)
                 {
                     throw new Core.Model.Exceptions.NullException(this.SiraNo + " Numaralı Sıra No Daha Önce Kullanışmıştır.", this);
@@ -633,7 +633,7 @@ namespace NordeZa.Entity.Muhasebe
             }
         }
 
-        [FieldSetting(true, true, "", JoinType.Left )]
+        [FieldSetting(true, true, "", JoinType.LeftJoin )]
         public MuhasebeFisi MuhasebeFisi
         {
             get

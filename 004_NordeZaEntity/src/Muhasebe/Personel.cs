@@ -82,9 +82,9 @@ namespace NordeZa.Entity.Muhasebe
             {
                 if (this.maaslari == null)
                 {
-                    Filtre filter = new Filtre("Personel", FiltreTipleri.Equal, this);
+                    Filtre filter = new Filtre("Personel", FiltreTipleri.Esit, this);
                     this.maaslari = Core.Model.Utility.Service.ReadCollection<PersonelMaas>(filter, false, false, null);
-                    this.maaslari.Sirala<PersonelMaas>(new Siralama<PersonelMaas>(SortOrder.Descending, "Tarih"));
+                    this.maaslari.Sirala<PersonelMaas>(new Siralama<PersonelMaas>(SortOrder.BuyuktenKucuge, "Tarih"));
                 }
                 return this.maaslari;
             }
@@ -136,7 +136,7 @@ namespace NordeZa.Entity.Muhasebe
             Core.Model.EntityList<HizmetTuruUstGrubu> entities = Core.Model.Utility.Service.ReadCollection<HizmetTuruUstGrubu>(false, false);
             foreach (HizmetTuruUstGrubu grubu in entities)
             {
-                IEntityList list = this.HizmetTuruUstGrubuHesapPlanlari.Ara(new Filtre("HizmetTuruUstGrubu", FiltreTipleri.Equal, grubu));
+                IEntityList list = this.HizmetTuruUstGrubuHesapPlanlari.Ara(new Filtre("HizmetTuruUstGrubu", FiltreTipleri.Esit, grubu));
                 if (list.Count <= 0)
                 {
                     PersHizTuruUstGrpHesPlani item = Core.Model.Service.CreateEntity<PersHizTuruUstGrpHesPlani>(false);
@@ -172,7 +172,7 @@ namespace NordeZa.Entity.Muhasebe
         {
             if (!this.toparlandi)
             {
-                Core.Model.EntityList<PersonelCariHareket> entities = Core.Model.Utility.Service.ReadCollection<PersonelCariHareket>(new Filtre("Personel", FiltreTipleri.Equal, this), false, false, null);
+                Core.Model.EntityList<PersonelCariHareket> entities = Core.Model.Utility.Service.ReadCollection<PersonelCariHareket>(new Filtre("Personel", FiltreTipleri.Esit, this), false, false, null);
                 foreach (PersonelCariHareket hareket in entities)
                 {
                     this.borcTutari += hareket.BorcTutari;
@@ -189,7 +189,7 @@ namespace NordeZa.Entity.Muhasebe
                 base.Setting().UyariVer("İzin Sayısını Bulamıyorum.İşe Giriş Tarihi Belirtilmemiş.");
                 return 0;
             }
-            Filtre filter = new Filtre("IzinTipi", FiltreTipleri.Equal, tip);
+            Filtre filter = new Filtre("IzinTipi", FiltreTipleri.Esit, tip);
             IEntityList list = this.IzinTanimlari.Ara(filter);
             if (list.Count <= 0)
             {
@@ -227,7 +227,7 @@ namespace NordeZa.Entity.Muhasebe
 
         public bool IzinHaklarindaVarmi(PersonelIzinTipi Tipi)
         {
-            IEntityList list = this.IzinTanimlari.Ara(new Filtre("IzinTipi", FiltreTipleri.Equal, Tipi));
+            IEntityList list = this.IzinTanimlari.Ara(new Filtre("IzinTipi", FiltreTipleri.Esit, Tipi));
             if (list.Count > 0)
             {
                 return true;
@@ -286,7 +286,7 @@ namespace NordeZa.Entity.Muhasebe
             {
                 throw new NullException("Kullanıcı İsmini Belirlemelisiniz.", this);
             }
-            Filtre filter = new Filtre("UserName", FiltreTipleri.Equal, this.UserName);
+            Filtre filter = new Filtre("UserName", FiltreTipleri.Esit, this.UserName);
             GrupUser user = Core.Model.Utility.Service.ReadEntity<GrupUser>(filter, true, null);
             if (!user.IsNull)
             {
@@ -354,8 +354,8 @@ namespace NordeZa.Entity.Muhasebe
             {
                 return 0M;
             }
-            Filtre filter = new Filtre("Tipi", FiltreTipleri.Equal, tip);
-            filter.Ve("Personel", FiltreTipleri.Equal, this);
+            Filtre filter = new Filtre("Tipi", FiltreTipleri.Esit, tip);
+            filter.Ve("Personel", FiltreTipleri.Esit, this);
             Core.Model.EntityList<PersonelIzin> list = Core.Model.Utility.Service.ReadCollection<PersonelIzin>(filter, false, false, null);
             int num2 = 0;
             int num3 = 0;
@@ -393,16 +393,16 @@ namespace NordeZa.Entity.Muhasebe
 
         internal HesapPlani HesapPlaniBul(Hizmet hizmet)
         {
-            Filtre filter = new Filtre("Hizmet", FiltreTipleri.Equal, hizmet);
+            Filtre filter = new Filtre("Hizmet", FiltreTipleri.Esit, hizmet);
             IEntityList list = null;
             list = this.HizmetHesapPlanlari.Ara(filter);
             if (list.Count == 0)
             {
-                filter = new Filtre("HizmetTuru", FiltreTipleri.Equal, hizmet.Turu);
+                filter = new Filtre("HizmetTuru", FiltreTipleri.Esit, hizmet.Turu);
                 list = this.HizmetTuruHesapPlanlari.Ara(filter);
                 if (list.Count == 0)
                 {
-                    filter = new Filtre("HizmetTuruUstGrubu", FiltreTipleri.Equal, hizmet.Turu.HizmetTuruGrubu);
+                    filter = new Filtre("HizmetTuruUstGrubu", FiltreTipleri.Esit, hizmet.Turu.HizmetTuruGrubu);
                     list = this.HizmetTuruUstGrubuHesapPlanlari.Ara(filter);
                 }
             }
@@ -502,7 +502,7 @@ namespace NordeZa.Entity.Muhasebe
             Cache.CleareCache<Personel>();
             if (base.Setting().Degistimi("TcKimlikNo"))
             {
-                Filtre filter = new Filtre("TcKimlikNo", FiltreTipleri.Equal, this.TcKimlikNo);
+                Filtre filter = new Filtre("TcKimlikNo", FiltreTipleri.Esit, this.TcKimlikNo);
                 Personel entity = Core.Model.Utility.Service.ReadEntity<Personel>(filter, true, null);
                 if (!entity.IsNull)
                 {
@@ -541,7 +541,7 @@ namespace NordeZa.Entity.Muhasebe
         private decimal borcTutari;
         private Core.Model.EntityList<PersonelMaas> maaslari = null;
 
-        [FieldSetting(true, true, "", JoinType.Default, "HAKEDIS_HESAP_PLANI_ID", true, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "HAKEDIS_HESAP_PLANI_ID", true, false)]
         public HesapPlani HakedisHesabi
         {
             get
@@ -558,7 +558,7 @@ namespace NordeZa.Entity.Muhasebe
             }
         }
 
-        [FieldSetting(true, true, "", JoinType.Default, "AVANS_HESAP_PLANI_ID", true, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "AVANS_HESAP_PLANI_ID", true, false)]
         public HesapPlani AvansHesapPlani
         {
             get
@@ -575,7 +575,7 @@ namespace NordeZa.Entity.Muhasebe
             }
         }
 
-        [FieldSetting(true, true, "Personelin Bağlı Olduğu Grubu Boş Geçemezsiniz", JoinType.Default, "GRUP_ID", true, false)]
+        [FieldSetting(true, true, "Personelin Bağlı Olduğu Grubu Boş Geçemezsiniz", JoinType.LeftJoin, "GRUP_ID", true, false)]
         public PersonelGrup Grubu
         {
             get
@@ -744,7 +744,7 @@ namespace NordeZa.Entity.Muhasebe
             }
         }
 
-        [FieldSetting(true, true, "", JoinType.Default, "HesapPlani_ID", true, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "HesapPlani_ID", true, false)]
         public HesapPlani HesapPlani
         {
             get
@@ -758,7 +758,7 @@ namespace NordeZa.Entity.Muhasebe
             set { base.Setting().NotifyPropertyChanged("HesapPlani", value, true); }
         }
 
-        [FieldSetting(true, false, "Ünvanı Boş Geçemezsiniz", JoinType.Default, "UNVAN_ID", true, false)]
+        [FieldSetting(true, false, "Ünvanı Boş Geçemezsiniz", JoinType.LeftJoin, "UNVAN_ID", true, false)]
         public Unvan Unvan
         {
             get
@@ -877,7 +877,7 @@ namespace NordeZa.Entity.Muhasebe
             }
         }
 
-        [FieldSetting(true, true, "", JoinType.Default, "SERVIS_ID", true, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "SERVIS_ID", true, false)]
         public Servis Servisi
         {
             get
@@ -894,7 +894,7 @@ namespace NordeZa.Entity.Muhasebe
             }
         }
 
-        [FieldSetting(true, true, "Görevini Boş Geçemezsiniz", JoinType.Default, "GOREV_ID", true, false)]
+        [FieldSetting(true, true, "Görevini Boş Geçemezsiniz", JoinType.LeftJoin, "GOREV_ID", true, false)]
         public PersonelGorev Gorevi
         {
             get
@@ -1254,7 +1254,7 @@ namespace NordeZa.Entity.Muhasebe
             }
         }
 
-        [FieldSetting(true, true, "", JoinType.Default, "BRANS_KODU", true, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "BRANS_KODU", true, false)]
         public SevkBolum SgkBrans
         {
             get

@@ -93,7 +93,7 @@ namespace NordeZa.Entity.Muhasebe
             base.UpdateBefore();
         }
 
-        [FieldSettingAttribute(true, true, "pct", JoinType.None, "Personel_ID")]
+        [FieldSettingAttribute(true, true, "pct", JoinType.LeftJoin, "Personel_ID")]
         public Personel Personel
         {
             get
@@ -108,7 +108,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("Personel", value, true); }
         }
 
-        [FieldSettingAttribute(true, true, "", JoinType.None, "",false)]
+        [FieldSettingAttribute(true, true, "", JoinType.LeftJoin, "",false)]
         public PersonelCikisNedeni Pcn
         {
             get

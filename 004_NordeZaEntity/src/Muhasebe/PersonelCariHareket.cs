@@ -30,7 +30,7 @@ namespace NordeZa.Entity.Muhasebe
         #endregion
 
         #region Ozellikler
-        [FieldSetting(true, false, "Alacaklı Personeli Boş Geçemezsiniz", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, false, "Alacaklı Personeli Boş Geçemezsiniz", JoinType.InnerJoin, "", false, false)]
         public Personel Personel {
             get {
                 // Loaded lazily on first read from personel_ID, in the entity's own session, and
@@ -62,7 +62,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("BorcTutari", value, false); }
         }
 
-        [FieldSetting(true, true, "", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.InnerJoin, "", false, false)]
         public TediyeFisi TediyeFisi {
             get {
                 if (tediyeFisi == null)

@@ -25,7 +25,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("ID", value); }
         }
 
-        [FieldSettingAttribute(true, true, "", JoinType.None, "PEDurumu_ID", false, false)]
+        [FieldSettingAttribute(true, true, "", JoinType.LeftJoin, "PEDurumu_ID", false, false)]
         public Personel PEDurumu
         {
             get 

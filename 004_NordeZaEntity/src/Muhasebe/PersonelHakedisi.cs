@@ -23,7 +23,7 @@ namespace NordeZa.Entity.Muhasebe
         #endregion
 
         #region Ozellikler
-        [FieldSetting(true, false, "Personeli Boş Geçemezsiniz", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, false, "Personeli Boş Geçemezsiniz", JoinType.InnerJoin, "", false, false)]
         public Personel Personel {
             get {
                 if (personel == null)

@@ -7,7 +7,7 @@ namespace NordeZa.Entity.Muhasebe
 	/// Base link from a staff member to a ledger account; the account must be a leaf.
 	/// </summary>
 	[ClassSetting(false, "", true, false)]
-	public class PersonelHesapPlaniMapBase : Entity
+	public class PersonelHesapPlaniMapBase : Core.Model.Entity
 	{
 		public Personel personel;
 		public long personel_ID;

@@ -14,7 +14,7 @@ namespace NordeZa.Entity.Muhasebe
         #endregion
 
         #region Ozellikler
-        [FieldSetting(true, false, "Hizmet Türünü Boş Geçemezsiniz", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, false, "Hizmet Türünü Boş Geçemezsiniz", JoinType.InnerJoin, "", false, false)]
         public HizmetTuru HizmetTuru {
             get {
                 if (hizmetTuru == null)

@@ -16,7 +16,7 @@ namespace NordeZa.Entity.Muhasebe
         #endregion
 
         #region Ozellikler
-        [FieldSetting(true, false, "izmeti Boş Geçemezsiniz", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, false, "izmeti Boş Geçemezsiniz", JoinType.InnerJoin, "", false, false)]
         new public Fenromex.Hizmet Hizmet
         {
             get

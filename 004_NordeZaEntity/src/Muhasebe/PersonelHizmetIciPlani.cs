@@ -41,7 +41,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("BitisTarihi", value); }
         }
 
-        [FieldSettingAttribute(true, true, "Personel Hizmet İçi Eğitim Boş Geçilemez", JoinType.None, "Personel_ID")]
+        [FieldSettingAttribute(true, true, "Personel Hizmet İçi Eğitim Boş Geçilemez", JoinType.LeftJoin, "Personel_ID")]
         public Personel Personel
         {
             get 
@@ -56,7 +56,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("Personel", value, true); }
         }
 
-        [FieldSettingAttribute(true, true, "Personel Hizmet İçi Eğitim Boş Geçilemez", JoinType.None, "HIEgitim_ID")]
+        [FieldSettingAttribute(true, true, "Personel Hizmet İçi Eğitim Boş Geçilemez", JoinType.LeftJoin, "HIEgitim_ID")]
         public PersonelHizmetIciEgitim HIEgitim
         {
             get 

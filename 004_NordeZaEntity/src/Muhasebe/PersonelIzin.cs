@@ -53,7 +53,7 @@ namespace NordeZa.Entity.Muhasebe
         #endregion
 
         #region Ozellikler
-        [FieldSetting(true, false, "İzin Alan Persneli Belirtiniz", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, false, "İzin Alan Persneli Belirtiniz", JoinType.InnerJoin, "", false, false)]
         public Personel Personel {
             get {
                 if (personel == null)
@@ -75,7 +75,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("BitisTarihi", value, false); }
         }
         
-        [FieldSetting(true, false, "İzin Tipini Belirtiniz", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, false, "İzin Tipini Belirtiniz", JoinType.InnerJoin, "", false, false)]
         public PersonelIzinTipi Tipi {
             get {
                 if (tipi == null)
@@ -109,7 +109,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("IzinIstemeTarihi", value, false); }
         }
         
-        [FieldSetting(true, true, "", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.InnerJoin, "", false, false)]
         public Personel PersonelSefi {
             get {
                 if (personelSefi == null)
@@ -119,7 +119,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("PersonelSefi", value, true); }
         }
         
-        [FieldSetting(true, true, "", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.InnerJoin, "", false, false)]
         public Personel ServisSorumlusu {
             get {
                 if (servisSorumlusu == null)
@@ -129,7 +129,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("ServisSorumlusu", value, true); }
         }
         
-        [FieldSetting(true, true, "", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.InnerJoin, "", false, false)]
         public Personel PersonelMuduru {
             get {
                 if (personelMuduru == null)
@@ -139,7 +139,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("PersonelMuduru", value, true); }
         }
         
-        [FieldSetting(true, true, "", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.InnerJoin, "", false, false)]
         public Personel MesulMudur {
             get {
                 if (mesulMudur == null)
@@ -198,7 +198,7 @@ namespace NordeZa.Entity.Muhasebe
             base.DeleteBefore();
             // Deletion is refused unless the current user created the record and it is neither
             // cancelled nor printed.
-            if (InsUser != Service.AktifKullanici.UserName || IptFlg == EvetHayirFlg.EVET || Yazdirildi)
+            if (InsUser != Service.AktifKullanici.UserName || IptFlg == EvetHayirFlg.Evet || Yazdirildi)
                 throw new NullException(@"İşlemi Yapan Kullancı İle Silmeye Çalışan Kullanıcı Aynı Değil veya 
                     İşlem İptal Edilmiş veya 
                     İşlem Yazdırılmış.
@@ -289,8 +289,8 @@ namespace NordeZa.Entity.Muhasebe
 
                 // A day counts as a holiday when it falls inside a holiday record's start and end
                 // dates, inclusive at both ends.
-                Filtre filtre = new Filtre("BaslamaTarihi", FiltreTipleri.KücükVeyaEsit, date);
-                filtre.Ve("BitisTarihi", FiltreTipleri.BuyukVeyaEsit, date);
+                Filtre filtre = new Filtre("BaslamaTarihi", FiltreTipleri.KucukEsit, date);
+                filtre.Ve("BitisTarihi", FiltreTipleri.BuyukEsit, date);
 
                 TatilGunu tatilGunu = Service.ReadEntity<TatilGunu>(filtre, false, null);
                 if (tatilGunu.IsNull)

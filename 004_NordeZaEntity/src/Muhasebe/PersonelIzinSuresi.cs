@@ -33,7 +33,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("IzinSuresi", value, false); }
         }
         
-        [FieldSetting(true, true, "", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.InnerJoin, "", false, false)]
         public PersonelIzinTipi PersonelIzinTipi {
             get {
                 if (personelIzinTipi == null)

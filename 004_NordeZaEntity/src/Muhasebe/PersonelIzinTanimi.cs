@@ -23,7 +23,7 @@ namespace NordeZa.Entity.Muhasebe
         /// <summary>
         /// The staff member may be left empty, while the leave type is required.
         /// </summary>
-        [FieldSetting(true, true, "", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.InnerJoin, "", false, false)]
         public Personel Personel {
             get {
                 if (personel == null)
@@ -39,7 +39,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("GecerlilikGunSayisi", value, false); }
         }
         
-        [FieldSetting(true, false, "İzin Tipini Boş Geçemezsiniz", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, false, "İzin Tipini Boş Geçemezsiniz", JoinType.InnerJoin, "", false, false)]
         public PersonelIzinTipi IzinTipi {
             get {
                 if (izinTipi == null)

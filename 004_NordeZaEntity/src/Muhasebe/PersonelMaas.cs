@@ -30,7 +30,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("MaasTutari", value, false); }
         }
         
-        [FieldSetting(true, false, "Personeli Boş Geçemezsiniz", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, false, "Personeli Boş Geçemezsiniz", JoinType.InnerJoin, "", false, false)]
         public Personel Personel {
             get {
                 if (personel == null)

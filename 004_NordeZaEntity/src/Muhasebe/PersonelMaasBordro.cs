@@ -54,7 +54,7 @@ namespace NordeZa.Entity.Muhasebe
             }
         }
 
-        [FieldSetting(false, JoinType.None, "")]
+        [FieldSetting(false, JoinType.LeftJoin, "")]
         public EntityList<PersonelMaasKesinti> Kesintileri
         {
             get
@@ -71,7 +71,7 @@ namespace NordeZa.Entity.Muhasebe
             }
         }
 
-        [FieldSetting(false, JoinType.None, "")]
+        [FieldSetting(false, JoinType.LeftJoin, "")]
         public EntityList<PersonelMaasDigerAlacak> DigerAlacaklari
         {
             get
@@ -87,7 +87,7 @@ namespace NordeZa.Entity.Muhasebe
 
         public Personel personel;
         public long personel_ID;
-        [FieldSetting(false, JoinType.None, "Persoenli Boş Geçemezsiniz")]
+        [FieldSetting(false, JoinType.LeftJoin, "Persoenli Boş Geçemezsiniz")]
         public Personel Personel
         {
             get
@@ -123,7 +123,7 @@ namespace NordeZa.Entity.Muhasebe
 
         public MaasDonem maasDonemi;
         public long maasDonemi_ID;
-        [FieldSetting(false, JoinType.None, "Maaş Dönemini Boş Geçemezsiniz")]
+        [FieldSetting(false, JoinType.LeftJoin, "Maaş Dönemini Boş Geçemezsiniz")]
         public MaasDonem MaasDonemi
         {
             get
@@ -377,8 +377,8 @@ namespace NordeZa.Entity.Muhasebe
             // Takes the first salary record dated on or before the period end. Which record counts
             // as first depends on the order the service returns them in. With no match, MaasTutari
             // is left as it was.
-            Filtre filtre = new Filtre("Tarih", FiltreTipleri.KucukVeyaEsitse, MaasDonemi.Tarih2);
-            filtre.Ve("Personel", FiltreTipleri.Esittir, Personel);
+            Filtre filtre = new Filtre("Tarih", FiltreTipleri.KucukEsit, MaasDonemi.Tarih2);
+            filtre.Ve("Personel", FiltreTipleri.Esit, Personel);
             
             EntityList<PersonelMaas> maaslar =  Service.ReadCollection<PersonelMaas>(filtre);
             if (maaslar.Count > 0)
@@ -401,9 +401,9 @@ namespace NordeZa.Entity.Muhasebe
 
             // Sums entitlements dated within the period, both ends included. A total of zero or
             // less leaves HakedisTutari unchanged rather than clearing it.
-            Filtre filtre = new Filtre("Tarih", FiltreTipleri.BueSitVeyaKucukeEsitse, MaasDonemi.Tarih1);
-            filtre.Ve("Tarih", FiltreTipleri.KucukVeyaEsitse, MaasDonemi.Tarih2);
-            filtre.Ve("Personel", FiltreTipleri.Esittir, Personel);
+            Filtre filtre = new Filtre("Tarih", FiltreTipleri.BuyukEsit, MaasDonemi.Tarih1);
+            filtre.Ve("Tarih", FiltreTipleri.KucukEsit, MaasDonemi.Tarih2);
+            filtre.Ve("Personel", FiltreTipleri.Esit, Personel);
 
             EntityList<PersonelHakedisi> hakedisler = Service.ReadCollection<PersonelHakedisi>(filtre);
             
@@ -439,8 +439,8 @@ namespace NordeZa.Entity.Muhasebe
             {
                 return;
             }
-            Filtre filtre = new Filtre("Personel", FiltreTipleri.Esittir, Personel);
-            filtre.Ve("MaasDonemi", FiltreTipleri.Esittir, oncekiDonem);
+            Filtre filtre = new Filtre("Personel", FiltreTipleri.Esit, Personel);
+            filtre.Ve("MaasDonemi", FiltreTipleri.Esit, oncekiDonem);
 
             EntityList<PersonelMaasBordro> maasBordrolari = Service.ReadCollection<PersonelMaasBordro>(filtre);
             if (maasBordrolari.Count > 0)
@@ -464,12 +464,12 @@ namespace NordeZa.Entity.Muhasebe
                 throw new NullException("Lütfen Maaş Dönemini Belirtiniz.", this);
             }
 
-            Filtre filtre = new Filtre("Tarih", FiltreTipleri.BueSitVeyaKucukeEsitse, MaasDonemi.Tarih1);
-            filtre.Ve("Tarih", FiltreTipleri.KucukVeyaEsitse, MaasDonemi.Tarih2);
+            Filtre filtre = new Filtre("Tarih", FiltreTipleri.BuyukEsit, MaasDonemi.Tarih1);
+            filtre.Ve("Tarih", FiltreTipleri.KucukEsit, MaasDonemi.Tarih2);
             // Only payment vouchers flagged as advances for this employee within the period count.
             // As with entitlements, a zero total leaves AvansTutari untouched.
-            filtre.Ve("Avans", FiltreTipleri.Esittir, true);
-            filtre.Ve("Personel", FiltreTipleri.Esittir, Personel);
+            filtre.Ve("Avans", FiltreTipleri.Esit, true);
+            filtre.Ve("Personel", FiltreTipleri.Esit, Personel);
 
             EntityList<TediyeFisi> avanslar = Service.ReadCollection<TediyeFisi>(filtre);
 
@@ -487,8 +487,8 @@ namespace NordeZa.Entity.Muhasebe
 
         public bool DahaOncedenEklenmismi()
         {
-            Filtre filtre = new Filtre("Personel", FiltreTipleri.Esittir, Personel);
-            filtre.Ve("MaasDonemi", FiltreTipleri.Esittir, MaasDonemi);
+            Filtre filtre = new Filtre("Personel", FiltreTipleri.Esit, Personel);
+            filtre.Ve("MaasDonemi", FiltreTipleri.Esit, MaasDonemi);
 
             // True when any record exists for the same employee and period. This record matches
             // itself once it has been saved.

@@ -37,7 +37,7 @@ namespace NordeZa.Entity.Muhasebe
 
         public PersonelMaasAlacakTipi tipi;
         public long tipi_ID;
-        [FieldSetting(false, JoinType.None, "Tipini Boş Geçemezsiniz")]
+        [FieldSetting(false, JoinType.LeftJoin, "Tipini Boş Geçemezsiniz")]
         public PersonelMaasAlacakTipi Tipi
         {
             get
@@ -75,7 +75,7 @@ namespace NordeZa.Entity.Muhasebe
         /// Positive values raise the record's net salary; the amount is added as entered, with no
         /// check on its sign.
         /// </summary>
-        [FieldSetting(false, JoinType.None, "Tutarı Boş Geçemezsiniz")]
+        [FieldSetting(false, JoinType.LeftJoin, "Tutarı Boş Geçemezsiniz")]
         public decimal Tutar
         {
             get

@@ -36,7 +36,7 @@ namespace NordeZa.Entity.Muhasebe
 
         public PersonelMaasKesintiTipi tipi;
         public long tipi_ID;
-        [FieldSetting(false, JoinType.None, "Tipini Boş Geçemezsiniz")]
+        [FieldSetting(false, JoinType.LeftJoin, "Tipini Boş Geçemezsiniz")]
         public PersonelMaasKesintiTipi Tipi
         {
             get
@@ -70,7 +70,7 @@ namespace NordeZa.Entity.Muhasebe
 
         public decimal tutar;
 
-        [FieldSetting(false, JoinType.None, "Tutarı Boş Geçemezsiniz")]
+        [FieldSetting(false, JoinType.LeftJoin, "Tutarı Boş Geçemezsiniz")]
         public decimal Tutar
         {
             get
@@ -115,7 +115,7 @@ namespace NordeZa.Entity.Muhasebe
     {
         public string adi;
 
-        [FieldSetting(false, JoinType.None, "Tipi Boş Geçemezsiniz")]
+        [FieldSetting(false, JoinType.LeftJoin, "Tipi Boş Geçemezsiniz")]
         public string Adi
         {
             get

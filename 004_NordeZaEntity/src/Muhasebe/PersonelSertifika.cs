@@ -38,7 +38,7 @@ namespace NordeZa.Entity.Muhasebe
             get { return verilisTarihi; }
             set { Setting().NotifyPropertyChanged("VerilisTarihi", value); }
         }
-        [FieldSetting(true, true, "Personel Hizmet İçi Eğitim Boş Geçilemez", JoinType.Left, "Personel_ID", false, false)]
+        [FieldSetting(true, true, "Personel Hizmet İçi Eğitim Boş Geçilemez", JoinType.LeftJoin, "Personel_ID", false, false)]
         public Personel Personel
         {
             // Lazy load: the first read with a null field fetches the row for personel_ID through
@@ -52,7 +52,7 @@ namespace NordeZa.Entity.Muhasebe
             // personel field happens there and not in this class.
             set { Setting().NotifyPropertyChanged("Personel", value, true); }
         }
-        [FieldSetting(true, true, "Sertifikam Boş Geçilemez", JoinType.Left, "Sertifika_ID", false, false)]
+        [FieldSetting(true, true, "Sertifikam Boş Geçilemez", JoinType.LeftJoin, "Sertifika_ID", false, false)]
         public PersonelSertifikaTanimlama Sertifika
         {
             // Same lazy load as Personel, keyed by sertifika_ID.

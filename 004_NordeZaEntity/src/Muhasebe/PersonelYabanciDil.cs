@@ -36,7 +36,7 @@ namespace NordeZa.Entity.Muhasebe
             get { return seviye; }
             set { Setting().NotifyPropertyChanged("Seviye", value); }
         }
-        [FieldSetting(true, true, "", JoinType.Left, "PYDil_ID", false, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "PYDil_ID", false, false)]
         public Personel PYDil
         {
             // Lazy load keyed by pYDil_ID; once the object is loaded, a new pYDil_ID is not read

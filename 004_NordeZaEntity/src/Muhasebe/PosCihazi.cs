@@ -14,7 +14,7 @@ namespace  NordeZa.Entity.Muhasebe
     {
         #region Properties
         public string adi;
-        [FieldSetting(false, JoinType.None, "", "POS_CIHAZ_ADI")]
+        [FieldSetting(false, JoinType.LeftJoin, "", "POS_CIHAZ_ADI")]
         public string Adi
         {
             get
@@ -33,7 +33,7 @@ namespace  NordeZa.Entity.Muhasebe
         /// Mapped to POS_CIHAZ_ID; the extra true flag marks this column for special handling by
         /// the framework.
         /// </summary>
-        [FieldSetting(false, JoinType.None, "", "POS_CIHAZ_ID", true)]
+        [FieldSetting(false, JoinType.LeftJoin, "", "POS_CIHAZ_ID", true)]
         public long ID
         {
             get
@@ -48,7 +48,7 @@ namespace  NordeZa.Entity.Muhasebe
 
         public HesapPlani kasaHesapPlani;
         public long kasaHesapPlani_ID;
-        [FieldSetting(true, JoinType.LeftOuter, "", "", false, false, "", "HESAP_PLANI_ID")]
+        [FieldSetting(true, JoinType.LeftJoin, "", "", false, false, "", "HESAP_PLANI_ID")]
         public HesapPlani KasaHesapPlani
         {
             get
@@ -67,7 +67,7 @@ namespace  NordeZa.Entity.Muhasebe
 
         public Banka banka;
         public long banka_ID;
-        [FieldSetting(true, JoinType.LeftOuter, "Banka yı Boş Geçemezsiniz", "", false, false, "", "BANKA_ID")]
+        [FieldSetting(true, JoinType.LeftJoin, "Banka yı Boş Geçemezsiniz", "", false, false, "", "BANKA_ID")]
         public Banka Banka
         {
             get
@@ -86,7 +86,7 @@ namespace  NordeZa.Entity.Muhasebe
 
         public CariHesap cariHesap;
         public long cariHesap_ID;
-        [FieldSetting(true, JoinType.LeftOuter, "", "", false, false, "", "CARI_HESAP_ID")]
+        [FieldSetting(true, JoinType.LeftJoin, "", "", false, false, "", "CARI_HESAP_ID")]
         public CariHesap CariHesap
         {
             get
@@ -132,7 +132,7 @@ namespace  NordeZa.Entity.Muhasebe
         {
             get
             {
-                Filtre filtre = new Filtre("PosCihazi", FiltreTipleri.Esittir, this);
+                Filtre filtre = new Filtre("PosCihazi", FiltreTipleri.Esit, this);
                 vezneKasaAlindilari = Service.ReadCollection<VezneKasaAlindisi>(filtre);
                 return vezneKasaAlindilari;
             }

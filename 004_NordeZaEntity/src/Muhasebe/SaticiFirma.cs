@@ -65,7 +65,7 @@ namespace NordeZa.Entity.Muhasebe
         /// <summary>
         /// HesapPlani
         /// </summary>
-        [FieldSettingAttribute(true, true, "", JoinType.None, "HESAP_PLANI_ID")]
+        [FieldSettingAttribute(true, true, "", JoinType.LeftJoin, "HESAP_PLANI_ID")]
         public HesapPlani HesapPlani
         {
             get
@@ -85,7 +85,7 @@ namespace NordeZa.Entity.Muhasebe
         /// <summary>
         /// Grup
         /// </summary>
-        [FieldSettingAttribute(true, false, "Grubunu Belirtiniz", JoinType.None, "GRUP_ID")]
+        [FieldSettingAttribute(true, false, "Grubunu Belirtiniz", JoinType.LeftJoin, "GRUP_ID")]
         public SaticiFirmaGrup Grup
         {
             get
@@ -260,8 +260,8 @@ namespace NordeZa.Entity.Muhasebe
         {
             get
             {
-                Filtre f = new Filtre("CariHesap", FiltreTipleri.Equal, this);
-                f.Ve("IptalFlg", FiltreTipleri.Equal, "H");
+                Filtre f = new Filtre("CariHesap", FiltreTipleri.Esit, this);
+                f.Ve("IptalFlg", FiltreTipleri.Esit, "H");
                 this.odeneler = Service.ReadCollection<TediyeFisi>(f, false);
                 return odeneler;
             }
@@ -402,7 +402,7 @@ namespace NordeZa.Entity.Muhasebe
                 {
                     // Filtered by the ID value here rather than by the entity instance, unlike
                     // SaticiFirma.Odemeler.
-                    faturalar = Service.ReadCollection<AlisFatura>(new Filtre("Firma", FiltreTipleri.Equal, ID), true, false);
+                    faturalar = Service.ReadCollection<AlisFatura>(new Filtre("Firma", FiltreTipleri.Esit, ID), true, false);
                 }
                 return faturalar;
             }
@@ -417,7 +417,7 @@ namespace NordeZa.Entity.Muhasebe
                 {
                     // Unlike SaticiFirma.Odemeler, cancelled payment slips are not filtered out
                     // here, and the result is cached after the first read.
-                    odemeler = Service.ReadCollection<TediyeFisi>(new Filtre("CariHesap", FiltreTipleri.Equal, ID), true, false);
+                    odemeler = Service.ReadCollection<TediyeFisi>(new Filtre("CariHesap", FiltreTipleri.Esit, ID), true, false);
                 }
                 return odemeler;
             }

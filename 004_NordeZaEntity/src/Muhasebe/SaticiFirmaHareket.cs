@@ -13,7 +13,7 @@ using NordeZa;
 namespace NordeZa.Entity.Muhasebe
 {
     [ClassSettingAttribute(false, "", true, false)]
-    public class SaticiFirmaHareket : Entity
+    public class SaticiFirmaHareket : Core.Model.Entity
     {
         public SaticiFirma saticiFirma;
         public long saticiFirma_ID;
@@ -22,7 +22,7 @@ namespace NordeZa.Entity.Muhasebe
         public DateTime tarih;
         public string aciklama;
 
-        [FieldSettingAttribute(true, false, "Satıcı Firma Bilgisini Boş Geçemezsiniz", JoinType.None, "")]
+        [FieldSettingAttribute(true, false, "Satıcı Firma Bilgisini Boş Geçemezsiniz", JoinType.LeftJoin, "")]
         public SaticiFirma SaticiFirma
         {
             get

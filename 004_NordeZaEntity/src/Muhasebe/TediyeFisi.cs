@@ -418,7 +418,7 @@ namespace NordeZa.Entity.Muhasebe
         /// </summary>
         private string IslemKontrol()
         {
-            if (IsNull || Setting().ChangeState == ChangeState.Insert)
+            if (IsNull)
                 return "";
 
             // The posting step itself changes MuhasebeFlg, so that change is let through while
@@ -859,7 +859,7 @@ namespace NordeZa.Entity.Muhasebe
             // overrides HesapPlani.
             if (TediyeTipi.KasaTransferTipi == "E")
             {
-                Filtre filtre1 = new Filtre("KaynakTediyeFisi", FiltreTipleri.Equal, this);
+                Filtre filtre1 = new Filtre("KaynakTediyeFisi", FiltreTipleri.Esit, this);
                 VezneKasaTransfer vezneKasaTransfer = Core.Model.Utility.Service.ReadEntity<VezneKasaTransfer>(filtre1);
                 if (vezneKasaTransfer != null)
                     if (!vezneKasaTransfer.IsNull)
@@ -930,7 +930,7 @@ namespace NordeZa.Entity.Muhasebe
 
             // Account changes made above are saved before posting only when the record is being
             // updated, not when it is new.
-            if (Setting().ChangeState == ChangeState.Update)
+            if (!IsNull && Setting().ChangeState == ChangeState.Changed)
             {
                 using (DbSession session = new DbSession(false, ""))
                 {

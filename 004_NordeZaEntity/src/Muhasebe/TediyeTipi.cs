@@ -95,7 +95,7 @@ namespace NordeZa.Entity.Muhasebe
             }
         }        
 
-        [FieldSettingAttribute(true, false, "", JoinType.Left, "HESAP_PLANI_ID", false, false)]
+        [FieldSettingAttribute(true, false, "", JoinType.LeftJoin, "HESAP_PLANI_ID", false, false)]
         public HesapPlani HesapPlani
         {
             get

@@ -45,7 +45,7 @@ namespace NordeZa.Entity.Muhasebe
             }
         }
 
-        [FieldSettingAttribute(true, true, "", JoinType.Left, "HESAP_PLANI_ID", false, false)]
+        [FieldSettingAttribute(true, true, "", JoinType.LeftJoin, "HESAP_PLANI_ID", false, false)]
         public HesapPlani HesapPlani
         {
             get
@@ -106,7 +106,7 @@ namespace NordeZa.Entity.Muhasebe
         }
 
 
-        [FieldSettingAttribute(true, true, "", JoinType.Left, "PARA_TIPI_ID", false, false)]
+        [FieldSettingAttribute(true, true, "", JoinType.LeftJoin, "PARA_TIPI_ID", false, false)]
         public DovizTipi ParaTipi
         {
             get

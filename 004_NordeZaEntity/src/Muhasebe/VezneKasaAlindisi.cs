@@ -30,7 +30,7 @@ namespace NordeZa.Entity.Muhasebe
         }
 
         public DovizTipi paraTipi; public long paraTipi_ID;
-        [FieldSetting(true, true, "", JoinType.Left, "PARA_TIPI_ID")]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "PARA_TIPI_ID")]
         public DovizTipi ParaTipi
         {
             get
@@ -41,7 +41,7 @@ namespace NordeZa.Entity.Muhasebe
         }
 
         public Personel personel; public long personel_ID;
-        [FieldSetting(true, true, "", JoinType.Left, "PERSONEL_ID")]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "PERSONEL_ID")]
         public Personel Personel
         {
             get
@@ -52,7 +52,7 @@ namespace NordeZa.Entity.Muhasebe
         }
 
         public SaticiFirma saticiFirma; public long saticiFirma_ID;
-        [FieldSetting(true, true, "", JoinType.Left, "SATICI_FIRMA_ID")]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "SATICI_FIRMA_ID")]
         public SaticiFirma SaticiFirma
         {
             get
@@ -63,7 +63,7 @@ namespace NordeZa.Entity.Muhasebe
         }
 
         public KesintiTipi kesintiTipi; public long kesintiTipi_ID;
-        [FieldSetting(true, true, "", JoinType.Left, "KESINTI_TIPI_ID")]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "KESINTI_TIPI_ID")]
         public KesintiTipi KesintiTipi
         {
             get
@@ -74,7 +74,7 @@ namespace NordeZa.Entity.Muhasebe
         }
 
         public HesapPlani hesapPlani; public long hesapPlani_ID;
-        [FieldSetting(true, true, "", JoinType.Left, "HESAP_PLANI_ID")]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "HESAP_PLANI_ID")]
         public HesapPlani HesapPlani
         {
             get
@@ -85,7 +85,7 @@ namespace NordeZa.Entity.Muhasebe
         }
 
         public CariHesap cariKurum; public long cariKurum_ID;
-        [FieldSetting(true, true, "Cari Hesabını Boş Geçemezsiniz ", JoinType.Left, "CARI_KURUM_ID")]
+        [FieldSetting(true, true, "Cari Hesabını Boş Geçemezsiniz ", JoinType.LeftJoin, "CARI_KURUM_ID")]
         public CariHesap CariKurum
         {
             get
@@ -95,7 +95,7 @@ namespace NordeZa.Entity.Muhasebe
             set { this.Setting().NotifyPropertyChanged("CariKurum", value, true); }
         }
         public VezneKasaKapama vezneKasaKapama; public long vezneKasaKapama_ID;
-        [FieldSetting(true, true, "", JoinType.Left, "KASA_KAPAMA_ID")]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "KASA_KAPAMA_ID")]
         public VezneKasaKapama VezneKasaKapama
         {
             get
@@ -105,7 +105,7 @@ namespace NordeZa.Entity.Muhasebe
             set { this.Setting().NotifyPropertyChanged("VezneKasaKapama", value, true); }
         }
         public VezneKasa vezneKasa; public long vezneKasa_ID;
-        [FieldSetting(true, false, "Vezneyi Boş Geçemezsiniz", JoinType.Left, "KASA_ID")]
+        [FieldSetting(true, false, "Vezneyi Boş Geçemezsiniz", JoinType.LeftJoin, "KASA_ID")]
         public VezneKasa VezneKasa
         {
             get
@@ -116,7 +116,7 @@ namespace NordeZa.Entity.Muhasebe
         }
 
         public Banka banka; public long banka_ID;
-        [FieldSetting(true, true, "", JoinType.Left, "BANKA_ID")]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "BANKA_ID")]
         public Banka Banka
         {
             get
@@ -287,7 +287,7 @@ namespace NordeZa.Entity.Muhasebe
         }
 
         public PosCihazi posCihazi; public long posCihazi_ID;
-        [FieldSetting(true, true, "", JoinType.Left, "POSCIHAZID", false, true)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "POSCIHAZID", false, true)]
         public PosCihazi PosCihazi
         {
             // The POS device is loaded only when part of the amount was paid by card. Otherwise an
@@ -366,7 +366,7 @@ namespace NordeZa.Entity.Muhasebe
                     {
                         this.muhasebelestirmeHesapPlani = this.Personel.HesapPlani;
                     }
-                    if (this.IslemTipi == MuhasebeTahsilatFisiTipi.SatciFirma)
+                    if (this.IslemTipi == MuhasebeTahsilatFisiTipi.SaticiFirma)
                     {
                         this.muhasebelestirmeHesapPlani = this.SaticiFirma.HesapPlani;
                     }
@@ -393,7 +393,7 @@ namespace NordeZa.Entity.Muhasebe
         {
             // Empty or unchanged records have nothing to protect, so an empty string means the
             // edit is allowed.
-            if (this.IsNull || this.Setting().ChangeState == ChangeState.Unchanged) return "";
+            if (this.IsNull || this.Setting().ChangeState == ChangeState.UnChanged) return "";
 
             // While posting is in progress, a change to MuhasebeFlg must not be blocked by the
             // already-posted check below. Without this, posting could never save its own flag.
@@ -793,7 +793,7 @@ namespace NordeZa.Entity.Muhasebe
                     case MuhasebeTahsilatFisiTipi.Personel:
                         return this.Personel.TamAdi;
 
-                    case MuhasebeTahsilatFisiTipi.SatciFirma:
+                    case MuhasebeTahsilatFisiTipi.SaticiFirma:
                         return this.SaticiFirma.Adi;
 
                     case MuhasebeTahsilatFisiTipi.Banka:

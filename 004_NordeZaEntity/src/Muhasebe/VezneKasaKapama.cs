@@ -47,8 +47,8 @@ namespace NordeZa.Entity.Muhasebe
         #endregion
 
         #region Override Properties
-        [FieldSetting(true, true, String.Empty, "ID", true)]
-        public override long ID
+        [FieldSetting(true, true, "", "ID", true)]
+        public long ID
         {
             get { return iD; }
             set { Setting().NotifyPropertyChanged("ID", value, false); }
@@ -79,7 +79,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("KapatanKullanici", value, false); }
         }
 
-        [FieldSetting(true, false, "Kasayı Kapatan Vezneyi Boş Geçemezsiniz", JoinType.JoinOne, "KASA_ID", false, false)]
+        [FieldSetting(true, false, "Kasayı Kapatan Vezneyi Boş Geçemezsiniz", JoinType.InnerJoin, "KASA_ID", false, false)]
         public VezneKasa VezneKasa
         {
             get
@@ -147,7 +147,7 @@ namespace NordeZa.Entity.Muhasebe
                 return muhasebeTahsilMap;
             }
         }
-        [FieldSetting(true, true, "", JoinType.JoinOne, "MUHASEBE_TEDIYE_FISI", false, false)]
+        [FieldSetting(true, true, "", JoinType.InnerJoin, "MUHASEBE_TEDIYE_FISI", false, false)]
         public MuhasebeFisi MuhasebeTediyeFisi
         {
             get {
@@ -160,7 +160,7 @@ namespace NordeZa.Entity.Muhasebe
               Setting().NotifyPropertyChanged("MuhasebeTediyeFisi",value, true);  
             }
         }
-        [FieldSetting(true, true, "", JoinType.JoinOne, "MUHASEBE_ALINDI_FISI", false, false)]
+        [FieldSetting(true, true, "", JoinType.InnerJoin, "MUHASEBE_ALINDI_FISI", false, false)]
         public MuhasebeFisi MuhasebeAlindiFisi
         {
             get
@@ -343,7 +343,7 @@ namespace NordeZa.Entity.Muhasebe
                         // till's account. The transfer is found by its source payment slip.
                         if (tediye.TediyeTipi.KasaTransferTipi.Trim() == "E")
                         {
-                            Filtre filtre = new Filtre("KaynakTediyeFisi", FiltreTipleri.Esittir, tediye);
+                            Filtre filtre = new Filtre("KaynakTediyeFisi", FiltreTipleri.Esit, tediye);
                             VezneKasaTransfer transfer = Utility.Service.ReadEntity<VezneKasaTransfer>(filtre);
                             if (transfer != null && !transfer.IsNull)
                             {
@@ -644,7 +644,7 @@ namespace NordeZa.Entity.Muhasebe
             get {
                 if (kasayaGirisler == null)
                 {
-                    Filtre filtre = new Filtre("HedefKasaKapama", FiltreTipleri.Esittir, this);
+                    Filtre filtre = new Filtre("HedefKasaKapama", FiltreTipleri.Esit, this);
                     kasayaGirisler = Utility.Service.ReadCollection<VezneKasaTransfer>(filtre, true, false);
                 }
                 return kasayaGirisler;
@@ -657,7 +657,7 @@ namespace NordeZa.Entity.Muhasebe
             {
                 if (kasadanCikislar == null)
                 {
-                    Filtre filtre = new Filtre("KaynakKasaKapama", FiltreTipleri.Esittir, this);
+                    Filtre filtre = new Filtre("KaynakKasaKapama", FiltreTipleri.Esit, this);
                     kasadanCikislar = Utility.Service.ReadCollection<VezneKasaTransfer>(filtre, true, false);
                 }
                 return kasadanCikislar;
@@ -709,11 +709,11 @@ namespace NordeZa.Entity.Muhasebe
             Setting().CurrentSession = session;
             Utility.Service.Insert(this);
 
-            Filtre filtre = new Filtre("VezneKasa", FiltreTipleri.Esittir, Bellek.AktifKasa);
-            filtre.Ve("VezneKasaKapama", FiltreTipleri.Esittir, null );
+            Filtre filtre = new Filtre("VezneKasa", FiltreTipleri.Esit, Bellek.AktifKasa);
+            filtre.Ve("VezneKasaKapama", FiltreTipleri.Esit, null );
             // Only slips with IptalFlg "H" are read, so the IptalFlg checks inside these loops
             // never change anything for the rows the filter returns.
-            filtre.Ve("IptalFlg", FiltreTipleri.Esittir, "H");
+            filtre.Ve("IptalFlg", FiltreTipleri.Esit, "H");
             foreach (TediyeFisi tediye in Utility.Service.ReadCollection<TediyeFisi>(filtre))
             {
                 if (tediye.VezneKasaKapama.ID != ID)
@@ -728,9 +728,9 @@ namespace NordeZa.Entity.Muhasebe
                 tediye.Setting().Update(session);
             }
 
-            filtre = new Filtre("VezneKasa", FiltreTipleri.Esittir, Bellek.AktifKasa);
-            filtre.Ve("VezneKasaKapama", FiltreTipleri.Esittir, null);
-            filtre.Ve("IptalFlg", FiltreTipleri.Esittir, "H");
+            filtre = new Filtre("VezneKasa", FiltreTipleri.Esit, Bellek.AktifKasa);
+            filtre.Ve("VezneKasaKapama", FiltreTipleri.Esit, null);
+            filtre.Ve("IptalFlg", FiltreTipleri.Esit, "H");
             foreach (VezneKasaAlindisi vezneAlindisi in Utility.Service.ReadCollection<VezneKasaAlindisi>(filtre))
             {
                 vezneAlindisi.VezneKasaKapama = this;
@@ -743,8 +743,8 @@ namespace NordeZa.Entity.Muhasebe
 
              // Transfers are attached from both ends: as incoming to the active till, and as
              // outgoing from it. Each end has its own closing reference.
-             filtre = new Filtre("HedefKasa", FiltreTipleri.Esittir, Bellek.AktifKasa);
-            filtre.Ve("HedefKasaKapama", FiltreTipleri.Esittir, null);
+             filtre = new Filtre("HedefKasa", FiltreTipleri.Esit, Bellek.AktifKasa);
+            filtre.Ve("HedefKasaKapama", FiltreTipleri.Esit, null);
             foreach (VezneKasaTransfer transfer in Utility.Service.ReadCollection<VezneKasaTransfer>(filtre))
             {
                 transfer.HedefKasaKapama = this;
@@ -752,8 +752,8 @@ namespace NordeZa.Entity.Muhasebe
                 Utility.Service.Update(transfer);
             }
 
-             filtre = new Filtre("KaynakKasa", FiltreTipleri.Esittir, Bellek.AktifKasa);
-             filtre.Ve("KaynakKasaKapama", FiltreTipleri.Esittir, null);
+             filtre = new Filtre("KaynakKasa", FiltreTipleri.Esit, Bellek.AktifKasa);
+             filtre.Ve("KaynakKasaKapama", FiltreTipleri.Esit, null);
             foreach (VezneKasaTransfer transfer in Utility.Service.ReadCollection<VezneKasaTransfer>(filtre))
             {
                 transfer.KaynakKasaKapama = this;

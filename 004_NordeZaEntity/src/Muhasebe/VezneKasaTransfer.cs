@@ -39,7 +39,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("ID", value, false); }
         }
 
-        [FieldSetting(true, false, "Aktarılacak Kasayı Boş Geçemezsiniz", Core.Model.JoinType.Undefined, "HEDEF_KASA_ID",false,false)]
+        [FieldSetting(true, false, "Aktarılacak Kasayı Boş Geçemezsiniz", Core.Model.JoinType.LeftJoin, "HEDEF_KASA_ID",false,false)]
         public VezneKasa HedefKasa
         {
             // Loaded on first read from hedefKasa_ID and cached in the field; the setter goes
@@ -47,19 +47,19 @@ namespace NordeZa.Entity.Muhasebe
             get { if (hedefKasa == null)   hedefKasa = Core.Model.Utility.Service.ReadEntity<VezneKasa>(this.hedefKasa_ID, Setting().tanimlamaModundaOkundu, false, Setting().CurrentSession);  return hedefKasa; }
             set { Setting().NotifyPropertyChanged("HedefKasa", value, true); }
         }
-        [FieldSetting(true, true, "", Core.Model.JoinType.Undefined, "KAYNAK_KASA_ID",false,false)]
+        [FieldSetting(true, true, "", Core.Model.JoinType.LeftJoin, "KAYNAK_KASA_ID",false,false)]
         public VezneKasa KaynakKasa
         {
             get { if (kaynakKasa == null)   kaynakKasa = Core.Model.Utility.Service.ReadEntity<VezneKasa>(this.kaynakKasa_ID, Setting().tanimlamaModundaOkundu, false, Setting().CurrentSession);  return kaynakKasa; }
             set { Setting().NotifyPropertyChanged("KaynakKasa", value, true); }
         }
-        [FieldSetting(true, true, "", Core.Model.JoinType.Undefined, "HEDEF_ALINDI_ID",false,false)]
+        [FieldSetting(true, true, "", Core.Model.JoinType.LeftJoin, "HEDEF_ALINDI_ID",false,false)]
         public VezneKasaAlindisi HedefVezneAlindisi
         {
             get { if (hedefVezneAlindisi == null)   hedefVezneAlindisi = Core.Model.Utility.Service.ReadEntity<VezneKasaAlindisi>(this.hedefVezneAlindisi_ID, Setting().tanimlamaModundaOkundu, false, Setting().CurrentSession);  return hedefVezneAlindisi; }
             set { Setting().NotifyPropertyChanged("HedefVezneAlindisi", value, true); }
         }
-        [FieldSetting(true, true, "İlk Kasa Aktarımında Tediye Fişini Oluşturlamısınız",Core.Model.JoinType.Undefined, "KAYNAK_TEDIYE_ID",false,false)]
+        [FieldSetting(true, true, "İlk Kasa Aktarımında Tediye Fişini Oluşturlamısınız",Core.Model.JoinType.LeftJoin, "KAYNAK_TEDIYE_ID",false,false)]
         public TediyeFisi KaynakTediyeFisi
         {
             get { if (kaynakTediyeFisi == null)   kaynakTediyeFisi = Core.Model.Utility.Service.ReadEntity<TediyeFisi>(this.kaynakTediyeFisi_ID, Setting().tanimlamaModundaOkundu, false, Setting().CurrentSession);  return kaynakTediyeFisi; }
@@ -97,13 +97,13 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("Tutar", value, false); }
         }
 
-        [FieldSetting(true, true, "", Core.Model.JoinType.Undefined, "HEDEF_KASA_KAPAMA_ID",false,false)]
+        [FieldSetting(true, true, "", Core.Model.JoinType.LeftJoin, "HEDEF_KASA_KAPAMA_ID",false,false)]
         public VezneKasaKapama HedefKasaKapama
         {
             get { if (hedefKasaKapama == null)   hedefKasaKapama = Core.Model.Utility.Service.ReadEntity<VezneKasaKapama>(this.hedefKasaKapama_ID, Setting().tanimlamaModundaOkundu, false, Setting().CurrentSession);  return hedefKasaKapama; }
             set { Setting().NotifyPropertyChanged("HedefKasaKapama", value, true); }
         }
-        [FieldSetting(true, true, "", Core.Model.JoinType.Undefined, "KAYNAK_KASA_KAPAMA_ID",false,false)]
+        [FieldSetting(true, true, "", Core.Model.JoinType.LeftJoin, "KAYNAK_KASA_KAPAMA_ID",false,false)]
         public VezneKasaKapama KaynakKasaKapama
         {
             get { if (kaynakKasaKapama == null)   kaynakKasaKapama = Core.Model.Utility.Service.ReadEntity<VezneKasaKapama>(this.kaynakKasaKapama_ID, Setting().tanimlamaModundaOkundu, false, Setting().CurrentSession);  return kaynakKasaKapama; }
@@ -129,7 +129,7 @@ namespace NordeZa.Entity.Muhasebe
             // kaynakTediyeFisi_ID while the new one is attached.
             kaynakTediyeFisi = null;
             KaynakTediyeFisi = Core.Model.Service.CreateEntity<TediyeFisi>(false);
-            KaynakTediyeFisi.TediyeFisTipi = Entity.Muhasebe.MuhasebeTediyeFisiTipi.Diğer;
+            KaynakTediyeFisi.TediyeFisTipi = MuhasebeTediyeFisiTipi.Diğer;
             KaynakTediyeFisi.UserName = Core.Model.Utility.Service.AktifKullanici.UserName;
             KaynakTediyeFisi.InsertUser = Core.Model.Utility.Service.AktifKullanici.UserName;
             KaynakTediyeFisi.InsertTime = Core.Model.Service.CurrentDateTime;

@@ -17,13 +17,13 @@ namespace NordeZa.Entity.Muhasebe
         public decimal tutar;
         public string tutarTipi;
 
-        [FieldSetting(true, false, "", Core.Model.JoinType.Undefined, "",false,false)]
+        [FieldSetting(true, false, "", Core.Model.JoinType.LeftJoin, "",false,false)]
         public VezneKasaKapama VezneKasaKapama
         {
             get { if (vezneKasaKapama == null)   vezneKasaKapama = Core.Model.Utility.Service.ReadEntity<VezneKasaKapama>(this.vezneKasaKapama_ID, Setting().tanimlamaModundaOkundu, false, Setting().CurrentSession);  return vezneKasaKapama; }
             set { Setting().NotifyPropertyChanged("VezneKasaKapama", value, true); }
         }
-        [FieldSetting(true, false, "", Core.Model.JoinType.Undefined, "",false,false)]
+        [FieldSetting(true, false, "", Core.Model.JoinType.LeftJoin, "",false,false)]
         public HesapPlani HesapPlani
         {
             get { if (hesapPlani == null)   hesapPlani = Core.Model.Utility.Service.ReadEntity<HesapPlani>(this.hesapPlani_ID, Setting().tanimlamaModundaOkundu, false, Setting().CurrentSession);  return hesapPlani; }

@@ -14,7 +14,7 @@ namespace NordeZa.Entity.SolriRa
 
         #region Dynamic Fields
 
-        [FieldSetting(true, true, "", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.InnerJoin, "", false, false)]
         public SkrsAdres Parent
         {
             get

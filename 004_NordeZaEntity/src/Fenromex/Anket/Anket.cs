@@ -73,7 +73,7 @@ namespace NordeZa.Entity.Fenromex.Anket
             }
         }
 
-        [FieldSetting(true, false, "Anket Tipi Bilgisini Boş Geçemezsiniz", JoinType.Left, "", false, false)]
+        [FieldSetting(true, false, "Anket Tipi Bilgisini Boş Geçemezsiniz", JoinType.LeftJoin, "", false, false)]
         public AnketTipi Tipi
         {
             get

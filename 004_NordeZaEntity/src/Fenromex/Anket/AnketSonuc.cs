@@ -9,7 +9,7 @@ namespace NordeZa.Entity.Fenromex.Anket
     /// machine it was filled on.
     /// </summary>
     [ClassSetting(false, "", true)]
-    public class AnketSonuc : Entity
+    public class AnketSonuc : Core.Model.Entity
     {
         public Anket anket;
         public long anket_ID;
@@ -49,7 +49,7 @@ namespace NordeZa.Entity.Fenromex.Anket
             this.Bilgisayar = Environment.MachineName;
         }
 
-        [FieldSetting(true, false, "Anketi Boş Geçemezsiniz", JoinType.None, "", false, false)]
+        [FieldSetting(true, false, "Anketi Boş Geçemezsiniz", JoinType.LeftJoin, "", false, false)]
         public Anket Anket
         {
             get

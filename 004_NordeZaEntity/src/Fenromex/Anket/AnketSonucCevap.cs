@@ -9,7 +9,7 @@ namespace NordeZa.Entity.Fenromex.Anket
     /// optional free text.
     /// </summary>
     [ClassSetting(false, "", true)]
-    public class AnketSonucCevap : Entity
+    public class AnketSonucCevap : Core.Model.Entity
     {
         public AnketSonuc anketSonuc;
         public long anketSonuc_ID;
@@ -34,7 +34,7 @@ namespace NordeZa.Entity.Fenromex.Anket
         }
 
 
-        [FieldSetting(true, true, "", JoinType.None, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "", false, false)]
         public AnketSonuc AnketSonuc
         {
             get 
@@ -49,7 +49,7 @@ namespace NordeZa.Entity.Fenromex.Anket
             { Setting().NotifyPropertyChanged("AnketSonuc", value, true); }
         }
 
-        [FieldSetting(true, false, "Anket Sorusunu Boş Geçemezsiniz", JoinType.None, "", false, false)]
+        [FieldSetting(true, false, "Anket Sorusunu Boş Geçemezsiniz", JoinType.LeftJoin, "", false, false)]
         public AnketSoru AnketSoru
         {
             get 
@@ -61,7 +61,7 @@ namespace NordeZa.Entity.Fenromex.Anket
             set { Setting().NotifyPropertyChanged("AnketSoru", value, true); }
         }
 
-        [FieldSetting(true, false, "Anket Cevabını Boş Geçemezsiniz", JoinType.None, "", false, false)]
+        [FieldSetting(true, false, "Anket Cevabını Boş Geçemezsiniz", JoinType.LeftJoin, "", false, false)]
         public AnketSoruCevabi AnketSoruCevabi
         {
             get 

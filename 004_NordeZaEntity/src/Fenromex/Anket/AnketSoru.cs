@@ -7,7 +7,7 @@ namespace NordeZa.Entity.Fenromex.Anket
     /// from outside that list.
     /// </summary>
     [ClassSetting(false, "", true)]
-    public class AnketSoru : Entity
+    public class AnketSoru : Core.Model.Entity
     {
         public Anket anket;
         public long anket_ID;
@@ -38,7 +38,7 @@ namespace NordeZa.Entity.Fenromex.Anket
             }
         }
 
-        [FieldSetting(true, true, "", JoinType.None, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "", false, false)]
         public Anket Anket
         {
             get 

@@ -44,7 +44,7 @@ namespace NordeZa.Entity.Fenromex.Anket
                 {
                     // Counts AnketSonucCevap rows whose AnketSoruCevabi field equals this answer;
                     // zero matches caches 0, not -1.
-                    Filtre f2 = new Filtre("AnketSoruCevabi", FiltreTipleri.Equals, this);
+                    Filtre f2 = new Filtre("AnketSoruCevabi", FiltreTipleri.Esit, this);
                     EntityList<AnketSonucCevap> cevaplar = Utility.Service.ReadCollection<AnketSonucCevap>(f2, false);
                     cevapSayisi = cevaplar.Count;
                 }
@@ -78,7 +78,7 @@ namespace NordeZa.Entity.Fenromex.Anket
             }
         }
 
-        [FieldSetting(true, true, "", JoinType.Left, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "", false, false)]
         public AnketSoru AnketSoru
         {
             get

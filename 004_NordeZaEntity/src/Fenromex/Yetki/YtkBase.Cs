@@ -136,7 +136,7 @@ namespace NordeZa.Entity.Fenromex.Yetki
         {
             base.Setting().startedRead = true;
             object defaultValue = null;
-            Filtre item = new Filtre("Kodu", FiltreTipleri.Equals, this.Kodu);
+            Filtre item = new Filtre("Kodu", FiltreTipleri.Esit, this.Kodu);
             EntityList<EntityType> list = Core.Model.Utility.Service.ReadCollection<EntityType>(item, false, false, null);
             if (list.Count <= 0)
             {
@@ -272,7 +272,7 @@ namespace NordeZa.Entity.Fenromex.Yetki
             item.Tipi = YetkiDataTipi.SabitDeğerliString;
             item.KisitlamaBilgisi = "A=Aktif,P=Pasif";
             item.Setting().startedRead = false;
-            item.Setting().ChangeState = ChangeState.yokDeğişti;
+            item.Setting().ChangeState = ChangeState.UnChanged;
             menuler.Add(item);
         }
 
@@ -286,7 +286,7 @@ namespace NordeZa.Entity.Fenromex.Yetki
             item.GrupBilgisi = gruplamaBilgisi;
             item.ReferansEntityName = referansEntityName;
             item.Setting().startedRead = false;
-            item.Setting().ChangeState = ChangeState.yokDeğişti;
+            item.Setting().ChangeState = ChangeState.UnChanged;
             parametreler.Add(item);
         }
     }

@@ -11,7 +11,7 @@ namespace NordeZa.Entity.Fenromex.Yetki
         public YtkSablon sablonu;
         public long sablonu_ID;
 
-        [FieldSetting(true, false, "", JoinType.Inner, "", false)]
+        [FieldSetting(true, false, "", JoinType.InnerJoin, "", false)]
         public YtkSablon Sablonu
         {
             get

@@ -11,7 +11,7 @@ namespace NordeZa.Entity.Fenromex.Yetki
         public YtkKullanici kullanici;
         public long kullanici_ID;
 
-        [FieldSetting(true, false, "", JoinType.Inner, "", false)]
+        [FieldSetting(true, false, "", JoinType.InnerJoin, "", false)]
         public YtkKullanici Kullanici
         {
             get

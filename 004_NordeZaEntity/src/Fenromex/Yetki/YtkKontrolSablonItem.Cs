@@ -25,7 +25,7 @@ namespace NordeZa.Entity.Fenromex.Yetki
             }
         }
 
-        [FieldSetting(true, false, "", JoinType.Inner, "", false)]
+        [FieldSetting(true, false, "", JoinType.InnerJoin, "", false)]
         public YtkSablon Sablonu
         {
             get

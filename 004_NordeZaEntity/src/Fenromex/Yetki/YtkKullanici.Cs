@@ -28,7 +28,7 @@ namespace NordeZa.Entity.Fenromex.Yetki
             }
         }
 
-        [FieldSetting(true, false, "", JoinType.Inner, "", false)]
+        [FieldSetting(true, false, "", JoinType.InnerJoin, "", false)]
         public Personel Personel
         {
             get

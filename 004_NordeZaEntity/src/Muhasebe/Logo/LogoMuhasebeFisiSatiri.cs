@@ -113,7 +113,7 @@ namespace NordeZa.Entity.Muhasebe.Logo
             {
                 MuhasebeKodu = MuhasebeKodu.Replace(".", " ");
             }
-            HesapPlani hesapPlani = Core.Model.Utility.Service.ReadEntity<HesapPlani>(new Filtre("Kodu", FiltreTipleri.Equal, MuhasebeKodu), true);
+            HesapPlani hesapPlani = Core.Model.Utility.Service.ReadEntity<HesapPlani>(new Filtre("Kodu", FiltreTipleri.Esit, MuhasebeKodu), true);
 
             // Covers both a null result and a null entity.
             if (hesapPlani == null || hesapPlani.IsNull)

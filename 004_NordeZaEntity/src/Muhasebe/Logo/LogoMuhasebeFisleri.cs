@@ -258,7 +258,7 @@ namespace NordeZa.Entity.Muhasebe.Logo
                     fis.FisTipi = MuhasebeFisTipi.Tediye;
                     fis.InsTime = Service.CurrentDateTime;
                     fis.InsUser = Utility.Service.AktifKullanici.UserName;
-                    fis.IptFlg = EvetHayirFlg.Hayir;
+                    fis.IptFlg = EvetHayirFlg.Hayır;
                     fis.MuhasebelestirmeTipi = MuhasebelestirmeTipi.AktarımdanGelen;
                     fis.OtomatikEkleme = true;
                     fis.SiraNo = lgmf.FisNo;

@@ -126,10 +126,10 @@ namespace NordeZa.Entity.Muhasebe.Mikro
         /// </summary>
         private void FisleriOlustur(MuhasebeFisi fis)
         {
-            Siralama<MuhasebeFisiSatiri> sirala = new Siralama<MuhasebeFisiSatiri>(SortOrder.Ascending,"Sira");
+            Siralama<MuhasebeFisiSatiri> sirala = new Siralama<MuhasebeFisiSatiri>(SortOrder.KucuktenBuyuge,"Sira");
             fis.Satirlar.Sirala(sirala);
-            sirala = new Siralama<MuhasebeFisiSatiri>(SortOrder.Ascending, "Sira");
-            sirala.Ve(SortOrder.Ascending, "HesapPlani.Kodu");
+            sirala = new Siralama<MuhasebeFisiSatiri>(SortOrder.KucuktenBuyuge, "Sira");
+            sirala.Ve(SortOrder.KucuktenBuyuge, "HesapPlani.Kodu");
             fis.Satirlar.Sirala(sirala);
             int sira = 0;
             foreach (MuhasebeFisiSatiri mfs in fis.Satirlar)

@@ -192,8 +192,8 @@ namespace NordeZa.Entity.Muhasebe.Raporlama
             get {
                 // The list is searched and sorted again on each access. Root sections are the ones
                 // with no UstItem, ordered by Adi.
-                rootItems =Items.Ara(new Filtre("UstItem",FiltreTipleri.Equal,null));
-                rootItems.Sirala<HPDinamikRaporItem>(new Siralama<HPDinamikRaporItem>(SortOrder.ASC, "Adi"));
+                rootItems =Items.Ara(new Filtre("UstItem",FiltreTipleri.Esit,null));
+                rootItems.Sirala<HPDinamikRaporItem>(new Siralama<HPDinamikRaporItem>(SortOrder.KucuktenBuyuge, "Adi"));
                 return rootItems;
             }
         }

@@ -15,7 +15,7 @@ namespace NordeZa.Entity.Muhasebe.Raporlama
         public Int64 ustItem_ID;
         public string formulKey;
         public string formul;
-        [FieldSetting(true, true, "", JoinType.Left, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "", false, false)]
         public HPDinamikRapor HPRapor
         {
             get {
@@ -44,7 +44,7 @@ namespace NordeZa.Entity.Muhasebe.Raporlama
                 return items;
             }
         }
-        [FieldSetting(true, true, "", JoinType.Left, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "", false, false)]
         public HPDinamikRaporItem UstItem
         {
             get {
@@ -72,8 +72,8 @@ namespace NordeZa.Entity.Muhasebe.Raporlama
             get {
                 // Searched again from the parent report on every access, so a call inside a loop
                 // repeats the filter and sort.
-                subItems = HPRapor.Items.Ara(new Filtre("UstItem", FiltreTipleri.Equal, this));
-                subItems.Sirala<HPDinamikRaporItem>(new Siralama<HPDinamikRaporItem>(SortOrder.ASC, "Adi"));
+                subItems = HPRapor.Items.Ara(new Filtre("UstItem", FiltreTipleri.Esit, this));
+                subItems.Sirala<HPDinamikRaporItem>(new Siralama<HPDinamikRaporItem>(SortOrder.KucuktenBuyuge, "Adi"));
                 return subItems;
             }
         }

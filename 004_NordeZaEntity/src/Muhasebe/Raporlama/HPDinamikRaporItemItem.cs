@@ -19,7 +19,7 @@ namespace NordeZa.Entity.Muhasebe.Raporlama
         /// added.
         /// </summary>
         public FisTutarTipi tutarTipi;
-        [FieldSetting(true, true, "", JoinType.Left, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "", false, false)]
         public HPDinamikRaporItem HPRaporItem
         {
             get {
@@ -29,7 +29,7 @@ namespace NordeZa.Entity.Muhasebe.Raporlama
             }
             set { Setting().NotifyPropertyChanged("HPRaporItem", value, true); }
         }
-        [FieldSetting(true, false, "Hesap Planı nı Boş Geçemezsiniz", JoinType.Left, "", false, false)]
+        [FieldSetting(true, false, "Hesap Planı nı Boş Geçemezsiniz", JoinType.LeftJoin, "", false, false)]
         public HesapPlani HesapPlani
         {
             // Lazy load keyed by hesapPlani_ID. The setting above requires an account.
