@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using Core.Model;
 using Core.Model.Exceptions;
-using static Core.Model.Utility;
 using NordeZa.Entity.Muhasebe;
 using NordeZa.Entity.Fenromex;
 using NordeZa.Entity.Fenromex.Yetki;
@@ -10,6 +9,7 @@ using Microsoft.Win32;
 
 namespace NordeZa.Entity
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Process-wide static cache of settings, the user's group, rights, cash desk and period
     /// selection. Each value is loaded on first read and kept for the life of the process, so
@@ -83,7 +83,7 @@ namespace NordeZa.Entity
         public static int HesapFisiSiraBul()
         {
             int Sira = 0;
-            DbSession session = new DbSession(System.Data.IsolationLevel.ReadCommitted);
+            DbSession session = new DbSession(System.Data.IsolationLevel.ReadCommitted, null);
             MuhasebeFisSira muhasebeSira = Service.ReadEntity<MuhasebeFisSira>(new Filtre("Donem", FiltreTipleri.Esit, Service.AktifDatabase.DatabaseName), true, session);
             if (muhasebeSira.IsNull)
             {
@@ -95,7 +95,7 @@ namespace NordeZa.Entity
             // 0.
             muhasebeSira.Sira += 1;
             muhasebeSira.Setting().Update(session);
-            session.Commit();
+            session.Commit(null);
             return muhasebeSira.Sira;
         }
 

@@ -1,11 +1,11 @@
 using System;
 using System.Configuration;
 using Core.Model;
-using static Core.Model.Utility;
 using NordeZa.Entity.Fenromex;
 
 namespace NordeZa.Entity.DoktorIslem
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Address row for a confirmed infectious-disease case; the case reference is its key, so one
     /// case can carry several address rows.

@@ -1,11 +1,11 @@
 using System;
 using System.Configuration;
 using Core.Model;
-using static Core.Model.Utility;
 using NordeZa.Entity.Fenromex;
 
 namespace NordeZa.Entity.DoktorIslem
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Address row for a probable infectious-disease case, matching BHKVAdres but keyed on the
     /// probable case.

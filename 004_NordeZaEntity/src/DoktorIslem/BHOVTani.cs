@@ -1,11 +1,11 @@
 using System;
 using System.Configuration;
 using Core.Model;
-using static Core.Model.Utility;
 using NordeZa.Entity.Fenromex;
 
 namespace NordeZa.Entity.DoktorIslem
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Links a probable case to one of its diagnosis criteria; the criterion type differs from
     /// BHKVTani.

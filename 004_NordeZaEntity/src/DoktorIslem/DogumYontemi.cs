@@ -1,11 +1,11 @@
 using System;
 using System.Configuration;
 using Core.Model;
-using static Core.Model.Utility;
 using NordeZa.Entity.SolriRa;
 
 namespace NordeZa.Entity.DoktorIslem
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Birth method definition; ClassTip is true here, unlike the detail rows in this folder.
     /// </summary>

@@ -1,10 +1,10 @@
 using System;
 using System.Configuration;
 using Core.Model;
-using static Core.Model.Utility;
 
 namespace NordeZa.Entity.DoktorIslem
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Joins a baby's birth record to a baby-health procedure; the birth record is the key side.
     /// </summary>

@@ -1,12 +1,12 @@
 using System;
 using System.Configuration;
 using Core.Model;
-using static Core.Model.Utility;
 using NordeZa.Entity.Muhasebe;
 using NordeZa.Entity.Fenromex;
 
 namespace NordeZa.Entity.DoktorIslem
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Death notice; it derives from BaseDoktorIslem and owns a list of OlumNedeni rows.
     /// </summary>

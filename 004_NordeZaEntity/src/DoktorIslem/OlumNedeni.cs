@@ -1,11 +1,11 @@
 using System;
 using System.Configuration;
 using Core.Model;
-using static Core.Model.Utility;
 using NordeZa.Entity.Fenromex;
 
 namespace NordeZa.Entity.DoktorIslem
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// One cause of death on a death notice; the notice is its key, so a notice can have many
     /// causes.

@@ -35,7 +35,7 @@ namespace NordeZa.Entity.Fenromex
                 {
                     // Filters DoktorTani on its FormItem field equal to this item.
                     teshisleri = new EntityList<DoktorTani>("FormItem", this);
-                    teshisleri.Oku();
+                    teshisleri.Oku(false);
                 }
                 return teshisleri;
             }

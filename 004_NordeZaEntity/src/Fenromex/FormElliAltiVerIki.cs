@@ -46,7 +46,7 @@ namespace NordeZa.Entity.Fenromex
         /// Rows are read lazily on first access and kept in the field afterwards.
         /// </summary>
         [FieldSetting(true, false)]
-        public EntityList<FormElliAltiVerIkiItem> Satirlar { get { if (satirlar == null) { satirlar = new EntityList<FormElliAltiVerIkiItem>("Form", this); satirlar.Oku(); }  return satirlar; }  }
+        public EntityList<FormElliAltiVerIkiItem> Satirlar { get { if (satirlar == null) { satirlar = new EntityList<FormElliAltiVerIkiItem>("Form", this); satirlar.Oku(false); }  return satirlar; }  }
 
         /// <summary>
         /// Sets every figure on every row to zero, including the bed count through its field.

@@ -1,11 +1,10 @@
+using Core.Model;
 namespace NordeZa.Entity.Fenromex
 {
     using NordeZa.Entity.Muhasebe;
-    using Core.Model;
     using static Core.Model.Utility;
     using System;
     using System.Runtime.CompilerServices;
-    using Service = Core.Model.Utility.Service;
 
     [ClassSetting(true, "HASTA_FORM_ITEM", true, true)]
     public class HastaFormItem : EntityCustom

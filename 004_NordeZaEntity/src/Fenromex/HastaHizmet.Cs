@@ -1,10 +1,9 @@
+using Core.Model;
 namespace NordeZa.Entity.Fenromex
 {
     using NordeZa.Entity.Muhasebe;
-    using Core.Model;
     using static Core.Model.Utility;
     using System.Runtime.CompilerServices;
-    using Service = Core.Model.Utility.Service;
 
     [ClassSetting(true, "HASTA_HIZMET", false, true)]
     public class HastaHizmet : HastaFormItem

@@ -1,9 +1,9 @@
 using Core.Model;
-using static Core.Model.Utility;
 
 
 namespace NordeZa.Entity.Fenromex
 {
+    using static Core.Model.Utility;
     #region Code
 
     /// <summary>

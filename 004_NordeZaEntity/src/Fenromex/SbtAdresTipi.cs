@@ -1,11 +1,11 @@
 using System;
 using Core.Model;
-using static Core.Model.Utility;
 using NordeZa.Entity.SolriRa;
 
 
 namespace NordeZa.Entity.Fenromex
 {
+    using static Core.Model.Utility;
     #region Code
 
     /// <summary>

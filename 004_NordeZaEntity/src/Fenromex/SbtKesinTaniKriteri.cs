@@ -1,10 +1,10 @@
 using System;
 using Core.Model;
-using static Core.Model.Utility;
 
 
 namespace NordeZa.Entity.Fenromex
 {
+    using static Core.Model.Utility;
     #region Code
 
     /// <summary>

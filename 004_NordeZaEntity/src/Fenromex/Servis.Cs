@@ -1,10 +1,9 @@
+using Core.Model;
 namespace NordeZa.Entity.Fenromex
 {
     using NordeZa.Entity.SolriRa;
-    using Core.Model;
     using static Core.Model.Utility;
     using System.Runtime.CompilerServices;
-    using Service = Core.Model.Utility.Service;
 
     [ClassSetting(true, "SERVIS", true, true)]
     public class Servis : EntityCustom

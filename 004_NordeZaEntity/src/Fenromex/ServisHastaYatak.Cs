@@ -1,9 +1,8 @@
+using Core.Model;
 namespace NordeZa.Entity.Fenromex
 {
-    using Core.Model;
     using static Core.Model.Utility;
     using System.Runtime.CompilerServices;
-    using Service = Core.Model.Utility.Service;
 
     [ClassSetting(false, "SERVIS_HASTA_YATAK", true)]
     public class ServisHastaYatak : EntityCustom

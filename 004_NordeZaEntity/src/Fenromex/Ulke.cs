@@ -37,7 +37,7 @@ namespace NordeZa.Entity.Fenromex
                 if (iller == null)
                 {
                     iller = new Core.Model.EntityList<Il>("", this);
-                    iller.Oku();
+                    iller.Oku(false);
                 }
                 return iller;
             }

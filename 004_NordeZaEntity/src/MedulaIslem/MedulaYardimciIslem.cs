@@ -1,11 +1,11 @@
 using System;
 using Core.Model;
-using static Core.Model.Utility;
 using NordeZa.medula3.YardimciIslemler;
 
 
 namespace NordeZa.Entity.MedulaIslem
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Static lookups against the national health-insurance helper web service. Each call builds
     /// its own client and shows the result message to the user.

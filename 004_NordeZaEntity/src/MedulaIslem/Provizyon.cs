@@ -1,10 +1,10 @@
 using System;
 using Core.Model;
-using static Core.Model.Utility;
 using NordeZa.Medula.ProvizyonIslemleri;
 
 namespace NordeZa.Entity.MedulaIslem
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Claim (takip) operations against the provision web service for one patient ID number.
     /// </summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Core.Model;
 using Core.Model.Exceptions;
 using NordeZa.Entity.Fenromex;
+using NordeZa.Entity.Stoklar;
 namespace NordeZa.Entity.Muhasebe
 {
     /// <summary>

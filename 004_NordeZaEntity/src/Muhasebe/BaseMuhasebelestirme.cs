@@ -1,10 +1,10 @@
 using System;
 using Core.Model;
-using static Core.Model.Utility;
 using NordeZa.Entity.Muhasebe;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Base for records posted to accounting; IsTable is false, so it maps to no table of its own.
     /// </summary>

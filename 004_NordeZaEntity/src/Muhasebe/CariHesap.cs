@@ -421,7 +421,7 @@ namespace NordeZa.Entity.Muhasebe
 
                     // The new sub-account is created and saved inside a writable session, and
                     // takes its name from the institution.
-                    using (Core.Model.DbSession ds = new Core.Model.DbSession(isReadonly: false))
+                    using (Core.Model.DbSession ds = new Core.Model.DbSession(false, 1))
                     {
                         yeniHesapPlani = Bellek.Parametre.KurumAnaHesabi.AltHesapOlustur();
                         yeniHesapPlani.Adi = Adi;

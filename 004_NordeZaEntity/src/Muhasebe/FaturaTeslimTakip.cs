@@ -1,12 +1,11 @@
 using System;
 using Core.Model;
 using Core.Model.Db;
-using static Core.Model.Utility;
 using Core.Model.Exceptions;
-using Service = Core.Model.Utility.Service;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     [ClassSetting(false, "FATURA_TESLIM_TAKIP", true, true)]
     public class FaturaTeslimTakip : EntityCustom
     {

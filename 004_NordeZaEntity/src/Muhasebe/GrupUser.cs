@@ -1,12 +1,11 @@
 using System;
 using Core.Model;
 using Core.Model.Db;
-using static Core.Model.Utility;
 using Core.Model.Exceptions;
-using Service = Core.Model.Utility.Service;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Per-user settings and permission flags within a group. Each flag maps to its own column, and
     /// a column name typo here would break reads and writes for that flag only.

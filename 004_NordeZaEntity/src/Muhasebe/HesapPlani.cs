@@ -1,12 +1,11 @@
 using System;
 using Core.Model;
 using Core.Model.Db;
-using static Core.Model.Utility;
 using Core.Model.Exceptions;
-using Service = Core.Model.Utility.Service;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Chart-of-accounts node. UstHesap is the direct parent and AnaHesap is the main account,
     /// whose voucher-type rules every sub account inherits.
@@ -221,7 +220,7 @@ namespace NordeZa.Entity.Muhasebe
             object sonuc = null;
             using (DbSession session = new DbSession(false, 1))
             {
-                sonuc = session.ExecuteScalarSqlScript(q);
+                sonuc = session.ExecuteScalarSqlScript(q, null);
             }
 
             // The scalar is unboxed as an int, so the ID column type must be int. A bigint ID

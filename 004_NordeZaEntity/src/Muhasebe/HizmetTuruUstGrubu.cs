@@ -55,7 +55,7 @@ namespace NordeZa.Entity.Muhasebe
                     // Filters HizmetTuru on its HizmetTuruGrubu property against this group.
                     // Renaming that property breaks this link silently.
                     hizmetTurleri = new EntityList<HizmetTuru>("HizmetTuruGrubu", this);
-                    hizmetTurleri.Oku();
+                    hizmetTurleri.Oku(false);
 
                 }
                 return hizmetTurleri;

@@ -1,9 +1,9 @@
 using System;
 using Core.Model;
-using static Core.Model.Utility;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
 	/// <summary>
 	/// Payment voucher line; which of bank and reference number is required depends on the payment
 	/// kind.

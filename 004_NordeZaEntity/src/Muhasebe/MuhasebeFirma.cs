@@ -468,7 +468,7 @@ namespace NordeZa.Entity.Muhasebe
             // rate would also make the factor exactly 1, and the split would move nothing.
             if (kdvHesabi.KdvOrani == 0)
             {
-                throw new Core.Model.Exceptions.NullException("Otomatik Kdv Hesaplama Tanımlanmış Fakat Kdv Oranı Sıfır Olarak Belirlenmiş",null);
+                throw new Core.Model.Exceptions.NullException("Otomatik Kdv Hesaplama Tanımlanmış Fakat Kdv Oranı Sıfır Olarak Belirlenmiş",(Core.Model.BaseEntity)null);
             }
 
             MuhasebeFisiSatiri yeniSatir = Core.Model.Service.CreateEntity<MuhasebeFisiSatiri>(false);

@@ -1,9 +1,9 @@
 using Core.Model;
 using Core.Model.Exceptions;
-using static Core.Model.Utility;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
 	/// <summary>
 	/// Central settings row stored in PARAMETRELER; one object carries tax, default ledger
 	/// accounts, imaging and identity-query settings.

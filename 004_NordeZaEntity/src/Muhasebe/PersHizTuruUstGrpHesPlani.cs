@@ -1,8 +1,8 @@
 using Core.Model;
-using static Core.Model.Utility;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
 	/// <summary>
 	/// Links a staff member and a service type top group to a leaf ledger account; the leaf rule
 	/// comes from the base class.

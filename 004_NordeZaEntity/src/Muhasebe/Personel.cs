@@ -247,11 +247,11 @@ namespace NordeZa.Entity.Muhasebe
             this.BabaAdi = kimlik.BabaAd;
             if (kimlik.Cinsiyet == "Erkek")
             {
-                this.Cinsiyeti = Cinsiyet.Erkek;
+                this.Cinsiyeti = NordeZa.Cinsiyet.Erkek;
             }
             else
             {
-                this.Cinsiyeti = Cinsiyet.Kadın;
+                this.Cinsiyeti = NordeZa.Cinsiyet.Kadın;
             }
             if (!string.IsNullOrEmpty(kimlik.DogumTarih))
             {
@@ -925,7 +925,7 @@ namespace NordeZa.Entity.Muhasebe
         }
 
         [FieldSetting(true, false, "Cinsiyetini Boş Geçemezsiniz", "CINSIYETI")]
-        public Cinsiyet Cinsiyeti
+        public NordeZa.Cinsiyet Cinsiyeti
         {
             get
             {
@@ -1324,7 +1324,7 @@ namespace NordeZa.Entity.Muhasebe
         public PersonelGorev gorevi;
         public long gorevi_ID;
         public MedeniHal medeniHali;
-        public Cinsiyet cinsiyeti;
+        public NordeZa.Cinsiyet cinsiyeti;
         public string drTescilNo;
         public string kullaniciAdi;
         public string telefonu;

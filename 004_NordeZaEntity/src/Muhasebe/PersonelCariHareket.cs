@@ -4,6 +4,7 @@ using Core.Model.Exceptions;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Staff account movement; a row may carry a debit, a credit or both, and may be tied to a
     /// payment slip that is removed with it.

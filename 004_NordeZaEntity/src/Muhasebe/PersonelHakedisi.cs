@@ -5,6 +5,7 @@ using Core.Model.Exceptions;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Earnings entry for one staff member, dated to the day the amount should take effect.
     /// </summary>

@@ -1,8 +1,8 @@
 using Core.Model;
-using static Core.Model.Utility;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
 	/// <summary>
 	/// Base link from a staff member to a ledger account; the account must be a leaf.
 	/// </summary>

@@ -2,6 +2,7 @@ using Core.Model;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Account plan mapping keyed by a service type rather than by a single service.
     /// </summary>

@@ -3,6 +3,7 @@ using NordeZa.Entity.Fenromex;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Account plan mapping keyed by a single service; the Hizmet property hides the base class
     /// member of the same name.

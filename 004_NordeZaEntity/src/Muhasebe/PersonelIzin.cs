@@ -5,6 +5,7 @@ using NordeZa.Entity.Fenromex;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Leave request. The end date is derived from the start date and the duration, skipping
     /// holidays and, depending on a setting, Sundays.

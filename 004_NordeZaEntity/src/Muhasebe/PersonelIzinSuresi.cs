@@ -2,6 +2,7 @@ using Core.Model;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Leave duration row belonging to a leave type, holding a day count, a duration and a validity
     /// period.

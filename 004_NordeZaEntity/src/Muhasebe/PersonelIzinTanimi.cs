@@ -2,6 +2,7 @@ using Core.Model;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Assigns a leave type to a staff member with a number of valid days; these are the
     /// entitlements checked before the leave limit is applied.

@@ -3,6 +3,7 @@ using Core.Model;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Salary record for one staff member on a given date.
     /// </summary>

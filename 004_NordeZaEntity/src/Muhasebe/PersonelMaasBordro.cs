@@ -1,9 +1,9 @@
 using System;
 using Core.Model;
-using static Core.Model.Utility;
 using Core.Model.Exceptions;
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Payroll record for one employee and one pay period. Net and carry-over figures are derived
     /// on every property change and every change to the other-receivables list, so they never need

@@ -1,9 +1,9 @@
 using System;
 using Core.Model;
-using static Core.Model.Utility;
 using Core.Model.Exceptions;
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Extra amount owed to the employee on one payroll record; the Tutar values are summed into
     /// the record's other-receivables total.

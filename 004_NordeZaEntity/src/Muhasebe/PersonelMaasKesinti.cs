@@ -1,9 +1,9 @@
 using System;
 using Core.Model;
-using static Core.Model.Utility;
 using Core.Model.Exceptions;
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Deduction on one payroll record. Hakedisten decides whether it reduces entitlement or
     /// salary, and it is counted in exactly one of the two totals.

@@ -1,11 +1,11 @@
 using Core.Model;
-using static Core.Model.Utility;
 using System.Xml.Serialization;
 using Core.Model.Exceptions;
 
 
 namespace  NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Card payment terminal stored in the POS_CIHAZLARI table, with custom column mappings.
     /// </summary>

@@ -6,13 +6,13 @@ using Core;
 using Core.Model;
 using Core.Model.Db;
 using Core.Model.Exceptions;
-using static Core.Model.Utility;
 
 using NordeZa;
 using NordeZa.Entity.Fenromex;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Supplier account entity. Rows cannot be deleted through DeleteBefore, and a ledger
     /// sub-account can be created once per supplier.

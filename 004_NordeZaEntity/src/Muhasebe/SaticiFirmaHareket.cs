@@ -6,12 +6,12 @@ using Core;
 using Core.Model;
 using Core.Model.Db;
 using Core.Model.Exceptions;
-using static Core.Model.Utility;
 
 using NordeZa;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     [ClassSettingAttribute(false, "", true, false)]
     public class SaticiFirmaHareket : Core.Model.Entity
     {

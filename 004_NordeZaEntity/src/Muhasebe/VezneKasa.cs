@@ -2,6 +2,7 @@ using System;
 using Core.Model;
 using static Core.Model.Provider;
 using Core.Model.Exceptions;
+using Db = Core.Model.Db;
 
 namespace NordeZa.Entity.Muhasebe
 {

@@ -1,8 +1,8 @@
-using static Core.Model.Utility;
 using Core.Model;
 
 namespace NordeZa.Entity.SolriRa
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Address entry that can point to a parent address of the same type, forming a hierarchy.
     /// </summary>

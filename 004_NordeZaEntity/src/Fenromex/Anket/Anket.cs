@@ -105,7 +105,7 @@ namespace NordeZa.Entity.Fenromex.Anket
                     // "Anket" names the question field that points back to this survey and is used
                     // as the filter.
                     sorular = new EntityList<AnketSoru>("Anket", this);
-                    sorular.Oku();
+                    sorular.Oku(false);
                 }
                 return sorular;
             }

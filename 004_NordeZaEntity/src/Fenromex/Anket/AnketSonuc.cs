@@ -4,6 +4,7 @@ using Core.Model.Exceptions;
 
 namespace NordeZa.Entity.Fenromex.Anket
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// One completed run of a survey: the chosen Anket, one answer row per question, and the
     /// machine it was filled on.

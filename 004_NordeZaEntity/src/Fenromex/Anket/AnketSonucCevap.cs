@@ -4,6 +4,7 @@ using Core.Model.Exceptions;
 
 namespace NordeZa.Entity.Fenromex.Anket
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// One answer to one question inside a survey result, pointing at the chosen option and holding
     /// optional free text.

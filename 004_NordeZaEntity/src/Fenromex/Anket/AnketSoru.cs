@@ -2,6 +2,7 @@ using Core.Model;
 
 namespace NordeZa.Entity.Fenromex.Anket
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// A survey question, holding its text, its allowed options and whether answers may be chosen
     /// from outside that list.

@@ -1,9 +1,8 @@
+using Core.Model;
 namespace NordeZa.Entity.Fenromex.Yetki
 {
-    using Core.Model;
     using static Core.Model.Utility;
     using System.Runtime.CompilerServices;
-    using Service = Core.Model.Utility.Service;
 
     [ClassSetting(false, "", false, false)]
     public class YtkKontrolSablonItem : YtkBase

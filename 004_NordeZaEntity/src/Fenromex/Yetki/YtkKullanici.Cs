@@ -1,14 +1,13 @@
+using Core.Model;
 namespace NordeZa.Entity.Fenromex.Yetki
 {
     using NordeZa.Entity.Muhasebe;
-    using Core.Model;
     using Core.Model.Db;
     using static Core.Model.Utility;
     using System.Runtime.CompilerServices;
-    using Service = Core.Model.Utility.Service;
 
     [ClassSetting(false, "", false, false)]
-    public class YtkKullanici : Entity
+    public class YtkKullanici : Core.Model.Entity
     {
         public string userName;
         public string password;

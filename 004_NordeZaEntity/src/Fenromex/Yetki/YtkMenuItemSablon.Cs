@@ -1,12 +1,11 @@
+using Core.Model;
 namespace NordeZa.Entity.Fenromex.Yetki
 {
-    using Core.Model;
     using static Core.Model.Utility;
     using System.Runtime.CompilerServices;
-    using Service = Core.Model.Utility.Service;
 
     [ClassSetting(false, "", false, false)]
-    public class YtkMenuItemSablon : Entity
+    public class YtkMenuItemSablon : Core.Model.Entity
     {
         public YtkSablon sablonu;
         public long sablonu_ID;

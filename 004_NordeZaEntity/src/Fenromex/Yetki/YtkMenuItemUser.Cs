@@ -1,12 +1,11 @@
+using Core.Model;
 namespace NordeZa.Entity.Fenromex.Yetki
 {
-    using Core.Model;
     using static Core.Model.Utility;
     using System.Runtime.CompilerServices;
-    using Service = Core.Model.Utility.Service;
 
     [ClassSetting(false, "", false, false)]
-    public class YtkMenuItemUser : Entity
+    public class YtkMenuItemUser : Core.Model.Entity
     {
         public int menuID;
         public YtkKullanici kullanici;

@@ -16,7 +16,7 @@ namespace NordeZa.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://saglik.sgk.gov.tr/saglikws/services/ProvizyonIslemleri")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18093/saglikws/services/ProvizyonIslemleri")]
         public string NordeZa_Medula_ProvizyonIslemleri_ProvizyonIslemleriService {
             get {
                 return ((string)(this["NordeZa_Medula_ProvizyonIslemleri_ProvizyonIslemleriService"]));
@@ -26,7 +26,7 @@ namespace NordeZa.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://212.175.169.157/sbkpsws/service.asmx")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18092/sbkpsws/service.asmx")]
         public string NordeZa_TcKimlikWebService_Service {
             get {
                 return ((string)(this["NordeZa_TcKimlikWebService_Service"]));
@@ -36,7 +36,7 @@ namespace NordeZa.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://medula.sgk.gov.tr:80/medulaws/services/YardimciIslemler")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18093/medulaws/services/YardimciIslemler")]
         public string NordeZa_medula3_YardimciIslemler_YardimciIslemlerService {
             get {
                 return ((string)(this["NordeZa_medula3_YardimciIslemler_YardimciIslemlerService"]));
