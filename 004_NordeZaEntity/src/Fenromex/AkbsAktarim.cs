@@ -72,10 +72,11 @@ namespace NordeZa.Entity.Fenromex
                 Konaklama konaklama = Service.CreateEntity<Konaklama>(false);
                 konaklama.Adi = akbs.Hasta.Adi;
                 konaklama.Soyadi = akbs.Hasta.Soyadi;
+                konaklamalar.Add(konaklama);
             }
             string md = this.getMd5Hash(this.createXml("", konaklamalar));
             string aktarilacakIcerik = this.createXml("<?hash " + md + " ?>", konaklamalar);
-            FileStream fs = new FileStream("C:\\akbs.xml", FileMode.Create);
+            FileStream fs = new FileStream(global::NordeZa.Properties.Settings.Default.AkbsDosyasi, FileMode.Create);
             byte[] info = System.Text.Encoding.GetEncoding("iso-8859-9").GetBytes(aktarilacakIcerik);
             fs.Write(info, 0, info.Length);
             fs.Close();
@@ -111,12 +112,18 @@ namespace NordeZa.Entity.Fenromex
             System.Xml.XmlAttribute tarih = document.CreateAttribute("Tarih");
             tarih.Value = "";
             System.Xml.XmlAttribute GonProg = document.CreateAttribute("GonderenProgram");
-            tesiskodu.Value = this.GonProg;
+            GonProg.Value = this.GonProg;
             System.Xml.XmlAttribute GonProgVer = document.CreateAttribute("GonderenProgramVersiyon");
             GonProgVer.Value = this.GonProgVer;
+            root.Attributes.Append(tesiskodu);
+            root.Attributes.Append(tarih);
+            root.Attributes.Append(GonProg);
+            root.Attributes.Append(GonProgVer);
             foreach (Konaklama kon in konaklamalar)
             {
                 System.Xml.XmlElement kisi = document.CreateElement("Kisi");
+                kisi.SetAttribute("Adi", kon.Adi);
+                kisi.SetAttribute("Soyadi", kon.Soyadi);
                 root.AppendChild(kisi);
             }
             document.AppendChild(root);

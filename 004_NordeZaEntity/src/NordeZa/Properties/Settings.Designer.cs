@@ -42,5 +42,14 @@ namespace NordeZa.Properties {
                 return ((string)(this["NordeZa_medula3_YardimciIslemler_YardimciIslemlerService"]));
             }
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("C:\\akbs.xml")]
+        public string AkbsDosyasi {
+            get {
+                return ((string)(this["AkbsDosyasi"]));
+            }
+        }
     }
 }
