@@ -220,7 +220,7 @@ namespace NordeZa.Entity.Muhasebe
             object sonuc = null;
             using (DbSession session = new DbSession(false, 1))
             {
-                sonuc = session.ExecuteScalarSqlScript(q, null);
+                sonuc = session.ExecuteScalarSqlScript(q.Replace("2008", Utility.Service.AktifDatabase.DatabaseName), null);
             }
 
             // The scalar is unboxed as an int, so the ID column type must be int. A bigint ID
