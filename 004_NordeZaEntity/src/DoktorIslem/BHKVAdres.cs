@@ -1,17 +1,17 @@
 using System;
 using System.Configuration;
 using Core.Model;
-using Core.Model.Utility;
 using NordeZa.Entity.Fenromex;
 
 namespace NordeZa.Entity.DoktorIslem
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Address row for a confirmed infectious-disease case; the case reference is its key, so one
     /// case can carry several address rows.
     /// </summary>
     [ClassSetting(ClassTip =false, ClassJoinClause ="", IsTable =true, IsView =false)]
-    public class BHKVAdres : Entity
+    public class BHKVAdres : Core.Model.Entity
     {
         public BulasiciHastalikKesinVaka bHVK;
         public Int64 bHVK_ID;

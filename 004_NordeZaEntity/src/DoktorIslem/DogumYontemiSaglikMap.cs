@@ -1,15 +1,15 @@
 using System;
 using System.Configuration;
 using Core.Model;
-using Core.Model.Utility;
 
 namespace NordeZa.Entity.DoktorIslem
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Joins a baby's birth record to a baby-health procedure; the birth record is the key side.
     /// </summary>
     [ClassSetting(ClassTip =false, ClassJoinClause ="", IsTable =true, IsView =false)]
-    public class DogumYontemiSaglikMap : Entity
+    public class DogumYontemiSaglikMap : Core.Model.Entity
     {
         public BebekDogumBilgisi bebekDogumBilgisi;
         public Int64 bebekDogumBilgisi_ID;

@@ -1,17 +1,17 @@
 using System;
 using System.Configuration;
 using Core.Model;
-using Core.Model.Utility;
 using NordeZa.Entity.Fenromex;
 
 namespace NordeZa.Entity.DoktorIslem
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// One cause of death on a death notice; the notice is its key, so a notice can have many
     /// causes.
     /// </summary>
     [ClassSetting(ClassTip =false, ClassJoinClause ="", IsTable =true, IsView =false)]
-    public class OlumNedeni : Entity
+    public class OlumNedeni : Core.Model.Entity
     {
         public OlumBildirimi olumBildirimi;
         public Int64 olumBildirimi_ID;

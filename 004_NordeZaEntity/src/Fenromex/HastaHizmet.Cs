@@ -1,10 +1,9 @@
+using Core.Model;
 namespace NordeZa.Entity.Fenromex
 {
     using NordeZa.Entity.Muhasebe;
-    using Core.Model;
-    using Core.Model.Utility;
+    using static Core.Model.Utility;
     using System.Runtime.CompilerServices;
-    using Service = Core.Model.Utility.Service;
 
     [ClassSetting(true, "HASTA_HIZMET", false, true)]
     public class HastaHizmet : HastaFormItem
@@ -15,7 +14,7 @@ namespace NordeZa.Entity.Fenromex
         private NordeZa.Entity.Muhasebe.FaturaItem faturaItem;
         private long faturaItem_ID;
 
-        [FieldSetting(true, true, "", JoinType.Inner, "FATURA_ITEM_ID", false)]
+        [FieldSetting(true, true, "", JoinType.InnerJoin, "FATURA_ITEM_ID", false)]
         public NordeZa.Entity.Muhasebe.FaturaItem FaturaItem
         {
             get
@@ -32,7 +31,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, true, "", JoinType.Melez, "HASTA_ID", false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "HASTA_ID", false)]
         public Hasta Hasta
         {
             get

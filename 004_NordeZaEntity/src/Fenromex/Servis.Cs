@@ -1,10 +1,9 @@
+using Core.Model;
 namespace NordeZa.Entity.Fenromex
 {
     using NordeZa.Entity.SolriRa;
-    using Core.Model;
-    using Core.Model.Utility;
+    using static Core.Model.Utility;
     using System.Runtime.CompilerServices;
-    using Service = Core.Model.Utility.Service;
 
     [ClassSetting(true, "SERVIS", true, true)]
     public class Servis : EntityCustom
@@ -54,7 +53,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, false, "", JoinType.Inner, "SKRS_ID", false)]
+        [FieldSetting(true, false, "", JoinType.InnerJoin, "SKRS_ID", false)]
         public SkrsServis Skrs
         {
             get

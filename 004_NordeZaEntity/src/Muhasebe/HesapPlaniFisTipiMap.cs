@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 using Core.Model;
 using Core.Model.Exceptions;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 namespace NordeZa.Entity.Muhasebe
 {
@@ -25,7 +25,7 @@ namespace NordeZa.Entity.Muhasebe
         }
         public HesapPlani hesapPlani;
         public long hesapPlani_ID;
-        [FieldSetting(true, false, "Hesap Planını Boş Geçemezsiniz", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, false, "Hesap Planını Boş Geçemezsiniz", JoinType.InnerJoin, "", false, false)]
         public HesapPlani HesapPlani
         {
             get

@@ -4,6 +4,7 @@ using Core.Model.Exceptions;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Staff account movement; a row may carry a debit, a credit or both, and may be tied to a
     /// payment slip that is removed with it.
@@ -30,7 +31,7 @@ namespace NordeZa.Entity.Muhasebe
         #endregion
 
         #region Ozellikler
-        [FieldSetting(true, false, "Alacaklı Personeli Boş Geçemezsiniz", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, false, "Alacaklı Personeli Boş Geçemezsiniz", JoinType.InnerJoin, "", false, false)]
         public Personel Personel {
             get {
                 // Loaded lazily on first read from personel_ID, in the entity's own session, and
@@ -62,7 +63,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("BorcTutari", value, false); }
         }
 
-        [FieldSetting(true, true, "", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.InnerJoin, "", false, false)]
         public TediyeFisi TediyeFisi {
             get {
                 if (tediyeFisi == null)

@@ -5,6 +5,7 @@ using Core.Model.Exceptions;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Earnings entry for one staff member, dated to the day the amount should take effect.
     /// </summary>
@@ -23,7 +24,7 @@ namespace NordeZa.Entity.Muhasebe
         #endregion
 
         #region Ozellikler
-        [FieldSetting(true, false, "Personeli Boş Geçemezsiniz", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, false, "Personeli Boş Geçemezsiniz", JoinType.InnerJoin, "", false, false)]
         public Personel Personel {
             get {
                 if (personel == null)

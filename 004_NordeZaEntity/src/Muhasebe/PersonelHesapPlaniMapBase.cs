@@ -1,13 +1,13 @@
 using Core.Model;
-using Core.Model.Utility;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
 	/// <summary>
 	/// Base link from a staff member to a ledger account; the account must be a leaf.
 	/// </summary>
 	[ClassSetting(false, "", true, false)]
-	public class PersonelHesapPlaniMapBase : Entity
+	public class PersonelHesapPlaniMapBase : Core.Model.Entity
 	{
 		public Personel personel;
 		public long personel_ID;

@@ -3,18 +3,17 @@ using System.Xml.Serialization;
 
 
 using Core;
-using Core.Controls;
 using Core.Model;
 using Core.Model.Db;
 using Core.Model.Exceptions;
-using Core.Model.Utility;
 
 using NordeZa;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     [ClassSettingAttribute(false, "", true, false)]
-    public class SaticiFirmaHareket : Entity
+    public class SaticiFirmaHareket : Core.Model.Entity
     {
         public SaticiFirma saticiFirma;
         public long saticiFirma_ID;
@@ -23,7 +22,7 @@ namespace NordeZa.Entity.Muhasebe
         public DateTime tarih;
         public string aciklama;
 
-        [FieldSettingAttribute(true, false, "Satıcı Firma Bilgisini Boş Geçemezsiniz", JoinType.None, "")]
+        [FieldSettingAttribute(true, false, "Satıcı Firma Bilgisini Boş Geçemezsiniz", JoinType.LeftJoin, "")]
         public SaticiFirma SaticiFirma
         {
             get
