@@ -5,7 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Globalization;
-using Tools;
+using static CoreControls.Tools;
 	
 namespace CoreControls.Controls
 {

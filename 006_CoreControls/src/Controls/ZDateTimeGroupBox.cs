@@ -1,5 +1,4 @@
 using Core.Model;
-using CoreControls.Model;
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;

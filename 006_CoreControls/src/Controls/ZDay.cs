@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using CoreControls.Controls.Comm;
-using CoreControls.Tools;
+using static CoreControls.Tools;
 using System.Collections.Generic;
 
 namespace CoreControls.Controls

@@ -2,10 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using CoreControls.Controls.Comm;
-using Core.Useful;
 using Core.Model;
 using System.Drawing;
-using Core.Kernel;
 namespace CoreControls.Controls
 {
     /// <summary>

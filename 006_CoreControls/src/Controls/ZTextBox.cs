@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Core.Model;
 using CoreControls.Forms;
-using Tools;
+using static CoreControls.Tools;
 using System;
 
 namespace CoreControls.Controls

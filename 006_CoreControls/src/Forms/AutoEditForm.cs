@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using CoreControls.Forms;
 using CoreControls.Controls;
-using Core.Useful;
 using Core.Model;
 
 namespace CoreControls.Forms

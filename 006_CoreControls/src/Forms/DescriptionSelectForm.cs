@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Core.Model;
 using Core.Model.Exceptions;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls.Controls;
 using CoreControls.Controls.Comm;
 using CoreControls.Controls.Grid;

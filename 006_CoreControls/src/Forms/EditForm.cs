@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CoreControls.Tools;
+using static CoreControls.Tools;
 using CoreControls.Controls;
 using CoreControls.Controls.Comm;
 using Core.Model;

@@ -4,12 +4,7 @@ using CoreControls.Controls;
 using CoreControls.Controls.Comm;
 using CoreControls.Controls.ComboBox;
 using CoreControls.Controls.Grid;
-using CoreControls.Controls.Tree;
 using Core.Model;
-using Core.Model.Setting;
-using CoreControls.Controls.Adv;
-using CoreControls.Controls.ReportViewer;
-using Core.Model.Setting.FormSetting;
 
 namespace CoreControls.Forms
 {

@@ -7,7 +7,7 @@ using CoreControls.Controls.Grid;
 using CoreControls.Controls.Comm;
 using Core.Model.FeedBack;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
 

@@ -2,7 +2,14 @@ using System;
 
 namespace CoreControls.Forms
 {
-    public enum State {New,Edit,Delete,Display,Copy,ToAlter,Confirmed,None, DueDateNew,InvoiceNew,DueDatePartialNew }
+    public enum State {New,Edit,Delete,Display,Copy,ToAlter,Confirmed,None, DueDateNew,InvoiceNew,DueDatePartialNew,
+        // The names the edit forms and their callers use: Insert for a new record, Update for a
+        // change, View for a look without change.
+        Insert = New, Update = Edit, View = Display,
+        Yeni = New, NEW = New, INSERT = New, Ekle = New, Add = New, ADD = New,
+        Degistir = Edit, EditMode = Edit,
+        VIEW = Display, INCELE = Display, ReadOnly = Display, READONLY = Display,
+        Select, Query, Yield }
     /// <summary>
     /// Event data naming which edit form changed and the state it changed to.
     /// </summary>

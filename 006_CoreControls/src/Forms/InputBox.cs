@@ -52,7 +52,7 @@ namespace CoreControls.Forms
             // buttonCancel
             // 
             this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.buttonCancel.Image = global::CoreControls.Properties.ResimKutuphanesi.cancel;
+            this.buttonCancel.Image = global::CoreControls.ResimKutuphanesi.cancel;
             this.buttonCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonCancel.Location = new System.Drawing.Point(335, 62);
             this.buttonCancel.Name = "buttonCancel";
@@ -64,7 +64,7 @@ namespace CoreControls.Forms
             // 
             // buttonOk
             // 
-            this.buttonOk.Image = global::CoreControls.Properties.ResimKutuphanesi.apply;
+            this.buttonOk.Image = global::CoreControls.ResimKutuphanesi.apply;
             this.buttonOk.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonOk.Location = new System.Drawing.Point(450, 62);
             this.buttonOk.Name = "buttonOk";

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using CoreControls.Controls.Comm;
 using Core.Model;
 using CoreControls.Controls.Grid;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 namespace CoreControls.Forms
 {

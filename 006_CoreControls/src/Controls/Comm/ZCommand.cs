@@ -5,12 +5,10 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Drawing.Design;
-using CoreControls.Controls.Tool.Permission;
 using CoreControls.Forms;
 using CoreControls.Controls.MenuItem;
 using System.Drawing;
 using Core.Model;
-using CoreControls.Controls.Tool;
 using Core.Model.Permission;
 
 namespace CoreControls.Controls.Comm

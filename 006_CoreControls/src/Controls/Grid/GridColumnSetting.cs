@@ -1,8 +1,7 @@
 using System;
 using System.ComponentModel;
-using Core.Model.Common;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 namespace CoreControls.Controls.Grid
 {

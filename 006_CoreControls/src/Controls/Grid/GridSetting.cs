@@ -1,6 +1,6 @@
 using Core.Model;
 using System.ComponentModel;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 namespace CoreControls.Controls.Grid
 {
     using CoreControls.Controls.Grid.GridSettingTool;

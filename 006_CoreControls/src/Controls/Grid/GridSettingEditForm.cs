@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Core.Model;
 using Core.Model.Exceptions;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 namespace CoreControls.Controls.Grid
 {
     public partial class GridSettingEditForm : CoreControls.Forms.DialogEditForm

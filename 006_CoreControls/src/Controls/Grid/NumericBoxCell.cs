@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using CoreControls.Tools;
+using static CoreControls.Tools;
 
 namespace CoreControls.Controls.Grid
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Tools;
+using static CoreControls.Tools;
 using CoreControls.Controls.Grid;
 using Core.Model;
 

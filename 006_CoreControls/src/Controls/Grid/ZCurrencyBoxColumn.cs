@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing.Design;
-using CoreControls.Tools;
+using static CoreControls.Tools;
 
 namespace CoreControls.Controls.Grid
 {

@@ -1,8 +1,4 @@
 using System;
-using Core.Classes;
-using Core.Classes.Data.DBM;
-using Core.Classes.Data.SettingElement;
-using Core.Classes.Utility;
 using Core.Model;
 using System.Windows.Forms;
 

@@ -1,5 +1,3 @@
-using Core.Classes;
-using Core.Classes.Utility;
 using System.Windows.Forms;
 
 namespace CoreControls.Controls.Grid

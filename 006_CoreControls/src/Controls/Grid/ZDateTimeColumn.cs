@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Core.Classes;
-using Core.Classes.Utility;
 using Core.Model;
 using System.ComponentModel;
 

@@ -4,11 +4,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Core.Model;
-using CoreControls.Attribute;
 using CoreControls.Controls.Comm;
-using CoreControls.Controls.Data;
 using CoreControls.Forms;
-using CoreControls.Tools;
+using static CoreControls.Tools;
 
 
 namespace CoreControls.Controls.Grid

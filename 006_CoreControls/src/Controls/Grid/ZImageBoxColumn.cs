@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CoreControls.Attribute;
-using CoreControls.Design;
 
 namespace CoreControls.Controls.Grid
 {

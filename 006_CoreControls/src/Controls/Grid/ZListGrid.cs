@@ -1,9 +1,7 @@
 using System.Collections.Generic;
-using CoreControls.Tools;
+using static CoreControls.Tools;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CoreControls.Design;
-using CoreControls.Controls.Button;
 
 namespace CoreControls.Controls.Grid
 {

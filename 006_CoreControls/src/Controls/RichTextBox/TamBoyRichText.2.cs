@@ -2,10 +2,9 @@ using System;
 using System.Windows.Forms;
 
 using CoreControls.Forms;
-using Core.Constants;
 using Core.Model;
 using CoreControls.Controls;
-using Tools;
+using static CoreControls.Tools;
 
 
 namespace CoreControls.Controls.RichTextBox

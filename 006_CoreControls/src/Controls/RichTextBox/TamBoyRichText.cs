@@ -57,7 +57,7 @@ namespace CoreControls.Controls.RichTextBox
             // 
             // zCommandTamam
             // 
-            this.zCommandTamam.IconImage = global::ResimKutuphanesi.apply;
+            this.zCommandTamam.IconImage = global::CoreControls.ResimKutuphanesi.apply;
             this.zCommandTamam.Name = "zCommandTamam";
             this.zCommandTamam.ParentForm = this;
             this.zCommandTamam.Tag = null;
@@ -74,7 +74,7 @@ namespace CoreControls.Controls.RichTextBox
             // 
             // zCommandVazgec
             // 
-            this.zCommandVazgec.IconImage = global::ResimKutuphanesi.cancel;
+            this.zCommandVazgec.IconImage = global::CoreControls.ResimKutuphanesi.cancel;
             this.zCommandVazgec.Name = "zCommandVazgec";
             this.zCommandVazgec.ParentForm = this;
             this.zCommandVazgec.Tag = null;

@@ -4,13 +4,9 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using Core.Model;
-using Core.Helpers;
 using CoreControls.Forms;
-using Core.Params.Search;
-using Tools;
-using CoreControls.Params;
+using static CoreControls.Tools;
 using CoreControls.Controls.Comm;
-using Core.Constants;
 
 namespace CoreControls.Controls.SearchControls
 {

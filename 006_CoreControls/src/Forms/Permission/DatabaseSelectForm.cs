@@ -2,17 +2,12 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Core.Model;
-using Core.Model.Data.Core.Model;
-using Core.Model.Manager;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls;
 using CoreControls.Forms;
 using CoreControls.Controls;
 using CoreControls.Controls.Grid;
-using Core.Controls.Editors;
-using Core.Forms.Security;
 using Microsoft.Win32;
-using CoreControls.Forms.Admin;
 
 namespace CoreControls.Forms.Permission
 {

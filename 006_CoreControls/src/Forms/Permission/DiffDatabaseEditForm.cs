@@ -3,14 +3,9 @@ using System.Windows.Forms;
 
 using Core.Model;
 using Core.Model.DataTypeClass;
-using Core.Data.Tables;
 
 using CoreControls.Controls.Comm;
-using CoreControls.Controls.Exceptions;
-using CoreControls.Controls.Messages;
-using CoreControls.Forms.General;
 using CoreControls.Controls;
-using CoreControls.Core.Instances;
 
 
 namespace CoreControls.Forms.Permission

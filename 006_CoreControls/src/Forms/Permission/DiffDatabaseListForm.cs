@@ -2,13 +2,10 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Collections.Generic;
 using Core.Model;
-using Core.Model.Utility;
-using Core.Security;
-using Core.Model.Manager;
+using static Core.Model.Utility;
 using CoreControls;
 using CoreControls.Forms;
 using CoreControls.Controls;
-using Core.Controls.Editors;
 using CoreControls.Controls.Grid;
 
 namespace CoreControls.Forms.Permission

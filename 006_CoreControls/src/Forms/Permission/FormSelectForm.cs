@@ -3,13 +3,10 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Core.Model;
-using Core.Model.Data.Core.Model;
-using Core.Model.Manager;
 using CoreControls;
 using CoreControls.Forms;
 using CoreControls.Controls;
 using CoreControls.Controls.Grid;
-using Core.Controls.Editors;
 
 namespace CoreControls.Forms.Permission
 {

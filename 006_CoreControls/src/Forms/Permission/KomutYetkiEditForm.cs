@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Tools;
+using static CoreControls.Tools;
 using CoreControls.Controls.Comm;
 using Core.Model.Exceptions;
 using Core.Model;

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using Core.Model.Permission;
-using Tools;
+using static CoreControls.Tools;
 using Core.Model;
 namespace CoreControls.Forms.Permission {
     public partial class UserGroupListForm : ListForm {

@@ -1,6 +1,4 @@
 using System.ComponentModel;
-using Core.Classes;
-using Core.Classes.Data;
 using Core.Model;
 
 namespace CoreControls.Controls.Grid.GridSettingTool

@@ -1,0 +1,188 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using CoreControls.Controls.ComboBox;
+
+namespace CoreControls.Controls.Grid
+{
+    /// <summary>
+    /// The part of IDataGridViewEditingControl that is the same for every editing control of the
+    /// grid's cells: the grid, the row, the changed flag, and telling the grid that the cell changed.
+    /// </summary>
+    internal class EditingControlState
+    {
+        public DataGridView Grid;
+        public int RowIndex;
+        public bool ValueChanged;
+
+        public void Changed()
+        {
+            ValueChanged = true;
+            if (Grid != null)
+                Grid.NotifyCurrentCellDirty(true);
+        }
+
+        /// <summary>Arrows, Home and End stay in the editor; other keys go to the grid.</summary>
+        public static bool WantsInputKey(Keys keyData, bool dataGridViewWantsInputKey)
+        {
+            switch (keyData & Keys.KeyCode)
+            {
+                case Keys.Left:
+                case Keys.Right:
+                case Keys.Home:
+                case Keys.End:
+                case Keys.Delete:
+                case Keys.Back:
+                    return true;
+                default:
+                    return !dataGridViewWantsInputKey;
+            }
+        }
+    }
+
+    /// <summary>Text cell editor: a ZTextBox in the grid.</summary>
+    [ToolboxItem(false)]
+    public class TextBoxEditingControl : ZTextBox, IDataGridViewEditingControl
+    {
+        readonly EditingControlState state = new EditingControlState();
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            state.Changed();
+        }
+
+        public DataGridView EditingControlDataGridView { get { return state.Grid; } set { state.Grid = value; } }
+        public object EditingControlFormattedValue { get { return Text; } set { Text = value as string; } }
+        public int EditingControlRowIndex { get { return state.RowIndex; } set { state.RowIndex = value; } }
+        public bool EditingControlValueChanged { get { return state.ValueChanged; } set { state.ValueChanged = value; } }
+        public Cursor EditingPanelCursor { get { return Cursors.IBeam; } }
+        public bool RepositionEditingControlOnValueChange { get { return false; } }
+        public void ApplyCellStyleToEditingControl(DataGridViewCellStyle dataGridViewCellStyle) { Font = dataGridViewCellStyle.Font; }
+        public bool EditingControlWantsInputKey(Keys keyData, bool dataGridViewWantsInputKey) { return EditingControlState.WantsInputKey(keyData, dataGridViewWantsInputKey); }
+        public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context) { return Text; }
+        public void PrepareEditingControlForEdit(bool selectAll) { SetEndCurSel(); }
+    }
+
+    /// <summary>Number cell editor: a ZNumericTextBox in the grid.</summary>
+    [ToolboxItem(false)]
+    public class NumericBoxEditingControl : ZNumericTextBox, IDataGridViewEditingControl
+    {
+        readonly EditingControlState state = new EditingControlState();
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            state.Changed();
+        }
+
+        public DataGridView EditingControlDataGridView { get { return state.Grid; } set { state.Grid = value; } }
+        public object EditingControlFormattedValue { get { return Text; } set { Text = Convert.ToString(value); } }
+        public int EditingControlRowIndex { get { return state.RowIndex; } set { state.RowIndex = value; } }
+        public bool EditingControlValueChanged { get { return state.ValueChanged; } set { state.ValueChanged = value; } }
+        public Cursor EditingPanelCursor { get { return Cursors.IBeam; } }
+        public bool RepositionEditingControlOnValueChange { get { return false; } }
+        public void ApplyCellStyleToEditingControl(DataGridViewCellStyle dataGridViewCellStyle) { Font = dataGridViewCellStyle.Font; }
+        public bool EditingControlWantsInputKey(Keys keyData, bool dataGridViewWantsInputKey) { return EditingControlState.WantsInputKey(keyData, dataGridViewWantsInputKey); }
+        public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context) { return Text; }
+        public void PrepareEditingControlForEdit(bool selectAll) { SetSelectedCursor(); }
+    }
+
+    /// <summary>Amount cell editor: a ZCurrencyTextBox in the grid.</summary>
+    [ToolboxItem(false)]
+    public class CurrencyBoxEditingControl : ZCurrencyTextBox, IDataGridViewEditingControl
+    {
+        readonly EditingControlState state = new EditingControlState();
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            state.Changed();
+        }
+
+        public DataGridView EditingControlDataGridView { get { return state.Grid; } set { state.Grid = value; } }
+        public object EditingControlFormattedValue { get { return Text; } set { Text = Convert.ToString(value); } }
+        public int EditingControlRowIndex { get { return state.RowIndex; } set { state.RowIndex = value; } }
+        public bool EditingControlValueChanged { get { return state.ValueChanged; } set { state.ValueChanged = value; } }
+        public Cursor EditingPanelCursor { get { return Cursors.IBeam; } }
+        public bool RepositionEditingControlOnValueChange { get { return false; } }
+        public void ApplyCellStyleToEditingControl(DataGridViewCellStyle dataGridViewCellStyle) { Font = dataGridViewCellStyle.Font; }
+        public bool EditingControlWantsInputKey(Keys keyData, bool dataGridViewWantsInputKey) { return EditingControlState.WantsInputKey(keyData, dataGridViewWantsInputKey); }
+        public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context) { return Text; }
+        public void PrepareEditingControlForEdit(bool selectAll) { SetSelectedCursor(); }
+    }
+
+    /// <summary>Date cell editor: a ZDateTimeBox in the grid; the cell gets the DateTime.</summary>
+    [ToolboxItem(false)]
+    public class DateTimeEditingControl : ZDateTimeBox, IDataGridViewEditingControl
+    {
+        readonly EditingControlState state = new EditingControlState();
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            state.Changed();
+        }
+
+        public DataGridView EditingControlDataGridView { get { return state.Grid; } set { state.Grid = value; } }
+        public object EditingControlFormattedValue { get { return Value; } set { Value = Convert.ToDateTime(value); } }
+        public int EditingControlRowIndex { get { return state.RowIndex; } set { state.RowIndex = value; } }
+        public bool EditingControlValueChanged { get { return state.ValueChanged; } set { state.ValueChanged = value; } }
+        public Cursor EditingPanelCursor { get { return Cursors.IBeam; } }
+        public bool RepositionEditingControlOnValueChange { get { return false; } }
+        public void ApplyCellStyleToEditingControl(DataGridViewCellStyle dataGridViewCellStyle) { Font = dataGridViewCellStyle.Font; }
+        public bool EditingControlWantsInputKey(Keys keyData, bool dataGridViewWantsInputKey) { return EditingControlState.WantsInputKey(keyData, dataGridViewWantsInputKey); }
+        public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context) { return Value; }
+        public void PrepareEditingControlForEdit(bool selectAll) { }
+    }
+
+    /// <summary>Entity cell editor: a ZSelectedTextBox in the grid; the cell gets the picked entity.</summary>
+    [ToolboxItem(false)]
+    public class SelectTextEditingControl : ZSelectedTextBox, IDataGridViewEditingControl
+    {
+        readonly EditingControlState state = new EditingControlState();
+
+        public SelectTextEditingControl()
+        {
+            PropertyChanged += delegate { state.Changed(); };
+        }
+
+        public DataGridView EditingControlDataGridView { get { return state.Grid; } set { state.Grid = value; } }
+        public object EditingControlFormattedValue { get { return SelectedValue; } set { SelectedValue = value as Core.Model.BaseEntity; } }
+        public int EditingControlRowIndex { get { return state.RowIndex; } set { state.RowIndex = value; } }
+        public bool EditingControlValueChanged { get { return state.ValueChanged; } set { state.ValueChanged = value; } }
+        public Cursor EditingPanelCursor { get { return Cursors.IBeam; } }
+        public bool RepositionEditingControlOnValueChange { get { return false; } }
+        public void ApplyCellStyleToEditingControl(DataGridViewCellStyle dataGridViewCellStyle) { Font = dataGridViewCellStyle.Font; }
+        public bool EditingControlWantsInputKey(Keys keyData, bool dataGridViewWantsInputKey) { return EditingControlState.WantsInputKey(keyData, dataGridViewWantsInputKey); }
+        public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context) { return SelectedValue; }
+        public void PrepareEditingControlForEdit(bool selectAll) { SetEndCurSel(); }
+    }
+
+    /// <summary>Enum cell editor: a ZEnumComboBox in the grid; the cell gets the enum value.</summary>
+    [ToolboxItem(false)]
+    public class EnumComboboxEditingControl : ZEnumComboBox, IDataGridViewEditingControl
+    {
+        readonly EditingControlState state = new EditingControlState();
+
+        public EnumComboboxEditingControl()
+        {
+            SelectedChange += delegate { state.Changed(); };
+        }
+
+        public DataGridView EditingControlDataGridView { get { return state.Grid; } set { state.Grid = value; } }
+        public object EditingControlFormattedValue { get { return SelectedValue; } set { SelectedValue = value; } }
+        public int EditingControlRowIndex { get { return state.RowIndex; } set { state.RowIndex = value; } }
+        public bool EditingControlValueChanged { get { return state.ValueChanged; } set { state.ValueChanged = value; } }
+        public Cursor EditingPanelCursor { get { return Cursors.Default; } }
+        public bool RepositionEditingControlOnValueChange { get { return false; } }
+        public void ApplyCellStyleToEditingControl(DataGridViewCellStyle dataGridViewCellStyle) { Font = dataGridViewCellStyle.Font; }
+        public bool EditingControlWantsInputKey(Keys keyData, bool dataGridViewWantsInputKey)
+        {
+            Keys key = keyData & Keys.KeyCode;
+            return key == Keys.Up || key == Keys.Down || EditingControlState.WantsInputKey(keyData, dataGridViewWantsInputKey);
+        }
+        public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context) { return SelectedValue; }
+        public void PrepareEditingControlForEdit(bool selectAll) { }
+    }
+}

@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Core.Model;
+using Core.Model.Permission;
+using CoreControls.Controls;
+using CoreControls.Controls.Comm;
+
+namespace CoreControls.Forms
+{
+    /// <summary>
+    /// Base of every form. It holds the form's commands (komutlar, the general and the special
+    /// command sets), the group's rights on this form (Yetki), and runs the form's start-up when it
+    /// is first shown: BeforeInitialize, each control's PrepariedControl, each command's rights,
+    /// then AfterInitialize.
+    /// </summary>
+    public class BaseForm : Form
+    {
+        public List<ZCommand> komutlar = new List<ZCommand>();
+        public ZKomutlar zKomutlarGenel;
+        public ZKomutlar zKomutlarOzel;
+        ZCommand acceptCommand;
+        ZCommand cancelCommand;
+        bool isDialog;
+        bool useCustomSize;
+        bool initialized;
+        PGrupForm yetki;
+
+        public BaseForm()
+        {
+            zKomutlarGenel = new ZKomutlar();
+            zKomutlarGenel.Name = "zKomutlarGenel";
+            zKomutlarOzel = new ZKomutlar();
+            zKomutlarOzel.Name = "zKomutlarOzel";
+            KeyPreview = true;
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Tool Tool
+        {
+            get { return Tools.Tool; }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Service Service
+        {
+            get { return Utility.Service; }
+        }
+
+        [DefaultValue(null)]
+        [Category("Fenlaria")]
+        public ZCommand AcceptCommand
+        {
+            get { return acceptCommand; }
+            set { acceptCommand = value; }
+        }
+
+        [DefaultValue(null)]
+        [Category("Fenlaria")]
+        public ZCommand CancelCommand
+        {
+            get { return cancelCommand; }
+            set { cancelCommand = value; }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public bool IsDialog
+        {
+            get { return isDialog; }
+            set { isDialog = value; }
+        }
+
+        /// <summary>The form keeps its own size and is centred on the screen instead of filling the main window.</summary>
+        [DefaultValue(false)]
+        [Category("Fenlaria")]
+        public bool UseCustomSize
+        {
+            get { return useCustomSize; }
+            set { useCustomSize = value; }
+        }
+
+        /// <summary>The caption the form shows; null or empty keeps Text.</summary>
+        protected virtual string CustomText
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// The active user group's rights on this form, read once. With no record yet, an unsaved
+        /// one for this form (whose command list is empty, so every command is allowed).
+        /// </summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public PGrupForm Yetki
+        {
+            get
+            {
+                if (yetki == null)
+                {
+                    PKulGrubu grup = Service.AktifKullaniciGrubu;
+                    if (grup != null && !grup.IsNull)
+                    {
+                        Filtre filtre = new Filtre("KulGrubu", FiltreTipleri.Esit, grup);
+                        filtre.Ve("FormFullName", FiltreTipleri.Esit, GetType().FullName);
+                        IEntityList list = Service.ReadCollection<PGrupForm>(filtre);
+                        if (list.Count > 0)
+                            yetki = (PGrupForm)list[0];
+                    }
+                    if (yetki == null)
+                    {
+                        yetki = Service.CreateEntity<PGrupForm>(false);
+                        yetki.FormFullName = GetType().FullName;
+                        if (grup != null)
+                            yetki.KulGrubu = grup;
+                    }
+                    yetki.Form = this;
+                }
+                return yetki;
+            }
+            set { yetki = value; }
+        }
+
+        public virtual void BeforeInitialize()
+        {
+        }
+
+        public virtual void AfterInitialize()
+        {
+        }
+
+        /// <summary>Brings a form that shows a sub panel back to its main panel.</summary>
+        public virtual void AsilPaneleGeriDon()
+        {
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            if (!initialized && !DesignMode)
+            {
+                initialized = true;
+                BeforeInitialize();
+                PrepareControls(Controls);
+                foreach (ZCommand komut in komutlar.ToArray())
+                    komut.YetkiSetEt();
+                AfterInitialize();
+                string text = CustomText;
+                if (!string.IsNullOrEmpty(text))
+                    Text = text;
+            }
+            base.OnShown(e);
+        }
+
+        static void PrepareControls(Control.ControlCollection controls)
+        {
+            foreach (Control control in controls)
+            {
+                if (control is IBaseControl)
+                    ((IBaseControl)control).PrepariedControl();
+                PrepareControls(control.Controls);
+            }
+        }
+
+        /// <summary>Escape runs CancelCommand; a command's ShortcutKey runs that command.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.Escape && cancelCommand != null)
+            {
+                cancelCommand.Exec();
+                return true;
+            }
+            if (keyData != Keys.None)
+            {
+                foreach (ZCommand komut in komutlar)
+                {
+                    if (komut.ShortcutKey == keyData)
+                    {
+                        komut.Exec();
+                        return true;
+                    }
+                }
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            if (useCustomSize && !DesignMode)
+                StartPosition = FormStartPosition.CenterScreen;
+            base.OnLoad(e);
+        }
+    }
+}

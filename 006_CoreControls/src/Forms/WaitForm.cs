@@ -1,0 +1,36 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace CoreControls.Forms
+{
+    /// <summary>
+    /// The small "please wait" window a command shows while its work runs on a background thread
+    /// (ZCommand.ShowSplash). Close may be called from that thread.
+    /// </summary>
+    public class WaitForm : Form
+    {
+        public WaitForm()
+        {
+            FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            ControlBox = false;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+            Size = new Size(260, 80);
+            Text = "";
+            Label label = new Label();
+            label.Text = "Lütfen Bekleyiniz...";
+            label.Dock = DockStyle.Fill;
+            label.TextAlign = ContentAlignment.MiddleCenter;
+            Controls.Add(label);
+        }
+
+        public new void Close()
+        {
+            if (InvokeRequired)
+                BeginInvoke(new MethodInvoker(base.Close));
+            else
+                base.Close();
+        }
+    }
+}

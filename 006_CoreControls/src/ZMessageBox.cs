@@ -1,0 +1,30 @@
+using System;
+using System.Windows.Forms;
+
+namespace CoreControls
+{
+    /// <summary>
+    /// The program's message box: a message, a caption, the buttons to offer and an icon; Show
+    /// returns the button pressed.
+    /// </summary>
+    public class ZMessageBox : IDisposable
+    {
+        public enum CYButtons { OK, YesNo, YesNoCancel }
+
+        public enum CYIcon { Error, Warning, Question, Information }
+
+        public DialogResult Show(string message, string caption, CYButtons buttons, CYIcon icon)
+        {
+            MessageBoxButtons b = buttons == CYButtons.YesNo ? MessageBoxButtons.YesNo
+                : buttons == CYButtons.YesNoCancel ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.OK;
+            MessageBoxIcon i = icon == CYIcon.Error ? MessageBoxIcon.Error
+                : icon == CYIcon.Warning ? MessageBoxIcon.Warning
+                : icon == CYIcon.Question ? MessageBoxIcon.Question : MessageBoxIcon.Information;
+            return MessageBox.Show(message, caption, b, i);
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+}
