@@ -35,7 +35,9 @@ namespace CoreControls
             // exceed these lengths.
             largeIcon = new IntPtr[250];
             smallIcon = new IntPtr[250];
-            ExtractIconEx("shell32.dll", 0, largeIcon, smallIcon, 250);
+            // shell32.dll exists only on Windows; elsewhere the icon arrays stay empty.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                ExtractIconEx("shell32.dll", 0, largeIcon, smallIcon, 250);
         }
 
         [DllImport("Shell32.dll", EntryPoint = "ExtractIconEx")]
@@ -469,9 +471,15 @@ namespace CoreControls
         public static void ShowException(System.Exception ex, Form frm)
         {
             //Microsoft.ExceptionMessageBox.dll dosyaları ile güzel bir hata formu gözükür.
-            string exMsgBoxDLL = Application.StartupPath + "\\Microsoft.ExceptionMessageBox.dll";
-            // LoadFile needs the DLL beside the executable; if it is absent this throws
-            // FileNotFoundException.
+            string exMsgBoxDLL = System.IO.Path.Combine(Application.StartupPath, "Microsoft.ExceptionMessageBox.dll");
+            // LoadFile needs the DLL beside the executable; where it is absent the program's own
+            // exception window shows the error.
+            if (!System.IO.File.Exists(exMsgBoxDLL))
+            {
+                using (PublicExceptionForm form = new PublicExceptionForm(ex))
+                    form.ShowDialog(frm);
+                return;
+            }
             Assembly exMsgBoxAssembly = Assembly.LoadFile(exMsgBoxDLL);
             object exMsgBoxInstance = exMsgBoxAssembly.CreateInstance("Microsoft.SqlServer.MessageBox.ExceptionMessageBox");
             Service.SetPropertyValue(exMsgBoxInstance, "Message", ex);

@@ -83,7 +83,7 @@ namespace CoreControls.Controls
                 entityName = Current.GetType().FullName;
             if (string.IsNullOrEmpty(entityName))
                 throw new CoreException("Entity Oluşturulamadı");
-            BaseEntity entity = Utility.Service.CreateEntity(entityName, false);
+            BaseEntity entity = Service.CreateEntity(entityName, false);
             DataSource = entity;
             return entity;
         }

@@ -343,9 +343,9 @@ namespace CoreControls.Controls
                 foreach (var p in searchProp.Split(','))
                 {
                     if (f == null)
-                        f = new Filtre(p, FiltreTipleri.Icinde, tbText);
+                        f = new Filtre(p, FiltreTipleri.Iceren, tbText);
                     else
-                        f.Veya(p, FiltreTipleri.Icinde, tbText);
+                        f.Veya(p, FiltreTipleri.Iceren, tbText);
 
                 }
 

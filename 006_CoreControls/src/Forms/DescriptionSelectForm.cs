@@ -27,7 +27,7 @@ namespace CoreControls.Forms
         {
             base.AfterInitialize();
             // Loads only descriptions whose UserGrubu equals the active user group.
-            list = Core.Model.Utility.Service.ReadCollection<UserDescription>(new Filtre("UserGrubu", FiltreTipleri.Esitli, Core.Model.Utility.Service.AktifKullaniciGrubu), false, true, null);
+            list = Core.Model.Utility.Service.ReadCollection<UserDescription>(new Filtre("UserGrubu", FiltreTipleri.Esit, Core.Model.Utility.Service.AktifKullaniciGrubu), false, true, null);
             zEditGrid1.DataSource.DataSource = list.BindingList;
             zEditGrid1.DataSource.AddingNew += new System.ComponentModel.AddingNewEventHandler(DataSource_AddingNew);
         }
@@ -65,7 +65,7 @@ namespace CoreControls.Forms
             UserDescription selected = zEditGrid1.Current<UserDescription>();
             if (selected == null)
             {
-                throw new NullException("Lütfen Seçim Yapınız.", null);
+                throw new NullException("Lütfen Seçim Yapınız.", (BaseEntity)null);
             }
             Parameter.Selections = new EntityList<UserDescription>();
             Parameter.Selections.Add(selected);

@@ -37,6 +37,17 @@ namespace CoreControls.Forms
             }
         }
 
+        EditFormExpando parentExpandoForm;
+
+        /// <summary>The explorer-bar form that shows this form as its sub panel (EditFormExpando.SubPanelEkle).</summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [Browsable(false)]
+        public EditFormExpando ParentExpandoForm
+        {
+            get { return parentExpandoForm; }
+            set { parentExpandoForm = value; }
+        }
+
         /// <summary>
         /// Only direct children of the form are gathered, since OnControlAdded does not fire for
         /// controls nested in containers. Those nested controls are never bound or switched to
@@ -85,7 +96,7 @@ namespace CoreControls.Forms
                     orijinalText = this.Text;
                 }
                 string a = "";
-                if (FormState != Core.Model.State.Insert)
+                if (FormState != State.Insert)
                 {
                     a = orijinalText + " (" + Caption + ")";
                 }
@@ -145,7 +156,7 @@ namespace CoreControls.Forms
         public virtual void InitForm()
         {
             // Save, Save & Close and Undo start disabled and are enabled only by the entity's
-            // DataChangeState event, or at once when the entity is already Passive.
+            // DataChangeState event, or at once when the entity is already Changed.
             this.CurrentEntity = zEntitySourceGenel.Current as BaseEntity;
             Save.ReadOnly = true;
             zCommandSaveClose.ReadOnly = true;
@@ -153,7 +164,7 @@ namespace CoreControls.Forms
             if (this.CurrentEntity != null)
             {
                 CurrentEntity.Setting().DataChangeState += new EventHandler(CurrentEntity_DataChangeState);
-                if (CurrentEntity.Setting().ChangeState == ChangeState.Passive)
+                if (CurrentEntity.Setting().ChangeState == ChangeState.Changed)
                 {
                     CurrentEntity_DataChangeState(this.CurrentEntity, EventArgs.Empty);
                 }
@@ -180,7 +191,7 @@ namespace CoreControls.Forms
         public override void AfterInitialize()
         {
             base.AfterInitialize();
-            if (FormState == Core.Model.State.View)
+            if (FormState == State.View)
             {
                 Save.Visible = false;
                 zCommandSaveClose.Visible = false;
@@ -219,7 +230,7 @@ namespace CoreControls.Forms
                 ts.Show();
 
             }
-            if (FormState == Core.Model.State.Insert)
+            if (FormState == State.Insert)
             {
                 Undo.Visible = false;
                 zCommandGeri.ReadOnly = true;
@@ -240,7 +251,7 @@ namespace CoreControls.Forms
             if (entity != null)
             {
                 EntityInfoForm frm = new EntityInfoForm();
-                Tool.ShowFormDialog(frm, null, new ZEntitySource(entity), Core.Model.State.View);
+                Tool.ShowFormDialog(frm, null, new ZEntitySource(entity), State.View);
             }
         }
         private void zCommandIleri_Execute(object sender, EventArgs e)
@@ -409,9 +420,9 @@ namespace CoreControls.Forms
         {
             if (FormState != State.View)
             {
-                // A ChangeState of Passive is treated here as "has unsaved changes", the same
+                // A ChangeState of Changed is treated here as "has unsaved changes", the same
                 // condition InitForm uses to enable Save and Undo at once.
-                if (CurrentEntity != null && CurrentEntity.Setting().ChangeState == ChangeState.Passive)
+                if (CurrentEntity != null && CurrentEntity.Setting().ChangeState == ChangeState.Changed)
                 {
                     DialogResult result = Tool.ShowMessageSoruWithCancel(this.GetType().Name + "\nEkranda Kayıt Edilecek Bilgiler Var." +
                         "Kaydetmek İstermisiniz?");

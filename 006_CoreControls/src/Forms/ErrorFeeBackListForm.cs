@@ -32,7 +32,7 @@ namespace CoreControls.Forms
         public override IEntityList Listele()
         {
             IEntityList list = Service.ReadCollection<ErrorFeedBack>(false, true);
-            list.Sirala<ErrorFeedBack>(new Siralama<ErrorFeedBack>(Core.Model.SortOrder.Ascending, "InsTime"));
+            list.Sirala<ErrorFeedBack>(new Siralama<ErrorFeedBack>(Core.Model.SortOrder.KucuktenBuyuge, "InsTime"));
             return list;
         }
 

@@ -40,7 +40,7 @@ namespace CoreControls.Forms
         {
             base.OnShown(e);
             textBoxAra.Text = searchText;
-            zEnumComboBox1.SelectedValue = FiltreTipleri.Baslayan;
+            zEnumComboBox1.SelectedValue = FiltreTipleri.Iceren;
             Text = Text + " >> " + headerText;
 
         }

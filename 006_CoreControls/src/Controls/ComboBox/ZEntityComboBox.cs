@@ -58,9 +58,7 @@ namespace CoreControls.Controls.ComboBox
             ComboBoxItem comboBoxItem;
             foreach (object entity in list)
             {
-                comboBoxItem = new ComboBoxItem();
-                comboBoxItem.Name = Service.GetPropertyValue(entity, displayField).ToString();
-                comboBoxItem.DataValue = entity;
+                comboBoxItem = new ComboBoxItem(Service.GetPropertyValue(entity, displayField).ToString(), 0, entity);
                 comboBoxControl.Items.Add(comboBoxItem);
             }
         }

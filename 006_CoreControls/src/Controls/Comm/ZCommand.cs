@@ -286,24 +286,24 @@ namespace CoreControls.Controls.Comm
                 return true;
 
 
-            if (PFormKomut.Aktif == EvetHayirFlg.Pasif)
+            if (PFormKomut.Aktif == EvetHayirFlg.Hayır)
                 return false;
             if (parentForm is EditForm)
             {
                 switch (((EditForm)parentForm).FormState)
                 {
                     case CoreControls.Forms.State.Insert:
-                        if (PFormKomut.Ekle == EvetHayirFlg.Aktif)
+                        if (PFormKomut.Ekle == EvetHayirFlg.Evet)
                             return true;
                         else
                             return false;
                     case CoreControls.Forms.State.Update:
-                        if (PFormKomut.Degistir == EvetHayirFlg.Aktif)
+                        if (PFormKomut.Degistir == EvetHayirFlg.Evet)
                             return true;
                         else
                             return false;
                     case CoreControls.Forms.State.View:
-                        if (PFormKomut.Incele == EvetHayirFlg.Aktif)
+                        if (PFormKomut.Incele == EvetHayirFlg.Evet)
                             return true;
                         else
                             return false;

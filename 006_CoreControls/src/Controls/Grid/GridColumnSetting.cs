@@ -48,7 +48,7 @@ namespace CoreControls.Controls.Grid
         /// <summary>
         /// The gridSetting property.
         /// </summary>        
-        [Core.Model.FieldSetting(true, true, "Grid i Boş Geçemezsiniz!", Core.Model.JoinType.None, "", false, false)]
+        [Core.Model.FieldSetting(true, true, "Grid i Boş Geçemezsiniz!", Core.Model.JoinType.LeftJoin, "", false, false)]
         [Browsable(false)]
         public GridSetting GridSetting
         {

@@ -62,7 +62,7 @@ namespace CoreControls.Controls.Grid
             }
         }
         [Browsable(false)]
-        [FieldSetting(true, true, "Grid i Boş Geçemezsiniz!", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, true, "Grid i Boş Geçemezsiniz!", JoinType.InnerJoin, "", false, false)]
         public Grid Grid
         {
             get
@@ -71,7 +71,7 @@ namespace CoreControls.Controls.Grid
                 // Accessing Grid, including from the default-flag loop, can therefore trigger that
                 // read.
                 if (grid == null)
-                    grid = Service.ReadEntity<Grid>(grid_ID, true, Setting().CurrentSession);
+                    grid = Utility.Service.ReadEntity<Grid>(grid_ID, true, Setting().CurrentSession);
                 return grid;
             }
             // The true argument here differs from the other setters, which all pass false.

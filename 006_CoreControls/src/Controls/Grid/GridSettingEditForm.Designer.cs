@@ -41,7 +41,7 @@ namespace CoreControls.Controls.Grid
             this.zCommandClmCikart = new CoreControls.Controls.Comm.ZCommand();
             this.zCommandClmDefKolonYukle = new CoreControls.Controls.Comm.ZCommand();
             this.zCommandEskiAyarlarinaDondur = new CoreControls.Controls.Comm.ZCommand();
-            this.zButton1 = new CoreControls.Controls.Grid.ZButton();
+            this.zButton1 = new CoreControls.Controls.ZButton();
             this.zEditGridBasliklar = new CoreControls.Controls.Grid.ZEditGrid();
             this.zKomutlarSettingGrid = new CoreControls.Controls.Comm.ZKomutlar(this.components);
             this.zCommandGridEkle = new CoreControls.Controls.Comm.ZCommand();

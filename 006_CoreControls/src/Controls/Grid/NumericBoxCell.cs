@@ -49,7 +49,7 @@ namespace CoreControls.Controls.Grid
             if ((e.KeyData >= Keys.D0 && e.KeyData <= Keys.D9)
                 || (e.KeyData >= Keys.NumPad0 && e.KeyData <= Keys.NumPad9))
             {
-                string c=Tool.harfler[Convert.ToInt32(e.KeyData)];
+                string c=Tools.Tool.harfler[Convert.ToInt32(e.KeyData)];
                 Value = decimal.Parse(c.ToString());
             }
             return base.KeyEntersEditMode(e);

@@ -104,8 +104,8 @@ namespace CoreControls.Controls.Grid
                 // The key that opened the editor becomes the cell value. Tool.harfler maps key
                 // codes to local letters first. Any other key uses the KeysConverter name, for
                 // example Keys.A gives "A".
-                if (Tool.harfler.ContainsKey((int)e.KeyCode))
-                    Value = Tool.harfler[(int)e.KeyCode];
+                if (Tools.Tool.harfler.ContainsKey((int)e.KeyCode))
+                    Value = Tools.Tool.harfler[(int)e.KeyCode];
                 else
                     Value = convert.ConvertToString(e.KeyCode);
             }

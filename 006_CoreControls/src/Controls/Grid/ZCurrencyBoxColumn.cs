@@ -171,7 +171,7 @@ namespace CoreControls.Controls.Grid
             // code.
             if((e.KeyData >= Keys.D0 && e.KeyData <= Keys.D9) || (e.KeyData >= Keys.NumPad0 && e.KeyData <= Keys.NumPad9))
             {
-                string sayi = Tool.harfler[(int)e.KeyData];
+                string sayi = Tools.Tool.harfler[(int)e.KeyData];
                 
 
                 this.Value = decimal.Parse(sayi);

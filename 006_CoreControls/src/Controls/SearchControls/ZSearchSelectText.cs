@@ -97,7 +97,7 @@ namespace CoreControls.Controls.SearchControls
             foreach (BaseEntity obj in this.SelectParameter.Selections)
             {
                 // Builds one equality filter per picked record, against FieldName.
-                Filtre currentFilter = new Filtre(this.FieldName, FiltreTipleri.EsitMi, obj);
+                Filtre currentFilter = new Filtre(this.FieldName, FiltreTipleri.Esit, obj);
                 if (filter == null)
                 {
                     filter = currentFilter;

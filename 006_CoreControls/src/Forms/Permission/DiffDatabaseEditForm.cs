@@ -87,9 +87,9 @@ namespace CoreControls.Forms.Permission
             // Tables go into the database named by this record, so it must be saved and have a
             // database name first.
             if (CurrentEntity.IsNull)
-                throw new Core.Model.Exceptions.NullException("Önce Database i Kayıt Etmelisiniz.", null);
+                throw new Core.Model.Exceptions.NullException("Önce Database i Kayıt Etmelisiniz.", (Core.Model.BaseEntity)null);
             if (CurrentEntity.DatabaseName == null || string.IsNullOrEmpty(CurrentEntity.DatabaseName))
-                throw new Core.Model.Exceptions.NullException("Database Adını Boş Geçemezsiniz.", null);
+                throw new Core.Model.Exceptions.NullException("Database Adını Boş Geçemezsiniz.", (Core.Model.BaseEntity)null);
 
             // Each table is created on its own: a failure is written to that row's status and the
             // loop goes on, so one bad table never stops the rest.
@@ -116,7 +116,7 @@ namespace CoreControls.Forms.Permission
         void TablolariYukle_Execute(object sender, EventArgs e)
         {
             if(textBox1.Text.Trim()=="")
-                throw new Core.Model.Exceptions.NullException("Lütfen Dosya Belirtiniz.", null);
+                throw new Core.Model.Exceptions.NullException("Lütfen Dosya Belirtiniz.", (Core.Model.BaseEntity)null);
             // The list is filled from the chosen XML file and bound to the grid, so the create
             // commands work only on tables loaded here.
             list.ReadXml(textBox1.Text);
