@@ -19,7 +19,6 @@ namespace CoreControls
                 if (tool == null)
                 { 
                     tool = new Tool();
-                    tool.HarfleriAyarla();
                     Assembly coreAssembly=Assembly.Load("Core");
                     Core.Model.Utility.Service.LoadEntitys(coreAssembly);
                     Core.Model.Utility.Service.LoadEntitys(typeof(Tool).Assembly);                    
