@@ -112,6 +112,9 @@ namespace CoreControls.Controls.Grid
             {
                 base.ReadOnly = value;
                 dataGridViewControl.ReadOnly = value;
+                // A read-only grid offers no new row and deletes none.
+                dataGridViewControl.AllowUserToAddRows = !value;
+                dataGridViewControl.AllowUserToDeleteRows = !value;
             }
         }
 
