@@ -83,7 +83,7 @@ namespace CoreControls.Forms
             set { useCustomSize = value; }
         }
 
-        /// <summary>The caption the form shows; null or empty keeps Text.</summary>
+        /// <summary>The caption the form shows (an edit form puts it on when it shows its record).</summary>
         protected virtual string CustomText
         {
             get { return null; }
@@ -147,9 +147,6 @@ namespace CoreControls.Forms
                 foreach (ZCommand komut in komutlar.ToArray())
                     komut.YetkiSetEt();
                 AfterInitialize();
-                string text = CustomText;
-                if (!string.IsNullOrEmpty(text))
-                    Text = text;
             }
             base.OnShown(e);
         }
