@@ -123,6 +123,7 @@ namespace CoreControls.Forms.Permission
         void zCommandKullaniciEkle_Execute(object sender, EventArgs e)
         {
             SelectParameter parametre = new SelectParameter();
+            parametre.DefaultList = Service.ReadCollection<PKullanici>(false, false);
             if (Tool.ShowFormDialog(new KullaniciSelectForm(), parametre) != DialogResult.OK || parametre.Selection == null)
                 return;
             PKullanici kullanici = (PKullanici)parametre.Selection;
