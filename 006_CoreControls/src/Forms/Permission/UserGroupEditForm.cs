@@ -177,14 +177,20 @@ namespace CoreControls.Forms.Permission
             Degisti();
         }
 
-        /// <summary>Opens the command rights of the chosen form; the form is built to list its commands.</summary>
+        /// <summary>Opens the command rights of the chosen form; the form is built (not shown) to list its commands.</summary>
         void zCommandKomutYetkileri_Execute(object sender, EventArgs e)
         {
             PGrupForm grupForm = zGridFormlar.Current<PGrupForm>();
             if (grupForm == null)
                 throw new CoreException("Lütfen Form Seçiniz.");
             if (grupForm.Form == null)
-                grupForm.Form = Tool.CreateForm<Form>(grupForm.FormFullName);
+            {
+                // The form's commands look their rights up in this group's record of the form.
+                Form form = Tool.CreateForm<Form>(grupForm.FormFullName);
+                if (form is BaseForm)
+                    ((BaseForm)form).Yetki = grupForm;
+                grupForm.Form = form;
+            }
             Tool.ShowFormDialog(new KomutYetkiEditForm(), (ListForm)null, new ZEntitySource(grupForm), State.Update);
             Degisti();
         }
