@@ -1503,7 +1503,7 @@ CREATE TABLE [PersonelMaasAlacakTipi2008] (
 GO
 
 -- PersonelMaasBordro
-CREATE TABLE [PersonelMaasBordro2008] (
+CREATE TABLE [PersonelMaasBordro] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1525,7 +1525,7 @@ CREATE TABLE [PersonelMaasBordro2008] (
 GO
 
 -- PersonelMaasDigerAlacak
-CREATE TABLE [PersonelMaasDigerAlacak2008] (
+CREATE TABLE [PersonelMaasDigerAlacak] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1540,7 +1540,7 @@ CREATE TABLE [PersonelMaasDigerAlacak2008] (
 GO
 
 -- PersonelMaasKesinti
-CREATE TABLE [PersonelMaasKesinti2008] (
+CREATE TABLE [PersonelMaasKesinti] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1556,7 +1556,7 @@ CREATE TABLE [PersonelMaasKesinti2008] (
 GO
 
 -- PersonelMaasKesintiTipi
-CREATE TABLE [PersonelMaasKesintiTipi2008] (
+CREATE TABLE [PersonelMaasKesintiTipi] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
