@@ -952,15 +952,6 @@ CREATE TABLE [HesapPlaniFisTipiMap] (
 )
 GO
 
--- HesapPlaniView
-CREATE TABLE [HesapPlaniView2008] (
-    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [Adi] NVARCHAR(200) NULL,
-    [BorcTutari] DECIMAL(18,4) NULL,
-    [AlacakTutari] DECIMAL(18,4) NULL
-)
-GO
-
 -- HizmetTuruUstGrubu
 CREATE TABLE [HIZMET_TURU_UST_GRUP] (
     [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -1512,7 +1503,7 @@ CREATE TABLE [PersonelMaasAlacakTipi2008] (
 GO
 
 -- PersonelMaasBordro
-CREATE TABLE [PersonelMaasBordro2008] (
+CREATE TABLE [PersonelMaasBordro] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1534,7 +1525,7 @@ CREATE TABLE [PersonelMaasBordro2008] (
 GO
 
 -- PersonelMaasDigerAlacak
-CREATE TABLE [PersonelMaasDigerAlacak2008] (
+CREATE TABLE [PersonelMaasDigerAlacak] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1549,7 +1540,7 @@ CREATE TABLE [PersonelMaasDigerAlacak2008] (
 GO
 
 -- PersonelMaasKesinti
-CREATE TABLE [PersonelMaasKesinti2008] (
+CREATE TABLE [PersonelMaasKesinti] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -1565,7 +1556,7 @@ CREATE TABLE [PersonelMaasKesinti2008] (
 GO
 
 -- PersonelMaasKesintiTipi
-CREATE TABLE [PersonelMaasKesintiTipi2008] (
+CREATE TABLE [PersonelMaasKesintiTipi] (
     [ID] BIGINT NOT NULL PRIMARY KEY,
     [InsUser] NVARCHAR(200) NULL,
     [UpdUser] NVARCHAR(200) NULL,
@@ -3711,7 +3702,8 @@ CREATE TABLE [SERVIS_HASTA] (
     [YATIS_ACILIYET_ID] INT NULL,
     [SERVIS_KABUL_TARIHI] DATETIME NULL,
     [SERVIS_CIKIS_TARIHI] DATETIME NULL,
-    [YATAK_ID] INT NULL
+    [YATAK_ID] INT NULL,
+    [HASTANIN_DOKTOR_ID] INT NULL
 )
 GO
 
