@@ -3,7 +3,7 @@
 -- the period form reads. Mapping as 008's ORM does it: table = class name, or the class name plus
 -- the active period (DiffDatabase.DatabaseName) for classes that are not root; every Entity has
 -- ID (taken from UniqueID), InsUser, UpdUser, InsTime, UpdTime and IptFlg (0 = Hayır, 1 = Evet).
--- The period tables are made for the seeded period 2008 (09-seed.sql).
+-- The period tables are made for the seeded period 2008 (50-seed.sql).
 
 -- Antet
 CREATE TABLE [Antet] (

@@ -1,5 +1,5 @@
 -- Views, functions and the pricing procedure that the hospital services (001/002) name in their
--- hand-written SQL and no file defines. Plain bodies over the tables of 01-tables.sql and
+-- hand-written SQL and no file defines. Plain bodies over the tables of 11-tables.sql and
 -- 02-nordeza.sql. An active form item has IPTAL_FLG = 'H'.
 
 -- Every active service item with its patient and date; RAD_BT / RAD_EMAR mark the BT and MR codes
