@@ -1,0 +1,268 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Core.Model;
+using Core.Model.Permission;
+using CoreControls.Controls;
+using CoreControls.Forms;
+using CoreControls.Forms.Permission;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>An X display for the windows: the one set in DISPLAY, else an Xvfb of its own for the tests' run.</summary>
+    public class XDisplay : IDisposable
+    {
+        Process xvfb;
+
+        public XDisplay()
+        {
+            if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
+                return;
+            // -displayfd: Xvfb picks a free display and writes its number once it accepts clients.
+            xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp") { UseShellExecute = false, RedirectStandardOutput = true });
+            Environment.SetEnvironmentVariable("DISPLAY", ":" + xvfb.StandardOutput.ReadLine().Trim());
+        }
+
+        public void Dispose()
+        {
+            if (xvfb != null && !xvfb.HasExited)
+                xvfb.Kill();
+        }
+    }
+
+    /// <summary>
+    /// P1 (sign-in, main form whose menu follows the group's rights) and P2 (users, groups, menu and
+    /// command rights) through 006's own forms, on the database ZaltaRio behind the SQL Server
+    /// stand-in (scripts/services.sh start). The windows run on an X display (Xvfb where none is set).
+    /// </summary>
+    public class CoreControlsTests : IClassFixture<XDisplay>
+    {
+        /// <summary>Runs the test body on a UI thread of its own.</summary>
+        static void Ui(Action body)
+        {
+            Exception failure = null;
+            Thread thread = new Thread(() =>
+            {
+                try { body(); }
+                catch (Exception e) { failure = e; }
+                finally { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose(); }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (failure != null)
+                throw new Exception("UI thread: " + failure.Message, failure);
+        }
+
+        static void Pump(Func<bool> until)
+        {
+            for (int i = 0; i < 500 && !until(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Application.DoEvents();
+        }
+
+        static T Open<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().LastOrDefault();
+        }
+
+        /// <summary>Answers the next dialog of type T (on the nested loop of the modal call) with the given action.</summary>
+        static void WhenShown<T>(Action<T> answer) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                T form = Open<T>();
+                if (form == null || !form.Visible) return;
+                timer.Stop();
+                answer(form);
+            };
+            timer.Start();
+        }
+
+        static void Click(Form form, string text)
+        {
+            ToolStripItem item = Controls<ToolStrip>(form).SelectMany(t => t.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i.Text == text);
+            Assert.True(item != null, "no command " + text + " on " + form.Name);
+            item.PerformClick();
+        }
+
+        static IEnumerable<T> Controls<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T) yield return (T)c;
+                foreach (T t in Controls<T>(c)) yield return t;
+            }
+        }
+
+        static void Type(Form form, string control, string text)
+        {
+            ((ZTextBox)form.Controls.Find(control, true)[0]).Text = text;
+        }
+
+        static string[] MenuOf(MainForm main, string folder)
+        {
+            ToolStripMenuItem item = main.MenuBar.Items.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.Text == folder);
+            return item == null ? new string[0] : item.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+        }
+
+        static void Menu(MainForm main, string folder, string text)
+        {
+            main.MenuBar.Items.OfType<ToolStripMenuItem>().First(i => i.Text == folder)
+                .DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == text).PerformClick();
+        }
+
+        /// <summary>The login window with the test database as its one connection profile.</summary>
+        static LoginForm LoginWindow()
+        {
+            string port = Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433";
+            string file = Path.Combine(Path.GetTempPath(), "DatabaseSetting-" + Guid.NewGuid().ToString("N") + ".Xml");
+            File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?><ArrayOfDatabaseType><DatabaseType>" +
+                "<Name>ZaltaRio</Name><Server>127.0.0.1" + (port == "1433" ? "" : "," + port) + "</Server><Database>ZaltaRio</Database>" +
+                "<ProviderType>SQLSERVER</ProviderType><ConnectionType>DatabaseUser</ConnectionType><UserName>APP_USER</UserName>" +
+                "<Password>zaltario</Password></DatabaseType></ArrayOfDatabaseType>");
+            ProviderInfo.file = file;
+            LoginForm login = new LoginForm { MainFormFullName = typeof(MainForm).FullName };
+            login.Show();
+            Pump(() => login.DatabaseComboBox.Items.Count > 0);
+            return login;
+        }
+
+        static MainForm SignIn(LoginForm login, string user, string password)
+        {
+            login.UserName.Text = user;
+            login.Password.Text = password;
+            login.zButtonOk.PerformClick();
+            Pump(() => login.MainForm != null && login.MainForm.Visible);
+            return login.MainForm;
+        }
+
+        // P1: the seeded administrator signs in and the main form's menu shows the system forms
+        // that the group has PUserMenuItem rights for.
+        [Fact]
+        public void P1_SignInOpensTheMainFormWithTheMenuOfTheGroupsRights()
+        {
+            Ui(() =>
+            {
+                LoginForm login = LoginWindow();
+                MainForm main = SignIn(login, "admin", "admin");
+                Assert.NotNull(main);
+                Assert.False(login.Visible);
+                Assert.Equal("admin", Utility.Service.AktifKullanici.UserName);
+                Assert.Equal(new[] { "Kullanıcılar", "Kullanıcı Grupları ve Yetkiler", "Dönemler" }, MenuOf(main, "Sistem"));
+            });
+        }
+
+        [Fact]
+        public void P1_AWrongPasswordIsRefusedWithAMessageAndTheWindowStays()
+        {
+            Ui(() =>
+            {
+                LoginForm login = LoginWindow();
+                bool message = false;
+                System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+                closer.Tick += delegate
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box == null) return;
+                    message = true;
+                    box.Close();
+                };
+                closer.Start();
+                Assert.Null(SignIn(login, "admin", "yanlis"));
+                closer.Stop();
+                Assert.True(message);
+                Assert.True(login.Visible);
+                Assert.Equal("", login.Password.Text);
+            });
+        }
+
+        // P2: a user and a group made through the user and group forms, the group given one menu
+        // item and a command right; the new user's next sign-in shows just that item, and the form
+        // it opens lacks the command taken away.
+        [Fact]
+        public void P2_AUserAndGroupMadeInTheFormsGetTheRightsTheNextSignInShows()
+        {
+            string ad = "k" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Ui(() =>
+            {
+                MainForm main = SignIn(LoginWindow(), "admin", "admin");
+
+                Menu(main, "Sistem", "Kullanıcılar");
+                UserListForm users = null;
+                Pump(() => (users = Open<UserListForm>()) != null && users.zGrid.DataGridViewControl.Rows.Count > 0);
+                users.Ekle();
+                UserCreate user = null;
+                Pump(() => (user = Open<UserCreate>()) != null && user.Visible);
+                Type(user, "UserNameTextBox", ad);
+                Type(user, "PasswordTextBox", "1234");
+                Type(user, "confirmPasswordTextBox", "1234");
+                user.ValidateChildren();
+                Click(user, "&Kaydet");
+                Assert.False(user.CurrentEntity.IsNull);
+                user.Close();
+
+                Menu(main, "Sistem", "Kullanıcı Grupları ve Yetkiler");
+                UserGroupListForm groups = null;
+                Pump(() => (groups = Open<UserGroupListForm>()) != null && groups.zGrid.DataGridViewControl.Rows.Count > 0);
+                groups.Ekle();
+                UserGroupEditForm group = null;
+                Pump(() => (group = Open<UserGroupEditForm>()) != null && group.Visible);
+                Type(group, "zTextBoxAdi", "Grup " + ad);
+                group.ValidateChildren();
+
+                WhenShown<KullaniciSelectForm>(select =>
+                {
+                    for (int i = 0; i < select.zEntitySource.Count; i++)
+                        if (((PKullanici)select.zEntitySource[i]).UserName == ad)
+                            select.zEntitySource.Position = i;
+                    select.SelectAction();
+                });
+                Click(group, "Kullanıcı Ekle");
+                for (int i = 0; i < group.checkedListMenuler.Items.Count; i++)
+                    if (group.checkedListMenuler.Items[i].ToString().StartsWith("Kullanıcılar "))
+                        group.checkedListMenuler.SetItemChecked(i, true);
+
+                WhenShown<FormSelectForm>(select =>
+                {
+                    for (int i = 0; i < select.zEntitySource.Count; i++)
+                        if (((PGrupForm)select.zEntitySource[i]).FormFullName == typeof(UserListForm).FullName)
+                            select.zEntitySource.Position = i;
+                    select.SelectAction();
+                });
+                Click(group, "Form Ekle");
+                WhenShown<KomutYetkiEditForm>(rights =>
+                {
+                    TreeView tree = (TreeView)rights.Controls.Find("zTreeView1", true)[0];
+                    tree.SelectedNode = tree.Nodes.Find("zCommandKopyalaEkle", true)[0];
+                    ((ZButton)rights.Controls.Find("zButton3", true)[0]).PerformClick();
+                    rights.CurrentEntity.Komutlar.GetEntity<PFormKomut>(0).Aktif = EvetHayirFlg.Hayır;
+                    Click(rights, "&Kaydet");
+                });
+                Click(group, "Komut Yetkileri");
+                Click(group, "&Kaydet");
+                Assert.False(group.CurrentEntity.IsNull);
+                main.Close();
+                Pump(() => !main.Visible);
+
+                MainForm next = SignIn(LoginWindow(), ad, "1234");
+                Assert.Equal(new[] { "Kullanıcılar" }, MenuOf(next, "Sistem"));
+                Menu(next, "Sistem", "Kullanıcılar");
+                Pump(() => Open<UserListForm>() != null && Open<UserListForm>().zGrid.DataGridViewControl.Rows.Count > 0);
+                string[] commands = Controls<ToolStrip>(next).Where(t => !(t is MenuStrip) && !(t is StatusStrip))
+                    .SelectMany(t => t.Items.Cast<ToolStripItem>()).Select(i => i.Text).ToArray();
+                Assert.Contains("&Ekle", commands);
+                Assert.DoesNotContain("Kopyala & Ekle", commands);
+            });
+        }
+    }
+}
