@@ -30,6 +30,18 @@ namespace CoreControls.Controls.Comm
             get { return komutlar; }
         }
 
+        /// <summary>The command of the set with the given name; null when there is none.</summary>
+        public ZCommand this[string name]
+        {
+            get
+            {
+                foreach (ZCommand komut in komutlar)
+                    if (komut.Name == name)
+                        return komut;
+                return null;
+            }
+        }
+
         public string Name
         {
             get

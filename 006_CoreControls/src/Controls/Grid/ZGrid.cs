@@ -218,7 +218,15 @@ namespace CoreControls.Controls.Grid
         /// <summary>The rows selected in the grid; the current row when none is selected.</summary>
         public EntityList<EntityTipi> Currents<EntityTipi>() where EntityTipi : BaseEntity
         {
-            EntityList<EntityTipi> list = new EntityList<EntityTipi>();
+            return Currents<EntityList<EntityTipi>, EntityTipi>();
+        }
+
+        /// <summary>The rows selected in the grid, in a list of the given type; the current row when none is selected.</summary>
+        public ListeTipi Currents<ListeTipi, EntityTipi>()
+            where ListeTipi : EntityList<EntityTipi>, new()
+            where EntityTipi : BaseEntity
+        {
+            ListeTipi list = new ListeTipi();
             List<DataGridViewRow> rows = new List<DataGridViewRow>();
             foreach (DataGridViewRow row in dataGridViewControl.SelectedRows)
                 rows.Add(row);
