@@ -14,43 +14,43 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>An X display for the windows: the one set in DISPLAY, else an Xvfb of its own for the tests' run.</summary>
-    public class XDisplay : IDisposable
-    {
-        Process xvfb;
-
-        public XDisplay()
-        {
-            if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
-                return;
-            // -displayfd: Xvfb picks a free display and writes its number once it accepts clients.
-            xvfb = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp") { UseShellExecute = false, RedirectStandardOutput = true });
-            Environment.SetEnvironmentVariable("DISPLAY", ":" + xvfb.StandardOutput.ReadLine().Trim());
-        }
-
-        public void Dispose()
-        {
-            if (xvfb != null && !xvfb.HasExited)
-                xvfb.Kill();
-        }
-    }
-
     /// <summary>
     /// P1 (sign-in, main form whose menu follows the group's rights) and P2 (users, groups, menu and
     /// command rights) through 006's own forms, on the database ZaltaRio behind the SQL Server
     /// stand-in (scripts/services.sh start). The windows run on an X display (Xvfb where none is set).
     /// </summary>
-    public class CoreControlsTests : IClassFixture<XDisplay>
+    [Collection("Windows Forms")]
+    public class CoreControlsTests
     {
-        /// <summary>Runs the test body on a UI thread of its own.</summary>
+        static readonly object displayLock = new object();
+
+        /// <summary>
+        /// The windows need an X display: the one set in DISPLAY, else an Xvfb of the test run's own,
+        /// on a free display (-displayfd), ended when the test process ends (so other tests may share it).
+        /// </summary>
+        static void Display()
+        {
+            lock (displayLock)
+            {
+                if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
+                    return;
+                string script = "Xvfb -displayfd 3 -nolisten tcp 3>&1 >/dev/null 2>&1 & x=$!; " +
+                    "while kill -0 " + Process.GetCurrentProcess().Id + " 2>/dev/null; do sleep 1; done; kill $x";
+                Process xvfb = Process.Start(new ProcessStartInfo("sh", "-c '" + script + "'") { UseShellExecute = false, RedirectStandardOutput = true });
+                Environment.SetEnvironmentVariable("DISPLAY", ":" + xvfb.StandardOutput.ReadLine().Trim());
+            }
+        }
+
+        /// <summary>Runs the test body on a UI thread of its own; the windows it leaves open are closed.</summary>
         static void Ui(Action body)
         {
+            Display();
             Exception failure = null;
             Thread thread = new Thread(() =>
             {
                 try { body(); }
                 catch (Exception e) { failure = e; }
-                finally { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose(); }
+                finally { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToArray()) f.Dispose(); }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
