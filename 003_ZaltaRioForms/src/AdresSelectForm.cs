@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls.Controls;
 using NordeZa.Entity.Fenromex;
 

@@ -1,15 +1,12 @@
 using System;
 using System.Windows.Forms;
 using Core.Model.Exceptions;
-using Core.Extended.UI.Controls.CommonControls;
 using CoreControls.Controls;
 using CoreControls.Forms;
 using Core.Model;
-using Core.Extended.Module.Forms;
 using NordeZa.Entity.Fenromex;
 using ZaltaRio.Forms.GenelSecim;
 using Core.Model.Cache;
-using Core.Extended.UI.Controls;
 
 namespace ZaltaRio.Forms
 {

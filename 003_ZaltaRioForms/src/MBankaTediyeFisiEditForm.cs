@@ -2,11 +2,9 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Core.Model;
-using Core.SearchUtils;
 using CoreControls.Forms;
 using NordeZa.Entity.Fenromex;
 using NordeZa.Entity.Muhasebe;
-using NordeZa.Entity.Ortak;
 
 namespace ZaltaRio.Forms
 {

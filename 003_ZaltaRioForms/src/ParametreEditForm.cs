@@ -7,7 +7,7 @@ using Core.Model;
 using CoreControls.Controls;
 using NordeZa.Entity.Muhasebe;
 using CoreControls.Controls.Grid;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 namespace ZaltaRio.Forms
 {

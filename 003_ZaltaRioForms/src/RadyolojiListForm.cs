@@ -1,6 +1,6 @@
 using Core.Model;
 using Core.Model.Db;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa.Entity.Fenromex;
 
 namespace ZaltaRio.Forms

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using NordeZa.Entity.Fenromex;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 namespace ZaltaRio.Forms
 {

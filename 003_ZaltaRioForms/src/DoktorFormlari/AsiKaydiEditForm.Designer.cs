@@ -10,7 +10,7 @@ using NordeZa;
 using NordeZa.Entity;
 using NordeZa.Entity.Fenromex;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls;
 using CoreControls.Controls.Grid;
 

@@ -3,15 +3,8 @@ using CoreControls.Forms;
 using CoreControls;
 using NordeZa.Entity;
 
-using NordeZa.Entity.MuhasebeYonetim;
-using NordeZa.Entity.Tanimlama;
-using NordeZa.Entity.IlacStok;
-using NordeZa.Entity.Cari;
-using NordeZa.Entity.Ziyaretci.Tanimlama;
 using NordeZa.Entity.DoktorIslem;
 
-using NordeZa.Entity.FizikTedavi;
-using NordeZa.Entity.FizikTedavi.Tanimlama;
 using CoreControls.Controls;
 using CoreControls.Controls.Grid;
 namespace ZaltaRio.Forms.DoktorFormlari

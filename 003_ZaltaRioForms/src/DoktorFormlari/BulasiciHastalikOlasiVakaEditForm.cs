@@ -1,7 +1,7 @@
 using System;
 using Core;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa.Entity;
 using NordeZa.Entity.DoktorIslem;
 using CoreControls.Controls;

@@ -3,14 +3,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using CoreControls.Forms;
-using Core.Enum;
 using CoreControls.Controls;
 using CoreControls.Controls.Grid;
-using Core.Report;
-using CoreControls.Controls.Mapping;
 using Core.Model;
-using Core.Model.Utility;
-using Core.Model.Validity;
+using static Core.Model.Utility;
 using ZaltaRio.Forms.DoktorFormlari;
 using NordeZa.Entity.DoktorIslem;
 

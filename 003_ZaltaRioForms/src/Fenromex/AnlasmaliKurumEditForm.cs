@@ -5,12 +5,8 @@ using CoreControls.Controls;
 using NordeZa.Entity.Fenromex;
 using NordeZa.Entity.Muhasebe;
 using CoreControls.Controls.Grid;
-using CoreControls.Common;
-using Core.Model.Rules;
 using Core.Model;
-using ZaltaRio.Common.Ekranlar;
-using Core.Model.Utility;
-using Core.Common;
+using static Core.Model.Utility;
 
 
 namespace ZaltaRio.Forms.Fenromex

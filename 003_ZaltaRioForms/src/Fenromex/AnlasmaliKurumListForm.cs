@@ -3,12 +3,12 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls.Controls.Grid;
 using NordeZa.Entity.Muhasebe;
 using CoreControls;
 using ZaltaRio.Forms.Muhasebe.Tanimlama.CariHesaplar.Alicilar;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 
 namespace ZaltaRio.Forms.Fenromex
 {

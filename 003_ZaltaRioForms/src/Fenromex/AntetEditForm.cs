@@ -3,9 +3,8 @@ using ZaltaRio.Properties;
 using CoreControls;
 using CoreControls.Controls;
 using Core.Model;
-using Core.Model.Utility;
-using ZaltaRio.Classes;
-using FenromexTools;
+using static Core.Model.Utility;
+using static ZaltaRio.FenromexTools;
 
 namespace ZaltaRio.Forms.Fenromex
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Core.Helpers;
 using Core.Model;
 using CoreControls.Controls;
 using CoreControls.Controls.Grid;

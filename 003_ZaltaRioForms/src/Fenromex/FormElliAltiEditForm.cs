@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Core.Model;
 using Core.Model.Exceptions;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls.Controls;
 using CoreControls.Controls.Comm;
 using CoreControls.Controls.Grid;
@@ -11,7 +11,7 @@ using CoreControls.Forms;
 using CoreControls.Forms.ReportViewer;
 using NordeZa.Entity.Fenromex;
 using ZaltaRio.Forms.Fenromex;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 
 
 namespace ZaltaRio.Forms.Fenromex

@@ -1,13 +1,12 @@
 using System;
 using System.Windows.Forms;
 using NordeZa.Entity.Fenromex;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls.Forms;
 using CoreControls.Forms.ReportViewer;
 using CoreControls.Controls.Grid;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 using Core.Model;
-using Core.Controller;
 
 
 

@@ -6,8 +6,8 @@ using CoreControls.Controls.Comm;
 using Core.Model;
 using NordeZa.Entity.Fenromex;
 using CoreControls.Forms.ReportViewer;
-using Core.Model.Utility;
-using NordeZa.Entity.Bellek;
+using static Core.Model.Utility;
+using static NordeZa.Entity.Bellek;
 using CoreControls.Controls;
 
 namespace ZaltaRio.Forms.Fenromex

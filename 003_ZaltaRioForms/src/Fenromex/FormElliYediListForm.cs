@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using CoreControls.Forms;
 
 using NordeZa.Entity;
-using NordeZa.Code;
 using Core.Model;
 using ZaltaRio.Forms.Fenromex.FormElliYedi;
 

@@ -1,6 +1,6 @@
 #region Using Directives
 
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 using NordeZa.Entity.Fenromex;
 
 using CoreControls.Forms;

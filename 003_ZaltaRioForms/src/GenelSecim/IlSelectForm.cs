@@ -1,10 +1,8 @@
 using System.Windows.Forms;
 using Core.Model.Exceptions;
-using Core.Extended.UI.Controls.CommonControls;
 using CoreControls.Controls;
 using CoreControls.Forms;
 using Core.Model;
-using Core.Extended.Module.Forms;
 using NordeZa.Entity.Fenromex;
 using Core.Model.Cache;
 

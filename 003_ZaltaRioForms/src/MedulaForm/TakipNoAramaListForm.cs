@@ -2,19 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CoreControls.Structs;
 using CoreControls.Forms;
-using CoreControls.DataStructs;
 using CoreControls.Controls;
-using CoreControls.Structs.Report;
-using CoreControls.Enums;
 using NordeZa;
-using NordeZa.Enums;
 using NordeZa.Entity;
 using Core;
-using Core.Penta;
-using FenromexQuery;
-using CoreControls.Utils;
 using NordeZa.Entity.MedulaIslem;
 
 namespace ZaltaRio.Forms.MedulaForm

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using NordeZa.Entity.Fenromex.Created;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 namespace ZaltaRio.Forms.Monitorler
 {

@@ -1,4 +1,4 @@
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CoreControls.Forms;
 using NordeZa.Entity.Fenromex;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using Core.Model;
 
 namespace ZaltaRio.Forms.Monitorler

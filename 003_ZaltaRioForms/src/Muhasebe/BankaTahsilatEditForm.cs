@@ -2,7 +2,6 @@ namespace ZaltaRio.Forms.Muhasebe {
     using System;
     using NordeZa;
     using NordeZa.Entity.Muhasebe;
-    using Core.Dao;
     using Core.Model;
     using CoreControls.Controls;
 

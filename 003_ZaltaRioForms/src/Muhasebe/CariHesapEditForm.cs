@@ -1,13 +1,11 @@
 using System;
 using CoreControls.Controls;
 using NordeZa.Entity.Muhasebe;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using Core.Model;
 using Core.Model.Exceptions;
 using CoreControls.Forms;
 using ZaltaRio.Forms.GenelSecim;
-using NordeZa.Enum;
-using NordeZa.Entity.Diyaliz;
 
 namespace ZaltaRio.Forms.Muhasebe
 {

@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
-using NordeZa.Entity.Cari;
 using CoreControls.Controls;
 using CoreControls.Forms;
 using Core.Model;
-using NordeZa.DiyalizModel;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa.Entity.Muhasebe;
 using Core.Model.Exceptions;
 

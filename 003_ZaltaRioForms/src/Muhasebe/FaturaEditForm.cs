@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using NordeZa.Entity;
 using CoreControls.Forms;
-using Core.Controller;
 using CoreControls.Controls;
 using NordeZa.Entity.Muhasebe;
 using CoreControls.Controls.Comm;

@@ -1,12 +1,10 @@
 using System;
 using System.Windows.Forms;
-using ZaltaRio.Entity.Muhasebe.Raporlar;
 using ZaltaRio.Forms.Muhasebe.Raporlar;
 using NordeZa.Entity.Muhasebe;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 using Core.Model;
 using Core.Model.Exceptions;
-using Core.Model.Struct;
 using CoreControls.Controls;
 using CoreControls.Controls.Comm;
 using CoreControls.Forms;

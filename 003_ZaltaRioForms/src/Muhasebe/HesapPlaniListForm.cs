@@ -3,15 +3,13 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ZaltaRio.Forms.Muhasebe.Raporlar;
 using NordeZa.Entity.Muhasebe;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 using Core.Model;
 using Core.Model.Exceptions;
-using Core.Model.Struct;
 using CoreControls.Controls;
 using CoreControls.Controls.Comm;
 using CoreControls.Controls.Grid;
 using CoreControls.Forms;
-using CoreControls.Helper;
 
 namespace ZaltaRio.Forms.Muhasebe
 {

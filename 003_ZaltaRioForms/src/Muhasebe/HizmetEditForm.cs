@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using CoreControls.Controls;
 using CoreControls.Forms;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa.Entity.Fenromex;
 
 namespace ZaltaRio.Forms.Muhasebe

@@ -1,20 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Core.Model.Report;
 using Core.Model;
-using CoreControls.Controls.Report;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using Core;
-using Core.Model.Security;
 using CoreControls.Controls;
-using CoreControls.Controls.Grid.DualGrid;
 using CoreControls.Controls.Grid;
-using Core.Model.Security.Authorization;
-using Core.Model.Navigation;
-using Core.Model.Localization;
-using CoreControls.Layout;
-using CoreControls.Helper;
 using NordeZa;
 using NordeZa.Entity.Muhasebe;
 

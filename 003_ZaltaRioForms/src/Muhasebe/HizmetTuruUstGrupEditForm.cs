@@ -1,17 +1,11 @@
 using System;
 using System.Windows.Forms;
 using CoreControls.Forms;
-using Core.Model.Utility;
-using ZaltaRio.Printing;
-using Core.Configuration;
+using static Core.Model.Utility;
 using System.Drawing.Text;
 using Core.Model;
 using NordeZa.Entity.Muhasebe;
 using NordeZa.Entity;
-using Core.Model.Facade;
-using CoreControls.Enum;
-using ZaltaRio.Controls;
-using ZaltaRio.Enum;
 using System.Net.Mail;
 using CoreControls;
 

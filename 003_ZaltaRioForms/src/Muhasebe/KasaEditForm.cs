@@ -6,7 +6,7 @@ using CoreControls.Forms.ReportViewer;
 using ZaltaRio.Forms.Muhasebe.Secim;
 using Core.Model.Exceptions;
 using NordeZa.Entity.Fenromex;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 using NordeZa.Entity.Muhasebe;
 using ZaltaRio.Forms.Muhasebe.Tanimlama.Kasa;
 

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using NordeZa.Entity.Muhasebe;
-using Core.Common.Controls;
-using CoreControls.Common;
 using Core.Model;
 
 namespace ZaltaRio.Forms.Muhasebe

@@ -2,15 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ZaltaRio.Tanimlama;
 using CoreControls.Controls;
 using CoreControls.Controls.Grid;
 using CoreControls.Forms;
 using Core;
-using Core.Base;
 using NordeZa;
-using NordeZa.Entity.Fenromex.Cari;
-using NordeZa.Entity.Fenromex.Siparis;
 using NordeZa.Entity.Muhasebe;
 using CoreControls.Controls.ComboBox;
 

@@ -11,7 +11,7 @@ using ZaltaRio.Forms.Fenromex;
 using ZaltaRio.Forms.Muhasebe.Tanimlama;
 using ZaltaRio.Forms.Fenromex.Tanimlama;
 using ZaltaRio.Forms.Muhasebe.Tanimlama.Kasa;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 
 namespace ZaltaRio.Forms.Muhasebe
 {

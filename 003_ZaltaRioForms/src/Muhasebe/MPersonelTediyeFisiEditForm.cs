@@ -2,15 +2,11 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Core;
-using Core.KullanilanClasslar;
 using Core.Model;
-using Core.Tanimlama;
-using Core.Utilities;
 using CoreControls.Controls;
 using CoreControls.Forms;
 using NordeZa;
 using NordeZa.Entity;
-using ZaltaRio.Classes;
 using NordeZa.Entity.Muhasebe;
 
 namespace ZaltaRio.Forms.Muhasebe

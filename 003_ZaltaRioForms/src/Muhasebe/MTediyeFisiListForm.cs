@@ -2,9 +2,9 @@ namespace ZaltaRio.Forms.Muhasebe {
     using ZaltaRio.Forms.Muhasebe.Tanimlama;
     using ZaltaRio.Forms.Muhasebe.Tanimlama.Kasa;
     using NordeZa;
-    using NordeZa.Entity.Bellek;
+    using static NordeZa.Entity.Bellek;
     using NordeZa.Entity.Muhasebe;
-    using FenromexTools;
+    using static ZaltaRio.FenromexTools;
     using CoreControls;
     using CoreControls.Controls;
     using CoreControls.Controls.Comm;
@@ -14,7 +14,7 @@ namespace ZaltaRio.Forms.Muhasebe {
     using CoreControls.Forms;
     using CoreControls.Forms.ReportViewer;
     using Core.Model;
-    using Core.Model.Utility;
+    using static Core.Model.Utility;
     using System;
     using System.ComponentModel;
     using System.Data;

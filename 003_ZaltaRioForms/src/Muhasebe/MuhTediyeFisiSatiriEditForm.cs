@@ -1,10 +1,9 @@
 using System;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa;
 using NordeZa.Entity.Muhasebe;
 using CoreControls.Controls;
 using CoreControls.Forms;
-using CoreUtilityLibrary;
 
 namespace ZaltaRio.Forms.Muhasebe
 {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using CoreControls.Forms;
 using NordeZa.Entity;
 using Core.Model.Cache;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls.Controls.ComboBox;
 using Core.Model.Exceptions;
 using NordeZa.Entity.Muhasebe;

@@ -5,18 +5,14 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Core.Controls;
 using CoreControls.Controls;
-using CoreControls.Controls.Button;
 using CoreControls.Controls.Grid;
 using CoreControls.Controls.Comm;
 using CoreControls.Forms;
 using NordeZa.Entity.Muhasebe;
-using NordeZa.Entity.Bellek;
-using Core.Model.Utility;
-using Core.Reports.DataSets;
+using static NordeZa.Entity.Bellek;
+using static Core.Model.Utility;
 using Core.Model;
-using ZaltaRio.Forms.Raporlar;
 
 namespace ZaltaRio.Forms.Muhasebe
 {

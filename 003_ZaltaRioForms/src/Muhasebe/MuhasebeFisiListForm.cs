@@ -1,14 +1,14 @@
 using System;
 using System.Windows.Forms;
 using CoreControls.Forms;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using Core.Model;
 using NordeZa.Entity.Muhasebe;
 using Core.Model.Exceptions;
 using CoreControls;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 using NordeZa;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 using NordeZa.Entity.Muhasebe.Mikro;
 using System.Xml;
 using NordeZa.Entity.Muhasebe.Logo;

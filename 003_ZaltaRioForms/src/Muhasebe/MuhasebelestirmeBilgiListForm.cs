@@ -1,9 +1,7 @@
-using Core.Model.Utility;
-using CoreControls.Controls.Command;
+using static Core.Model.Utility;
 using CoreControls.Controls.Grid;
 using CoreControls.Forms;
 using System.Windows.Forms;
-using CoreUtilityLibrary;
 
 
 namespace ZaltaRio.Forms.Muhasebe

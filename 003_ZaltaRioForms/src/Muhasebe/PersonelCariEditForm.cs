@@ -6,11 +6,11 @@ using Core.Model;
 using Core.Model.Db;
 using NordeZa;
 using CoreControls.Controls;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 using NordeZa.Entity.Muhasebe;
 using Core.Model.Exceptions;
 using NordeZa.Entity.Muhasebe.Raporlama;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 
 namespace ZaltaRio.Forms.Muhasebe
 {

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Core.Model;
 using NordeZa.Entity.Muhasebe;
 using CoreControls.Forms;
-using NordeZa.Entity.Gorunum;
 
 namespace ZaltaRio.Forms.Muhasebe
 {

@@ -5,8 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Core.Model;
 using CoreControls.Forms;
-using Core.Model.Utility;
-using NordeZa.Entity.Cari;
+using static Core.Model.Utility;
 using NordeZa.Entity.Muhasebe;
 
 

@@ -1,18 +1,12 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Core.ComponentModel.Attributes;
 using Core.Model;
-using Core.Threading;
 using CoreControls.Forms;
-using Core.ComponentModel;
 using NordeZa.Entity;
 using NordeZa.Entity.Muhasebe;
-using CoreControls.Controls.CommBar;
 using CoreControls.Forms.ReportViewer;
-using NordeZa.Entity.Bellek;
-using NordeZa.Repositories;
-using CoreControls.Controls.Grid.Cell;
+using static NordeZa.Entity.Bellek;
 namespace ZaltaRio.Forms.Muhasebe 
 {
 	public partial class TahsilatListForm : CoreControls.Forms.ListFormExpando

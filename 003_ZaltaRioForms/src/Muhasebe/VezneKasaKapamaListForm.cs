@@ -1,13 +1,12 @@
 using System;
 using System.Windows.Forms;
-using NordeZa.Entity.Cari;
 using NordeZa.Entity.Muhasebe;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 using CoreControls.Forms;
 using Core.Model;
 using CoreControls;
 using Core.Model.Exceptions;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 namespace ZaltaRio.Forms.Muhasebe
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using Core.Model;
-using Core.Windows;
 using CoreControls.Controls;
 using NordeZa.Entity;
 using NordeZa.Entity.Muhasebe;

@@ -1,20 +1,13 @@
 using System;
 using System.Windows.Forms;
-using CoreControls.Classes;
 using CoreControls.Controls.Expando;
 using CoreControls.Forms;
-using CoreControls.Classes.Print;
 using Core.Model;
 using Core.Model.Exceptions;
 using CoreControls;
-using NordeZa.Entities;
-using CoreControls.Classes.MultiDataLoader;
-using ZaltaRio.Objects.Filtre;
-using CoreControls.Controls.Base.TaskPane;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 using NordeZa.Entity.Muhasebe;
-using Core.Controller;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using ZaltaRio.Forms.Muhasebe.Tanimlama;
 using ZaltaRio.Forms.Muhasebe;
 

@@ -9,9 +9,8 @@ using CoreControls.Controls.Expando;
 using CoreControls.Controls.Grid;
 using CoreControls.Forms;
 using NordeZa.Entity.Muhasebe;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using System.Transactions;
-using CoreControls.Classes;
 
 namespace ZaltaRio.Forms.Personel
 {

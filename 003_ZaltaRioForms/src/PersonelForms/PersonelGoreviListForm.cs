@@ -1,5 +1,5 @@
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa.Entity.Muhasebe;
 using CoreControls.Controls;
 using CoreControls.Controls.Grid;

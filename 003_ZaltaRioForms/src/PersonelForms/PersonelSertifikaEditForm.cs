@@ -1,16 +1,8 @@
 using System.Windows.Forms;
-using CoreControls.Classes;
-using CoreControls.Objects;
 using CoreControls.Forms;
-using CoreControls.Classes.Print;
-using ZaltaRio.Classes.ReportData;
-using ZaltaRio.Classes;
 using Core.Model;
 using CoreControls;
 using CoreControls.Controls.Grid;
-using NordeZa.Entities;
-using CoreControls.Classes.MultiDataLoader;
-using ZaltaRio.Objects.Filtre;
 using NordeZa.Entity.Muhasebe;
 
 namespace ZaltaRio.Forms.PersonelForms

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Core.Model;
 using Core.Model.Exceptions;
 using NordeZa.Entity.Muhasebe;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using Core.Model.Db;
 
 namespace ZaltaRio.Forms.Stok

@@ -10,7 +10,7 @@ using CoreControls.Controls.Comm;
 using CoreControls.Controls.Grid;
 using CoreControls.Forms;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 namespace ZaltaRio.Forms.Stok
 {

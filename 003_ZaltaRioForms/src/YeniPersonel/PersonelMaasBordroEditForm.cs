@@ -1,15 +1,9 @@
-using ZaltaRio.Core;
-using ZaltaRio.Core.Lib;
-using ZaltaRio.Entity.Yeni;
-using NordeZa.Lib;
 using CoreControls.Forms;
 using ZaltaRio.Forms;
 using System;
 
 using System.Windows.Forms;
-using NordeZa.Business;
 using NordeZa.Entity.Muhasebe;
-using Core.Context;
 using ZaltaRio.Forms.Muhasebe.Tanimlama;
 using ZaltaRio.Forms.PersonelForms;
 using ZaltaRio.Forms.YeniPersonel;

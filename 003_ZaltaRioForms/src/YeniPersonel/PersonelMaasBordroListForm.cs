@@ -9,13 +9,10 @@ using CoreControls.Forms;
 using CoreControls.Forms.ReportViewer;
 using Core.Model;
 using Core.Model.Exceptions;
-using CoreControls.Forms.Report;
-using Core.Model.Forms.Report.Filter;
-using Core.Model.Forms.Report;
 using Core.Model.Db;
 using CoreControls.Controls.SearchControls;
 using NordeZa.Entity.Muhasebe;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 
 
 namespace ZaltaRio.Forms.YeniPersonel

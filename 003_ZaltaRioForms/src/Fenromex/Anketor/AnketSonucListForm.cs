@@ -3,7 +3,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls.Controls.Grid;
 using CoreControls.Forms;
 using NordeZa.Entity.Fenromex.Anket;

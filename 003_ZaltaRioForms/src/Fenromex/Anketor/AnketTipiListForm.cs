@@ -3,7 +3,7 @@ using CoreControls;
 using CoreControls.Controls;
 using CoreControls.Forms;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa.Entity.Fenromex.Anket;
 
 namespace ZaltaRio.Forms.Fenromex.Anketor

@@ -3,10 +3,10 @@ using CoreControls.Controls.Grid;
 using CoreControls.Forms;
 using CoreControls.Controls.Comm;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa.Entity.Fenromex;
 using CoreControls.Forms.ReportViewer;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 
 namespace ZaltaRio.Forms.Fenromex.FormElliYedi
 {

@@ -4,10 +4,9 @@ using CoreControls.Forms;
 
 using NordeZa.Entity;
 using NordeZa.Entity.Fenromex;
-using NordeZa.Code;
 using CoreControls.Controls;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 namespace ZaltaRio.Forms.Fenromex.Lab
 {

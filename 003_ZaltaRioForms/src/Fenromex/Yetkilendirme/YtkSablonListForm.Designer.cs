@@ -8,12 +8,10 @@ using NordeZa;
 using NordeZa.Entity;
 using NordeZa.Entity.Fenromex;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls;
 using CoreControls.Controls.Grid;
-using ConvertOps;
 using Core;
-using CoreControls.Reporting;
 using System.Drawing;
 using CoreControls.Forms;
 

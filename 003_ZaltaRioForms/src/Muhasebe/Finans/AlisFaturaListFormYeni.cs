@@ -2,14 +2,12 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Core.Controllers;
 using Core.Model;
-using Core.Model.Collections;
 using Core.Model.Exceptions;
 using CoreControls.Forms;
 using CoreControls.Forms.ReportViewer;
 using NordeZa.Entity;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 using NordeZa.Entity.Muhasebe;
 using CoreControls;
 

@@ -4,16 +4,14 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ZaltaRio.Forms.StokIslemleri.Raporlar;
 using NordeZa.Entity.Muhasebe;
-using NordeZa.Entity.Sistem;
 using CoreControls.Forms;
 using Core.Model;
 using CoreControls.Controls;
 using CoreControls.Controls.Comm;
 using CoreControls.Controls.Grid;
 using CoreControls.Forms.ReportViewer;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 using CoreControls.Controls.AnotherControls;
 
 namespace ZaltaRio.Forms.Muhasebe.Finans

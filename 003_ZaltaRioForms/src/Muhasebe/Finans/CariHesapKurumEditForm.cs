@@ -2,20 +2,16 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Core.ComponentModel;
 using Core.Model;
-using Core.Model.CommandInfo;
-using Core.Model.Database;
 using Core.Model.Exceptions;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls;
-using CoreControls.Commmand;
 using CoreControls.Controls;
 using CoreControls.Controls.Grid;
 using CoreControls.Controls.Comm;
 using CoreControls.Forms;
 using NordeZa.Entity.Muhasebe;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 
 namespace ZaltaRio.Forms.Muhasebe.Finans
 {

@@ -1,15 +1,14 @@
 using System;
 using System.Windows.Forms;
 using CoreControls.Controls;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa;
 using NordeZa.Entity.Muhasebe;
-using FenromexTools;
-using NordeZa.Entity.HBYS;
+using static ZaltaRio.FenromexTools;
 using Core.Model.Db;
 using NordeZa.Entity.Muhasebe.Raporlama;
 using NordeZa.Entity;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 using CoreControls.Forms.ReportViewer;
 using Core.Model;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using CoreControls.Forms;
 using NordeZa.Entity.Muhasebe;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 using Core.Model;
 using Core.Model.Exceptions;
 using CoreControls;

@@ -2,7 +2,7 @@
 
 using System;
 using NordeZa.Entity.Muhasebe;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 using CoreControls.Controls;
 using CoreControls.Forms;
 

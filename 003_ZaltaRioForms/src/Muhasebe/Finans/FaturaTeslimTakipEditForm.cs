@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 using CoreControls;
 using CoreControls.Forms;
 using CoreControls.Controls;

@@ -7,21 +7,11 @@ using CoreControls.Controls.Comm;
 using CoreControls;
 using CoreControls.Forms;
 using CoreControls.Controls.Grid;
-using NordeZa.Entity.Muhasebe.Satis;
 using Core.Model;
-using NordeZa.Entity.Fenromex.Fukla;
-using NordeZa.Entity.Ortak;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa.Entity.Muhasebe;
-using NordeZa.Entity.Ortak.Fukla;
-using NordeZa.Helper;
-using Core.Library;
-using CoreControls.Enums;
-using Core.Model.Authority;
 using Core.Model.Exceptions;
-using CoreControls.Controls.Misc;
 using NordeZa.Entity.Fenromex;
-using CoreControls.Helper;
 
 namespace ZaltaRio.Forms.Muhasebe.Finans
 { 

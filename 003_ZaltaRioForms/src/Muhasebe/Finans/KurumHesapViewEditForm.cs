@@ -5,12 +5,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using NordeZa.Entity.Muhasebe;
 using CoreControls.Forms;
-using NordeZa.Enumarator;
 using ZaltaRio.Forms.Muhasebe.Tanimlama.CariHesaplar.Alicilar;
 using ZaltaRio.Forms.Muhasebe.Tanimlama.CariHesaplar;
-using Core.Controller;
 using CoreControls.Forms.ReportViewer;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 using Microsoft.Reporting.WinForms;
 
 namespace ZaltaRio.Forms.Muhasebe.Finans

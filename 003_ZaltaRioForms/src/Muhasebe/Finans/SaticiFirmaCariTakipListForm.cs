@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Core.Common.Controls;
-using Core.Common.Data;
 using CoreControls.Controls;
 using CoreControls.Forms;
 using NordeZa.Entity.Muhasebe;

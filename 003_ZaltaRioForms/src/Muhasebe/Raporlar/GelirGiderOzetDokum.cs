@@ -1,6 +1,5 @@
 using Core.Model;
 using Core.Model.Db;
-using CoreControls.ExtensionMethods.Forms;
 using CoreControls.Forms.ReportViewer;
 using System;
 using System.Collections.Generic;
@@ -11,9 +10,8 @@ using NordeZa.Entity;
 using System.Windows.Forms;
 using CoreControls;
 using ZaltaRio.Properties;
-using NordeZa.Entity.Bellek;
-using Core.Model.Utility;
-using NordeZa.Entity.Examination;
+using static NordeZa.Entity.Bellek;
+using static Core.Model.Utility;
 using NordeZa.Entity.Muhasebe.Raporlama;
 
 namespace ZaltaRio.Forms.Muhasebe.Raporlar

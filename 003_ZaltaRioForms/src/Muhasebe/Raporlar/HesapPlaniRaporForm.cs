@@ -6,8 +6,7 @@ using CoreControls.Forms;
 
 using Core.Model;
 using Core.Model.Db;
-using Core.Model.Utility;
-using Core.Model.Security;
+using static Core.Model.Utility;
 
 using CoreControls.Controls.Grid;
 using CoreControls.Controls.Comm;

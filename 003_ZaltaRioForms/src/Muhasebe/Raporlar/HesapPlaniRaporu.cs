@@ -5,17 +5,13 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using NordeZa.Entity;
-using CoreControls.ExtensionMethods.Forms;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using Core.Model;
 using Microsoft.Reporting.WinForms;
 using CoreControls.Forms.ReportViewer;
-using Core.GenericUi;
 using CoreControls.Forms;
-using CoreControls.ExtensionMethods;
-using NordeZa.Entity.Examination;
 using System.Data.SqlClient;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 using NordeZa.Entity.Muhasebe.Raporlama;
 
 namespace ZaltaRio.Forms.Muhasebe.Raporlar

@@ -12,7 +12,7 @@ using CoreControls.Controls.Grid;
 using CoreControls.Forms;
 using CoreControls.Forms.ReportViewer;
 using NordeZa.Entity.Muhasebe;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 using iTextSharp.text.pdf;
 using iTextSharp.text;
 using System.IO;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CoreControls.Forms;
-using CoreControls.Util;
 using NordeZa;
 using System.Linq.Expressions;
 

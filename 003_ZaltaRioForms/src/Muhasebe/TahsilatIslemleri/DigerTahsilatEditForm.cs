@@ -2,25 +2,12 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Core.Service.Blf;
-using Core.Service.Exceptions;
-using Core.UI.Forms;
 using CoreControls.Controls;
-using CoreControls.Enum;
 using CoreControls.Forms;
-using Core.Utility;
-using Core.Service.ReportItem;
 using System.Data.OleDb;
 using NordeZa.Entity.Muhasebe;
-using Core.Data.Repository;
 using NordeZa;
-using Core.Service.OperationResult;
-using CoreControls.Controls.ZAdvForm;
-using NordeZa.Entity.Entegrasyon;
 using CoreControls.Controls.ComboBox;
-using NordeZa.Interface;
-using ZaltaRio.UserControls.Muhasebe;
-using ZaltaRio.Command.Muhasebe.TahsinIslemleri;
 
 
 namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri

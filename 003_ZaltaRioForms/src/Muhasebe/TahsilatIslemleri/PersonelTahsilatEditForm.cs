@@ -2,9 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using Fenromex.Common;
-using Fenromex.Controls;
-using NordeZa.Common;
 
 using CoreControls.Forms;
 using NordeZa;
@@ -13,7 +10,6 @@ using CoreControls;
 
 using NordeZa.Entity.Muhasebe;
 using CoreControls.Controls.ComboBox;
-using Core.Common;
 
 namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri
 {

@@ -4,26 +4,17 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using NordeZa.Entity.Muhasebe;
-using NordeZa.Repository.Muhasebe;
-using Core.Repository;
 using NordeZa;
 using Core.Model;
 using CoreControls;
-using ZaltaRio.Core;
 using Core;
 using NordeZa.Entity;
-using NordeZa.Repository;
-using ZaltaRio.Reports.FenromexReports.Muhasebe;
 using CoreControls.Forms;
 using Core;
-using CoreControls.Common;
 using CoreControls.Controls;
-using Core.Repository;
 using Core.Model;
 using NordeZa;
 using NordeZa.Entity;
-using NordeZa.Repository.Muhasebe;
-using NordeZa.Repository;
 
 namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri
 {

@@ -7,13 +7,12 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using CoreControls.Forms;
-using CoreControls.Interfaces;
 
 using Core.Model;
 
 using NordeZa.Entity.Muhasebe;
 
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 
 using ZaltaRio.Forms.Muhasebe.Tanimlama.Banka;
 

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Core.DataAccess.Model.Util;
 using CoreControls.Forms;
-using Core.DataAccess.Util;
 
 namespace ZaltaRio.Forms.Muhasebe.Tanimlama
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using CoreControls.Forms;
-using CoreControls.Interfaces;
 
 using Core.Model;
 

@@ -8,13 +8,10 @@ using CoreControls.Controls.ComboBox;
 using CoreControls.Controls.RichTextBox;
 using CoreControls.Forms;
 using Core.Model.Db;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls.Controls.Grid;
 using CoreControls.Controls;
-using FenromexTools;
-using CoreControls.Forms.Dgn;
-using NordeZa.Entity.Stok;
-using Core.Logging;
+using static ZaltaRio.FenromexTools;
 
 namespace ZaltaRio.Forms.Muhasebe.Tanimlama {
 	public partial class PersonelTanimlamaEditForm : EditForm {

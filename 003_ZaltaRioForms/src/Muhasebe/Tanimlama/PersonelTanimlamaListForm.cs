@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using NordeZa.Entity.Muhasebe;
 using CoreControls.Forms;
-using CoreControls.Rules;
 using Core.Model;
-using Core.Model.Utility;
-using FenromexTools;
+using static Core.Model.Utility;
+using static ZaltaRio.FenromexTools;
 using Core.Model.Db;
 using ZaltaRio.Forms.Muhasebe.Tanimlama.Banka;
-using ZaltaRio.Forms.Kasa;
 using Core.Model.Cache;
-using Core.Model.Tools;
 
 namespace ZaltaRio.Forms.Muhasebe.Tanimlama
 {

@@ -7,7 +7,7 @@ using Core.Model;
 using CoreControls.Controls;
 using CoreControls.Forms;
 using CoreControls.Forms.ReportViewer;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 using Core.Model.Exceptions;
 
 namespace ZaltaRio.Forms.YeniPersonel.Izin

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using NordeZa.Entity.Fenromex;
 using CoreControls.Forms;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls.Controls.Grid;
 
 

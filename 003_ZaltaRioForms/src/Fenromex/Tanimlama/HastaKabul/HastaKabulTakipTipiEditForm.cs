@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls.Forms;
 using NordeZa.Entity.Fenromex;
 

@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls.Controls;
 using CoreControls.Forms;
 using CoreControls.Forms.ReportViewer;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 using NordeZa.Entity.Muhasebe;
 using Microsoft.Reporting.WinForms;
 

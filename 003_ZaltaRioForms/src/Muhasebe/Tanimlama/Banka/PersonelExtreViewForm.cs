@@ -14,11 +14,10 @@ using CoreControls.Controls.Grid;
 using CoreControls.Forms;
 using CoreControls.Forms.ReportViewer;
 using Core.Model;
-using NordeZa.Entity.Bellek;
-using CoreControls.Controls.Editors;
+using static NordeZa.Entity.Bellek;
 
 using ZaltaRio.Properties;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 namespace ZaltaRio.Forms.Muhasebe.Tanimlama.Banka
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using NordeZa;
 using Core.Model;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 using NordeZa.Entity.Muhasebe.Raporlama;
 
 namespace ZaltaRio.Forms.Muhasebe.Tanimlama.HesapPlaniRaporTanimi

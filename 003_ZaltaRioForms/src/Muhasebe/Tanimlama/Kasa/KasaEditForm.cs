@@ -1,15 +1,13 @@
 using CoreControls.Forms;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa.Entity.Muhasebe;
 using CoreControls.Controls;
 using CoreControls.Controls.Grid;
 using Microsoft.Reporting.WinForms;
 using CoreControls.Forms.ReportViewer;
-using Core.Model.Query.Command;
-using Core.Model.Query;
 using Core.Model;
 using CoreControls.Controls.Comm;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 
 namespace ZaltaRio.Forms.Muhasebe.Tanimlama.Kasa
 {

@@ -3,14 +3,10 @@ using System.Windows.Forms;
 using CoreControls.Forms;
 using Core.Model.Cache;
 using NordeZa.Entity.Muhasebe;
-using Core.Model.Query;
-using Core.Model.Query.Option;
 using CoreControls.Controls;
-using Core.Model.Query.Command;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using Core.Model;
-using NordeZa.Entity.Tanimlamalar;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 using Core.Model.Exceptions;
 
 namespace ZaltaRio.Forms.Muhasebe.Tanimlama.Kasa

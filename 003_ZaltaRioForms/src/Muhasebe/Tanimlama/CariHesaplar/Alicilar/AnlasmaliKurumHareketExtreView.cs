@@ -5,7 +5,7 @@ using CoreControls.Forms;
 using CoreControls.Controls.Comm;
 using CoreControls.Forms.ReportViewer;
 using NordeZa.Entity.Muhasebe;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 
 namespace ZaltaRio.Forms.Muhasebe.Tanimlama.CariHesaplar.Alicilar
 {

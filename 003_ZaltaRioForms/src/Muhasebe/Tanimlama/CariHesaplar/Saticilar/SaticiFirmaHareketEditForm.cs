@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using CoreControls.Forms;
 using Core.Model;
 using NordeZa.Entity.Muhasebe;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 namespace ZaltaRio.Forms.Muhasebe.Tanimlama.CariHesaplar.Saticilar
 {

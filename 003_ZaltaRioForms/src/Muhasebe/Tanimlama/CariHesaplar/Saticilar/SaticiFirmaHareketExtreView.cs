@@ -5,7 +5,7 @@ using CoreControls.Forms;
 using NordeZa.Entity.Muhasebe;
 using CoreControls.Controls.Comm;
 using CoreControls.Forms.ReportViewer;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 
 namespace ZaltaRio.Forms.Muhasebe.Tanimlama.CariHesaplar.Saticilar
 {
