@@ -73,7 +73,7 @@ namespace ZaltaRio.Forms.Fenromex
             this.HizmetClm.HeaderText = "Hizmet";
             this.HizmetClm.Name = "HizmetClm";
             this.HizmetClm.SearchProperty = "Adi";
-            this.HizmetClm.SelectedListForm = "ZaltaRio.Forms.HizmetSelectForm";
+            this.HizmetClm.SelectedListForm = "ZaltaRio.Forms.GenelSecim.HizmetSelectForm";
             this.HizmetClm.Width = 300;
             // 
             // AykFiyatClm

@@ -1698,6 +1698,14 @@ namespace ZaltaRio.Forms.Fenromex
         private CoreControls.Controls.ZLabel zLabel49;
         private CoreControls.Controls.ZLabel zLabel50;
         private CoreControls.Controls.ZLabel zLabel51;
+        private CoreControls.Controls.ZTextBox zTextBox23;
+        private CoreControls.Controls.ZTextBox zTextBox56;
+        private CoreControls.Controls.ZTextBox zTextBox57;
+        private CoreControls.Controls.ZTextBox zTextBox58;
+        private CoreControls.Controls.ZLabel zLabel52;
+        private CoreControls.Controls.ZLabel zLabel56;
+        private CoreControls.Controls.ZLabel zLabel57;
+        private CoreControls.Controls.ZLabel zLabel58;
         private CoreControls.Controls.ZLabel zLabel53;
         private CoreControls.Controls.ZLabel zLabel54;
         private CoreControls.Controls.ZLabel zLabel55;

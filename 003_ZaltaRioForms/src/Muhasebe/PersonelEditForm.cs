@@ -255,7 +255,7 @@ namespace ZaltaRio.Forms.Muhasebe
             this.HizmetClm.HeaderText = "Hizmet";
             this.HizmetClm.Name = "HizmetClm";
             this.HizmetClm.SearchProperty = "Adi";
-            this.HizmetClm.SelectedListForm = "ZaltaRio.Forms.HizmetSelectForm";
+            this.HizmetClm.SelectedListForm = "ZaltaRio.Forms.GenelSecim.HizmetSelectForm";
             this.HizmetClm.Width = 200;
             // 
             // HizmetTuruClm

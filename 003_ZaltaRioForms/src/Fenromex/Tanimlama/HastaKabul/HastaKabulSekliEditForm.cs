@@ -353,7 +353,7 @@ namespace ZaltaRio.Forms.Fenromex.Tanimlama.HastaKabul
             this.zSelectedTextBox3.Name = "zSelectedTextBox3";
             this.zSelectedTextBox3.NullText = "<Boş>";
             this.zSelectedTextBox3.SearchProperty = "Adi";
-            this.zSelectedTextBox3.SelectedListForm = "ZaltaRio.Forms.HizmetSelectForm";
+            this.zSelectedTextBox3.SelectedListForm = "ZaltaRio.Forms.GenelSecim.HizmetSelectForm";
             this.zSelectedTextBox3.Size = new System.Drawing.Size(339, 20);
             this.zSelectedTextBox3.TabIndex = 26;
             // 
