@@ -324,12 +324,11 @@ namespace ZaltaRio
                 {
                     throw new NullException("Doktor Tanısı Bulunamadı.");
                 }
-                // "K" opens the confirmed-case form with no data from the diagnosis; "O" opens the
-                // possible-case form and passes the diagnosis to it; any other value only shows a
-                // message.
+                // "K" opens the confirmed-case form and "O" the possible-case form, each with the
+                // diagnosis; any other value only shows a message.
                 if (item.VakaTuru == "K")
                 {
-                    Araclar.ShowFormDialog(new ZaltaRio.Forms.DoktorFormlari.BulasiciHastalikKesinVakaEditForm());
+                    Araclar.ShowFormDialog(new ZaltaRio.Forms.DoktorFormlari.BulasiciHastalikKesinVakaEditForm(item));
                 }
                 else if (item.VakaTuru == "O")
                 {

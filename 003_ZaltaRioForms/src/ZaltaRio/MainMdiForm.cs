@@ -202,7 +202,7 @@ namespace ZaltaRio
             // 
             // Faturalar
             // 
-            this.Faturalar.FormFullName = "ZaltaRio.Forms.Muhasebe.FaturaListForm";
+            this.Faturalar.FormFullName = "ZaltaRio.Forms.Muhasebe.Finans.FaturaListFormYeni";
             this.Faturalar.Icon = null;
             this.Faturalar.LocalText = "Faturalar";
             this.Faturalar.Name = "Faturalar";
