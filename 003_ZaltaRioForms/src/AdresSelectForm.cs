@@ -60,7 +60,7 @@ namespace ZaltaRio.Forms
         {
             // Level 5 records are the neighbourhoods; the name filter is a contains match on Adi.
             Filtre filtre = new Filtre("SeviyeNo", FiltreTipleri.Esit, 5);
-            filtre.Ve("Adi", FiltreTipleri.Icerir, this.zTextBoxAra.Text);
+            filtre.Ve("Adi", FiltreTipleri.Iceren, this.zTextBoxAra.Text);
             // Results are limited to the locality picked in box 4.
             filtre.Ve("Parent", FiltreTipleri.Esit, this.zSelectedTextBox4.SelectedValue);
             this.zGrid.SetBingingList(Service.ReadCollection<SbtAdres>(filtre));

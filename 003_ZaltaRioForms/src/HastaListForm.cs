@@ -49,13 +49,13 @@ namespace ZaltaRio.Forms
             {
                 // Name and surname use a contains match, while patient number and national ID must
                 // match exactly.
-                Filtre enson = new Filtre("Adi", FiltreTipleri.Icinde, zTextBoxAdi.Text);
+                Filtre enson = new Filtre("Adi", FiltreTipleri.Iceren, zTextBoxAdi.Text);
                 filtre=enson;
             }
 
             if (!String.IsNullOrEmpty(zTextBoxSoyadi.Text))
             {
-                Filtre enson = new Filtre("Soyadi", FiltreTipleri.Icinde, zTextBoxSoyadi.Text);
+                Filtre enson = new Filtre("Soyadi", FiltreTipleri.Iceren, zTextBoxSoyadi.Text);
                 if (filtre == null)
                 {
                     filtre = enson;

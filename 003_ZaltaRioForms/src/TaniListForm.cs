@@ -25,15 +25,15 @@ namespace ZaltaRio.Forms
         {
             Filtre filtre = null;
             if (!string.IsNullOrEmpty(zTextBoxKodu.Text))
-                filtre = new Filtre("Kodu", FiltreTipleri.Icinde, zTextBoxKodu.Text);
+                filtre = new Filtre("Kodu", FiltreTipleri.Iceren, zTextBoxKodu.Text);
             if (!string.IsNullOrEmpty(zTextBoxAdi.Text))
             {
                 // Both boxes filled are joined with Ve, so a row must contain the code text and
                 // the name text.
                 if (filtre == null)
-                    filtre = new Filtre("Adi", FiltreTipleri.Icinde, zTextBoxAdi.Text);
+                    filtre = new Filtre("Adi", FiltreTipleri.Iceren, zTextBoxAdi.Text);
                 else
-                    filtre.Ve("Adi", FiltreTipleri.Icinde, zTextBoxAdi.Text);
+                    filtre.Ve("Adi", FiltreTipleri.Iceren, zTextBoxAdi.Text);
             }
 
             // A null filter goes to the service when both boxes are empty, so the search is not

@@ -32,7 +32,7 @@ namespace ZaltaRio.Forms.DoktorFormlari
 		{
 			InitializeComponent();
 
-			Filtre f = new Filtre("DoktorTani", FiltreTipleri.Esittir, tani);
+			Filtre f = new Filtre("DoktorTani", FiltreTipleri.Esit, tani);
 			CurrentEntity = Service.ReadEntity<BulasiciHastalikKesinVaka>(f);
 			if (CurrentEntity.IsNull)
 			{

@@ -57,7 +57,7 @@ namespace ZaltaRio.Forms.DoktorFormlari
 		{
 			InitializeComponent();
 
-            Filtre f = new Filtre("DoktorTani", FiltreTipleri.Esittir, tani);
+            Filtre f = new Filtre("DoktorTani", FiltreTipleri.Esit, tani);
 			CurrentEntity = Service.ReadEntity<BulasiciHastalikOlasiVaka>(f);
 			// ReadEntity is expected to return an empty entity rather than null when nothing
 			// matches. Setting DoktorTani before the entity is added to the source lets the
@@ -118,7 +118,7 @@ namespace ZaltaRio.Forms.DoktorFormlari
 		{
             // "Contains" match, so criteria whose code includes the diagnosis code, including
             // longer codes, are offered.
-            Filtre filtre = new Filtre("Kodu", FiltreTipleri.Icerir, CurrentEntity.DoktorTani.Teshis.Kodu);
+            Filtre filtre = new Filtre("Kodu", FiltreTipleri.Iceren, CurrentEntity.DoktorTani.Teshis.Kodu);
             e.SelectParameter.DefaultList = Service.ReadCollection<SbtOlasiTaniKriteri>(filtre);
 		}
 		/// <summary> 

@@ -84,7 +84,7 @@ namespace ZaltaRio.Forms.Fenromex
 
         private void zEditGridSozlesmeler_SelectBefore(object sender, BeforeSelectEvent e)
         {
-            Filtre filtre = new Filtre("Iptal", FiltreTipleri.Equal, "H");
+            Filtre filtre = new Filtre("Iptal", FiltreTipleri.Esit, "H");
             // Only contracts whose Iptal field equals "H" are offered. The list is read again each
             // time the picker opens, so the choices match the stored data at that moment.
             e.SelectParameter.DefaultList = Service.ReadCollection<Sozlesme>(filtre);

@@ -30,7 +30,7 @@ namespace ZaltaRio.Forms.Fenromex
             // The filter built with this "E" rule is the one for contracted institutions, and the
             // main-accounts command rebuilds it.
             list.Filtrele(new Filtre("IptFlg", FiltreTipleri.Iceren, "E"));
-            list.Sirala(new Siralama<CariHesap>(SortOrder.Artan, "Adi"));
+            list.Sirala(new Siralama<CariHesap>(SortOrder.KucuktenBuyuge, "Adi"));
             return list;
         }
 
@@ -75,7 +75,7 @@ namespace ZaltaRio.Forms.Fenromex
             // The same IptFlg rule as in Listele, with a non-null UstCariHesap added. Keep the two
             // rules matching.
             Filtre filtre = new Filtre("IptFlg", FiltreTipleri.Iceren, "E");
-            filtre.Ve("UstCariHesap", FiltreTipleri.Degildir, null);
+            filtre.Ve("UstCariHesap", FiltreTipleri.EsitDegil, null);
             this.Liste.Filtrele(filtre);
             // Rebinds the grid so that it shows the filtered list.
             zGrid.SetBingingList<CariHesap>(this.Liste);

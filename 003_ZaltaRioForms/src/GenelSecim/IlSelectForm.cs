@@ -27,7 +27,7 @@ namespace ZaltaRio.Forms.GenelSecim
                 {
                     iller = Utility.Service.ReadCollection<Il>(false, true);
                     // Sorts ascending by the Adi property, so the picker lists provinces by name.
-                    iller.Sirala(new Siralama<Il>(Core.Model.SortOrder.ASC, "Adi"));
+                    iller.Sirala(new Siralama<Il>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
                 }
                 return iller;
             }

@@ -37,7 +37,7 @@ namespace ZaltaRio.Forms.Monitorler
 
             // Rows are stacked in list order, so this sort decides which patient appears at the
             // top.
-            CurrentEntity.Listeler.Sirala(new Core.Model.Siralama<NordeZa.Entity.Fenromex.ServisMonitor>(Core.Model.SortOrder.Desc, "Hasta"));
+            CurrentEntity.Listeler.Sirala(new Core.Model.Siralama<NordeZa.Entity.Fenromex.ServisMonitor>(Core.Model.SortOrder.BuyuktenKucuge, "Hasta"));
             
             Font font = new Font("Arial", 17, FontStyle.Bold);
             foreach (var item in CurrentEntity.Listeler)

@@ -28,7 +28,7 @@ namespace ZaltaRio.Forms.Monitorler
       base.BeforeInitialize();
       // Each user group keeps one MonitorUser row, looked up by GrupID. When none exists, a new
       // one is created for the group.
-      CurrentEntity = Core.Model.Utility.Service.ReadEntity<MonitorUser>(new Filtre("GrupID", FiltreTipleri.Esittir, NordeZa.Entity.Bellek.KullaniciGrupId));
+      CurrentEntity = Core.Model.Utility.Service.ReadEntity<MonitorUser>(new Filtre("GrupID", FiltreTipleri.Esit, NordeZa.Entity.Bellek.KullaniciGrupId));
 
       if (CurrentEntity == null || CurrentEntity.IsNull)
       {
@@ -116,9 +116,9 @@ namespace ZaltaRio.Forms.Monitorler
         // The filter starts as null, so only the first branch can run here; filter.Ve applies once
         // more conditions are added above it.
         if (filter == null)
-          filter = new Filtre("Kat", FiltreTipleri.Esittir, CurrentEntity.Kat);
+          filter = new Filtre("Kat", FiltreTipleri.Esit, CurrentEntity.Kat);
         else
-          filter.Ve("Kat", FiltreTipleri.Esittir, CurrentEntity.Kat);
+          filter.Ve("Kat", FiltreTipleri.Esit, CurrentEntity.Kat);
       }
 
       // When Kat is empty the filter stays null and is passed as null.

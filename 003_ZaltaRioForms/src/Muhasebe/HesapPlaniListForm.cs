@@ -195,7 +195,7 @@ namespace ZaltaRio.Forms.Muhasebe
             base.ListeyeEkle(entity);
             // The sort runs before the position is set, so IndexOf finds the new row at its place
             // in Kodu order.
-            Liste.Sirala<HesapPlani>(new Siralama<HesapPlani>(Core.Model.SortOrder.Ascending, "Kodu"));
+            Liste.Sirala<HesapPlani>(new Siralama<HesapPlani>(Core.Model.SortOrder.KucuktenBuyuge, "Kodu"));
             zGrid.DataSource.Position = zGrid.DataSource.IndexOf(entity);
         }
 

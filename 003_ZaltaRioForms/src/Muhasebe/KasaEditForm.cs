@@ -104,7 +104,7 @@ namespace ZaltaRio.Forms.Muhasebe
         /// </summary>
         private void zCommandKasayiAc_Execute(object sender, EventArgs e)
         {
-            Filtre filt = new Filtre("VezneKasa", FiltreTipleri.Esitmi, NordeZa.Entity.Bellek.AktifKasa);
+            Filtre filt = new Filtre("VezneKasa", FiltreTipleri.Esit, NordeZa.Entity.Bellek.AktifKasa);
             var kasalar = Core.Model.Utility.Service.ReadCollection<VezneKasaKapama>(filt, false, false, null);
             if (kasalar.Count == 0)
                 throw new NullException("Kapatılmış Kasa Bulunamadı.", null);
@@ -360,8 +360,8 @@ namespace ZaltaRio.Forms.Muhasebe
             SelectParameter selParam = new SelectParameter();
             // The pending list holds transfers addressed to the active cash box that have no
             // target receipt yet.
-            Filtre f = new Filtre("HedefVezneAlindisi", FiltreTipleri.Esitmi, null);
-            f.Ve("HedefKasa", FiltreTipleri.Esitmi, NordeZa.Entity.Bellek.AktifKasa);
+            Filtre f = new Filtre("HedefVezneAlindisi", FiltreTipleri.Esit, null);
+            f.Ve("HedefKasa", FiltreTipleri.Esit, NordeZa.Entity.Bellek.AktifKasa);
             selParam.DefaultList = Core.Model.Utility.Service.ReadCollection<VezneKasaTransfer>(f, false, false, null);
 
             if (Araclar.ShowFormDialog(new Secim.TasferEdileceklerSelectForm(), selParam) == System.Windows.Forms.DialogResult.OK && selParam.Selections.Count > 0)
@@ -392,7 +392,7 @@ namespace ZaltaRio.Forms.Muhasebe
         private void zSelectedTextBoxKapanislar_SelectBefore(object sender, CoreControls.Controls.BeforeSelectEvent e)
         {
             // The closing picker only lists closings of the cash box currently on the entity.
-            e.SelectParameter.DefaultList = Utility.Service.ReadCollection<VezneKasaKapama>(new Filtre("VezneKasa", FiltreTipleri.Esitmi, this.CurrentEntity.VezneKasa), false, false, null);
+            e.SelectParameter.DefaultList = Utility.Service.ReadCollection<VezneKasaKapama>(new Filtre("VezneKasa", FiltreTipleri.Esit, this.CurrentEntity.VezneKasa), false, false, null);
         }
 
         #region Events

@@ -585,7 +585,7 @@ namespace ZaltaRio.Forms.Muhasebe {
                 filtre.Ve("MuhasebeFlg", FiltreTipleri.Esit, "E");
             }
             if (!this.zSelectedTextBoxKasa.IsNull()) {
-                filtre.Ve("VezneKasa", FiltreTipleri.Icinde, this.zSelectedTextBoxKasa.SelectedValue);
+                filtre.Ve("VezneKasa", FiltreTipleri.Esit, this.zSelectedTextBoxKasa.SelectedValue);
             }
             // DateTime.MinValue marks an unset bound. Each bound is added on its own, so giving
             // only Tarih1 yields an open-ended "from" range.
@@ -604,29 +604,29 @@ namespace ZaltaRio.Forms.Muhasebe {
                 filtre.Ve("VadeTarihi", FiltreTipleri.KucukEsit, this.zDateTimeGroupBoxVade.Tarih2);
             }
             if (!this.zSelectedTextBoxBanka.IsNull()) {
-                filtre.Ve("Banka", FiltreTipleri.Icinde, this.zSelectedTextBoxBanka.SelectedValue);
+                filtre.Ve("Banka", FiltreTipleri.Esit, this.zSelectedTextBoxBanka.SelectedValue);
             }
             if (!this.zSelectedTextBoxFirma.IsNull()) {
-                filtre.Ve("CariHesap", FiltreTipleri.Icinde, this.zSelectedTextBoxFirma.SelectedValue);
+                filtre.Ve("CariHesap", FiltreTipleri.Esit, this.zSelectedTextBoxFirma.SelectedValue);
             }
             if (!this.zSelectedTextBoxPersonel.IsNull()) {
-                filtre.Ve("Personel", FiltreTipleri.Icinde, this.zSelectedTextBoxPersonel.SelectedValue);
+                filtre.Ve("Personel", FiltreTipleri.Esit, this.zSelectedTextBoxPersonel.SelectedValue);
             }
             if (!this.zSelectedTextBoxHesapPlani.IsNull()) {
-                filtre.Ve("HesapPlani", FiltreTipleri.Icinde, this.zSelectedTextBoxHesapPlani.SelectedValue);
+                filtre.Ve("HesapPlani", FiltreTipleri.Esit, this.zSelectedTextBoxHesapPlani.SelectedValue);
             }
             if (!this.zSelectedTextBoxParaTipi.IsNull()) {
-                filtre.Ve("ParaTipi", FiltreTipleri.Icinde, this.zSelectedTextBoxParaTipi.SelectedValue);
+                filtre.Ve("ParaTipi", FiltreTipleri.Esit, this.zSelectedTextBoxParaTipi.SelectedValue);
             }
             if (!this.zEnumComboBoxFisTipi.IsNull()) {
-                filtre.Ve("TediyeFisTipi", FiltreTipleri.Icinde, ((MuhasebeTahsilFisiTipi) this.zEnumComboBoxFisTipi.SelectedValue));
+                filtre.Ve("TediyeFisTipi", FiltreTipleri.Esit, ((MuhasebeTahsilFisiTipi) this.zEnumComboBoxFisTipi.SelectedValue));
             }
             if (!this.zEnumComboBoxOdemeTipi.IsNull()) {
-                filtre.Ve("OdemeTipi", FiltreTipleri.Icinde, ((MuhasebeTediyeFisiOdemeTipi) this.zEnumComboBoxOdemeTipi.SelectedValue));
+                filtre.Ve("OdemeTipi", FiltreTipleri.Esit, ((MuhasebeTediyeFisiOdemeTipi) this.zEnumComboBoxOdemeTipi.SelectedValue));
             }
             if (!this.zTextBoxAciklama.IsNull()) {
                 // Kelimeleri matches on the words of the entered text, not on the whole string.
-                filtre.Ve("Aciklama", FiltreTipleri.Kelimeleri, this.zTextBoxAciklama.Text);
+                filtre.Ve("Aciklama", FiltreTipleri.Iceren, this.zTextBoxAciklama.Text);
             }
             // The result replaces fisler, so Listele and the printed report both reflect the last
             // Göster query rather than a fresh read.

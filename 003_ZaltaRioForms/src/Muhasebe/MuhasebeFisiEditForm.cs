@@ -72,10 +72,10 @@ namespace ZaltaRio.Forms.Muhasebe
         {
             KdvMenusunuOlustur();
             base.InitForm();
-            CurrentEntity.Satirlar.Sirala(new Siralama<MuhasebeFisiSatiri>(Core.Model.SortOrder.Ascending, "Sira"));
+            CurrentEntity.Satirlar.Sirala(new Siralama<MuhasebeFisiSatiri>(Core.Model.SortOrder.KucuktenBuyuge, "Sira"));
             // Lines are ordered by Sira, with ties broken by account code.
-            Siralama<MuhasebeFisiSatiri> siralama = new Siralama<MuhasebeFisiSatiri>(Core.Model.SortOrder.Ascending, "Sira");
-            siralama.Ve(Core.Model.SortOrder.Ascending, "HesapPlani.Kodu");
+            Siralama<MuhasebeFisiSatiri> siralama = new Siralama<MuhasebeFisiSatiri>(Core.Model.SortOrder.KucuktenBuyuge, "Sira");
+            siralama.Ve(Core.Model.SortOrder.KucuktenBuyuge, "HesapPlani.Kodu");
             CurrentEntity.Satirlar.Sirala(siralama);
             
             // The grid must be bound before the detail boxes below take its DataSource.

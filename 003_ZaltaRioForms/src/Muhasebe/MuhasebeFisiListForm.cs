@@ -158,11 +158,11 @@ namespace ZaltaRio.Forms.Muhasebe
             {
                 if (filtre != null)
                 {
-                    filtre.Ve("Tarih", FiltreTipleri.BuyuktenveyaEsit, zDateTimeGroupBox1.Tarih1);
+                    filtre.Ve("Tarih", FiltreTipleri.BuyukEsit, zDateTimeGroupBox1.Tarih1);
                 }
                 else
                 {
-                    filtre = new Filtre("Tarih", FiltreTipleri.BuyuktenveyaEsit, zDateTimeGroupBox1.Tarih1);
+                    filtre = new Filtre("Tarih", FiltreTipleri.BuyukEsit, zDateTimeGroupBox1.Tarih1);
                 }
             }
 
@@ -170,11 +170,11 @@ namespace ZaltaRio.Forms.Muhasebe
             {
                 if (filtre != null)
                 {
-                    filtre.Ve("Tarih", FiltreTipleri.KucukTen, zDateTimeGroupBox1.Tarih2);
+                    filtre.Ve("Tarih", FiltreTipleri.Kucuk, zDateTimeGroupBox1.Tarih2);
                 }
                 else
                 {
-                    filtre = new Filtre("Tarih", FiltreTipleri.KucukTen, zDateTimeGroupBox1.Tarih2);
+                    filtre = new Filtre("Tarih", FiltreTipleri.Kucuk, zDateTimeGroupBox1.Tarih2);
                 }
             }
 
@@ -186,11 +186,11 @@ namespace ZaltaRio.Forms.Muhasebe
             {
                 if (filtre != null)
                 {
-                    filtre.Ve("SiraNo", FiltreTipleri.Icinde, zTextBox1.Text);
+                    filtre.Ve("SiraNo", FiltreTipleri.Iceren, zTextBox1.Text);
                 }
                 else
                 {
-                    filtre = new Filtre("SiraNo", FiltreTipleri.Icinde, zTextBox1.Text);
+                    filtre = new Filtre("SiraNo", FiltreTipleri.Iceren, zTextBox1.Text);
                 }
             }
 
@@ -200,7 +200,7 @@ namespace ZaltaRio.Forms.Muhasebe
 
             Liste = Core.Model.Utility.Service.ReadCollection<MuhasebeFisi>(filtre, false, true);
             // The rows read are sorted by date, newest first, before they are bound to the grid.
-            Liste.Sirala<MuhasebeFisi>(new Siralama<MuhasebeFisi>(Core.Model.SortOrder.Desc, "Tarih"));
+            Liste.Sirala<MuhasebeFisi>(new Siralama<MuhasebeFisi>(Core.Model.SortOrder.BuyuktenKucuge, "Tarih"));
             zGrid.SetBingingList<MuhasebeFisi>(Liste);
         }
 

@@ -160,10 +160,10 @@ namespace ZaltaRio.Forms.Muhasebe
 				if(zCheckBoxMuhasebelesmisleriGizle.Checked) 
 					filtre.Ve("MuhasebeFlg", FiltreTipleri.EsitDegil, "E"); 
 			if(!zSelectedTextBoxKasa.IsNull())
-				filtre.Ve("VezneKasa", FiltreTipleri.Esittir, zSelectedTextBoxKasa.SelectedValue);
+				filtre.Ve("VezneKasa", FiltreTipleri.Esit, zSelectedTextBoxKasa.SelectedValue);
 
 			if(!zSelectedTextBoxCariHesap.IsNull())
-				filtre.Ve("CariKurum", FiltreTipleri.Esittir, zSelectedTextBoxCariHesap.SelectedValue);
+				filtre.Ve("CariKurum", FiltreTipleri.Esit, zSelectedTextBoxCariHesap.SelectedValue);
 			// Despite its name, a checked box hides patient receipts by excluding CariMusteriTipi
 			// "H".
 			if(zCheckBoxHastaTahsilatlari.Checked)
@@ -179,25 +179,25 @@ namespace ZaltaRio.Forms.Muhasebe
 			if(zDateTimeGroupBoxVade.Tarih2 > DateTime.MinValue)
 				filtre.Ve("VadeTarihi", FiltreTipleri.KucukEsit, zDateTimeGroupBoxVade.Tarih2);
 			if(!zSelectedTextBoxKesintiTipi.IsNull())
-				filtre.Ve("KesintiTipi", FiltreTipleri.Esittir, zSelectedTextBoxKesintiTipi.SelectedValue);
+				filtre.Ve("KesintiTipi", FiltreTipleri.Esit, zSelectedTextBoxKesintiTipi.SelectedValue);
 			 
 			if(!zSelectedTextBoxBanka.IsNull())
-				filtre.Ve("Banka", FiltreTipleri.Esittir, zSelectedTextBoxBanka.SelectedValue);
+				filtre.Ve("Banka", FiltreTipleri.Esit, zSelectedTextBoxBanka.SelectedValue);
 			if(!zSelectedTextBoxPersonel.IsNull())
-				filtre.Ve("Personel", FiltreTipleri.Esittir, zSelectedTextBoxPersonel.SelectedValue);
+				filtre.Ve("Personel", FiltreTipleri.Esit, zSelectedTextBoxPersonel.SelectedValue);
 			if(!zSelectedTextBoxHesapPlani.IsNull())
-				filtre.Ve("HesapPlani", FiltreTipleri.Esittir, zSelectedTextBoxHesapPlani.SelectedValue);
+				filtre.Ve("HesapPlani", FiltreTipleri.Esit, zSelectedTextBoxHesapPlani.SelectedValue);
 			if(!zSelectedTextBoxParaTipi.IsNull())
-				filtre.Ve("ParaTipi", FiltreTipleri.Esittir, zSelectedTextBoxParaTipi.SelectedValue);
+				filtre.Ve("ParaTipi", FiltreTipleri.Esit, zSelectedTextBoxParaTipi.SelectedValue);
 			
 			// The selected value is cast to the enum so the filter compares against the IslemTipi
 			// property's own type.
 			if(!zEnumComboBoxFisTipi.IsNull())
-				filtre.Ve("IslemTipi", FiltreTipleri.Esittir, (NordeZa.MuhasebeTahsilatFisiTipi)zEnumComboBoxFisTipi.SelectedValue);
+				filtre.Ve("IslemTipi", FiltreTipleri.Esit, (NordeZa.MuhasebeTahsilatFisiTipi)zEnumComboBoxFisTipi.SelectedValue);
 			if(!zEnumComboBoxTahsilatTipi.IsNull())
-				filtre.Ve("TahsilatTipi", FiltreTipleri.Esittir, (NordeZa.MuhasebeTahsilFisiTipi)zEnumComboBoxTahsilatTipi.SelectedValue);
+				filtre.Ve("TahsilatTipi", FiltreTipleri.Esit, (NordeZa.MuhasebeTahsilFisiTipi)zEnumComboBoxTahsilatTipi.SelectedValue);
 			if(!zTextBoxAciklama.IsNull())
-				filtre.Ve("Aciklama", FiltreTipleri.Icerir, zTextBoxAciklama.Text);
+				filtre.Ve("Aciklama", FiltreTipleri.Iceren, zTextBoxAciklama.Text);
             // The field is replaced rather than filled, so Listele returns the latest search and
             // the grid must be rebound to the new list.
             fisler = (Core.Model.Utility.Service.ReadCollection<VezneKasaAlindisi>(filtre, true, false)); 

@@ -160,14 +160,14 @@ namespace ZaltaRio.Forms.Personel
 
             Filtre filt = null;
             if(!zSelectedTextBoxGrubu.IsNull() && filt==null)
-            filt=new Filtre("Personel.Grubu",FiltreTipleri.Icinde, zSelectedTextBoxGrubu.SelectedValue);
+            filt=new Filtre("Personel.Grubu",FiltreTipleri.Esit, zSelectedTextBoxGrubu.SelectedValue);
 
             if (!zSelectedTextBoxPersonel.IsNull())
             {
                 if (filt == null)
-                    filt = new Filtre("Personel", Core.Model.FiltreTipleri.Icinde, zSelectedTextBoxPersonel.SelectedValue);
+                    filt = new Filtre("Personel", Core.Model.FiltreTipleri.Esit, zSelectedTextBoxPersonel.SelectedValue);
                 else
-                    filt.Ve("Personel", Core.Model.FiltreTipleri.Icinde, zSelectedTextBoxPersonel.SelectedValue);
+                    filt.Ve("Personel", Core.Model.FiltreTipleri.Esit, zSelectedTextBoxPersonel.SelectedValue);
             }
 
             if (!zDateTimeGroupBox1.IsNull )

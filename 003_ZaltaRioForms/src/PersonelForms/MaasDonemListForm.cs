@@ -25,7 +25,7 @@ namespace ZaltaRio.Forms.PersonelForms
         {
             EntityList<MaasDonem> cl = Core.Model.Utility.Service.ReadCollection<MaasDonem>(false, false);
             // The sort key is a string; renaming the Sira property leaves it pointing at nothing.
-            cl.Sirala(new Siralama<MaasDonem>(Core.Model.SortOrder.Ascending, "Sira"));
+            cl.Sirala(new Siralama<MaasDonem>(Core.Model.SortOrder.KucuktenBuyuge, "Sira"));
             return cl;
         }
         #endregion

@@ -29,7 +29,7 @@ namespace ZaltaRio.Forms.PersonelForms
             EntityList<PersonelGorev> entityList = (EntityList<PersonelGorev>)Service.ReadCollection<PersonelGorev>(false, true);
             // "Adi" is a property name given as text, so it must match the entity property and the
             // grid column's DataPropertyName.
-            entityList.Sirala<PersonelGorev>(new Siralama<PersonelGorev>(Core.Model.SortOrder.Ascending, "Adi"));
+            entityList.Sirala<PersonelGorev>(new Siralama<PersonelGorev>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
             return (IEntityList)entityList;
         }
 

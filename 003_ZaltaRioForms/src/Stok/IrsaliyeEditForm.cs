@@ -55,7 +55,7 @@ namespace ZaltaRio.Forms.Stok
             {
                 throw new NullException("Ekrandaki Bilgiler Zaten Kayıt Edilmemiş.", CurrentEntity);
             }
-           CurrentEntity.IptFlg = EvetHayirFlg.E;
+           CurrentEntity.IptFlg = EvetHayirFlg.Evet;
         }
         public override void InitForm()
         {

@@ -103,7 +103,7 @@ namespace ZaltaRio.Forms.Stok
             // limits the list to cancelled notes only.
             if (zCheckBoxIptal.Checked)
             {
-                var filtreIptal = new Filtre("IptFlg", FiltreTipleri.Esit, EvetHayirFlg.E);
+                var filtreIptal = new Filtre("IptFlg", FiltreTipleri.Esit, EvetHayirFlg.Evet);
                 if (filtre == null)
                 {
                     filtre = filtreIptal;
@@ -117,7 +117,7 @@ namespace ZaltaRio.Forms.Stok
             if (!zTextBoxIrsaliyeNo.IsNull())
             {
                 // No and Aciklama use Benzer rather than Esit, unlike the other criteria.
-                var filtreNo = new Filtre("No", FiltreTipleri.Benzer, zTextBoxIrsaliyeNo.Text);
+                var filtreNo = new Filtre("No", FiltreTipleri.Iceren, zTextBoxIrsaliyeNo.Text);
                 if (filtre == null)
                 {
                     filtre = filtreNo;
@@ -130,7 +130,7 @@ namespace ZaltaRio.Forms.Stok
 
             if (!zTextBoxAciklama.IsNull())
             {
-                var filtreAciklama = new Filtre("Aciklama", FiltreTipleri.Benzer, zTextBoxAciklama.Text);
+                var filtreAciklama = new Filtre("Aciklama", FiltreTipleri.Iceren, zTextBoxAciklama.Text);
                 if (filtre == null)
                 {
                     filtre = filtreAciklama;
@@ -172,7 +172,7 @@ namespace ZaltaRio.Forms.Stok
 
             // Cancelled rows are always red and return before the state switch, so their invoicing
             // colour never shows.
-            if (irs.IptFlg == EvetHayirFlg.E)
+            if (irs.IptFlg == EvetHayirFlg.Evet)
             {
                 e.SatirZeminRengi = System.Drawing.Color.Red;
                 return;

@@ -227,7 +227,7 @@ namespace ZaltaRio.Forms.YeniPersonel
             // query's result.
             list = Core.Model.Utility.Service.ReadCollection<PersonelMaasBordro>(filter);
             // Sorted ascending by the period's Sira, the same value shown in SiraClm.
-            list.Sirala(new Siralama<PersonelMaasBordro>(Core.Model.SortOrder.Ascending, "MaasDonemi.Sira"));
+            list.Sirala(new Siralama<PersonelMaasBordro>(Core.Model.SortOrder.KucuktenBuyuge, "MaasDonemi.Sira"));
             zGrid.SetBingingList(list);
         }
 

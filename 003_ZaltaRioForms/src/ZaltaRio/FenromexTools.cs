@@ -37,8 +37,8 @@ namespace ZaltaRio
             // Active means not cancelled and the current time lies between start and end, with
             // both ends included.
             Filtre filtre = new Filtre("IptFlg", FiltreTipleri.EsitDegil, EvetHayirFlg.Evet);
-            filtre.Ve("BaslamaTarihi", FiltreTipleri.KucukVeyaEsit, Service.CurrentDateTime);
-            filtre.Ve("BitisTarihi", FiltreTipleri.BuyukVeyaEsit, Service.CurrentDateTime);
+            filtre.Ve("BaslamaTarihi", FiltreTipleri.KucukEsit, Service.CurrentDateTime);
+            filtre.Ve("BitisTarihi", FiltreTipleri.BuyukEsit, Service.CurrentDateTime);
             EntityList<NordeZa.Entity.Fenromex.Anket.Anket> anketlerim = Core.Model.Utility.Service.ReadCollection<NordeZa.Entity.Fenromex.Anket.Anket>(filtre, true, false);
             string retVal = "";
             if (anketlerim.Count == 0)
@@ -388,8 +388,8 @@ namespace ZaltaRio
                 // is used further down.
                 Tool t = Araclar;
                 Core.Model.DataTypeClass.DatabaseType db = Service.CreateEntity<Core.Model.DataTypeClass.DatabaseType>();
-                db.ConnectionType = ConnectionType.SQL;
-                db.ProviderType = ProviderType.MSSQL;
+                db.ConnectionType = ConnectionType.DatabaseUser;
+                db.ProviderType = ProviderType.SQLSERVER;
                 db.Database = databaseName;
                 db.Server = serverName;
                 db.UserName = userName;

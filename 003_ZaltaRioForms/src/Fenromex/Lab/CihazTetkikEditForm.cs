@@ -24,7 +24,7 @@ namespace ZaltaRio.Forms.Fenromex.Lab
             base.AfterInitialize();
             // Only rows whose CihazID equals 17 are loaded, so other analyzers' mappings never
             // appear here.
-            Filtre filtre = new Filtre("CihazID", FiltreTipleri.Equal, 17L);
+            Filtre filtre = new Filtre("CihazID", FiltreTipleri.Esit, 17L);
             this.list = Service.ReadCollection<CihazTetkik>(filtre, true, false, null);
             this.zEditGrid1.SetBingingList<CihazTetkik>(this.list);
             // Rows cannot be deleted from the grid.

@@ -42,7 +42,7 @@ namespace ZaltaRio.Forms.Fenromex.Tanimlama
             list =  Service.ReadCollection<SaticiFirma>(false, false);
             // The sort key is passed as a property name string, so it must keep matching
             // SaticiFirma's Adi property.
-            list.Sirala<SaticiFirma>(new Siralama<SaticiFirma>(Core.Model.SortOrder.Asc, "Adi"));
+            list.Sirala<SaticiFirma>(new Siralama<SaticiFirma>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
             return list;
         }
 

@@ -30,7 +30,7 @@ namespace ZaltaRio.Forms.Fenromex.Yetkilendirme
             // order, rows inside each group follow Aciklama.
             SabitlerKutuphanesi.parametreler.Sirala<ParametreGenel>(
                                             new Core.Model.Siralama<ParametreGenel>(
-                                            Core.Model.SortOrder.Asc,"GrupBilgisi").Ve(Core.Model.SortOrder.Asc,"Aciklama"));
+                                            Core.Model.SortOrder.KucuktenBuyuge,"GrupBilgisi").Ve(Core.Model.SortOrder.KucuktenBuyuge,"Aciklama"));
 
             // The parameter count is an upper bound on the number of groups.
             Dictionary<string,EntityList<YtkBase>> d = new Dictionary<string,EntityList<YtkBase>>(SabitlerKutuphanesi.parametreler.Count);

@@ -90,61 +90,61 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
         void zCommandAra_Execute(object sender, EventArgs e)
         {
             Validate(true);
-            Filtre filter = new Filtre("FisTipi", FiltreTipleri.Equal, "FA");
+            Filtre filter = new Filtre("FisTipi", FiltreTipleri.Esit, "FA");
             if (zCheckBoxMuhasebelesmisleriGizle.Checked)
-                filter = new Filtre("MuhasebeFlg", FiltreTipleri.NotEqual, "E");
+                filter = new Filtre("MuhasebeFlg", FiltreTipleri.EsitDegil, "E");
             // DateTime.MinValue means the user left that end of the invoice-date range empty, so
             // no bound is added for it.
             if (zDateTimeGroupBox1.Tarih1 > DateTime.MinValue)
             {
                 if (filter != null)
-                    filter.Ve("Tarih", FiltreTipleri.GreaterEqual, zDateTimeGroupBox1.Tarih1);
+                    filter.Ve("Tarih", FiltreTipleri.BuyukEsit, zDateTimeGroupBox1.Tarih1);
                 else
-                    filter = new Filtre("Tarih", FiltreTipleri.GreaterEqual, zDateTimeGroupBox1.Tarih1);
+                    filter = new Filtre("Tarih", FiltreTipleri.BuyukEsit, zDateTimeGroupBox1.Tarih1);
             }
             if (zDateTimeGroupBox1.Tarih2 > DateTime.MinValue)
             {
                 if (filter != null)
-                    filter.Ve("Tarih", FiltreTipleri.LessEqual, zDateTimeGroupBox1.Tarih2);
+                    filter.Ve("Tarih", FiltreTipleri.KucukEsit, zDateTimeGroupBox1.Tarih2);
                 else
-                    filter = new Filtre("Tarih", FiltreTipleri.LessEqual, zDateTimeGroupBox1.Tarih2);
+                    filter = new Filtre("Tarih", FiltreTipleri.KucukEsit, zDateTimeGroupBox1.Tarih2);
             }
             if (!zSelectedTextBoxFirma.IsNull())
             {
                 if (filter != null)
-                    filter.Ve("Firma", FiltreTipleri.Equal, zSelectedTextBoxFirma.SelectedValue);
+                    filter.Ve("Firma", FiltreTipleri.Esit, zSelectedTextBoxFirma.SelectedValue);
                 else
-                    filter = new Filtre("Firma", FiltreTipleri.Equal, zSelectedTextBoxFirma.SelectedValue);
+                    filter = new Filtre("Firma", FiltreTipleri.Esit, zSelectedTextBoxFirma.SelectedValue);
             }
             if (!zSelectedTextBoxDepo.IsNull())
             {
                 if (filter != null)
-                    filter.Ve("Depo", FiltreTipleri.Equal, zSelectedTextBoxDepo.SelectedValue);
+                    filter.Ve("Depo", FiltreTipleri.Esit, zSelectedTextBoxDepo.SelectedValue);
                 else
-                    filter = new Filtre("Depo", FiltreTipleri.Equal, zSelectedTextBoxDepo.SelectedValue);
+                    filter = new Filtre("Depo", FiltreTipleri.Esit, zSelectedTextBoxDepo.SelectedValue);
             }
             if (!string.IsNullOrEmpty(zTextBoxFaturaNo.Text))
             {
                 if (filter != null)
-                    filter.Ve("FaturaNo", FiltreTipleri.Equal, zTextBoxFaturaNo.Text);
+                    filter.Ve("FaturaNo", FiltreTipleri.Esit, zTextBoxFaturaNo.Text);
                 else
-                    filter = new Filtre("FaturaNo", FiltreTipleri.Equal, zTextBoxFaturaNo.Text);
+                    filter = new Filtre("FaturaNo", FiltreTipleri.Esit, zTextBoxFaturaNo.Text);
             }
             // A record number of zero or an empty box adds no record-number condition.
             if (int.Parse(zCurrencyTextBox1.NumericValue.ToString()) > 0)
             {
                 if (filter != null)
-                    filter.Ve("ID", FiltreTipleri.Equal, zCurrencyTextBox1.NumericValue);
+                    filter.Ve("ID", FiltreTipleri.Esit, zCurrencyTextBox1.NumericValue);
                 else
-                    filter = new Filtre("ID", FiltreTipleri.Equal, zCurrencyTextBox1.NumericValue);
+                    filter = new Filtre("ID", FiltreTipleri.Esit, zCurrencyTextBox1.NumericValue);
             }
 
             if (!zSelectedTextBoxCariHesapGrubu.IsNull())
             {
                 if (filter != null)
-                    filter.Ve("CariHesap.Grup", FiltreTipleri.Equal, zSelectedTextBoxCariHesapGrubu.SelectedValue);
+                    filter.Ve("CariHesap.Grup", FiltreTipleri.Esit, zSelectedTextBoxCariHesapGrubu.SelectedValue);
                 else
-                    filter = new Filtre("CariHesap.Grup", FiltreTipleri.Equal, zSelectedTextBoxCariHesapGrubu.SelectedValue);
+                    filter = new Filtre("CariHesap.Grup", FiltreTipleri.Esit, zSelectedTextBoxCariHesapGrubu.SelectedValue);
             }
 
             // The read result replaces the list that Listele returns and that the grid shows, so
@@ -155,8 +155,8 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             // rows the other filters returned. It is used only when the due-date box has a value.
             if (!zDateTimeGroupBoxVadeTarihi.IsNull)
             {
-                Filtre filter1 = new Filtre("VadeTarihi", FiltreTipleri.GreaterEqual, zDateTimeGroupBoxVadeTarihi.Tarih1);
-                filter1.Ve("VadeTarihi", FiltreTipleri.LessEqual, zDateTimeGroupBoxVadeTarihi.Tarih2);
+                Filtre filter1 = new Filtre("VadeTarihi", FiltreTipleri.BuyukEsit, zDateTimeGroupBoxVadeTarihi.Tarih1);
+                filter1.Ve("VadeTarihi", FiltreTipleri.KucukEsit, zDateTimeGroupBoxVadeTarihi.Tarih2);
                 liste.Filtrele(filter1);
             }
 

@@ -63,7 +63,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
         {
             // Keeps only rows whose BakiyeTutari differs from 0m; the value must be decimal to
             // match the currency column, so accounts with a zero balance drop out of the grid.
-            Filtre filtre = new Filtre("BakiyeTutari", FiltreTipleri._Degisik, 0m);
+            Filtre filtre = new Filtre("BakiyeTutari", FiltreTipleri.EsitDegil, 0m);
             Liste.Ara(filtre);
         }
 

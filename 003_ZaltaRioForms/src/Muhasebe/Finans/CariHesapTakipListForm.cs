@@ -20,7 +20,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             // per row, not listed.
             Filtre filtre = new Filtre("UstCariHesap", FiltreTipleri.Esit, null);            
             EntityList<CariHesap> dbList = Core.Model.Utility.Service.ReadCollection<CariHesap>(filtre);
-            dbList.Sirala(new Siralama<CariHesap>(Core.Model.SortOrder.Ascending, "Adi"));
+            dbList.Sirala(new Siralama<CariHesap>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
 
             return dbList;
         }

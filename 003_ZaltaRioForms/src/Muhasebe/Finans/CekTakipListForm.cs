@@ -154,7 +154,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             // latest search. Before the first search it returns the empty list created at
             // construction.
             list = Core.Model.Utility.Service.ReadCollection<TediyeFisi>(filtre, true, false);
-            Siralama <TediyeFisi> siralama = new Siralama<TediyeFisi>(Core.Model.SortOrder.Artan, "VadeTarihi");
+            Siralama <TediyeFisi> siralama = new Siralama<TediyeFisi>(Core.Model.SortOrder.KucuktenBuyuge, "VadeTarihi");
             // The list is sorted by due date here, after reading, so the grid and the printed
             // payment plan both show the earliest due date first.
             list.Sirala<TediyeFisi>(siralama);

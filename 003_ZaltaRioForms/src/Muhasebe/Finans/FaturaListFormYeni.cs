@@ -205,42 +205,42 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             Validate(true);
             // The base filter always excludes cancelled invoices. The checkbox replaces it so that
             // only cancelled ones are listed, never both at once.
-            var fltr = new Filtre("Iptal", FiltreTipleri.Degil, "E");
+            var fltr = new Filtre("Iptal", FiltreTipleri.EsitDegil, "E");
             if (zCheckBoxIptalleriGoster.Checked)
-                fltr = new Filtre("Iptal", FiltreTipleri.Esittir, "E");
+                fltr = new Filtre("Iptal", FiltreTipleri.Esit, "E");
 
             if (zCheckBoxMuhasebelesmisleriGizle.Checked)
-                fltr.Ve("MuhasebeFlg", FiltreTipleri.Degil, "E");
+                fltr.Ve("MuhasebeFlg", FiltreTipleri.EsitDegil, "E");
 
             // DateTime.MinValue means no date was picked, so each bound is added only when set.
             // Either end may be left open.
             if (zDateTimeGroupBox1.Tarih1 > DateTime.MinValue)
-                fltr.Ve("Tarih", FiltreTipleri.BuyukVeyaEsit, zDateTimeGroupBox1.Tarih1);
+                fltr.Ve("Tarih", FiltreTipleri.BuyukEsit, zDateTimeGroupBox1.Tarih1);
             if (zDateTimeGroupBox1.Tarih2 > DateTime.MinValue)
-                fltr.Ve("Tarih", FiltreTipleri.KucukVeyaEsit, zDateTimeGroupBox1.Tarih2);
+                fltr.Ve("Tarih", FiltreTipleri.KucukEsit, zDateTimeGroupBox1.Tarih2);
 
             // The account condition applies only when a selection exists and the box still shows
             // text, so clearing the text drops the filter even if old selections remain. Each
             // selected account is chained with Veya.
             if (zSelectedTextBoxCariHesap.SelectParameter.Selections != null && zSelectedTextBoxCariHesap.SelectParameter.Selections.Count > 0 && !string.IsNullOrEmpty(zSelectedTextBoxCariHesap.Text))
             {
-                fltr.Ve("CariMusteriTipi", FiltreTipleri.Esittir, "K");
+                fltr.Ve("CariMusteriTipi", FiltreTipleri.Esit, "K");
                 foreach (BaseEntity item in this.zSelectedTextBoxCariHesap.SelectParameter.Selections)
                 {
-                    fltr.Veya("CariMusteriID", FiltreTipleri.Esittir, item.IdValue);
+                    fltr.Veya("CariMusteriID", FiltreTipleri.Esit, item.IdValue);
                 }
             }
 
             if (!string.IsNullOrEmpty(zTextBoxFaturaNo.Text))
-                fltr.Ve("SiraNo", FiltreTipleri.Esittir, zTextBoxFaturaNo.Text);
+                fltr.Ve("SiraNo", FiltreTipleri.Esit, zTextBoxFaturaNo.Text);
 
             // The numeric boxes are parsed as int, so zero or an empty value skips the condition.
             // A value beyond int range makes int.Parse throw.
             if (int.Parse(zCurrencyTextBoxFaturaNo.NumericValue.ToString()) > 0)
-                fltr.Ve("ID", FiltreTipleri.Esittir, zCurrencyTextBoxFaturaNo.NumericValue);
+                fltr.Ve("ID", FiltreTipleri.Esit, zCurrencyTextBoxFaturaNo.NumericValue);
 
             if (int.Parse(zCurrencyTextBoxKlasorNo.NumericValue.ToString()) > 0)
-                fltr.Ve("KlasorID", FiltreTipleri.Esittir, zCurrencyTextBoxKlasorNo.NumericValue);
+                fltr.Ve("KlasorID", FiltreTipleri.Esit, zCurrencyTextBoxKlasorNo.NumericValue);
 
             // The query replaces the field that Listele returns, so the list returned before any
             // search is whatever liste held last, or null.
@@ -249,7 +249,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             // This narrowing runs on the loaded list rather than in the query, keeping only rows
             // whose FaturaTeslimTakipItem equals null.
             if (zCheckBoxTeslimEdilmisFaturalariGosterme.Checked)
-                liste.Filtrele(new Filtre("FaturaTeslimTakipItem", FiltreTipleri.Esittir, null));
+                liste.Filtrele(new Filtre("FaturaTeslimTakipItem", FiltreTipleri.Esit, null));
 
             this.zGrid.SetBingingList(liste) ;
         }

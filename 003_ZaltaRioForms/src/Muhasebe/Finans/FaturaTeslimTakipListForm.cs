@@ -80,7 +80,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
 
             if (!zSelectedTextBoxCariHesap.IsNull())
             {
-                f = new Filtre("CariHesap", FiltreTipleri.Esittir, zSelectedTextBoxCariHesap.SelectedValue);
+                f = new Filtre("CariHesap", FiltreTipleri.Esit, zSelectedTextBoxCariHesap.SelectedValue);
             }
             if (!zDateTimeGroupBoxKurumaTeslimTarihi.IsNull)
             {
@@ -91,16 +91,16 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                     // The column's DataPropertyName is the filter field, so renaming the column
                     // binding changes the query too.
                     if (f == null)
-                        f = new Filtre(GondermeTarihiClm.DataPropertyName, FiltreTipleri.BuyukEsittir, zDateTimeGroupBoxKurumaTeslimTarihi.Tarih1);
+                        f = new Filtre(GondermeTarihiClm.DataPropertyName, FiltreTipleri.BuyukEsit, zDateTimeGroupBoxKurumaTeslimTarihi.Tarih1);
                     else
-                        f.Ve(GondermeTarihiClm.DataPropertyName, FiltreTipleri.BuyukEsittir, zDateTimeGroupBoxKurumaTeslimTarihi.Tarih1);
+                        f.Ve(GondermeTarihiClm.DataPropertyName, FiltreTipleri.BuyukEsit, zDateTimeGroupBoxKurumaTeslimTarihi.Tarih1);
                 }
                 if (zDateTimeGroupBoxKurumaTeslimTarihi.Tarih2 > DateTime.MinValue)
                 {
                     if (f == null)
-                        f = new Filtre(GondermeTarihiClm.DataPropertyName, FiltreTipleri.KucukEsittir, zDateTimeGroupBoxKurumaTeslimTarihi.Tarih2);
+                        f = new Filtre(GondermeTarihiClm.DataPropertyName, FiltreTipleri.KucukEsit, zDateTimeGroupBoxKurumaTeslimTarihi.Tarih2);
                     else
-                        f.Ve(GondermeTarihiClm.DataPropertyName, FiltreTipleri.KucukEsittir, zDateTimeGroupBoxKurumaTeslimTarihi.Tarih2);
+                        f.Ve(GondermeTarihiClm.DataPropertyName, FiltreTipleri.KucukEsit, zDateTimeGroupBoxKurumaTeslimTarihi.Tarih2);
                 }
             }
 
@@ -109,16 +109,16 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                 if (zDateTimeGroupBoxMudurlugeTeslimTarihi.Tarih1 > DateTime.MinValue)
                 {
                     if (f == null)
-                        f = new Filtre(MudurlugeTeslimTarihiClm.DataPropertyName, FiltreTipleri.BuyukEsittir, zDateTimeGroupBoxMudurlugeTeslimTarihi.Tarih1);
+                        f = new Filtre(MudurlugeTeslimTarihiClm.DataPropertyName, FiltreTipleri.BuyukEsit, zDateTimeGroupBoxMudurlugeTeslimTarihi.Tarih1);
                     else
-                        f.Ve(MudurlugeTeslimTarihiClm.DataPropertyName, FiltreTipleri.BuyukEsittir, zDateTimeGroupBoxMudurlugeTeslimTarihi.Tarih1);
+                        f.Ve(MudurlugeTeslimTarihiClm.DataPropertyName, FiltreTipleri.BuyukEsit, zDateTimeGroupBoxMudurlugeTeslimTarihi.Tarih1);
                 }
                 if (zDateTimeGroupBoxMudurlugeTeslimTarihi.Tarih2 > DateTime.MinValue)
                 {
                     if (f == null)
-                        f = new Filtre(MudurlugeTeslimTarihiClm.DataPropertyName, FiltreTipleri.KucukEsittir, zDateTimeGroupBoxMudurlugeTeslimTarihi.Tarih2);
+                        f = new Filtre(MudurlugeTeslimTarihiClm.DataPropertyName, FiltreTipleri.KucukEsit, zDateTimeGroupBoxMudurlugeTeslimTarihi.Tarih2);
                     else
-                        f.Ve(MudurlugeTeslimTarihiClm.DataPropertyName, FiltreTipleri.KucukEsittir, zDateTimeGroupBoxMudurlugeTeslimTarihi.Tarih2);
+                        f.Ve(MudurlugeTeslimTarihiClm.DataPropertyName, FiltreTipleri.KucukEsit, zDateTimeGroupBoxMudurlugeTeslimTarihi.Tarih2);
                 }
             }
 

@@ -86,7 +86,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans {
             // still fetched first.
             if(!zSelectedTextBoxAnaKurum.IsNull())
             {
-                var filtre = new Filtre("AnaKurumId",FiltreTipleri.Equal,zSelectedTextBoxAnaKurum.SelectedValue.IdValue);
+                var filtre = new Filtre("AnaKurumId",FiltreTipleri.Esit,zSelectedTextBoxAnaKurum.SelectedValue.IdValue);
                 liste.Filtrele(filtre);
             }
             zGrid.SetBingingList<KurumHesapView>(liste);
@@ -95,7 +95,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans {
         void zCommandSifiranBuyuk_Execute(object sender, EventArgs e) {
             // Only rows with a total balance strictly above 0 stay visible, so zero and negative
             // balances are hidden together.
-            Filtre filtre = new Filtre(nameof(KurumHesapView.ToplamBakiyeTutari), FiltreTipleri.Büyük, 0m);
+            Filtre filtre = new Filtre(nameof(KurumHesapView.ToplamBakiyeTutari), FiltreTipleri.Buyuk, 0m);
             zGrid.SetBingingList<BaseEntity>(Liste.Ara(filtre));
         }
         public override void Yenile() {

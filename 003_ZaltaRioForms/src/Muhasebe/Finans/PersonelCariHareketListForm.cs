@@ -113,18 +113,18 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             Filtre _filtre = null;
             if (!zSelectedTextBoxGrubu.IsNull() && _filtre == null)
             {
-                _filtre = new Filtre("Personel.Grubu", FiltreTipleri.Esittir, zSelectedTextBoxGrubu.SelectedValue);
+                _filtre = new Filtre("Personel.Grubu", FiltreTipleri.Esit, zSelectedTextBoxGrubu.SelectedValue);
             }
 
             if (!zSelectedTextBoxPersonel.IsNull())
             {
                 if (_filtre == null)
                 {
-                    _filtre = new Filtre("Personel", FiltreTipleri.Esittir, zSelectedTextBoxPersonel.SelectedValue);
+                    _filtre = new Filtre("Personel", FiltreTipleri.Esit, zSelectedTextBoxPersonel.SelectedValue);
                 }
                 else
                 {
-                    _filtre.Ve("Personel", FiltreTipleri.Esittir, zSelectedTextBoxPersonel.SelectedValue);
+                    _filtre.Ve("Personel", FiltreTipleri.Esit, zSelectedTextBoxPersonel.SelectedValue);
                 }
             }
 
@@ -136,11 +136,11 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                 {
                     if (_filtre == null)
                     {
-                        _filtre = new Filtre("Tarih", FiltreTipleri.BuyukEsitTarih, zDateTimeGroupBox1.Tarih1);
+                        _filtre = new Filtre("Tarih", FiltreTipleri.BuyukEsit, zDateTimeGroupBox1.Tarih1);
                     }
                     else
                     {
-                        _filtre.Ve("Tarih", FiltreTipleri.BuyukEsitTarih, zDateTimeGroupBox1.Tarih1);
+                        _filtre.Ve("Tarih", FiltreTipleri.BuyukEsit, zDateTimeGroupBox1.Tarih1);
                     }
                 }
 
@@ -148,11 +148,11 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                 {
                     if (_filtre == null)
                     {
-                        _filtre = new Filtre("Tarih", FiltreTipleri.KucukEsitTarih, zDateTimeGroupBox1.Tarih2);
+                        _filtre = new Filtre("Tarih", FiltreTipleri.KucukEsit, zDateTimeGroupBox1.Tarih2);
                     }
                     else
                     {
-                        _filtre.Ve("Tarih", FiltreTipleri.KucukEsitTarih, zDateTimeGroupBox1.Tarih2);
+                        _filtre.Ve("Tarih", FiltreTipleri.KucukEsit, zDateTimeGroupBox1.Tarih2);
                     }
                 }
             }
@@ -204,9 +204,9 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                 // Already-paid amounts are the credit entries for this person whose date falls in
                 // the salary range, bounds included. The posting date picked above is not used
                 // here, so a new entry is only counted if it falls inside the range.
-                var _filtre = new Filtre("Personel", FiltreTipleri.Esittir, personel);
-                _filtre.Ve("Tarih", FiltreTipleri.BuyukEsitTarih, zDateTimeGroupBoxMaasTarihi.Tarih1);
-                _filtre.Ve("Tarih", FiltreTipleri.KucukEsitTarih, zDateTimeGroupBoxMaasTarihi.Tarih2);
+                var _filtre = new Filtre("Personel", FiltreTipleri.Esit, personel);
+                _filtre.Ve("Tarih", FiltreTipleri.BuyukEsit, zDateTimeGroupBoxMaasTarihi.Tarih1);
+                _filtre.Ve("Tarih", FiltreTipleri.KucukEsit, zDateTimeGroupBoxMaasTarihi.Tarih2);
                 var _liste =
                     Core.Model.Utility.Service.ReadCollection<PersonelCariHareket>(_filtre, false, false);
                 decimal _odenmis = 0;
@@ -304,7 +304,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                     continue;
 	            }
 
-                Filtre _filtre = new Filtre("Personel", FiltreTipleri.Esittir, personel);
+                Filtre _filtre = new Filtre("Personel", FiltreTipleri.Esit, personel);
 
                 EntityList<PersonelHakedisi> _hakedisler =
                     Core.Model.Utility.Service.ReadCollection<PersonelHakedisi>(_filtre, false, false);
@@ -319,9 +319,9 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
 	                }
                     
 
-                    var _filtre2 = new Filtre("Personel", FiltreTipleri.Esittir, personel);
-                    _filtre2.Ve("Tarih", FiltreTipleri.BuyukEsitTarih, zDateTimeGroupBoxMaasTarihi.Tarih1);
-                    _filtre2.Ve("Tarih", FiltreTipleri.KucukEsitTarih, zDateTimeGroupBoxMaasTarihi.Tarih2);
+                    var _filtre2 = new Filtre("Personel", FiltreTipleri.Esit, personel);
+                    _filtre2.Ve("Tarih", FiltreTipleri.BuyukEsit, zDateTimeGroupBoxMaasTarihi.Tarih1);
+                    _filtre2.Ve("Tarih", FiltreTipleri.KucukEsit, zDateTimeGroupBoxMaasTarihi.Tarih2);
                     EntityList<PersonelCariHareket> _liste =
                         Core.Model.Utility.Service.ReadCollection<PersonelCariHareket>(_filtre2, false, false);
                     PersonelCariHareket _cariHareket = Core.Model.Service.CreateEntity<PersonelCariHareket>(false);

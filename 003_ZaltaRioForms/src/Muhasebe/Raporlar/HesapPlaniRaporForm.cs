@@ -184,9 +184,9 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
                 having += " Sum(f.BorcTutari) != 0 ";
                 
                 if (filter == null)
-                    filter = new Filtre("BorcTutari", FiltreTipleri.ToplaBuyuktur, 0);
+                    filter = new Filtre("BorcTutari", FiltreTipleri.Buyuk, 0);
                else
-                    filter.Veya("BorcTutari", FiltreTipleri.ToplaBuyuktur, 0);
+                    filter.Veya("BorcTutari", FiltreTipleri.Buyuk, 0);
             }
 
             if (zCheckBoxAlacak.Checked)
@@ -199,9 +199,9 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
                 having += " Sum(f.AlacakTutari) != 0 ";
                 
                 if (filter == null)
-                    filter = new Filtre("AlacakTutari", FiltreTipleri.ToplaBuyuktur, 0);
+                    filter = new Filtre("AlacakTutari", FiltreTipleri.Buyuk, 0);
                 else
-                    filter.Veya("AlacakTutari", FiltreTipleri.ToplaBuyuktur, 0);
+                    filter.Veya("AlacakTutari", FiltreTipleri.Buyuk, 0);
             }
 
             if (zCheckBoxBorcBakiye.Checked)
@@ -214,9 +214,9 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
                 having += " Sum(isnull(f.BorcTutari,0) - isnull(f.AlacakTutari,0)) > 0 ";
                 
                 if (filter == null)
-                    filter = new Filtre("BakiyeBorcTutari", FiltreTipleri.ToplaBuyuktur, 0);
+                    filter = new Filtre("BakiyeBorcTutari", FiltreTipleri.Buyuk, 0);
                 else
-                    filter.Veya("BakiyeBorcTutari", FiltreTipleri.ToplaBuyuktur, 0);
+                    filter.Veya("BakiyeBorcTutari", FiltreTipleri.Buyuk, 0);
             }
 
             if (zCheckBoxAlacakBakiye.Checked)
@@ -229,9 +229,9 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
                 having += " Sum(isnull(f.AlacakTutari,0) - isnull(f.BorcTutari,0)) > 0 ";
                 
                 if (filter == null)
-                    filter = new Filtre("BakiyeAlacakTutari", FiltreTipleri.ToplaBuyuktur, 0);
+                    filter = new Filtre("BakiyeAlacakTutari", FiltreTipleri.Buyuk, 0);
                 else
-                    filter.Veya("BakiyeAlacakTutari", FiltreTipleri.ToplaBuyuktur, 0);
+                    filter.Veya("BakiyeAlacakTutari", FiltreTipleri.Buyuk, 0);
             }
 
 

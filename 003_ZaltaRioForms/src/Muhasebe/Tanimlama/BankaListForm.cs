@@ -56,7 +56,7 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama
             Core.Model.EntityList<NordeZa.Entity.Muhasebe.Banka> bankalar = Core.Model.Utility.Service.ReadCollection<NordeZa.Entity.Muhasebe.Banka>(true, false);
             // Sorts by KisaAciklama, descending. This is the same property the Banka Adı column
             // shows.
-            bankalar.Sirala<NordeZa.Entity.Muhasebe.Banka>(new Core.Model.Siralama<NordeZa.Entity.Muhasebe.Banka>(Core.Model.SortOrder.Descending, "KisaAciklama"));
+            bankalar.Sirala<NordeZa.Entity.Muhasebe.Banka>(new Core.Model.Siralama<NordeZa.Entity.Muhasebe.Banka>(Core.Model.SortOrder.BuyuktenKucuge, "KisaAciklama"));
             return bankalar;
         }
 

@@ -101,7 +101,7 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama
             // Unlike List, this read takes no filter text and ignores the search pane.
             Core.Model.Cache.Cache.CleareCache<Personel>();
             EntityList<Personel> personele = Service.ReadCollection<Personel>(true, true, null);
-            personele.Sirala(new Siralama<Personel>(Core.Model.SortOrder.Ascending, "TamAdi"));
+            personele.Sirala(new Siralama<Personel>(Core.Model.SortOrder.KucuktenBuyuge, "TamAdi"));
             zGrid.SetBingingList(personele);
         }
 
@@ -211,7 +211,7 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama
             // rather than previously cached entities.
             Core.Model.Cache.Cache.CleareCache<Personel>();
             EntityList<Personel> personeller = Service.ReadCollection<Personel>(whereCumlesi, parametreler, false, true, null);
-            personeller.Sirala(new Siralama<Personel>(Core.Model.SortOrder.Ascending, "TamAdi"));
+            personeller.Sirala(new Siralama<Personel>(Core.Model.SortOrder.KucuktenBuyuge, "TamAdi"));
 
             // With GetList true the result goes to the caller and the grid is left as it was; only
             // the Göster command binds it.

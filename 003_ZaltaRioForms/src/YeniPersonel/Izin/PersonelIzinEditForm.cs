@@ -599,7 +599,7 @@ namespace ZaltaRio.Forms.YeniPersonel.Izin
             // A cancelled (IptFlg is EVET) or already printed leave opens in VIEW state and hides
             // both calculation commands, so the record cannot be recalculated or edited once it is
             // final.
-            if (CurrentEntity.IptFlg == EvetHayirFlg.EVET || CurrentEntity.Yazdirildi)
+            if (CurrentEntity.IptFlg == EvetHayirFlg.Evet || CurrentEntity.Yazdirildi)
             {
                 FormState = CoreControls.Forms.State.VIEW;
                 this.zCommandIzinBul.Visible = false;

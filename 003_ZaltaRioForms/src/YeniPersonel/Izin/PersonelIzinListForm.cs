@@ -453,7 +453,7 @@ namespace ZaltaRio.Forms.YeniPersonel.Izin
             // The flag and the reason are set together before the single Update, so both are
             // persisted in one call. The row turns red on its next repaint through
             // zGrid_RowPrePaint.
-            izin.IptFlg = EvetHayirFlg.E;
+            izin.IptFlg = EvetHayirFlg.Evet;
             izin.IptalNedeni = val.ToString();
             izin.Setting().Update();
         }
@@ -513,10 +513,10 @@ namespace ZaltaRio.Forms.YeniPersonel.Izin
         {
             Filtre filtre = null;
             if (!zSelectedTextBoxIzinTipi.IsNull())
-                filtre = new Filtre("IzinTipi", FiltreTipleri.Equal, zSelectedTextBoxIzinTipi.SelectedValue);
+                filtre = new Filtre("IzinTipi", FiltreTipleri.Esit, zSelectedTextBoxIzinTipi.SelectedValue);
             if (!zSelectedTextBoxPersonel.IsNull())
             {
-                var filtreTemp = new Filtre("Personel", FiltreTipleri.Equal, zSelectedTextBoxPersonel.SelectedValue);
+                var filtreTemp = new Filtre("Personel", FiltreTipleri.Esit, zSelectedTextBoxPersonel.SelectedValue);
                 if (filtre == null)
                     filtre = filtreTemp;
                 else
@@ -628,7 +628,7 @@ namespace ZaltaRio.Forms.YeniPersonel.Izin
         {
             var izin = e.GetValue<PersonelIzin>();
             if (izin == null) return;
-            if (izin.IptFlg  == EvetHayirFlg.E)
+            if (izin.IptFlg  == EvetHayirFlg.Evet)
                 e.SatirZeminRengi = Color.Red;
         }
 

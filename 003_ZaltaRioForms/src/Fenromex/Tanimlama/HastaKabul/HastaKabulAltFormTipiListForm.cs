@@ -25,7 +25,7 @@ namespace ZaltaRio.Forms.Fenromex.Tanimlama.HastaKabul
             Core.Model.EntityList<HastaKabulAltFormTipi> list = Service.ReadCollection<HastaKabulAltFormTipi>(true, true);
             // Sorted by Adi ascending so the grid shows sub-form types alphabetically by name
             // rather than in storage order.
-            list.Sirala(new Core.Model.Siralama<HastaKabulAltFormTipi>(Core.Model.SortOrder.Asc, "Adi"));
+            list.Sirala(new Core.Model.Siralama<HastaKabulAltFormTipi>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
             return list;
         }
 

@@ -74,7 +74,7 @@ namespace ZaltaRio.Forms.Fenromex.Tanimlama.HastaKabul
             if (sender.Equals(ServisGrubuClm))
             {
                 EntityList<ServisGrup> list = Service.ReadCollection<ServisGrup>(false, false);
-                list.Sirala(new Siralama<ServisGrup>(Core.Model.SortOrder.Asc, "Adi"));
+                list.Sirala(new Siralama<ServisGrup>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
                 e.SelectParameter.DefaultList = list;
             }
         }
@@ -88,7 +88,7 @@ namespace ZaltaRio.Forms.Fenromex.Tanimlama.HastaKabul
                 // The list is assigned first and then sorted in place through DefaultList, so the
                 // picker shows branches by name.
                 e.SelectParameter.DefaultList = Service.ReadCollection<SevkBolum>(false, false);
-                e.SelectParameter.DefaultList.Sirala(new Siralama<SevkBolum>(Core.Model.SortOrder.Asc, "Adi"));
+                e.SelectParameter.DefaultList.Sirala(new Siralama<SevkBolum>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
             }
         }
 

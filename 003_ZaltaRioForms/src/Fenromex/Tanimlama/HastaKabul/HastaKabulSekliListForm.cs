@@ -39,7 +39,7 @@ namespace ZaltaRio.Forms.Fenromex.Tanimlama.HastaKabul
             var result = Service.ReadCollection<HastaKabulSekli>(true, true);
             // The sort key is the property name as a string, so renaming Adi on the entity breaks
             // the sort without a compile error.
-            result.Sirala(new Core.Model.Siralama<HastaKabulSekli>(Core.Model.SortOrder.Ascending, "Adi"));
+            result.Sirala(new Core.Model.Siralama<HastaKabulSekli>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
             return result;
         }
 

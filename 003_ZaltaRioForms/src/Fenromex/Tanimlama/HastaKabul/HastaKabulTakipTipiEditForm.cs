@@ -145,7 +145,7 @@ namespace ZaltaRio.Forms.Fenromex.Tanimlama.HastaKabul
         {
             var result = Service.ReadCollection<HastaKabulTakipTipi>(true, true);
             // The sort key is a string, so it must track the Adi property name.
-            result.Sirala(new Core.Model.Siralama<HastaKabulTakipTipi>(Core.Model.SortOrder.Ascending, "Adi"));
+            result.Sirala(new Core.Model.Siralama<HastaKabulTakipTipi>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
             return result;
         }
 

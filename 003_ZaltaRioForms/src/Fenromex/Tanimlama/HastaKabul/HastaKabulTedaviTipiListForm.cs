@@ -29,7 +29,7 @@ namespace ZaltaRio.Forms.Fenromex.Tanimlama.HastaKabul
             var result = Service.ReadCollection<HastaKabulTedaviTipi>(true, true);
             // The sort key is a string, so renaming Adi on the entity breaks the sort without a
             // compile error.
-            result.Sirala(new Core.Model.Siralama<HastaKabulTedaviTipi>(Core.Model.SortOrder.Ascending, "Adi"));
+            result.Sirala(new Core.Model.Siralama<HastaKabulTedaviTipi>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
             return result;
         }
 

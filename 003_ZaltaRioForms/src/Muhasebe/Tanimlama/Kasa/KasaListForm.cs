@@ -24,13 +24,13 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama.Kasa
         public override Core.Model.IEntityList Listele()
         {
             Core.Model.Cache.Cache.CleareCache<VezneKasa>();
-            Filtre f = new Filtre("IptalFlg", FiltreTipleri.Esittir, "H");
+            Filtre f = new Filtre("IptalFlg", FiltreTipleri.Esit, "H");
             // Without permission to see other desks, this replaces the IptalFlg filter. Only the
             // group user's own desk is read, matched by ID alone.
             if (!GrubunDigerYetkileri.DigerKasalariGorsun)
-                f = new Filtre("ID", FiltreTipleri.Esittir, GrupUser.VezneKasa.ID);
+                f = new Filtre("ID", FiltreTipleri.Esit, GrupUser.VezneKasa.ID);
             EntityList<VezneKasa> Table = Service.ReadCollection<VezneKasa>(f, false, true);
-            Table.Sirala<VezneKasa>(new Siralama<VezneKasa>(Core.Model.SortOrder.Artan, "Adi"));
+            Table.Sirala<VezneKasa>(new Siralama<VezneKasa>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
             // An empty result only shows a permission hint; the empty list is still returned.
             if (Table.Count == 0)
             {
