@@ -181,7 +181,7 @@ namespace ZaltaRio.Forms.Monitorler
     {
       // A new monitor window reads the saved entity, so unsaved edits would not show; the handler
       // refuses to open one while the entity is modified.
-      if (CurrentEntity.Setting().ChangeState == Core.Model.ChangeState.Modified)
+      if (CurrentEntity.Setting().ChangeState == Core.Model.ChangeState.Changed)
         throw new Core.Model.Exceptions.NullException("Önce Kaydediniz");
 
       Monitor newForm = new Monitor();

@@ -75,7 +75,7 @@ namespace ZaltaRio.Forms.Muhasebe
             KomutlariAyarla();
             // Marks the entity clean after posting so the form does not treat the posting as
             // unsaved edits; cancel does not reset it.
-            CurrentEntity.Setting().ChangeState = Core.Model.ChangeState.Clean;
+            CurrentEntity.Setting().ChangeState = Core.Model.ChangeState.UnChanged;
         }
         void zCommandMuhasebeIptal_Execute(object sender, EventArgs e)
         {

@@ -96,7 +96,7 @@ namespace ZaltaRio.Forms.Muhasebe
             KomutlariAyarla();
             // Posting saves on its own, so the entity is marked unchanged here and the form does
             // not treat it as an unsaved edit.
-            CurrentEntity.Setting().ChangeState = ChangeState.Original;
+            CurrentEntity.Setting().ChangeState = ChangeState.UnChanged;
         }
         #endregion
     }

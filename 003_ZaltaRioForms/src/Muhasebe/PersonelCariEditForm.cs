@@ -237,7 +237,7 @@ namespace ZaltaRio.Forms.Muhasebe
                 CurrentEntity.CariHareketleri.Ekle(hareket);
                 // The entry is marked unchanged because it was read back from the database, so
                 // saving this form should not write it again.
-                hareket.Setting().ChangeState = ChangeState.Normal;
+                hareket.Setting().ChangeState = ChangeState.UnChanged;
 
                 // After a voucher is added, saving and undoing on this form are disabled.
                 Save.ReadOnly = true;

@@ -80,9 +80,8 @@ namespace ZaltaRio.Forms.Muhasebe
             CurrentEntity.Muhasebelestir(true);
             MuhasebeKomutlariniAyarla();
 
-            // Marking the entity as New after posting changes how the base form treats it on the
-            // next save.
-            CurrentEntity.Setting().ChangeState = Core.Model.ChangeState.New;
+            // Posting has already stored the entity, so it is marked unchanged.
+            CurrentEntity.Setting().ChangeState = Core.Model.ChangeState.UnChanged;
         }
 
         private void zCommandMuhasebeIptalEt_Execute(object sender, System.EventArgs e)

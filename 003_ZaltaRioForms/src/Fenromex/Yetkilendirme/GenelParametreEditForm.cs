@@ -218,7 +218,7 @@ namespace ZaltaRio.Forms.Fenromex.Yetkilendirme
             FenromexTools.Araclar.ShowMessage("!! Başarı İle Kayıt Edildi. !!");
             // Clearing the change state and locking Save keeps the form unsaved-free until the
             // next change raises DataChangeState.
-            SabitlerKutuphanesi.parametreler.ChangeState = Core.Model.ChangeState.Nothing;
+            SabitlerKutuphanesi.parametreler.ChangeState = Core.Model.ChangeState.UnChanged;
             this.Save.ReadOnly = true;
         }
 
