@@ -123,8 +123,8 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
         {
             // _bFont must exist before GetTable runs, because every font built on it in the PDF
             // methods depends on it.
-            _bFont = BaseFont.CreateFont(@"C:\windows\fonts\arial.ttf", BaseFont.IDENTITY_H, BaseFont.EMBEDDED);
-            _emptyString = new Phrase("x", new Font(_bFont, _normalFontSize, 0, BaseColor.WHITE));
+            _bFont = BaseFont.CreateFont(ZaltaRio.Properties.Settings.Default.PdfYaziTipiDosyasi, BaseFont.IDENTITY_H, BaseFont.EMBEDDED);
+            _emptyString = new Phrase("x", new Font(_bFont, _normalFontSize, 0, BaseColor.White));
             PdfPTable table = new PdfPTable(1);
             table.SetWidths(new float[] { 500f });
            
@@ -139,12 +139,12 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
         {
             ResimBilgileriYerlestir(document);
             Font normalFont = new Font(_bFont, _normalFontSize);
-            Font normalFont2 = new Font(Font.FontFamily.TIMES_ROMAN, 10, Font.NORMAL, BaseColor.RED);
+            Font normalFont2 = new Font(Font.TIMES_ROMAN, 10, Font.NORMAL, BaseColor.Red);
             
             //Main table
             PdfPTable table = new PdfPTable(new float[] { 100f, 100f, 100f, 250f, 100f, 100f, 100f });
             table.DefaultCell.BorderWidth = 1;
-            table.DefaultCell.BorderColor = BaseColor.BLACK;
+            table.DefaultCell.BorderColor = BaseColor.Black;
             PdfPCell c1 = new PdfPCell();
             c1.HorizontalAlignment = Element.ALIGN_CENTER;
             c1.VerticalAlignment = Element.ALIGN_MIDDLE;
@@ -185,13 +185,13 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
             document.Add(new Paragraph("  "));
 
               Font normalFont = new Font(_bFont, _normalFontSize);
-            Font normalFont2 = new Font(Font.FontFamily.TIMES_ROMAN, 10, Font.NORMAL, BaseColor.BLUE);
+            Font normalFont2 = new Font(Font.TIMES_ROMAN, 10, Font.NORMAL, BaseColor.Blue);
             
             //Main table
             PdfPTable table;
             table = new PdfPTable(new float[] { 50f,100f });
             table.DefaultCell.BorderWidth = 1;
-            table.DefaultCell.BorderColor = BaseColor.BLACK;
+            table.DefaultCell.BorderColor = BaseColor.Black;
             PdfPCell c1 = new PdfPCell();
             c1.HorizontalAlignment = Element.ALIGN_LEFT;
             c1.VerticalAlignment = Element.ALIGN_MIDDLE;
@@ -225,7 +225,7 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
             // Three column widths, in the proportions 50 : 150 : 300.
             table = new PdfPTable(new float[] { 50f, 150f, 300f });
             table.DefaultCell.BorderWidth = 1;
-            table.DefaultCell.BorderColor = BaseColor.BLACK;
+            table.DefaultCell.BorderColor = BaseColor.Black;
             PdfPCell c1 = new PdfPCell();
             c1.HorizontalAlignment = Element.ALIGN_CENTER;
             c1.VerticalAlignment = Element.ALIGN_MIDDLE;
@@ -248,12 +248,12 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
         {
             
             Font normalFont = new Font(_bFont, _normalFontSize);
-            Font normalFont2 = new Font(Font.FontFamily.TIMES_ROMAN, 10, Font.NORMAL, BaseColor.RED);
+            Font normalFont2 = new Font(Font.TIMES_ROMAN, 10, Font.NORMAL, BaseColor.Red);
 
             //Main table
             PdfPTable table = new PdfPTable(new float[] { 100f, 100f, 100f, 250f, 100f, 100f, 100f });
             table.DefaultCell.BorderWidth = 1;
-            table.DefaultCell.BorderColor = BaseColor.BLACK;
+            table.DefaultCell.BorderColor = BaseColor.Black;
             PdfPCell c1;
 
 
@@ -326,7 +326,7 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
             iTextSharp.text.Document document = new iTextSharp.text.Document(PageSize.A4);
             try
             {
-                PdfWriter.GetInstance(document, new FileStream(@"C:\OrnekKurum.pdf", FileMode.Create));
+                PdfWriter.GetInstance(document, new FileStream(Parametre.DosyaYolu + "OrnekKurum.pdf", FileMode.Create));
                 document.Open();
 
        
@@ -356,12 +356,12 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
         {
             try
             {
-                SmtpClient Smtp_Server = new SmtpClient("smtp.gmail.com", 587);
+                SmtpClient Smtp_Server = new SmtpClient(ZaltaRio.Properties.Settings.Default.SmtpSunucu, ZaltaRio.Properties.Settings.Default.SmtpPort);
                 MailMessage email = new MailMessage(textBox1.Text, textBox2.Text, "Gönderen: " + textBox1.Text, "Rapor Sonucu Örnek Kurum Tarafından Gönderilmiştir");
-                Attachment data = new Attachment(@"C:\OrnekKurum.pdf");
+                Attachment data = new Attachment(Parametre.DosyaYolu + "OrnekKurum.pdf");
                 email.Attachments.Add(data);
 
-                Smtp_Server.EnableSsl = true;
+                Smtp_Server.EnableSsl = ZaltaRio.Properties.Settings.Default.SmtpSsl;
                 NetworkCredential netCred = new NetworkCredential("SMTP_USER_PLACEHOLDER", "SMTP_PASSWORD_PLACEHOLDER");
                 Smtp_Server.Credentials = netCred;
                 Smtp_Server.Send(email);
@@ -378,12 +378,12 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
         {
             document.Add(new Paragraph("  "));
             Font normalFont = new Font(_bFont, _normalFontSize);
-            Font normalFont2 = new Font(Font.FontFamily.TIMES_ROMAN, 10, Font.BOLD, BaseColor.RED);
+            Font normalFont2 = new Font(Font.TIMES_ROMAN, 10, Font.BOLD, BaseColor.Red);
 
             //Main table
             PdfPTable table = new PdfPTable(new float[] { 50, 250f, 50, 50, 170f, 170f, 170f });
             table.DefaultCell.BorderWidth = 1;
-            table.DefaultCell.BorderColor = BaseColor.BLACK;
+            table.DefaultCell.BorderColor = BaseColor.Black;
             PdfPCell c1 = new PdfPCell();
             c1.HorizontalAlignment = Element.ALIGN_CENTER;
             c1.VerticalAlignment = Element.ALIGN_MIDDLE;
