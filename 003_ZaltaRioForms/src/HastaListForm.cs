@@ -15,7 +15,7 @@ namespace ZaltaRio.Forms
         /// <summary>
         /// Starts as an empty list so Listele has something to bind before the first search runs.
         /// </summary>
-        EntityList<Hasta> hastalar = new EntityList<Hasta>(DbOperations.Read);
+        EntityList<Hasta> hastalar = new EntityList<Hasta>();
 
         public HastaListForm()
         {
