@@ -1,5 +1,5 @@
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 
 namespace NordeZa.Entity.Fenromex
@@ -46,7 +46,7 @@ namespace NordeZa.Entity.Fenromex
         [FieldSetting(
             insertable: true,
             updatable: false,
-            joinType: JoinType.INNER,
+            joinType: JoinType.InnerJoin,
             objectTableName: "IL_ID",
             notifyParentPropertyChange: false,
             dontLoadWithObjectSetting: false)]

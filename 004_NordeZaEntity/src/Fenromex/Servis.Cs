@@ -2,7 +2,7 @@ namespace NordeZa.Entity.Fenromex
 {
     using NordeZa.Entity.SolriRa;
     using Core.Model;
-    using Core.Model.Utility;
+    using static Core.Model.Utility;
     using System.Runtime.CompilerServices;
     using Service = Core.Model.Utility.Service;
 
@@ -54,7 +54,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, false, "", JoinType.Inner, "SKRS_ID", false)]
+        [FieldSetting(true, false, "", JoinType.InnerJoin, "SKRS_ID", false)]
         public SkrsServis Skrs
         {
             get

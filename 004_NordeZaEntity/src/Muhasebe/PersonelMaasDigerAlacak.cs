@@ -1,9 +1,7 @@
 using System;
 using Core.Model;
-using Core.Model.Utility;
-using Core.Utility;
+using static Core.Model.Utility;
 using Core.Model.Exceptions;
-using NordeZa.Entity.Stok;
 namespace NordeZa.Entity.Muhasebe
 {
     /// <summary>
@@ -39,7 +37,7 @@ namespace NordeZa.Entity.Muhasebe
 
         public PersonelMaasAlacakTipi tipi;
         public long tipi_ID;
-        [FieldSetting(false, JoinType.None, "Tipini Boş Geçemezsiniz")]
+        [FieldSetting(false, JoinType.LeftJoin, "Tipini Boş Geçemezsiniz")]
         public PersonelMaasAlacakTipi Tipi
         {
             get
@@ -77,7 +75,7 @@ namespace NordeZa.Entity.Muhasebe
         /// Positive values raise the record's net salary; the amount is added as entered, with no
         /// check on its sign.
         /// </summary>
-        [FieldSetting(false, JoinType.None, "Tutarı Boş Geçemezsiniz")]
+        [FieldSetting(false, JoinType.LeftJoin, "Tutarı Boş Geçemezsiniz")]
         public decimal Tutar
         {
             get

@@ -1,7 +1,7 @@
 namespace NordeZa.Entity.Fenromex.Yetki
 {
     using Core.Model;
-    using Core.Model.Utility;
+    using static Core.Model.Utility;
     using System.Runtime.CompilerServices;
     using Service = Core.Model.Utility.Service;
 
@@ -25,7 +25,7 @@ namespace NordeZa.Entity.Fenromex.Yetki
             }
         }
 
-        [FieldSetting(true, false, "", JoinType.Inner, "", false)]
+        [FieldSetting(true, false, "", JoinType.InnerJoin, "", false)]
         public YtkSablon Sablonu
         {
             get
