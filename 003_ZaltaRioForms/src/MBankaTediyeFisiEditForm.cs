@@ -30,7 +30,7 @@ namespace ZaltaRio.Forms
             // sets the field visibility to match it.
             if (FormState == CoreControls.Forms.State.Add)
             {
-                CurrentEntity.TediyeFisTipi = NordeZa.MuhasebeTediyeFisiTipi.Transfer;
+                CurrentEntity.TediyeFisTipi = NordeZa.MuhasebeTediyeFisiTipi.Banka;
                 zSelectedTextBox1.Select();
             }
             else
@@ -59,8 +59,8 @@ namespace ZaltaRio.Forms
             // designer starts all six controls hidden, and any unlisted type hides them all.
             switch (CurrentEntity.OdemeTipi)
             {
-                case NordeZa.MuhasebeTediyeFisiOdemeTipi.Cek:
-                case NordeZa.MuhasebeTediyeFisiOdemeTipi.Senet:
+                case NordeZa.MuhasebeTediyeFisiOdemeTipi.Firma_Çeki:
+                case NordeZa.MuhasebeTediyeFisiOdemeTipi.Firma_Senedi:
                     zLabelBanka.Visible = zLabelRefNo.Visible = zLabelVadeTarihi.Visible = true;
                     zTextBoxReferansNo.Visible = zSelectedTextBoxBanka.Visible = zDateTimeBoxVadeTarihi.Visible = true;
                     break;

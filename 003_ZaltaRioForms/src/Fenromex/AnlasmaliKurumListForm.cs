@@ -30,7 +30,7 @@ namespace ZaltaRio.Forms.Fenromex
             // The filter built with this "E" rule is the one for contracted institutions, and the
             // main-accounts command rebuilds it.
             list.Filtrele(new Filtre("IptFlg", FiltreTipleri.Iceren, "E"));
-            list.Sirala(new Siralama<CariHesap>(SortOrder.KucuktenBuyuge, "Adi"));
+            list.Sirala(new Siralama<CariHesap>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
             return list;
         }
 
@@ -85,7 +85,7 @@ namespace ZaltaRio.Forms.Fenromex
         {
             CariHesap secilen = (CariHesap)zGrid.Current<CariHesap>();
             AnlasmaliKurumHareketEditForm frm = new AnlasmaliKurumHareketEditForm();
-            Araclar.ShowFormDialog(frm, this, new ZEntitySource(secilen), CoreControls.Forms.State.Yeni);
+            Araclar.ShowFormDialog(frm, this, new CoreControls.Controls.ZEntitySource(secilen), CoreControls.Forms.State.Yeni);
         }
 
         private void zCommandExtre_Execute(object sender, EventArgs e)

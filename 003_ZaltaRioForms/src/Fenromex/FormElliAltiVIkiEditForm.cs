@@ -78,7 +78,7 @@ namespace ZaltaRio.Forms.Fenromex
             rp.SetReportParameters(Parametre.RaporlamaDosyaYolu + "FormElliAltiVerIki.rdlc", new BindingSource[]{
                 new BindingSource(){DataSource = CurrentEntity},
                 new BindingSource(){DataSource = CurrentEntity.Satirlar},
-            }, "NordeZa_Entity_Fenromex_FormElliAltiVerIki", "NordeZa_Entity_Fenromex_FormElliAltiVerIkiItem");
+            }, new string[] { "NordeZa_Entity_Fenromex_FormElliAltiVerIki", "NordeZa_Entity_Fenromex_FormElliAltiVerIkiItem" });
             rp.ShowDialog();
 
 

@@ -50,7 +50,7 @@ namespace ZaltaRio.Forms.Monitorler
 		}
 		protected override void OnShown(EventArgs e)
 		{
-			CurrentEntity = Service.ReadEntity<HastaKabulMonitorUser>();
+			CurrentEntity = Core.Model.Utility.Service.ReadEntity<HastaKabulMonitorUser>();
 			base.OnShown(e);
 			satirSayisi = CurrentEntity.satir;
 			labelUstYazi.Text = CurrentEntity.UstYazi;
@@ -89,12 +89,12 @@ namespace ZaltaRio.Forms.Monitorler
 
 		private void Goster()
 		{
-			CurrentEntityList = Service.ReadCollection<HastaKabulMonitor>();
+			CurrentEntityList = Core.Model.Utility.Service.ReadCollection<HastaKabulMonitor>();
 			// basla marks the first page. yedek is reloaded here because the last page trims it
 			// and later pages overwrite it in place.
 			if (basla)
 			{
-				yedek = Service.ReadCollection<HastaKabulMonitor>();
+				yedek = Core.Model.Utility.Service.ReadCollection<HastaKabulMonitor>();
 				for (int i = yedek.Count - 1; i >= satirSayisi; i--)
 				{
 					yedek.Sil(i);

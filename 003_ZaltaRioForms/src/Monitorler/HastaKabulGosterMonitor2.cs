@@ -33,7 +33,7 @@ namespace ZaltaRio.Forms.Monitorler
 		protected override void OnShown(System.EventArgs e)
 		{
 			
-			CurrentEntity = Service.ReadEntity<HastaKabulMonitorUser>();
+			CurrentEntity = Core.Model.Utility.Service.ReadEntity<HastaKabulMonitorUser>();
 			
 			base.OnShown (e);
 			satirSayisi=CurrentEntity.satir;
@@ -71,11 +71,11 @@ namespace ZaltaRio.Forms.Monitorler
 		private void Goster()
 		{
 			
-			CurrentEntityList =Service.ReadCollection<HastaKabulMonitor>();
+			CurrentEntityList =Core.Model.Utility.Service.ReadCollection<HastaKabulMonitor>();
 			
 			if(basla)
 			{
-				yedek = Service.ReadCollection<HastaKabulMonitor>();
+				yedek = Core.Model.Utility.Service.ReadCollection<HastaKabulMonitor>();
 				// Keeps the first satirSayisi rows. yedek is the page buffer, and later pages
 				// overwrite its slots.
 				for(int i=yedek.Count-1;i>=satirSayisi;i--)

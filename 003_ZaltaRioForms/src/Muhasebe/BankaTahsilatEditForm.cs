@@ -23,8 +23,8 @@ namespace ZaltaRio.Forms.Muhasebe {
             // Defaults apply only to new records, so editing keeps the stored values.
             if (this.FormState == CoreControls.Forms.State.ADD) {
                 CurrentEntity.CariMusteriTipi = "B";
-                CurrentEntity.IslemTipi = MuhasebeTahsilatFisiTipi.BANKA;
-                CurrentEntity.TahsilatTipi = MuhasebeTahsilFisiTipi.NAKIT;
+                CurrentEntity.IslemTipi = MuhasebeTahsilatFisiTipi.Banka;
+                CurrentEntity.TahsilatTipi = MuhasebeTahsilFisiTipi.Nakit;
                 this.zSelectedTextBoxBanka.Select();
             }
             zSelectedTextBoxBanka.Focus();

@@ -248,7 +248,7 @@ namespace ZaltaRio.Forms.Muhasebe
             this.AlacakTutariClm,
             this.BakiyeClm,
             this.HesapTipClm});
-            this.zGrid.RowPrePaint += new System.EventHandler<System.Windows.Forms.DataGridViewRowPaintEventArgs>(this.zGrid_RowPrePaint);
+            this.zGrid.RowPrePaint += new System.EventHandler<DataGridViewRowPaintEventArgs>(this.zGrid_RowPrePaint);
             // 
             // zKomutlarOzel
             // 

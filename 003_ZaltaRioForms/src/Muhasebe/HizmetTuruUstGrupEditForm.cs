@@ -40,7 +40,7 @@ namespace ZaltaRio.Forms.Muhasebe
         protected override void Kaydet()
         {
             // Save goes read-only only after Update returns, so a failed write leaves it on.
-            liste.Update();
+            liste.Update(null);
             Save.ReadOnly = true;
         }
      

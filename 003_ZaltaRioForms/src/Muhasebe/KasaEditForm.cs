@@ -107,7 +107,7 @@ namespace ZaltaRio.Forms.Muhasebe
             Filtre filt = new Filtre("VezneKasa", FiltreTipleri.Esit, NordeZa.Entity.Bellek.AktifKasa);
             var kasalar = Core.Model.Utility.Service.ReadCollection<VezneKasaKapama>(filt, false, false, null);
             if (kasalar.Count == 0)
-                throw new NullException("Kapatılmış Kasa Bulunamadı.", null);
+                throw new NullException("Kapatılmış Kasa Bulunamadı.", (Core.Model.BaseEntity)null);
 
             // The last item of the collection is taken as the most recent closing of the active
             // cash box, so this relies on the read order of ReadCollection.
@@ -115,7 +115,7 @@ namespace ZaltaRio.Forms.Muhasebe
             // A closing that already has a payment voucher, a receipt voucher or the accounting
             // flag "E" cannot be reopened here. Its accounting entries have to be cancelled first.
             if (!kasa.MuhasebeTediyeFisi.IsNull || !kasa.MuhasebeAlindiFisi.IsNull || kasa.MuhasebeFlg == "E")
-                throw new NullException("Bu Kasa Kapanışı Muhasebeleşmiş Lütfen Önce Muhasebeleştirmeyi İptal Ediniz. ", null);
+                throw new NullException("Bu Kasa Kapanışı Muhasebeleşmiş Lütfen Önce Muhasebeleştirmeyi İptal Ediniz. ", (Core.Model.BaseEntity)null);
 
             if (Araclar.ShowMessageSoru(kasa.Aciklama + " Tanımlı Kapatılmış Kasanız Açılacak Devam Etmek İstediğinize Emin Misiniz?") == System.Windows.Forms.DialogResult.No)
                 return;
@@ -142,7 +142,7 @@ namespace ZaltaRio.Forms.Muhasebe
 
             // Once the receiving cash box is closed, its incoming transfers are fixed.
             if (!secim.HedefKasaKapama.IsNull)
-                throw new NullException("Para'nın Aktarıldığı Kasa Kapatılmış.Silemezsiniz.", null);
+                throw new NullException("Para'nın Aktarıldığı Kasa Kapatılmış.Silemezsiniz.", (Core.Model.BaseEntity)null);
 
             if (Araclar.ShowMessageSoru("Silmek İstediğinize Eminmisiniz?") == System.Windows.Forms.DialogResult.No)
                 return;
@@ -186,12 +186,12 @@ namespace ZaltaRio.Forms.Muhasebe
 
             // Once the sending cash box is closed, its outgoing transfers are fixed.
             if (!secim.KaynakKasaKapama.IsNull)
-                throw new NullException("Para'nın Aktarılacağı Kasa Kapatılmış.Silemezsiniz.", null);
+                throw new NullException("Para'nın Aktarılacağı Kasa Kapatılmış.Silemezsiniz.", (Core.Model.BaseEntity)null);
 
             // An outgoing transfer can only be deleted while the receiving cash box has not taken
             // it. A receiving user or a set receipt date blocks the delete.
             if (!(string.IsNullOrEmpty(secim.TeslimAlanKullanici)) || secim.TeslimAlmaTarihi != DateTime.MinValue)
-                throw new NullException("Transfer Edilen Para Diğer Kasa Tarafından Teslim Alınmış. Önce Teslim Alan Kasa Teslim Alındısını Silmelidir.", null);
+                throw new NullException("Transfer Edilen Para Diğer Kasa Tarafından Teslim Alınmış. Önce Teslim Alan Kasa Teslim Alındısını Silmelidir.", (Core.Model.BaseEntity)null);
 
             if (Araclar.ShowMessageSoru("Silmek İstediğinize Eminmisiniz?") == System.Windows.Forms.DialogResult.No)
                 return;
@@ -371,7 +371,7 @@ namespace ZaltaRio.Forms.Muhasebe
                     // Transfers handled earlier in this loop are already saved and shown when this
                     // throws, so a bad selection stops the loop partway.
                     if (!transfer.HedefVezneAlindisi.IsNull)
-                        throw new NullException("Seçilen Para Daha Önceden Alınmış.", null);
+                        throw new NullException("Seçilen Para Daha Önceden Alınmış.", (Core.Model.BaseEntity)null);
                     transfer.TeslimAlmaTarihi = Core.Model.Service.CurrentDateTime;
                     transfer.TeslimAlanKullanici = Utility.Service.AktifKullanici.UserName;
                     // Each transfer is saved in its own session, so there is no shared commit

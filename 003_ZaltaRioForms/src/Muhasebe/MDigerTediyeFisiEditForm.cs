@@ -27,7 +27,7 @@ namespace ZaltaRio.Forms.Muhasebe
             // need field visibility matched to their payment type.
             if(FormState == State.New)
             {
-                CurrentEntity.TediyeFisTipi = MuhasebeTediyeFisiTipi.Diger;
+                CurrentEntity.TediyeFisTipi = MuhasebeTediyeFisiTipi.Diğer;
                 zSelectedTextBox1.Select();
             }
             else
@@ -48,8 +48,8 @@ namespace ZaltaRio.Forms.Muhasebe
 
             switch (CurrentEntity.OdemeTipi)
             {
-                case MuhasebeTediyeFisiOdemeTipi.Cek:
-                case MuhasebeTediyeFisiOdemeTipi.Kredi_Kartı:    
+                case MuhasebeTediyeFisiOdemeTipi.Firma_Çeki:
+                case MuhasebeTediyeFisiOdemeTipi.KrediKartı:    
                     
                     zLabelBanka.Visible = true;
                     zLabelRefNo.Visible = true;
@@ -68,7 +68,7 @@ namespace ZaltaRio.Forms.Muhasebe
                     zDateTimeBoxVadeTarihi.Visible = false;
                     break;
 
-                case MuhasebeTediyeFisiOdemeTipi.Senet:
+                case MuhasebeTediyeFisiOdemeTipi.Firma_Senedi:
                 case MuhasebeTediyeFisiOdemeTipi.Taksitli:
 
                     zLabelBanka.Visible = false;

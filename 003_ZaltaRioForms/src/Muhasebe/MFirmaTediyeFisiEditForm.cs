@@ -54,7 +54,7 @@ namespace ZaltaRio.Forms.Muhasebe {
             // New records are always stamped as supplier payments; existing records keep their
             // stored type and only need their payment-type fields shown.
             if (FormState == State.NEW) {
-                CurrentEntity.TediyeFisTipi = MuhasebeTediyeFisiTipi.FIRMA;
+                CurrentEntity.TediyeFisTipi = MuhasebeTediyeFisiTipi.Firma;
                 zSelectedTextBox1.Select();
             } else {
                 this.VisibleDegistir();
@@ -121,8 +121,8 @@ namespace ZaltaRio.Forms.Muhasebe {
             if (CurrentEntity == null) return;
 
             switch (this.CurrentEntity.OdemeTipi) {
-                case MuhasebeTediyeFisiOdemeTipi.CEK:
-                case MuhasebeTediyeFisiOdemeTipi.CEK_TAHSILAT:
+                case MuhasebeTediyeFisiOdemeTipi.Firma_Çeki:
+                case MuhasebeTediyeFisiOdemeTipi.Müşteri_Çeki:
                     zLabelBanka.Visible = true;
                     zLabelRefNo.Visible = true;
                     zLabelVadeTarihi.Visible = true;
@@ -132,7 +132,7 @@ namespace ZaltaRio.Forms.Muhasebe {
                     zDateTimeBoxCekOdemeTarihi.Visible = true;
                     zLabelCekOdemeTarihi.Visible = true;
                     break;
-                case MuhasebeTediyeFisiOdemeTipi.HAVALE:
+                case MuhasebeTediyeFisiOdemeTipi.Havale:
                     zLabelBanka.Visible = true;
                     zLabelRefNo.Visible = true;
                     zLabelVadeTarihi.Visible = false;
@@ -142,8 +142,8 @@ namespace ZaltaRio.Forms.Muhasebe {
                     zDateTimeBoxCekOdemeTarihi.Visible = false;
                     zLabelCekOdemeTarihi.Visible = false;
                     break;
-                case MuhasebeTediyeFisiOdemeTipi.SENET:
-                case MuhasebeTediyeFisiOdemeTipi.SENET_TAHSILAT:
+                case MuhasebeTediyeFisiOdemeTipi.Firma_Senedi:
+                case MuhasebeTediyeFisiOdemeTipi.Müşteri_Senedi:
                     zLabelBanka.Visible = false;
                     zLabelRefNo.Visible = true;
                     zLabelVadeTarihi.Visible = true;

@@ -51,7 +51,7 @@ namespace ZaltaRio.Forms.Muhasebe
             {
                 // New slips are always stamped as institution payments before the user edits
                 // anything.
-                this.CurrentEntity.TediyeFisTipi = MuhasebeTediyeFisiTipi.KurumTediye;
+                this.CurrentEntity.TediyeFisTipi = MuhasebeTediyeFisiTipi.AnlaşmalıKurum;
                 zSelectedTextBox2.Select();
             }
             else
@@ -126,8 +126,8 @@ namespace ZaltaRio.Forms.Muhasebe
 
             switch (CurrentEntity.OdemeTipi)
             {
-                case MuhasebeTediyeFisiOdemeTipi.Cek:
-                case MuhasebeTediyeFisiOdemeTipi.PosCek:
+                case MuhasebeTediyeFisiOdemeTipi.Firma_Çeki:
+                case MuhasebeTediyeFisiOdemeTipi.Müşteri_Çeki:
                     zLabelBanka.Visible = true;
                     zLabelRefNo.Visible = true;
                     zLabelVadeTarihi.Visible = true;
@@ -147,8 +147,8 @@ namespace ZaltaRio.Forms.Muhasebe
                     zDateTimeBoxCekOdemeTarihi.Visible = false;
                     zLabelCekOdemeTarihi.Visible = false;
                     break;
-                case MuhasebeTediyeFisiOdemeTipi.Kredi:
-                case MuhasebeTediyeFisiOdemeTipi.Senet:
+                case MuhasebeTediyeFisiOdemeTipi.KrediKartı:
+                case MuhasebeTediyeFisiOdemeTipi.Firma_Senedi:
                     zLabelBanka.Visible = false;
                     zLabelRefNo.Visible = true;
                     zLabelVadeTarihi.Visible = true;

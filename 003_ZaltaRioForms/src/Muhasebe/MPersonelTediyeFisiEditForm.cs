@@ -78,8 +78,8 @@ namespace ZaltaRio.Forms.Muhasebe
                 return;
             switch (CurrentEntity.OdemeTipi)
             {
-                case MuhasebeTediyeFisiOdemeTipi.BankaHavalesi:
-                case MuhasebeTediyeFisiOdemeTipi.KrediKarti:
+                case MuhasebeTediyeFisiOdemeTipi.Havale:
+                case MuhasebeTediyeFisiOdemeTipi.KrediKartı:
                     zLabelBanka.Visible = true;
                     zLabelRefNo.Visible = true;
                     zLabelVadeTarihi.Visible = true;
@@ -95,8 +95,8 @@ namespace ZaltaRio.Forms.Muhasebe
                     zSelectedTextBoxBanka.Visible = true;
                     zDateTimeBoxVadeTarihi.Visible = false;
                     break;
-                case MuhasebeTediyeFisiOdemeTipi.Cek:
-                case MuhasebeTediyeFisiOdemeTipi.Senet:
+                case MuhasebeTediyeFisiOdemeTipi.Firma_Çeki:
+                case MuhasebeTediyeFisiOdemeTipi.Firma_Senedi:
                     zLabelBanka.Visible = false;
                     zLabelRefNo.Visible = true;
                     zLabelVadeTarihi.Visible = true;

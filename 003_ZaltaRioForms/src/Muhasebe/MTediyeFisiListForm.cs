@@ -157,7 +157,7 @@ namespace ZaltaRio.Forms.Muhasebe {
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
             this.splitContainer1.SuspendLayout();
-            this.zEntitySource.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.zEntitySource)).BeginInit();
             this.expandoVade.BeginInit();
             this.expandoVade.SuspendLayout();
             this.expando1.BeginInit();
@@ -343,7 +343,7 @@ namespace ZaltaRio.Forms.Muhasebe {
             this.expandoVade.Font = new Font("Tahoma", 8.25f);
             this.expandoVade.Items.AddRange(new Control[] { this.zButton1, this.zDateTimeGroupBox1, this.zSelectedTextBoxKasa, this.zLabel1, this.zCheckBoxMuhasebelesmisleriGizle });
             this.expandoVade.Location = new Point(12, 12);
-            this.expandoVade.Margin = new Padding(0);
+            this.expandoVade.Margin = new System.Windows.Forms.Padding(0);
             this.expandoVade.Name = "expandoVade";
             this.expandoVade.Size = new Size(0xe7, 220);
             this.expandoVade.TabIndex = 5;
@@ -372,7 +372,7 @@ namespace ZaltaRio.Forms.Muhasebe {
             this.expando1.Font = new Font("Tahoma", 8.25f);
             this.expando1.Items.AddRange(new Control[] { this.zDateTimeGroupBoxVade, this.zButton2, this.zLabel2, this.zSelectedTextBoxFirma, this.zLabel3, this.zSelectedTextBoxBanka, this.zLabel4, this.zSelectedTextBoxPersonel, this.zSelectedTextBoxHesapPlani, this.zLabel5, this.zLabel6, this.zSelectedTextBoxParaTipi });
             this.expando1.Location = new Point(12, 0xf4);
-            this.expando1.Margin = new Padding(0);
+            this.expando1.Margin = new System.Windows.Forms.Padding(0);
             this.expando1.Name = "expando1";
             this.expando1.Size = new Size(0xe7, 0x17);
             this.expando1.TabIndex = 6;
@@ -472,7 +472,7 @@ namespace ZaltaRio.Forms.Muhasebe {
             this.expando2.Font = new Font("Tahoma", 8.25f);
             this.expando2.Items.AddRange(new Control[] { this.zButton3, this.zLabel7, this.zLabel8, this.zEnumComboBoxFisTipi, this.zEnumComboBoxOdemeTipi, this.zTextBoxAciklama, this.zLabel9 });
             this.expando2.Location = new Point(12, 0x117);
-            this.expando2.Margin = new Padding(0);
+            this.expando2.Margin = new System.Windows.Forms.Padding(0);
             this.expando2.Name = "expando2";
             this.expando2.Size = new Size(0xe7, 220);
             this.expando2.TabIndex = 7;
@@ -530,7 +530,7 @@ namespace ZaltaRio.Forms.Muhasebe {
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.ResumeLayout(false);
-            this.zEntitySource.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.zEntitySource)).EndInit();
             this.expandoVade.EndInit();
             this.expandoVade.ResumeLayout(false);
             this.expando1.EndInit();
@@ -675,7 +675,7 @@ namespace ZaltaRio.Forms.Muhasebe {
                     Araclar.ShowFormDialog(new MPersonelTediyeFisiEditForm(), this, new ZEntitySource(current), state);
                     break;
 
-                case MuhasebeTediyeFisiTipi.Diger:
+                case MuhasebeTediyeFisiTipi.Diğer:
                     Araclar.ShowFormDialog(new MDigerTediyeFisiEditForm(), this, new ZEntitySource(current), state);
                     break;
 
@@ -683,7 +683,7 @@ namespace ZaltaRio.Forms.Muhasebe {
                     Araclar.ShowFormDialog(new MBankaTediyeFisiEditForm(), this, new ZEntitySource(current), state);
                     break;
 
-                case MuhasebeTediyeFisiTipi.Kurum:
+                case MuhasebeTediyeFisiTipi.AnlaşmalıKurum:
                     Araclar.ShowFormDialog(new MKurumTediyeFisiEditForm(), this, new ZEntitySource(current), state);
                     break;
             }
@@ -734,12 +734,12 @@ namespace ZaltaRio.Forms.Muhasebe {
         }
 
         public override void Yazdir() {
-            string rdlcFile = Parametre.RaporlamaDosyaYolu + "GelirGiderHareketFoyu.rdlc";
+            string rdlcFile = NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "GelirGiderHareketFoyu.rdlc";
             ZReportViewer viewer = new ZReportViewer();
             // The array size must equal the number of parameters filled below, and each name must
             // exist in the rdlc.
             RaporParametresi[] dizi = new RaporParametresi[4];
-            dizi[0] = new RaporParametresi("HastaneAdi", Parametre.HastaneAdi);
+            dizi[0] = new RaporParametresi("HastaneAdi", NordeZa.Entity.Bellek.Parametre.HastaneAdi);
             dizi[1] = new RaporParametresi("Kullanici", Core.Model.Utility.Service.AktifKullanici.UserName);
             // The report header shows only the slip-date range in "f" format. An unset bound
             // prints as DateTime.MinValue.

@@ -49,7 +49,7 @@ namespace ZaltaRio.Forms.Muhasebe {
                 Close();
             } else {
                 // On an incomplete selection the form stays open and nothing is switched.
-                throw new NullException("Eksik Seçim Yaptınız.", null);
+                throw new NullException("Eksik Seçim Yaptınız.", (Core.Model.BaseEntity)null);
             }
         }
 

@@ -41,12 +41,12 @@ namespace ZaltaRio.Forms.Muhasebe
         /// </summary>
         private void KdvMenusunuOlustur()
         {
-            foreach (KdvHesapPlaniMap item in Parametre.MuhFisMaps)
+            foreach (KdvHesapPlaniMap item in NordeZa.Entity.Bellek.Parametre.MuhFisMaps)
             {
                 ZCommand command = new ZCommand();
                 // command_Execute reads the tax constant back from Tag.
                 command.Tag = item.KdvSabiti;
-                Keys key = item.Anahtar;
+                Keys key = (Keys)item.Anahtar;
                 if (item.IsCtrl)
                 {
                     key |= Keys.Control;

@@ -196,9 +196,9 @@ namespace ZaltaRio.Forms.Muhasebe
 
             // The data source name must match the dataset name in the report file, or the report
             // shows no rows.
-            rw.SetReportParameters(Parametre.RaporlamaDosyaYolu + "PersonelOdemeTablosu.rdlc",
+            rw.SetReportParameters(NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "PersonelOdemeTablosu.rdlc",
                new BindingSource[] { bs }, new[] { "NordeZa_Entity_Muhasebe_Raporlama_PersonelOdemeTablosu" },
-               new RaporParametresi("HastaneAdi", Parametre.HastaneAdi), new RaporParametresi("Kullanici", Core.Model.Utility.Service.AktifKullanici.UserName),
+               new RaporParametresi("HastaneAdi", NordeZa.Entity.Bellek.Parametre.HastaneAdi), new RaporParametresi("Kullanici", Core.Model.Utility.Service.AktifKullanici.UserName),
                new RaporParametresi("Bilgi", bilgi));
 
             rw.ShowDialog();

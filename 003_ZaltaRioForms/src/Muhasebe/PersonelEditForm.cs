@@ -111,7 +111,7 @@ namespace ZaltaRio.Forms.Muhasebe
         {
             // Update runs first, so if it throws, the Save command stays enabled and the user can
             // retry.
-            liste.Update();
+            liste.Update(null);
             Save.ReadOnly = true;
         }
 

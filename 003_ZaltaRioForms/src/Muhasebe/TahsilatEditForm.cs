@@ -62,7 +62,7 @@ namespace ZaltaRio.Forms.Muhasebe
             if (FormState == State.New)
             {
                 CurrentEntity.CariMusteriTipi = "A";
-                CurrentEntity.IslemTipi = MuhasebeTahsilatFisiTipi.TAHSILAT;
+                CurrentEntity.IslemTipi = MuhasebeTahsilatFisiTipi.CariHesap;
                 // Select runs only for new records. Focus runs in every state, so editing an
                 // existing record also starts on the account field.
                 zSelectedTextBox1.Select();
@@ -522,7 +522,7 @@ namespace ZaltaRio.Forms.Muhasebe
 
             switch (CurrentEntity.TahsilatTipi)
             {
-                case NordeZa.MuhasebeTahsilFisiTipi.CEK:
+                case NordeZa.MuhasebeTahsilFisiTipi.Çek:
                     zLabelBanka.Visible = true;
                     zLabelRefNo.Visible = true;
                     zLabelVadeTarihi.Visible = true;
@@ -530,7 +530,7 @@ namespace ZaltaRio.Forms.Muhasebe
                     zSelectedTextBoxBanka.Visible = true;
                     zDateTimeBoxVadeTarihi.Visible = true;
                     break;
-                case NordeZa.MuhasebeTahsilFisiTipi.HAVALE:
+                case NordeZa.MuhasebeTahsilFisiTipi.Havale:
                     zLabelBanka.Visible = true;
                     zLabelRefNo.Visible = true;
                     zLabelVadeTarihi.Visible = false;
@@ -538,7 +538,7 @@ namespace ZaltaRio.Forms.Muhasebe
                     zSelectedTextBoxBanka.Visible = true;
                     zDateTimeBoxVadeTarihi.Visible = false;
                     break;
-                case NordeZa.MuhasebeTahsilFisiTipi.SENET:
+                case NordeZa.MuhasebeTahsilFisiTipi.Senet:
                     zLabelBanka.Visible = false;
                     zLabelRefNo.Visible = true;
                     zLabelVadeTarihi.Visible = true;
@@ -546,7 +546,7 @@ namespace ZaltaRio.Forms.Muhasebe
                     zSelectedTextBoxBanka.Visible = false;
                     zDateTimeBoxVadeTarihi.Visible = true;
                     break;
-                case NordeZa.MuhasebeTahsilFisiTipi.NAKIT:
+                case NordeZa.MuhasebeTahsilFisiTipi.Nakit:
                     zLabelBanka.Visible = false;
                     zLabelRefNo.Visible = false;
                     zLabelVadeTarihi.Visible = false;

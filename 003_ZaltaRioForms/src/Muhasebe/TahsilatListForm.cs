@@ -30,19 +30,19 @@ namespace ZaltaRio.Forms.Muhasebe
             // Each receipt type opens its own edit screen; a type not listed here opens nothing.
             switch (v.IslemTipi)
             {
-                case  NordeZa.MuhasebeTahsilatFisiTipi.Tahsilat:
+                case  NordeZa.MuhasebeTahsilatFisiTipi.CariHesap:
                     FenromexTools.Araclar.ShowFormDialog(new TahsilatEditForm(), this, new CoreControls.Controls.ZEntitySource(v), state);
                     break;
-                case NordeZa.MuhasebeTahsilatFisiTipi.DigerTahsilatlar:
+                case NordeZa.MuhasebeTahsilatFisiTipi.Diğer:
                     FenromexTools.Araclar.ShowFormDialog(new Forms.Muhasebe.TahsilatIslemleri.DigerTahsilatEditForm(), this, new CoreControls.Controls.ZEntitySource(v), state); 
                     break;
-                case NordeZa.MuhasebeTahsilatFisiTipi.PersonelTahsilat:
+                case NordeZa.MuhasebeTahsilatFisiTipi.Personel:
                     FenromexTools.Araclar.ShowFormDialog(new Forms.Muhasebe.TahsilatIslemleri.PersonelTahsilatEditForm(), this, new CoreControls.Controls.ZEntitySource(v), state);
                     break;
-                case NordeZa.MuhasebeTahsilatFisiTipi.SaticiFirmaTahsilat:
+                case NordeZa.MuhasebeTahsilatFisiTipi.SaticiFirma:
                     FenromexTools.Araclar.ShowFormDialog(new Forms.Muhasebe.TahsilatIslemleri.SaticiFirmaTahsilatEditForm(), this, new CoreControls.Controls.ZEntitySource (v), state);
                     break;
-                case  NordeZa.MuhasebeTahsilatFisiTipi.BankaMusterilerindenTahsilat:
+                case  NordeZa.MuhasebeTahsilatFisiTipi.Banka:
                     FenromexTools.Araclar.ShowFormDialog(new BankaTahsilatEditForm(), this, new CoreControls.Controls.ZEntitySource(v), state);
                     break;
                 // Muadil and StokGelirleri open the general screen and always pass State.Degistir,
@@ -210,13 +210,13 @@ namespace ZaltaRio.Forms.Muhasebe
         {
             // The report file is looked up under the configured report folder, so that folder
             // value must end with a path separator.
-            string path = Parametre.RaporlamaDosyaYolu + "GelirGiderHareketFoyu.rdlc"; 
+            string path = NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "GelirGiderHareketFoyu.rdlc"; 
             ZReportViewer viewer = new ZReportViewer();
             // The grid's current binding is the only data source, so the report prints exactly the
             // rows last searched.
             viewer.SetReportParameters(path, new System.Windows.Forms.BindingSource[1] { zGrid.DataSource },
                        new string[] { "NordeZa_Entity_Muhasebe_TediyeFisi" },
-                        new RaporParametresi("HastaneAdi", Parametre.HastaneAdi),
+                        new RaporParametresi("HastaneAdi", NordeZa.Entity.Bellek.Parametre.HastaneAdi),
                         new RaporParametresi("Kullanici", Core.Model.Utility.Service.AktifKullanici.UserName),
 						new RaporParametresi("Parametre", zDateTimeGroupBox1.Tarih1.ToString("f") + "-" + zDateTimeGroupBox1.Tarih2.ToString("f")),
 						new RaporParametresi("RaporAdi", "GELİRLER"));

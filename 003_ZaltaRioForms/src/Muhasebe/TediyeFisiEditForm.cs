@@ -49,7 +49,7 @@ namespace ZaltaRio.Forms.Muhasebe
         {
             // If Update throws, the next line is skipped and Save stays on, so the user can try
             // again.
-            liste.Update();
+            liste.Update(null);
             Save.ReadOnly = true;
         }
 

@@ -44,7 +44,7 @@ namespace ZaltaRio.Forms.Muhasebe
         protected override void Kaydet()
         {
             // If Update throws, Save stays on and the edits remain in the list for another try.
-            liste.Update();
+            liste.Update(null);
             Save.ReadOnly = true;
         }
      

@@ -43,7 +43,7 @@ namespace ZaltaRio.Forms.Muhasebe
         protected override void Kaydet()
         {
             // If Update throws, Save stays on for another try.
-            liste.Update();
+            liste.Update(null);
             Save.ReadOnly = true;
         }
      

@@ -23,7 +23,7 @@ namespace ZaltaRio.Forms.Muhasebe
         {
             // Loaded before base.BeforeInitialize so that Listele already has a list to return
             // when the base form initializes.
-            liste = Service.ReadCollection<KasaMuhasebelestirmeList<VezneKasaKapama>, VezneKasaKapama>();
+            liste = Service.ReadCollection<KasaMuhasebelestirmeList<VezneKasaKapama>, VezneKasaKapama>(null, null, false, false, null);
             base.BeforeInitialize();
         }
 

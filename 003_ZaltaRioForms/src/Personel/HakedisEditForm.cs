@@ -8,7 +8,7 @@ using NordeZa.Entity.Muhasebe;
 using CoreControls.Controls.Comm;
 using CoreControls;
 
-namespace ZaltaRio.Forms.Personel
+namespace ZaltaRio.Forms.PersonelForms
 {
     public partial class HakedisEditForm : CoreControls.Forms.EditForm
     {

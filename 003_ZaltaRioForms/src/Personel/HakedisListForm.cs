@@ -11,7 +11,7 @@ using static Core.Model.Utility;
 using ZaltaRio.Forms.Muhasebe.Tanimlama;
 using ZaltaRio.Forms.Muhasebe;
 
-namespace ZaltaRio.Forms.Personel
+namespace ZaltaRio.Forms.PersonelForms
 {
     /// <summary>
     /// Lists recorded staff earnings by person, group and date range, and computes, saves and

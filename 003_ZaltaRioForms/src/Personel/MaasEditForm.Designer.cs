@@ -1,4 +1,4 @@
-namespace ZaltaRio.Forms.Personel
+namespace ZaltaRio.Forms.PersonelForms
 {
     partial class MaasEditForm
     {

@@ -1,7 +1,7 @@
 using NordeZa.Entity.Muhasebe;
 using CoreControls.Forms;
 
-namespace ZaltaRio.Forms.Personel
+namespace ZaltaRio.Forms.PersonelForms
 {
     public partial class MaasEditForm : EditForm
 	{

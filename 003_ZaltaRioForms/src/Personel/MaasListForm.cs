@@ -12,7 +12,7 @@ using NordeZa.Entity.Muhasebe;
 using static Core.Model.Utility;
 using System.Transactions;
 
-namespace ZaltaRio.Forms.Personel
+namespace ZaltaRio.Forms.PersonelForms
 {
     public class MaasListForm : ListFormExpando
     {

@@ -65,7 +65,7 @@ namespace ZaltaRio.Forms.PersonelForms
         private void InitializeComponent()
         {
             this.AdiClm = new ZTextBoxColumn();
-            this.zEntitySource.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.zEntitySource)).BeginInit();
             this.SuspendLayout();
             this.zGrid.Columns.AddRange((DataGridViewColumn)this.AdiClm);
             this.zGrid.Size = new System.Drawing.Size(360, 400);
@@ -80,7 +80,7 @@ namespace ZaltaRio.Forms.PersonelForms
             this.Text = "Görevler";
             this.UseCustomSize = true;
             this.WindowState = System.Windows.Forms.FormWindowState.Normal;
-            this.zEntitySource.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.zEntitySource)).EndInit();
             this.ResumeLayout(false);
         }
     }

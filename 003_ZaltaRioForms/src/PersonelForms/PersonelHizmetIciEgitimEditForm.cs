@@ -47,9 +47,9 @@ namespace ZaltaRio.Forms.PersonelForms
         {
             this.zTextBox1 = new ZTextBox();
             this.zLabel1 = new ZLabel();
-            this.zEntitySourceGenel.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.zEntitySourceGenel)).BeginInit();
             this.SuspendLayout();
-            this.zTextBox1.DataSource = (object)this.zEntitySourceGenel;
+            this.zTextBox1.DataSource = this.zEntitySourceGenel;
             this.zTextBox1.FieldName = "Adi";
             this.zTextBox1.Location = new System.Drawing.Point(84, 41);
             this.zTextBox1.Name = "zTextBox1";
@@ -68,7 +68,7 @@ namespace ZaltaRio.Forms.PersonelForms
             this.Name = "PersonelCikisNedeniEditForm";
             this.Text = "Hizmet İçi Eğitim Edit Form()";
             this.WindowState = System.Windows.Forms.FormWindowState.Normal;
-            this.zEntitySourceGenel.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.zEntitySourceGenel)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -56,7 +56,7 @@ namespace ZaltaRio.Forms.PersonelForms
             this.AdiClmm = new ZTextBoxColumn();
             this.AdiClm = new ZTextBoxColumn();
             this.zListGrid1 = new ZListGrid();
-            this.zEntitySource.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.zEntitySource)).BeginInit();
             this.SuspendLayout();
             this.zGrid.Columns.AddRange((DataGridViewColumn)this.AdiClmm);
             this.zGrid.Size = new System.Drawing.Size(337, 432);
@@ -83,7 +83,7 @@ namespace ZaltaRio.Forms.PersonelForms
             this.WindowState = System.Windows.Forms.FormWindowState.Normal;
             this.Controls.SetChildIndex((Control)this.zListGrid1, 0);
             this.Controls.SetChildIndex((Control)this.zGrid, 0);
-            this.zEntitySource.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.zEntitySource)).EndInit();
             this.ResumeLayout(false);
         }
     }

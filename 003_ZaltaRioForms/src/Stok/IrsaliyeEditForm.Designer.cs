@@ -97,8 +97,8 @@ namespace ZaltaRio.Forms.Stok
             // 
             // zTextBox1
             // 
-            this.zTextBox1.zBindingControl.DataSource = this.zEntitySourceGenel;
-            this.zTextBox1.zBindingControl.FieldName = "No";
+            this.zTextBox1.DataSource = this.zEntitySourceGenel;
+            this.zTextBox1.FieldName = "No";
             this.zTextBox1.Location = new System.Drawing.Point(117, 26);
             this.zTextBox1.Name = "zTextBox1";
             this.zTextBox1.Size = new System.Drawing.Size(114, 19);
@@ -122,8 +122,8 @@ namespace ZaltaRio.Forms.Stok
             // 
             // zDateTimeBox1
             // 
-            this.zDateTimeBox1.zBindingControl.DataSource = this.zEntitySourceGenel;
-            this.zDateTimeBox1.zBindingControl.FieldName = "Tarih";
+            this.zDateTimeBox1.DataSource = this.zEntitySourceGenel;
+            this.zDateTimeBox1.FieldName = "Tarih";
             this.zDateTimeBox1.Location = new System.Drawing.Point(286, 26);
             this.zDateTimeBox1.Name = "zDateTimeBox1";
             this.zDateTimeBox1.Size = new System.Drawing.Size(116, 19);
@@ -143,8 +143,8 @@ namespace ZaltaRio.Forms.Stok
             // 
             this.zEnumComboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.zEnumComboBox1.EnumName = "NordeZa.IrsaliyeTipi";
-            this.zEnumComboBox1.zBindingControl.DataSource = this.zEntitySourceGenel;
-            this.zEnumComboBox1.zBindingControl.FieldName = "Tipi";
+            this.zEnumComboBox1.DataSource = this.zEntitySourceGenel;
+            this.zEnumComboBox1.FieldName = "Tipi";
             this.zEnumComboBox1.Location = new System.Drawing.Point(452, 26);
             this.zEnumComboBox1.Name = "zEnumComboBox1";
             this.zEnumComboBox1.Size = new System.Drawing.Size(109, 23);
@@ -160,8 +160,8 @@ namespace ZaltaRio.Forms.Stok
             // 
             // zTextBox2
             // 
-            this.zTextBox2.zBindingControl.DataSource = this.zEntitySourceGenel;
-            this.zTextBox2.zBindingControl.FieldName = "Aciklama";
+            this.zTextBox2.DataSource = this.zEntitySourceGenel;
+            this.zTextBox2.FieldName = "Aciklama";
             this.zTextBox2.Location = new System.Drawing.Point(117, 77);
             this.zTextBox2.Name = "zTextBox2";
             this.zTextBox2.Size = new System.Drawing.Size(444, 19);
@@ -193,8 +193,8 @@ namespace ZaltaRio.Forms.Stok
             // 
             // zTextBox3
             // 
-            this.zTextBox3.zBindingControl.DataSource = this.zEntitySourceGenel;
-            this.zTextBox3.zBindingControl.FieldName = "Iptal";
+            this.zTextBox3.DataSource = this.zEntitySourceGenel;
+            this.zTextBox3.FieldName = "Iptal";
             this.zTextBox3.Location = new System.Drawing.Point(650, 30);
             this.zTextBox3.Name = "zTextBox3";
             this.zTextBox3.ReadOnly = true;
@@ -203,8 +203,8 @@ namespace ZaltaRio.Forms.Stok
             // 
             // zTextBox4
             // 
-            this.zTextBox4.zBindingControl.DataSource = this.zEntitySourceGenel;
-            this.zTextBox4.zBindingControl.FieldName = "IptalEdenKullanici";
+            this.zTextBox4.DataSource = this.zEntitySourceGenel;
+            this.zTextBox4.FieldName = "IptalEdenKullanici";
             this.zTextBox4.Location = new System.Drawing.Point(650, 80);
             this.zTextBox4.Name = "zTextBox4";
             this.zTextBox4.ReadOnly = true;
@@ -213,8 +213,8 @@ namespace ZaltaRio.Forms.Stok
             // 
             // zTextBox5
             // 
-            this.zTextBox5.zBindingControl.DataSource = this.zEntitySourceGenel;
-            this.zTextBox5.zBindingControl.FieldName = "IptalTarihi";
+            this.zTextBox5.DataSource = this.zEntitySourceGenel;
+            this.zTextBox5.FieldName = "IptalTarihi";
             this.zTextBox5.Location = new System.Drawing.Point(650, 55);
             this.zTextBox5.Name = "zTextBox5";
             this.zTextBox5.ReadOnly = true;
@@ -252,8 +252,8 @@ namespace ZaltaRio.Forms.Stok
             // zSelectedTextBox1
             // 
             this.zSelectedTextBox1.DisplayField = "Adi";
-            this.zSelectedTextBox1.zBindingControl.DataSource = this.zEntitySourceGenel;
-            this.zSelectedTextBox1.zBindingControl.FieldName = "Firma";
+            this.zSelectedTextBox1.DataSource = this.zEntitySourceGenel;
+            this.zSelectedTextBox1.FieldName = "Firma";
             this.zSelectedTextBox1.Location = new System.Drawing.Point(117, 51);
             this.zSelectedTextBox1.Name = "zSelectedTextBox1";
             this.zSelectedTextBox1.NullText = "<Boş>";

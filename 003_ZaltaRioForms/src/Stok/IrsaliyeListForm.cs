@@ -180,13 +180,13 @@ namespace ZaltaRio.Forms.Stok
 
             switch (irs.FaturaDurumu)
             {
-                case IrsaliyeDurumu.FaturalanmamisEksikAlim:
+                case IrsaliyeDurumu.Faturasız:
                     e.SatirZeminRengi = System.Drawing.Color.GreenYellow;
                     break;
-                case IrsaliyeDurumu.TamamlanmisAlim:
+                case IrsaliyeDurumu.Fatura_Edildi:
                     e.SatirZeminRengi = System.Drawing.Color.Honeydew;
                     break;
-                case IrsaliyeDurumu.FaturaBasilmisEksikAlim:
+                case IrsaliyeDurumu.BirKısmıFaturaEdildi:
                     e.SatirZeminRengi = System.Drawing.Color.Pink;
                     break;
                 case IrsaliyeDurumu.FazlaMalAlimi:

@@ -97,7 +97,7 @@ namespace ZaltaRio.Forms.YeniPersonel
                 (NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "PersonelMaasDokum2.rdlc",
                 new BindingSource[] { zGrid.DataSource },
                 new string[] { "NordeZa_Entity_Muhasebe_PersonelMaasBordro" },
-                new RaporParametresi("HastaneAdi", Parametre.HastaneAdi));
+                new RaporParametresi("HastaneAdi", NordeZa.Entity.Bellek.Parametre.HastaneAdi));
             viewer.ShowDialog();
         }
 
@@ -161,7 +161,7 @@ namespace ZaltaRio.Forms.YeniPersonel
                 (NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "PersonelMaasDokum.rdlc",
                 new BindingSource[] { zGrid.DataSource },
                 new string[] { "NordeZa_Entity_Muhasebe_PersonelMaasBordro" },
-                new RaporParametresi("HastaneAdi", Parametre.HastaneAdi));
+                new RaporParametresi("HastaneAdi", NordeZa.Entity.Bellek.Parametre.HastaneAdi));
             viewer.ShowDialog();
         }
 
@@ -225,7 +225,7 @@ namespace ZaltaRio.Forms.YeniPersonel
 
             // Replaces the list that Listele returns, so printing and the base form see the last
             // query's result.
-            list = Core.Model.Utility.Service.ReadCollection<PersonelMaasBordro>(filter);
+            list = Core.Model.Utility.Service.ReadCollection<PersonelMaasBordro>(filter, null);
             // Sorted ascending by the period's Sira, the same value shown in SiraClm.
             list.Sirala(new Siralama<PersonelMaasBordro>(Core.Model.SortOrder.KucuktenBuyuge, "MaasDonemi.Sira"));
             zGrid.SetBingingList(list);

@@ -83,7 +83,7 @@ namespace ZaltaRio.Forms.Fenromex.Tanimlama
             SaticiFirma cari = zGrid.Current<SaticiFirma>();
             SaticiFirmaHareketEditForm form = new SaticiFirmaHareketEditForm();
 
-            Araclar.ShowFormDialog(form,this,new ZEntitySource(cari));
+            Araclar.ShowFormDialog(form,this,new ZEntitySource(cari), State.New);
         }
 
         void zCommandExtre_Execute(object sender, EventArgs e)

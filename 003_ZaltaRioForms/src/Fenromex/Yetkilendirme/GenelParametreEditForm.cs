@@ -94,26 +94,26 @@ namespace ZaltaRio.Forms.Fenromex.Yetkilendirme
                     // use Deger1.
                     switch (gp.Tipi)
                     {
-                        case YetkiDataTipi.EysTipiString:
+                        case YetkiDataTipi.String:
                             ZTextBox zt = new ZTextBox();
                             zt.Name = gp.Kodu;
                             zt.DataSource = new ZEntitySource(gp);
                             zt.FieldName = "Deger1";
 
-                            ParametreGenel p1 = gp.GetValue<ParametreGenel>();
+                            object p1 = gp.GetValue<ParametreGenel>();
                             zt.Size = new  System.Drawing.Size(490, 25);
                             zt.Location = new System.Drawing.Point(textLeft, labelHeight);
                             zt.BindField();
                             zgb.Controls.Add(zt);
                             break;
-                        case YetkiDataTipi.EysTipiFormatliTextArea:
+                        case YetkiDataTipi.FormatlıText:
                             ZRichTextBox zts = new ZRichTextBox();
                             zts.FormatliYazi = true;
                             zts.Name = gp.Kodu;
                             zts.DataSource = new ZEntitySource(gp);
                             zts.FieldName = "Deger3";
 
-                            ParametreGenel p3 = gp.GetValue<ParametreGenel>();
+                            object p3 = gp.GetValue<ParametreGenel>();
 
                             zts.Size = new System.Drawing.Size(490, 75);
                             zts.Location = new System.Drawing.Point(textLeft, labelHeight);
@@ -121,14 +121,14 @@ namespace ZaltaRio.Forms.Fenromex.Yetkilendirme
                             zgb.Height += 50; 
                             zgb.Controls.Add(zts);
                             break;
-                        case YetkiDataTipi.EysTipiTextArea:
+                        case YetkiDataTipi.Text:
                             ZRichTextBox zts2 = new ZRichTextBox();
                             zts2.FormatliYazi = false;
                             zts2.Name = gp.Kodu;
                             zts2.DataSource = new ZEntitySource(gp);
                             zts2.FieldName = "Deger3";
 
-                            ParametreGenel p4 = gp.GetValue<ParametreGenel>();
+                            object p4 = gp.GetValue<ParametreGenel>();
                             zts2.Size = new System.Drawing.Size(490, 100);
                             zts2.Location = new System.Drawing.Point(textLeft, labelHeight);
                             zts2.BindField();
@@ -138,24 +138,24 @@ namespace ZaltaRio.Forms.Fenromex.Yetkilendirme
                             // A plain text area needs 80 px more than the normal row step.
                             labelHeight += 80;
                             break;
-                        case YetkiDataTipi.EysTipiSayi:
+                        case YetkiDataTipi.Sayısal:
                             ZCurrencyTextBox zt1 = new ZCurrencyTextBox();
                             zt1.Name = gp.Kodu;
                             zt1.DataSource = new ZEntitySource(gp);
 
-                            ParametreGenel p2 = gp.GetValue<ParametreGenel>();
+                            object p2 = gp.GetValue<ParametreGenel>();
                             zt1.Size = new System.Drawing.Size(490, 25);
                             zt1.FieldName = "Deger2";
                             zt1.Location = new System.Drawing.Point(textLeft, labelHeight);
                             zgb.Controls.Add(zt1);
                             zt1.BindField();
                             break;
-                        case YetkiDataTipi.EysTipiEntity:
+                        case YetkiDataTipi.ReferansAlır:
                             ZSelectedTextBox zt2 = new ZSelectedTextBox();
                             zt2.Name = gp.Kodu;
                             zt2.DataSource = new ZEntitySource(gp);
 
-                            ParametreGenel p5 = gp.GetValue<ParametreGenel>();
+                            object p5 = gp.GetValue<ParametreGenel>();
                             zt2.FieldName = "EntityValue";
                             zt2.SearchProperty = "Adi";
                             zt2.Size = new System.Drawing.Size(490, 25);
@@ -169,7 +169,7 @@ namespace ZaltaRio.Forms.Fenromex.Yetkilendirme
                             zgb.Controls.Add(zt2);
                             zt2.BindField();
                             break;
-                        case YetkiDataTipi.EysTipiListbox:
+                        case YetkiDataTipi.SabitDeğerliString:
                             System.Windows.Forms.ComboBox comb = new System.Windows.Forms.ComboBox();
                             comb.Name = gp.Kodu;
                             // Entries must expose DisplayValue and BindValue, and the selected
@@ -178,7 +178,7 @@ namespace ZaltaRio.Forms.Fenromex.Yetkilendirme
                             comb.DisplayMember = "DisplayValue";
                             comb.ValueMember = "BindValue";
 
-                            ParametreGenel p6 = gp.GetValue<ParametreGenel>();
+                            object p6 = gp.GetValue<ParametreGenel>();
                             ZEntitySource ps1 = new ZEntitySource(gp);
                             // This binding writes back only on validation, which is why Kaydet
                             // validates first.
@@ -214,7 +214,7 @@ namespace ZaltaRio.Forms.Fenromex.Yetkilendirme
             // parameters before Update.
             Validate(true);
             
-            SabitlerKutuphanesi.parametreler.Update();
+            SabitlerKutuphanesi.parametreler.Update(null);
             FenromexTools.Araclar.ShowMessage("!! Başarı İle Kayıt Edildi. !!");
             // Clearing the change state and locking Save keeps the form unsaved-free until the
             // next change raises DataChangeState.

@@ -229,7 +229,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                 new[] { zGrid.DataSource },
                 new[] { "NordeZa_Entity_Muhasebe_AlisFatura" },
                 new[] {
-                    new RaporParametresi("HastaneAdi", Parametre.HastaneAdi),
+                    new RaporParametresi("HastaneAdi", NordeZa.Entity.Bellek.Parametre.HastaneAdi),
                     new RaporParametresi("Kullanici", Core.Model.Utility.Service.AktifKullanici.UserName),
                     new RaporParametresi("Bilgi", bilgi) });
             viewer.ShowDialog();
@@ -238,7 +238,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
         private void zSelectedTextBoxDepo_SelectBefore(object sender, CoreControls.Controls.BeforeSelectEvent e)
         {
             // The warehouse picker is given every Depo record as its list each time it opens.
-            e.SelectParameter.DefaultList = Core.Model.Utility.Service.ReadCollection<Depo>(false, false);
+            e.SelectParameter.DefaultList = Core.Model.Utility.Service.ReadCollection<NordeZa.Entity.Stoklar.Depo>(false, false);
         }
 
     }

@@ -13,6 +13,7 @@ using CoreControls.Controls.Grid;
 using CoreControls.Forms.ReportViewer;
 using static NordeZa.Entity.Bellek;
 using CoreControls.Controls.AnotherControls;
+using ZReportViewer = CoreControls.Controls.AnotherControls.ZReportViewer;
 
 namespace ZaltaRio.Forms.Muhasebe.Finans
 {
@@ -96,11 +97,11 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             var l = CurrentEntity.HareketFoyu(zDateTimeGroupBoxHareketTarihi.Tarih1, zDateTimeGroupBoxHareketTarihi.Tarih2);
             var doc = new ZEntitySource();
             doc.DataSource = l;
-            var reportName = Parametre.RaporlamaDosyaYolu + "BankaHareketFoyu.rdlc";
+            var reportName = NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "BankaHareketFoyu.rdlc";
             // The data source name must match the dataset name inside the rdlc file, or the report
             // cannot bind its rows.
             SetReportParameters(reportName, new BindingSource[] { doc }, new string[] { "NordeZa_Entity_Muhasebe_BankaCariHesapViewItem" },
-            new RaporParametresi[] { new RaporParametresi("HastaneAdi", Parametre.HastaneAdi),new RaporParametresi("Kullanici", Core.Model.Utility.Service.AktifKullanici.UserName),
+            new RaporParametresi[] { new RaporParametresi("HastaneAdi", NordeZa.Entity.Bellek.Parametre.HastaneAdi),new RaporParametresi("Kullanici", Core.Model.Utility.Service.AktifKullanici.UserName),
                                      new RaporParametresi("Parametre",CurrentEntity.Adi + "  " +  zDateTimeGroupBoxHareketTarihi.Tarih1.ToString("f") + "-" + zDateTimeGroupBoxHareketTarihi.Tarih2.ToString("f")),
                                      new RaporParametresi("RaporAdi","BANKA HESAP EXTRESİ")});
         }

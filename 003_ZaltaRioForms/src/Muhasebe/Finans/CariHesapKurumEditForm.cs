@@ -51,7 +51,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             // value is discarded, not written.
             zEditGridHareketler.DataGridViewControl.CancelEdit();
 
-            CurrentEntity.CariHesap.Hareketler.Update();
+            CurrentEntity.CariHesap.Hareketler.Update(null);
         }
 
         public override void InitForm()
@@ -256,7 +256,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             // the current row's entity is what the new form edits.
             CariHesapKurumEditForm editForm = new CariHesapKurumEditForm();
 
-            Araclar.ShowForm(editForm, zEditGridTumCariHesaplari.DataSource);
+            Araclar.ShowForm(editForm, zEditGridTumCariHesaplari.DataSource, State.Edit);
         }
 
     }

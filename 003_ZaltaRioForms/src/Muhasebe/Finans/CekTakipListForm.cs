@@ -43,7 +43,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             // The new voucher is preset to the cheque payment type, so payments entered from this
             // screen match the screen's cheque filter.
             TediyeFisi tediye = Core.Model.Service.CreateEntity<TediyeFisi>(false);
-            tediye.OdemeTipi = MuhasebeTediyeFisiOdemeTipi.Cek;
+            tediye.OdemeTipi = MuhasebeTediyeFisiOdemeTipi.Firma_Çeki;
             MPersonelTediyeFisiEditForm frm = new MPersonelTediyeFisiEditForm();
             frm.SadeceCekGirisi = true;
             Araclar.ShowFormDialog(frm, this, new ZEntitySource(tediye), CoreControls.Forms.State.Yield);
@@ -53,7 +53,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
         {
 
             TediyeFisi tediye = Core.Model.Service.CreateEntity<TediyeFisi>(false);
-            tediye.OdemeTipi = MuhasebeTediyeFisiOdemeTipi.Cek;
+            tediye.OdemeTipi = MuhasebeTediyeFisiOdemeTipi.Firma_Çeki;
             MFirmaTediyeFisiEditForm frm = new MFirmaTediyeFisiEditForm();
             frm.SadeceCekGirisi = true;
             Araclar.ShowFormDialog(frm, this, new ZEntitySource(tediye), CoreControls.Forms.State.Yield);
@@ -82,7 +82,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                     frmPersonel.SadeceCekGirisi = true;
                     Araclar.ShowFormDialog(frmPersonel, this, new ZEntitySource(fis), state);
                     break;
-                case MuhasebeTediyeFisiTipi.Diger:
+                case MuhasebeTediyeFisiTipi.Diğer:
                     Araclar.ShowFormDialog(new MDigerTediyeFisiEditForm(), this, new ZEntitySource(fis), state);
                     break;                   
             }
@@ -98,7 +98,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                 return;
             }
 
-            Filtre filtre = new Filtre("OdemeTipi", FiltreTipleri.Esit, MuhasebeTediyeFisiOdemeTipi.Cek);
+            Filtre filtre = new Filtre("OdemeTipi", FiltreTipleri.Esit, MuhasebeTediyeFisiOdemeTipi.Firma_Çeki);
             if (zRadioButton1AydanAz.Checked)
             {
                 // dt1 is the first day of the current month: adding (1 - Day) days moves back to
@@ -166,10 +166,10 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             ZReportViewer frm = new ZReportViewer();
 
             frm.SetReportParameters(
-                        Parametre.RaporlamaDosyaYolu + "CekOdemePlani.rdlc",
+                        NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "CekOdemePlani.rdlc",
                         new BindingSource[] { zGrid.DataSource },
                         new string[] { "NordeZa_Entity_Muhasebe_TediyeFisi" },
-                        new RaporParametresi("HastaneAdi", Parametre.HastaneAdi),
+                        new RaporParametresi("HastaneAdi", NordeZa.Entity.Bellek.Parametre.HastaneAdi),
                         new RaporParametresi("Kullanici", Core.Model.Utility.Service.AktifKullanici.UserName),
                         new RaporParametresi("Bilgi", bilgi));
 
@@ -249,10 +249,10 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
 
             ZReportViewer frm = new ZReportViewer();
             frm.SetReportParameters(
-                        Parametre.RaporlamaDosyaYolu + "CekAylikDagilim.rdlc",
+                        NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "CekAylikDagilim.rdlc",
                         new BindingSource[] { BindSource },
                         new string[] { typeof(CekAylikDagilim).FullName.Replace('.', '_') },
-                        new RaporParametresi("HastaneAdi", Parametre.HastaneAdi),
+                        new RaporParametresi("HastaneAdi", NordeZa.Entity.Bellek.Parametre.HastaneAdi),
                         new RaporParametresi("Kullanici", Core.Model.Utility.Service.AktifKullanici.UserName),
                         new RaporParametresi("Bilgi", bilgi));
 

@@ -48,7 +48,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             // Opens the selected row's invoice in a new editor; the designer leaves ManuelEdit off
             // and ReadOnly on, so edits happen there, not in this grid.
             FaturaTeslimTakipItem fStack = zListGridFaturaTeslimTakip.Current<FaturaTeslimTakipItem>();
-            Araclar.ShowFormDialog(new FaturaEditForm(), null, new ZEntitySource(fStack.Fatura));
+            Araclar.ShowFormDialog(new FaturaEditForm(), null, new ZEntitySource(fStack.Fatura), State.Edit);
         }
 
         private void zListGridFaturaTeslimTakip_InceleCommandExecute(object sender, EventArgs e)

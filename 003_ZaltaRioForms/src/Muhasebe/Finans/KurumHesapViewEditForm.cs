@@ -45,7 +45,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
         void zCommandDigerHareketler_Execute(object sender, EventArgs e)
         {
             AnlasmaliKurumHareketEditForm form = new AnlasmaliKurumHareketEditForm();
-            FenromexTools.Araclar.ShowFormDialog(form, ParentForm as ListForm, new CoreControls.Controls.ZEntitySource(CurrentEntity.CariHesap));
+            FenromexTools.Araclar.ShowFormDialog(form, ParentForm as ListForm, new CoreControls.Controls.ZEntitySource(CurrentEntity.CariHesap), State.New);
         }
 
         private void zCommandCariHesapExtreGoster_Execute(object sender, EventArgs e)
@@ -64,11 +64,11 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             CoreControls.Controls.ZEntitySource zEntitySourceBankaHareketFoyu = new CoreControls.Controls.ZEntitySource();
             zEntitySourceBankaHareketFoyu.DataSource = hareketFoyu;
 
-            string reportName = Parametre.RaporlamaDosyaYolu + "BankaHareketFoyu.rdlc";
+            string reportName = NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "BankaHareketFoyu.rdlc";
             // The checkbox starts checked in the designer, so HareketFoyu.rdlc is the default
             // layout and BankaHareketFoyu.rdlc is used only when it is cleared.
             if (zCheckBox1.Checked)
-                reportName = Parametre.RaporlamaDosyaYolu + "HareketFoyu.rdlc";
+                reportName = NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "HareketFoyu.rdlc";
 
             BindingSource[] rws = { zEntitySourceBankaHareketFoyu };
             // This must match the dataset name inside both .rdlc files, since both layouts are
@@ -76,7 +76,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             string[] sourceNames = { "NordeZa_Entity_Muhasebe_BankaCariHesapViewItem" };
             RaporParametresi[] parameters = new RaporParametresi[] 
             { 
-                new RaporParametresi("HastaneAdi", Parametre.HastaneAdi), 
+                new RaporParametresi("HastaneAdi", NordeZa.Entity.Bellek.Parametre.HastaneAdi), 
                 new RaporParametresi("Kullanici", Core.Model.Utility.Service.AktifKullanici.UserName),
                 new RaporParametresi("Parametre", CurrentEntity.KurumAdi + "  " + zDateTimeGroupBoxHareketTarihi.Tarih1.ToString("f") + "-" + zDateTimeGroupBoxHareketTarihi.Tarih2.ToString("f")),
                 new RaporParametresi("RaporAdi", "ANLAŞMALI KURUM HESAP EXTRESİ")
@@ -167,7 +167,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             // A sub-account opens in a new instance of this same form, bound to the grid's data
             // source.
             KurumHesapViewEditForm form = new KurumHesapViewEditForm();
-            FenromexTools.Araclar.ShowForm(form, zEditGridTumCariHesaplari.DataSource);
+            FenromexTools.Araclar.ShowForm(form, zEditGridTumCariHesaplari.DataSource, State.Edit);
         }
     }
 }

@@ -44,10 +44,10 @@ namespace ZaltaRio.Forms.Muhasebe.Finans {
             // a path separator.
             var reportPath = NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "KurumHesapFoyu.rdlc";
             reportForm.SetReportParameters(
-                reportPath: reportPath,
+                reportName: reportPath,
                 bindingSources: new System.Windows.Forms.BindingSource[] { this.zGrid.DataSource },
-                bindingSourceNames: new string[] { "NordeZa_Entity_Muhasebe_KurumHesapView" },
-                reportParameters: new RaporParametresi[] {
+                sourceNames: new string[] { "NordeZa_Entity_Muhasebe_KurumHesapView" },
+                parameters: new RaporParametresi[] {
                     new RaporParametresi("HastaneAdi",NordeZa.Entity.Bellek.Parametre.HastaneAdi),
                     new RaporParametresi("Kullanici",Core.Model.Utility.Service.AktifKullanici.UserName),
                     new RaporParametresi("Parametre","Raporlam Tarihi :"+Core.Model.Service.CurrentDateTime.ToString()),

@@ -170,7 +170,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
         {
             if (zDateTimeGroupBoxMaasTarihi.IsNull)
             {
-                throw new NullException("Maaş Tarih Aralığını Belirtiniz.", null);
+                throw new NullException("Maaş Tarih Aralığını Belirtiniz.", (Core.Model.BaseEntity)null);
             }
             object _tarih = Core.Model.Service.CurrentDateTime;
             if (Araclar.InputBoxShow("Maaşların Cari Hesaba Yazılacağı Tarihi Belirtiniz.", InputType.Date, ref _tarih) ==
@@ -186,7 +186,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             }
             if (_selectedList.SelectParameters.Selections.Count <= 0)
             {
-                throw new NullException("Lütfen Doktor Seçimi Yapınız.",null);
+                throw new NullException("Lütfen Doktor Seçimi Yapınız.", (Core.Model.BaseEntity)null);
             }
             var muhasebeMesajlari = new EntityList<BaseMuhasebelestirme>();
             foreach (NordeZa.Entity.Muhasebe.Personel personel in _selectedList.SelectParameters.Selections)
@@ -270,11 +270,11 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
         {
             if (zDateTimeGroupBoxHakedisTarihi.IsNull)
             {
-                throw new NullException("Hakediş Tarih Aralığını Belirtiniz.", null);
+                throw new NullException("Hakediş Tarih Aralığını Belirtiniz.", (Core.Model.BaseEntity)null);
             }
             if (zDateTimeGroupBoxMaasTarihi.IsNull)
             {
-                throw new NullException("Maaş Tarih Aralığını Belirtiniz.", null);
+                throw new NullException("Maaş Tarih Aralığını Belirtiniz.", (Core.Model.BaseEntity)null);
             }
             object _tarih = Core.Model.Service.CurrentDateTime;
             if (Araclar.InputBoxShow("Hakedişlerin Cari Hesaba Yazılacağı Tarihi Belirtiniz.", InputType.Date, ref _tarih) ==
@@ -290,7 +290,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             }
             if (_selectedList.SelectParameters.Selections.Count <= 0)
             {
-                throw new NullException("Lütfen Doktor Seçimi Yapınız", null);
+                throw new NullException("Lütfen Doktor Seçimi Yapınız", (Core.Model.BaseEntity)null);
             }
 
             var muhasebeMesajlari = new EntityList<BaseMuhasebelestirme>();

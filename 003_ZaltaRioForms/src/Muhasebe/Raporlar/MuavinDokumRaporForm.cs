@@ -51,7 +51,7 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
             ZReportViewer zReportViewer = new ZReportViewer();
             // The data source name must match the dataset name defined in Muavin.rdlc, or the
             // report gets no rows.
-            zReportViewer.SetReportParameters(Parametre.RaporlamaDosyaYolu + "Muavin.rdlc", new BindingSource[] { zListGrid1.DataSource }, new string[] { "NordeZa_Entity_Muhasebe_Raporlama_RaporYevmiye" });
+            zReportViewer.SetReportParameters(NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "Muavin.rdlc", new BindingSource[] { zListGrid1.DataSource }, new string[] { "NordeZa_Entity_Muhasebe_Raporlama_RaporYevmiye" });
               zReportViewer.ShowDialog(); 
         }
 
@@ -139,7 +139,7 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
         {
             ResimBilgileriYerlestir(document);
             Font normalFont = new Font(_bFont, _normalFontSize);
-            Font normalFont2 = new Font(Font.TIMES_ROMAN, 10, Font.NORMAL, BaseColor.Red);
+            Font normalFont2 = new Font(iTextSharp.text.Font.TIMES_ROMAN, 10, iTextSharp.text.Font.NORMAL, BaseColor.Red);
             
             //Main table
             PdfPTable table = new PdfPTable(new float[] { 100f, 100f, 100f, 250f, 100f, 100f, 100f });
@@ -185,7 +185,7 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
             document.Add(new Paragraph("  "));
 
               Font normalFont = new Font(_bFont, _normalFontSize);
-            Font normalFont2 = new Font(Font.TIMES_ROMAN, 10, Font.NORMAL, BaseColor.Blue);
+            Font normalFont2 = new Font(iTextSharp.text.Font.TIMES_ROMAN, 10, iTextSharp.text.Font.NORMAL, BaseColor.Blue);
             
             //Main table
             PdfPTable table;
@@ -218,7 +218,7 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
             
             BaseColor baseColor = new BaseColor(0, 19, 127);
 
-            Font font = new Font(_bFont, _normalFontSize, Font.BOLD, baseColor);
+            Font font = new Font(_bFont, _normalFontSize, iTextSharp.text.Font.BOLD, baseColor);
 
             //Main table
             PdfPTable table;
@@ -248,7 +248,7 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
         {
             
             Font normalFont = new Font(_bFont, _normalFontSize);
-            Font normalFont2 = new Font(Font.TIMES_ROMAN, 10, Font.NORMAL, BaseColor.Red);
+            Font normalFont2 = new Font(iTextSharp.text.Font.TIMES_ROMAN, 10, iTextSharp.text.Font.NORMAL, BaseColor.Red);
 
             //Main table
             PdfPTable table = new PdfPTable(new float[] { 100f, 100f, 100f, 250f, 100f, 100f, 100f });
@@ -326,7 +326,7 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
             iTextSharp.text.Document document = new iTextSharp.text.Document(PageSize.A4);
             try
             {
-                PdfWriter.GetInstance(document, new FileStream(Parametre.DosyaYolu + "OrnekKurum.pdf", FileMode.Create));
+                PdfWriter.GetInstance(document, new FileStream(NordeZa.Entity.Bellek.Parametre.DosyaYolu + "OrnekKurum.pdf", FileMode.Create));
                 document.Open();
 
        
@@ -358,7 +358,7 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
             {
                 SmtpClient Smtp_Server = new SmtpClient(ZaltaRio.Properties.Settings.Default.SmtpSunucu, ZaltaRio.Properties.Settings.Default.SmtpPort);
                 MailMessage email = new MailMessage(textBox1.Text, textBox2.Text, "Gönderen: " + textBox1.Text, "Rapor Sonucu Örnek Kurum Tarafından Gönderilmiştir");
-                Attachment data = new Attachment(Parametre.DosyaYolu + "OrnekKurum.pdf");
+                Attachment data = new Attachment(NordeZa.Entity.Bellek.Parametre.DosyaYolu + "OrnekKurum.pdf");
                 email.Attachments.Add(data);
 
                 Smtp_Server.EnableSsl = ZaltaRio.Properties.Settings.Default.SmtpSsl;
@@ -378,7 +378,7 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
         {
             document.Add(new Paragraph("  "));
             Font normalFont = new Font(_bFont, _normalFontSize);
-            Font normalFont2 = new Font(Font.TIMES_ROMAN, 10, Font.BOLD, BaseColor.Red);
+            Font normalFont2 = new Font(iTextSharp.text.Font.TIMES_ROMAN, 10, iTextSharp.text.Font.BOLD, BaseColor.Red);
 
             //Main table
             PdfPTable table = new PdfPTable(new float[] { 50, 250f, 50, 50, 170f, 170f, 170f });

@@ -100,8 +100,8 @@ namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri
             this.zCurrencyTextBox2.Location = new System.Drawing.Point(80, 19);
             this.zCurrencyTextBox2.Name = "zCurrencyTextBox2";
             this.zCurrencyTextBox2.NumericPrecision = 20;
-            this.zCurrencyTextBox2.NumericScaleOnFocus = ((uint)(2u));
-            this.zCurrencyTextBox2.NumericScaleOnLostFocus = ((uint)(2u));
+            this.zCurrencyTextBox2.NumericScaleOnFocus = 2;
+            this.zCurrencyTextBox2.NumericScaleOnLostFocus = 2;
             this.zCurrencyTextBox2.Size = new System.Drawing.Size(158, 19);
             this.zCurrencyTextBox2.TabIndex = 0;
             this.zCurrencyTextBox2.ZeroIsValid = false;
@@ -238,8 +238,8 @@ namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri
             this.zCurrencyTextBox1.Location = new System.Drawing.Point(129, 134);
             this.zCurrencyTextBox1.Name = "zCurrencyTextBox1";
             this.zCurrencyTextBox1.NumericPrecision = 20;
-            this.zCurrencyTextBox1.NumericScaleOnFocus = ((uint)(2u));
-            this.zCurrencyTextBox1.NumericScaleOnLostFocus = ((uint)(2u));
+            this.zCurrencyTextBox1.NumericScaleOnFocus = 2;
+            this.zCurrencyTextBox1.NumericScaleOnLostFocus = 2;
             this.zCurrencyTextBox1.Size = new System.Drawing.Size(150, 19);
             this.zCurrencyTextBox1.TabIndex = 5;
             this.zCurrencyTextBox1.ZeroIsValid = false;
@@ -334,8 +334,8 @@ namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri
             this.zCurrencyTextBox3.Location = new System.Drawing.Point(129, 184);
             this.zCurrencyTextBox3.Name = "zCurrencyTextBox3";
             this.zCurrencyTextBox3.NumericPrecision = 20;
-            this.zCurrencyTextBox3.NumericScaleOnFocus = ((uint)(2u));
-            this.zCurrencyTextBox3.NumericScaleOnLostFocus = ((uint)(2u));
+            this.zCurrencyTextBox3.NumericScaleOnFocus = 2;
+            this.zCurrencyTextBox3.NumericScaleOnLostFocus = 2;
             this.zCurrencyTextBox3.Size = new System.Drawing.Size(150, 19);
             this.zCurrencyTextBox3.TabIndex = 7;
             this.zCurrencyTextBox3.ZeroIsValid = false;
@@ -357,8 +357,8 @@ namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri
             this.zCurrencyTextBox4.Location = new System.Drawing.Point(129, 159);
             this.zCurrencyTextBox4.Name = "zCurrencyTextBox4";
             this.zCurrencyTextBox4.NumericPrecision = 20;
-            this.zCurrencyTextBox4.NumericScaleOnFocus = ((uint)(2u));
-            this.zCurrencyTextBox4.NumericScaleOnLostFocus = ((uint)(2u));
+            this.zCurrencyTextBox4.NumericScaleOnFocus = 2;
+            this.zCurrencyTextBox4.NumericScaleOnLostFocus = 2;
             this.zCurrencyTextBox4.Size = new System.Drawing.Size(150, 19);
             this.zCurrencyTextBox4.TabIndex = 6;
             this.zCurrencyTextBox4.ZeroIsValid = false;

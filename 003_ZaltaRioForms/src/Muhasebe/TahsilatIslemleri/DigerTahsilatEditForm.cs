@@ -43,7 +43,7 @@ namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri
             if (FormState == State.New)
             {
                 CurrentEntity.CariMusteriTipi = "D";
-                CurrentEntity.IslemTipi = MuhasebeTahsilatFisiTipi.KasaOlarakDevret;
+                CurrentEntity.IslemTipi = MuhasebeTahsilatFisiTipi.Diğer;
 
                 zSelectedTextBox1.Select();
             }
@@ -73,7 +73,7 @@ namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri
                     zDateTimeBoxVadeTarihi.Visible = true;
                     break;
 
-                case MuhasebeTahsilFisiTipi.Kredi_Karti:
+                case MuhasebeTahsilFisiTipi.KrediKartı:
                     zLabelBanka.Visible = true;
                     zLabelRefNo.Visible = true;
                     zLabelVadeTarihi.Visible = false;

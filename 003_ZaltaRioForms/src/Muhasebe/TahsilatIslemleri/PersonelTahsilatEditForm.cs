@@ -40,7 +40,7 @@ namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri
                 // Defaults are set only for new records, so editing an existing receipt keeps its
                 // stored customer type and operation type.
                 this.CurrentEntity.CariMusteriTipi = "P";
-                this.CurrentEntity.IslemTipi = NordeZa.MuhasebeTahsilatFisiTipi.TAHSILAT;
+                this.CurrentEntity.IslemTipi = NordeZa.MuhasebeTahsilatFisiTipi.Personel;
                 this.zSelectedTextBox1.Select();
             }
             // Focus runs in every form state, so the staff field gets the cursor on edit as well
@@ -62,7 +62,7 @@ namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri
             // as they were. Hidden fields keep their bound values.
             switch (CurrentEntity.TahsilatTipi)
             {
-                case NordeZa.MuhasebeTahsilFisiTipi.CEK:
+                case NordeZa.MuhasebeTahsilFisiTipi.Çek:
                     this.zLabelBanka.Visible = true;
                     this.zLabelRefNo.Visible = true;
                     this.zLabelVadeTarihi.Visible = true;
@@ -70,7 +70,7 @@ namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri
                     this.zSelectedTextBoxBanka.Visible = true;
                     this.zDateTimeBoxVadeTarihi.Visible = true;
                     break;
-                case NordeZa.MuhasebeTahsilFisiTipi.KK:
+                case NordeZa.MuhasebeTahsilFisiTipi.KrediKartı:
                     this.zLabelBanka.Visible = true;
                     this.zLabelRefNo.Visible = true;
                     this.zLabelVadeTarihi.Visible = false;
@@ -78,7 +78,7 @@ namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri
                     this.zSelectedTextBoxBanka.Visible = true;
                     this.zDateTimeBoxVadeTarihi.Visible = false;
                     break;
-                case NordeZa.MuhasebeTahsilFisiTipi.SENET:
+                case NordeZa.MuhasebeTahsilFisiTipi.Senet:
                     this.zLabelBanka.Visible = false;
                     this.zLabelRefNo.Visible = true;
                     this.zLabelVadeTarihi.Visible = true;
@@ -86,7 +86,7 @@ namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri
                     this.zSelectedTextBoxBanka.Visible = false;
                     this.zDateTimeBoxVadeTarihi.Visible = true;
                     break;
-                case NordeZa.MuhasebeTahsilFisiTipi.NAKIT:
+                case NordeZa.MuhasebeTahsilFisiTipi.Nakit:
                     this.zLabelBanka.Visible = false;
                     this.zLabelRefNo.Visible = false;
                     this.zLabelVadeTarihi.Visible = false;

@@ -52,7 +52,7 @@ namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri
             if (FormState == State.New)
             {
                 CurrentEntity.CariMusteriTipi = "S";
-                CurrentEntity.IslemTipi = MuhasebeTahsilatFisiTipi.Tahsilat;
+                CurrentEntity.IslemTipi = MuhasebeTahsilatFisiTipi.SaticiFirma;
                 zSelectedTextBox1.Select();
             }
 
@@ -75,7 +75,7 @@ namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri
             // the bank; Nakit hides all three. Any other value leaves visibility as it was.
             switch (CurrentEntity.TahsilatTipi)
             {
-                case MuhasebeTahsilFisiTipi.Cek:
+                case MuhasebeTahsilFisiTipi.Çek:
                     zLabelBanka.Visible = true;
                     zLabelRefNo.Visible = true;
                     zLabelVadeTarihi.Visible = true;
@@ -84,7 +84,7 @@ namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri
                     zDateTimeBoxVadeTarihi.Visible = true;
                     break;
 
-                case MuhasebeTahsilFisiTipi.KrediKarti:
+                case MuhasebeTahsilFisiTipi.KrediKartı:
                     zLabelBanka.Visible = true;
                     zLabelRefNo.Visible = true;
                     zLabelVadeTarihi.Visible = false;

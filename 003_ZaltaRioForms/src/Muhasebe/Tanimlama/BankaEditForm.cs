@@ -18,11 +18,11 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama
         /// Typed view of the base entity; the cast throws InvalidCastException when it holds a
         /// non-Banka object.
         /// </summary>
-        public Banka CurrentEntity
+        public NordeZa.Entity.Muhasebe.Banka CurrentEntity
         {
             get
             {
-                return (Banka)base.CurrentEntity;
+                return (NordeZa.Entity.Muhasebe.Banka)base.CurrentEntity;
             }
             set
             {

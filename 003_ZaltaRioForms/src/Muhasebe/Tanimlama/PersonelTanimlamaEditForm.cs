@@ -160,22 +160,22 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama {
 			e.SelectParameter.DefaultList =
 				Service.ReadCollection<Servis>(filre, null, false, true, null);
 			// The list is sorted by Adi each time the picker opens.
-			e.SelectParameter.DefaultList.Sirala<Servis>(new Siralama<Servis>(SortOrder.KucuktenBuyuge, "Adi"));
+			e.SelectParameter.DefaultList.Sirala<Servis>(new Core.Model.Siralama<Servis>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
 		}
 
 		void zSelectedTextBoxGorev_SelectBefore(object sender, BeforeSelectEvent e) {
 			e.SelectParameter.DefaultList =Service.ReadCollection<PersonelGrup>(false, false);
-			e.SelectParameter.DefaultList.Sirala<PersonelGrup>(new Siralama<PersonelGrup>(SortOrder.KucuktenBuyuge, "Adi"));
+			e.SelectParameter.DefaultList.Sirala<PersonelGrup>(new Core.Model.Siralama<PersonelGrup>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
 		}
 
 		void zSelectedTextBoxUnvan_SelectBefore(object sender, BeforeSelectEvent e) {
 			e.SelectParameter.DefaultList = Service.ReadCollection<Unvan>(false, false);
-			e.SelectParameter.DefaultList.Sirala<Unvan>(new Siralama<Unvan>(SortOrder.KucuktenBuyuge, "Adi"));
+			e.SelectParameter.DefaultList.Sirala<Unvan>(new Core.Model.Siralama<Unvan>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
 		}
 
 		void zSelectedTextBoxBransKodu_SelectBefore(object sender, BeforeSelectEvent e) {
 			e.SelectParameter.DefaultList = Service.ReadCollection<SevkBolum>(false, false);
-			e.SelectParameter.DefaultList.Sirala<SevkBolum>(new Siralama<SevkBolum>(SortOrder.KucuktenBuyuge, "Adi"));
+			e.SelectParameter.DefaultList.Sirala<SevkBolum>(new Core.Model.Siralama<SevkBolum>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
 		}
 	}
 }

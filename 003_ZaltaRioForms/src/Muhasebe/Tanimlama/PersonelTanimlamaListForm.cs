@@ -86,7 +86,7 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama
         private void zCommandHareketler_Execute(object sender, EventArgs e)
         {
             Personel personel = zGrid.Current<Personel>();
-            Araclar.ShowFormDialog(new PersonelHareketEditForm(), this, new ZEntitySource(personel), State.Select);
+            Araclar.ShowFormDialog(new PersonelHareketEditForm(), this, new CoreControls.Controls.ZEntitySource(personel), State.Select);
         }
 
         private void zCommandBakiyeGoster_Execute(object sender, EventArgs e)

@@ -642,11 +642,13 @@ namespace ZaltaRio.Forms.YeniPersonel.Izin
             // The entity is wrapped in its own source so the report gets a single-row binding
             // without touching the form's main source.
             ZEntitySource iceridekiSource = new ZEntitySource() { DataSource = this.CurrentEntity };
-            (new ZReportViewer()).SetReportParameters(
-                     Parametre.RaporlamaDosyaYolu + "PersonelIzinBelgesi.rdlc",
+            ZReportViewer izinBelgesi = new ZReportViewer();
+            izinBelgesi.SetReportParameters(
+                     NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "PersonelIzinBelgesi.rdlc",
                     new BindingSource[] { iceridekiSource },
                     new string[] { "NordeZa_Entity_Muhasebe_PersonelIzin" },
-                    new RaporParametresi("HastaneAdi", Parametre.HastaneAdi)).ShowDialog();
+                    new RaporParametresi("HastaneAdi", NordeZa.Entity.Bellek.Parametre.HastaneAdi));
+            izinBelgesi.ShowDialog();
         }
 
         private void zSelectedTextBoxPersonelIzinHakki_SelectBefore(object sender, CoreControls.Controls.BeforeSelectEvent e)

@@ -49,13 +49,13 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama.Banka
             source.DataSource = list;
             // The checkbox starts checked, so the alternative layout is the default and the bank
             // layout is used only when it is cleared.
-            string ReportUrl = Parametre.RaporlamaDosyaYolu + "BankaHareketFoyu.rdlc";
-            if (zCheckBox1.Checked) ReportUrl = Parametre.RaporlamaDosyaYolu + "HareketFoyu.rdlc";
+            string ReportUrl = NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "BankaHareketFoyu.rdlc";
+            if (zCheckBox1.Checked) ReportUrl = NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "HareketFoyu.rdlc";
             this.SetReportParameters(ReportUrl,
                   new BindingSource[] { source },
                   new string[]{typeof(NordeZa.Entity.Muhasebe.BankaCariHesapViewItem).FullName.Replace(".","_")},
                   new RaporParametresi[] {                    
-                    new RaporParametresi("HastaneAdi", Parametre.HastaneAdi),
+                    new RaporParametresi("HastaneAdi", NordeZa.Entity.Bellek.Parametre.HastaneAdi),
                     new RaporParametresi("Kullanici", Service.AktifKullanici.UserName),
                     new RaporParametresi("Parametre", banka.Adi+"  "+zDateTimeGroupBoxHareketTarihi.Tarih1.ToString("f") + "-" + zDateTimeGroupBoxHareketTarihi.Tarih2.ToString("f")),
                     new RaporParametresi("RaporAdi","BANKA HESAP EXTRESİ")

@@ -73,9 +73,9 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama.Banka
             // The checkbox starts checked, so HareketFoyu.rdlc is the default layout and
             // BankaHareketFoyu.rdlc is used only when it is cleared. Both must declare the dataset
             // and the four parameters passed below.
-            string reportAdress = Parametre.RaporlamaDosyaYolu + "BankaHareketFoyu.rdlc";
+            string reportAdress = NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "BankaHareketFoyu.rdlc";
             if (zCheckBox1.Checked)
-                reportAdress = Parametre.RaporlamaDosyaYolu + "HareketFoyu.rdlc";
+                reportAdress = NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "HareketFoyu.rdlc";
 
             // The dataset name must match the name inside the rdlc; a mismatch leaves the report
             // without data.
@@ -86,7 +86,7 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama.Banka
                 "NordeZa_Entity_Muhasebe_BankaCariHesapViewItem"
             },
             new RaporParametresi[] {
-                new RaporParametresi("HastaneAdi", Parametre.HastaneAdi),
+                new RaporParametresi("HastaneAdi", NordeZa.Entity.Bellek.Parametre.HastaneAdi),
                 new RaporParametresi("Kullanici", Service.AktifKullanici.UserName),
                 new RaporParametresi("Parametre", c.Adi + "  " + zDateTimeGroupBoxHareketTarihi.Tarih1.ToString("f") + "-" + zDateTimeGroupBoxHareketTarihi.Tarih2.ToString("f")),
                 new RaporParametresi("RaporAdi", "PERSONEL HESAP EXTRESİ"),

@@ -48,12 +48,12 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama.Kasa
                 HareketFoyu = Banka.HareketFoyu(DateTime.MinValue, DateTime.MinValue);
             ZEntitySource HareketFoyuSource = new ZEntitySource();
             HareketFoyuSource.DataSource = HareketFoyu;
-            string Rapor = Parametre.RaporlamaDosyaYolu + "BankaHareketFoyu.rdlc";
+            string Rapor = NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "BankaHareketFoyu.rdlc";
             // The designer leaves this box checked, so HareketFoyu.rdlc is the default layout.
             // Unchecking it selects BankaHareketFoyu.rdlc.
             if (zCheckBox1.Checked)
             {
-                Rapor = Parametre.RaporlamaDosyaYolu + "HareketFoyu.rdlc";
+                Rapor = NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "HareketFoyu.rdlc";
             }
             // Both layouts must declare a dataset with this exact name and all four parameters.
             // LocalReport rejects parameter names that the report does not define.
@@ -61,7 +61,7 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama.Kasa
                 new System.Windows.Forms.BindingSource[]{HareketFoyuSource}
                 , new string[] { "NordeZa_Entity_Muhasebe_BankaCariHesapViewItem" }
                 , new RaporParametresi[]{
-                    new RaporParametresi("HastaneAdi",  Parametre.HastaneAdi)
+                    new RaporParametresi("HastaneAdi",  NordeZa.Entity.Bellek.Parametre.HastaneAdi)
                     , new RaporParametresi("Kullanici",  Core.Model.Utility.Service.AktifKullanici.UserName)
                     , new RaporParametresi("Parametre", Banka.Adi + "  " + zDateTimeGroupBoxHareketTarihi.Tarih1.ToString("f") + "-" + zDateTimeGroupBoxHareketTarihi.Tarih2.ToString("f"))
                     , new RaporParametresi("RaporAdi", "KASA HESAP EXTRESİ")

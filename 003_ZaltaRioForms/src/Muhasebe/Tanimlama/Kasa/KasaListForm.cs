@@ -28,7 +28,7 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama.Kasa
             // Without permission to see other desks, this replaces the IptalFlg filter. Only the
             // group user's own desk is read, matched by ID alone.
             if (!GrubunDigerYetkileri.DigerKasalariGorsun)
-                f = new Filtre("ID", FiltreTipleri.Esit, GrupUser.VezneKasa.ID);
+                f = new Filtre("ID", FiltreTipleri.Esit, NordeZa.Entity.Bellek.GrupUser.VezneKasa.ID);
             EntityList<VezneKasa> Table = Service.ReadCollection<VezneKasa>(f, false, true);
             Table.Sirala<VezneKasa>(new Siralama<VezneKasa>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
             // An empty result only shows a permission hint; the empty list is still returned.

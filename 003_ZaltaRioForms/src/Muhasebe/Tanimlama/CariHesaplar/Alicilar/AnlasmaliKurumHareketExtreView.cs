@@ -53,13 +53,13 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama.CariHesaplar.Alicilar
             CoreControls.Controls.ZEntitySource source = new CoreControls.Controls.ZEntitySource();
             source.DataSource = hareketListesi;
 
-            string yol = Parametre.RaporlamaDosyaYolu + "BankaHareketFoyu.rdlc";
+            string yol = NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "BankaHareketFoyu.rdlc";
 
             // The check box is checked by default, so the HareketFoyu.rdlc layout is the one used
             // unless the user clears it.
             if (zCheckBox1.Checked)
             {
-                yol = Parametre.RaporlamaDosyaYolu + "HareketFoyu.rdlc";
+                yol = NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "HareketFoyu.rdlc";
             }
 
             string rapor = yol;
@@ -70,7 +70,7 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama.CariHesaplar.Alicilar
             // The date text is always built from Tarih1 and Tarih2, even when the date box is
             // empty and MinValue was sent to the query.
             RaporParametresi[] parametreler = {
-                new RaporParametresi("HastaneAdi",Parametre.HastaneAdi),
+                new RaporParametresi("HastaneAdi",NordeZa.Entity.Bellek.Parametre.HastaneAdi),
                 new RaporParametresi("Kullanici",Core.Model.Utility.Service.AktifKullanici.UserName),
                 new RaporParametresi("Parametre",banka.Adi + "  "+zDateTimeGroupBoxHareketTarihi.Tarih1.ToString("f")+"-"+zDateTimeGroupBoxHareketTarihi.Tarih2.ToString("f")),
                 new RaporParametresi("RaporAdi","ANLAŞMALI KURUM HESAP EXTRESİ")};

@@ -46,13 +46,13 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama.CariHesaplar.Saticilar
             CoreControls.Controls.ZEntitySource source = new CoreControls.Controls.ZEntitySource();
             source.DataSource = hareketListesi;
 
-            string yol = Parametre.RaporlamaDosyaYolu + "BankaHareketFoyu.rdlc";
+            string yol = NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "BankaHareketFoyu.rdlc";
 
             // The check box is checked by default, so the HareketFoyu.rdlc layout is the one used
             // unless the user clears it.
             if (zCheckBox1.Checked)
             {
-                yol = Parametre.RaporlamaDosyaYolu + "HareketFoyu.rdlc";
+                yol = NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "HareketFoyu.rdlc";
             }
 
             string rapor = yol;
@@ -61,7 +61,7 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama.CariHesaplar.Saticilar
             // data.
             string[] kayitIsimleri = { "NordeZa_Entity_Muhasebe_BankaCariHesapViewItem" };
             RaporParametresi[] parametreler = {
-                new RaporParametresi("HastaneAdi",Parametre.HastaneAdi),
+                new RaporParametresi("HastaneAdi",NordeZa.Entity.Bellek.Parametre.HastaneAdi),
                 new RaporParametresi("Kullanici",Core.Model.Utility.Service.AktifKullanici.UserName),
                 new RaporParametresi("Parametre",banka.Adi + "  "+zDateTimeGroupBoxHareketTarihi.Tarih1.ToString("f")+"-"+zDateTimeGroupBoxHareketTarihi.Tarih2.ToString("f")),
                 new RaporParametresi("RaporAdi","SATICI FİRMA HESAP EXTRESİ")};
