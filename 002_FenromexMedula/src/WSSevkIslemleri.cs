@@ -1,7 +1,6 @@
 using System;
 using Fenromex.Helper;
 using Microsoft.Web.Services3;
-using Fenromex.Eimza;
 
 namespace Fenromex.Medula
 {
@@ -14,7 +13,7 @@ namespace Fenromex.Medula
         /// <summary>
         /// All referral calls use this address in place of the generated proxy's default.
         /// </summary>
-        string Url = "https://medula.sgk.gov.tr/medula/hastane/sevkIslemleriWS";
+        string Url = global::Fenromex.Medula.Properties.Settings.Default.Fenromex_Medula_sevkIslemleriWS_SevkIslemleriService;
 
         public WSSevkIslemleri(UserInfo info) : base(info) { }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Web.Services.Protocols;
 using System.Security.Cryptography.X509Certificates;
-using Fenromex.Eimza;
 using Fenromex.Helper;
 
 namespace Fenromex.Medula.WSService
@@ -17,7 +16,7 @@ namespace Fenromex.Medula.WSService
         /// Every method in this class sends to this single endpoint. It overrides whatever Url the
         /// generated proxy carries.
         /// </summary>
-        private string Url = "https://gss.sgk.gov.tr/WS_isGoremezlik2011/services/SorgulaWS";
+        private string Url = global::Fenromex.Medula.Properties.Settings.Default.Fenromex_Medula_isGoremezlikWS_SorgulaWSService;
              
         public WSIsGoremezlik(UserInfo info):base(info)
         {
