@@ -13,6 +13,7 @@ sealed class Stmt
     public bool On;
     public List<string> Params;  // an inline table function's parameters
     public string Body;          // and its SELECT, in T-SQL
+    public HashSet<int> IntColumns = new();   // result columns that SQL Server types int and MariaDB bigint or decimal
     public string Verb => Toks.Count > 0 && Toks[0].Kind == K.Word ? Toks[0].Upper : "";
 }
 
@@ -189,7 +190,41 @@ sealed partial class Rewriter
         if (head.IsAny("IF", "WHILE", "ELSE", "RETURN", "BREAK", "CONTINUE"))
             throw new SqlError(156, "The stand-in takes " + head.Upper + " only inside a procedure or function body.");
         if (head.IsAny("CREATE", "ALTER", "DROP")) return Ddl(s);
-        return One(Sql(Dml(s)));
+        var st = Sql(Dml(s));
+        st.IntColumns = IntColumns(StripSchema(s));
+        return One(st);
+    }
+
+    /// <summary>The select-list positions that SQL Server answers as int: COUNT, DATEDIFF, DATEPART, LEN,
+    /// CHARINDEX, and SUM/MIN/MAX/AVG of integer literals (SUM(CASE … THEN 1 ELSE 0 END)).</summary>
+    static HashSet<int> IntColumns(List<Tok> s)
+    {
+        var r = new HashSet<int>();
+        if (s.Count == 0 || !s[0].Is("SELECT")) return r;
+        int p = 1, d = 0, end = s.Count;
+        if (p < s.Count && s[p].IsAny("ALL", "DISTINCT")) p++;
+        if (p < s.Count && s[p].Is("TOP")) p += 1 + TopCount(s, p + 1).Len;
+        for (int i = p; i < s.Count; i++)
+        {
+            if (s[i].IsOp("(")) d++; else if (s[i].IsOp(")")) d--;
+            else if (d == 0 && s[i].IsAny("FROM", "INTO", "WHERE", "GROUP", "ORDER", "HAVING", "UNION")) { end = i; break; }
+        }
+        var items = Lexer.SplitCommas(s.GetRange(p, end - p));
+        for (int k = 0; k < items.Count; k++)
+        {
+            var it = items[k];
+            if (it.Any(t => t.IsOp("*")) && it.Count <= 3) break;          // * : the positions after it are not known
+            if (it.Count > 2 && it[1].IsOp("=")) it = it.Skip(2).ToList();
+            if (it.Count < 3 || it[0].Kind != K.Word || !it[1].IsOp("(")) continue;
+            int c = Lexer.Match(it, 1);
+            if (!(c == it.Count - 1 || (c == it.Count - 2 && it[^1].IsName) || (c == it.Count - 3 && it[^2].Is("AS")))) continue;
+            var name = it[0].Upper;
+            var arg = it.GetRange(2, c - 2);
+            bool intLiterals = arg.Count > 0 && arg.All(t => t.Kind != K.Num || !t.Text.Contains('.')) &&
+                (arg.Count == 1 && arg[0].Kind == K.Num || arg[0].Is("CASE") && arg.Where((t, i) => i > 0 && arg[i - 1].IsAny("THEN", "ELSE")).All(t => t.Kind == K.Num));
+            if (name is "COUNT" or "DATEDIFF" or "DATEPART" or "LEN" or "CHARINDEX" || (name is "SUM" or "MIN" or "MAX" or "AVG" && intLiterals)) r.Add(k);
+        }
+        return r;
     }
 
     static IEnumerable<Stmt> One(Stmt s) { yield return s; }

@@ -357,8 +357,8 @@ sealed class Session : ICatalog
             do
             {
                 if (reader.FieldCount == 0) continue;
+                long n = WriteRows(reader, w, any ? null : s.IntColumns);
                 any = true;
-                long n = WriteRows(reader, w);
                 _rowCount = n;
                 w.Done(done, (ushort)(TokenWriter.DoneMore | (_noCount ? 0 : TokenWriter.DoneCount)), 0xC1, n);
             } while (reader.NextResult());
@@ -379,7 +379,7 @@ sealed class Session : ICatalog
         }
     }
 
-    long WriteRows(MySqlDataReader reader, TokenWriter w)
+    long WriteRows(MySqlDataReader reader, TokenWriter w, HashSet<int> ints)
     {
         var schema = reader.GetColumnSchema();
         var rows = new List<object[]>();
@@ -394,7 +394,15 @@ sealed class Session : ICatalog
             rows.Add(v);
         }
         var cols = new List<(string, TdsType)>();
-        for (int i = 0; i < schema.Count; i++) cols.Add((schema[i].ColumnName, ColumnType(schema[i], rows, i)));
+        for (int i = 0; i < schema.Count; i++)
+        {
+            var t = ColumnType(schema[i], rows, i);
+            // SQL Server counts in int where MariaDB counts in bigint or decimal.
+            if (ints != null && ints.Contains(i) && (t.Type == TdsType.IntN || (t.Type == TdsType.DecimalN && t.Scale == 0))
+                && rows.All(r => r[i] is DBNull || r[i] == null || Math.Abs(System.Convert.ToDecimal(r[i])) <= int.MaxValue))
+                t = TdsType.Int(4);
+            cols.Add((schema[i].ColumnName, t));
+        }
         w.ColMetadata(cols);
         foreach (var row in rows) w.Row(cols, row);
         return rows.Count;
