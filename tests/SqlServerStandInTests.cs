@@ -58,6 +58,8 @@ public class SqlServerStandInTests
                 Assert.Equal(true, r["AKTIF"]);
                 Assert.False(r.Read());
             }
+            // Fenromex's Query.Count casts the scalar to int, as SQL Server types COUNT.
+            Assert.IsType<int>(new SqlCommand("SELECT COUNT(*) FROM (SELECT ID FROM StandInKisi) AS CountQuery", c).ExecuteScalar());
         }
     }
 
