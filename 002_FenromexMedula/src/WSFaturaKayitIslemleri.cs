@@ -15,7 +15,7 @@ namespace Fenromex.Medula
         /// <summary>
         /// This endpoint is on a different host from the e-report service.
         /// </summary>
-        private static string Url = "https://medula.sgk.gov.tr/medula/hastane/faturaKayitIslemleriWS";
+        private static string Url = global::Fenromex.Medula.Properties.Settings.Default.Fenromex_Medula_faturaKayitIslemleriWS_FaturaKayitIslemleriService;
         public WSFaturaKayitIslemleri(UserInfo info) : base(info)
         {
         }
@@ -114,10 +114,10 @@ namespace Fenromex.Medula
     public static class SecurityTokens
     {
         /// <summary>
-        /// This is created once, when the class is first used. Every later UsernameToken(service)
+        /// The parameter row is read once, when the class is first used. Every later UsernameToken(service)
         /// call reads the GSS credentials from this single instance.
         /// </summary>
-        private static Fenromex.Hastane.Entities.Parametre _Parametre = new Fenromex.Hastane.Entities.Parametre();
+        private static Fenromex.Hastane.Entities.Parametre _Parametre = Fenromex.Hastane.Servisler.Sabitler.Parametre;
 
         public static void UsernameToken(WebServicesClientProtocol service, string UserName, string Passwrod)
         {

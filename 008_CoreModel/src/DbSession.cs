@@ -2,7 +2,6 @@ using System;
 using System.Data.Common;
 using System.Data;
 using System.Collections.Generic;
-using Core.Model.DataPopulate;
 using Core.Model.Cache;
 using Core.Model.DataTypeClass;
 using Core.Model.Db;
@@ -102,6 +101,7 @@ namespace Core.Model
             if (Command.Transaction != null)
             {
                 Command.Transaction.Commit();
+                Command.Transaction = null;
                 Service.TemporyTransectionsRemove(this);
             }
             // Inserted entities reach the cache only after commit, so a failed transaction leaves
@@ -148,6 +148,7 @@ namespace Core.Model
             if (Command.Transaction != null)
             {
                 Command.Transaction.Commit();
+                Command.Transaction = null;
                 Service.TemporyTransectionsRemove(this);
             }
             Connection.Close();
@@ -157,6 +158,7 @@ namespace Core.Model
             if (Command.Transaction != null)
             {
                 Command.Transaction.Rollback();
+                Command.Transaction = null;
                 Service.TemporyTransectionsRemove(this);
             }
             Connection.Close();
@@ -249,6 +251,7 @@ namespace Core.Model
                     if (Command.Transaction != null)
                     {
                         Command.Transaction.Rollback();
+                        Command.Transaction = null;
                     }
                     Connection.Close();
                 }
@@ -303,6 +306,7 @@ namespace Core.Model
                 if (Command.Transaction != null)
                 {
                     Command.Transaction.Rollback();
+                    Command.Transaction = null;
                 }
                 Connection.Close();
                 throw new CoreException("!! Data Okumada Hata Var !!\n" + script, exception);

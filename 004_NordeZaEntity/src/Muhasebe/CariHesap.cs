@@ -1,8 +1,7 @@
 using System;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using Core.Model.Exceptions;
-using Core.Model.Reporting;
 using NordeZa.Entity.Fenromex;
 using Core.Model.Db;
 
@@ -355,7 +354,7 @@ namespace NordeZa.Entity.Muhasebe
                         f.Ve("CariMusteriID", FiltreTipleri.Esit, ID);
                     }
 
-                    f.Ve("Iptal", FiltreTipleri.Pasif, "E");
+                    f.Ve("Iptal", FiltreTipleri.EsitDegil, "E");
                     
                     faturalar = Core.Model.Utility.Service.ReadCollection<Fatura>(f, false, false, null);
                 }
@@ -422,7 +421,7 @@ namespace NordeZa.Entity.Muhasebe
 
                     // The new sub-account is created and saved inside a writable session, and
                     // takes its name from the institution.
-                    using (Core.Model.DbSession ds = new Core.Model.DbSession(isReadonly: false))
+                    using (Core.Model.DbSession ds = new Core.Model.DbSession(false, 1))
                     {
                         yeniHesapPlani = Bellek.Parametre.KurumAnaHesabi.AltHesapOlustur();
                         yeniHesapPlani.Adi = Adi;

@@ -1,6 +1,6 @@
 using Core.Model;
 using Core.Model.Exceptions;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using Core.Model.Db;
 
 namespace NordeZa.Entity.Muhasebe
@@ -31,7 +31,7 @@ namespace NordeZa.Entity.Muhasebe
 
         public HesapPlani hesapPlani;
         public long hesapPlani_ID;
-        [FieldSetting(true, true, "", JoinType.Inner, "HESAP_PLANI_ID", false, false)]
+        [FieldSetting(true, true, "", JoinType.InnerJoin, "HESAP_PLANI_ID", false, false)]
         public HesapPlani HesapPlani
         {
             get
@@ -55,7 +55,7 @@ namespace NordeZa.Entity.Muhasebe
                     // Filters HizmetTuru on its HizmetTuruGrubu property against this group.
                     // Renaming that property breaks this link silently.
                     hizmetTurleri = new EntityList<HizmetTuru>("HizmetTuruGrubu", this);
-                    hizmetTurleri.Oku();
+                    hizmetTurleri.Oku(false);
 
                 }
                 return hizmetTurleri;
@@ -64,7 +64,7 @@ namespace NordeZa.Entity.Muhasebe
         } 
         public HesapPlani alisHesapPlani;
         public long alisHesapPlani_ID;
-        [FieldSetting(true, false, "", JoinType.Inner, "ALIS_HESAP_PLANI_ID", false, false)]
+        [FieldSetting(true, false, "", JoinType.InnerJoin, "ALIS_HESAP_PLANI_ID", false, false)]
         public HesapPlani AlisHesapPlani
         {
             get

@@ -2,6 +2,7 @@ using Core.Model;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Account plan mapping keyed by a service type rather than by a single service.
     /// </summary>
@@ -14,7 +15,7 @@ namespace NordeZa.Entity.Muhasebe
         #endregion
 
         #region Ozellikler
-        [FieldSetting(true, false, "Hizmet Türünü Boş Geçemezsiniz", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, false, "Hizmet Türünü Boş Geçemezsiniz", JoinType.InnerJoin, "", false, false)]
         public HizmetTuru HizmetTuru {
             get {
                 if (hizmetTuru == null)

@@ -3,6 +3,7 @@ using Core.Model;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Salary record for one staff member on a given date.
     /// </summary>
@@ -30,7 +31,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("MaasTutari", value, false); }
         }
         
-        [FieldSetting(true, false, "Personeli Boş Geçemezsiniz", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, false, "Personeli Boş Geçemezsiniz", JoinType.InnerJoin, "", false, false)]
         public Personel Personel {
             get {
                 if (personel == null)

@@ -1,6 +1,6 @@
 using Core.Model;
-using Core.Model.Provider;
-using Core.Model.Utility;
+using static Core.Model.Provider;
+using static Core.Model.Utility;
 using Core.Model.Exceptions;
 
 namespace NordeZa.Entity.Muhasebe
@@ -95,7 +95,7 @@ namespace NordeZa.Entity.Muhasebe
             }
         }        
 
-        [FieldSettingAttribute(true, false, "", JoinType.Left, "HESAP_PLANI_ID", false, false)]
+        [FieldSettingAttribute(true, false, "", JoinType.LeftJoin, "HESAP_PLANI_ID", false, false)]
         public HesapPlani HesapPlani
         {
             get

@@ -4,12 +4,13 @@ using Core.Model.Exceptions;
 
 namespace NordeZa.Entity.Fenromex.Anket
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// One completed run of a survey: the chosen Anket, one answer row per question, and the
     /// machine it was filled on.
     /// </summary>
     [ClassSetting(false, "", true)]
-    public class AnketSonuc : Entity
+    public class AnketSonuc : Core.Model.Entity
     {
         public Anket anket;
         public long anket_ID;
@@ -49,7 +50,7 @@ namespace NordeZa.Entity.Fenromex.Anket
             this.Bilgisayar = Environment.MachineName;
         }
 
-        [FieldSetting(true, false, "Anketi Boş Geçemezsiniz", JoinType.None, "", false, false)]
+        [FieldSetting(true, false, "Anketi Boş Geçemezsiniz", JoinType.LeftJoin, "", false, false)]
         public Anket Anket
         {
             get

@@ -4,12 +4,13 @@ using Core.Model.Exceptions;
 
 namespace NordeZa.Entity.Fenromex.Anket
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// One answer to one question inside a survey result, pointing at the chosen option and holding
     /// optional free text.
     /// </summary>
     [ClassSetting(false, "", true)]
-    public class AnketSonucCevap : Entity
+    public class AnketSonucCevap : Core.Model.Entity
     {
         public AnketSonuc anketSonuc;
         public long anketSonuc_ID;
@@ -34,7 +35,7 @@ namespace NordeZa.Entity.Fenromex.Anket
         }
 
 
-        [FieldSetting(true, true, "", JoinType.None, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "", false, false)]
         public AnketSonuc AnketSonuc
         {
             get 
@@ -49,7 +50,7 @@ namespace NordeZa.Entity.Fenromex.Anket
             { Setting().NotifyPropertyChanged("AnketSonuc", value, true); }
         }
 
-        [FieldSetting(true, false, "Anket Sorusunu Boş Geçemezsiniz", JoinType.None, "", false, false)]
+        [FieldSetting(true, false, "Anket Sorusunu Boş Geçemezsiniz", JoinType.LeftJoin, "", false, false)]
         public AnketSoru AnketSoru
         {
             get 
@@ -61,7 +62,7 @@ namespace NordeZa.Entity.Fenromex.Anket
             set { Setting().NotifyPropertyChanged("AnketSoru", value, true); }
         }
 
-        [FieldSetting(true, false, "Anket Cevabını Boş Geçemezsiniz", JoinType.None, "", false, false)]
+        [FieldSetting(true, false, "Anket Cevabını Boş Geçemezsiniz", JoinType.LeftJoin, "", false, false)]
         public AnketSoruCevabi AnketSoruCevabi
         {
             get 
