@@ -3,12 +3,13 @@
 # under .run/, the SQL Server stand-in (stubs/sqlserver) in front of it, and the other stand-ins of
 # stubs/ as they come in. On a fresh data folder the database is created through the stand-in by
 # db/create.sh.  Usage: scripts/services.sh start|stop
-# Settings: SQLSERVER_PORT (1433), SQLSERVER_DATABASE (ZALTARIO).
+# Settings: SQLSERVER_PORT (1433), SQLSERVER_DATABASE (ZALTARIO), MARIADB_PORT (3306).
 set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 run=$root/.run
 data=$run/mariadb
 port=${SQLSERVER_PORT:-1433}
+mport=${MARIADB_PORT:-3306}
 mkdir -p "$run"
 case "${1:-}" in
 start)
@@ -20,7 +21,7 @@ start)
     fresh=1
   fi
   mariadbd --no-defaults --user=root --datadir="$data" --socket="$run/mysql.sock" --lower-case-table-names=1 \
-    --bind-address=127.0.0.1 --port=3306 --pid-file="$run/mysql.pid" --log-error="$run/mysql.err" >>"$run/mysql.out" 2>&1 &
+    --bind-address=127.0.0.1 --port="$mport" --pid-file="$run/mysql.pid" --log-error="$run/mysql.err" >>"$run/mysql.out" 2>&1 &
   for i in $(seq 1 60); do
     mariadb --no-defaults -uroot --socket="$run/mysql.sock" -e 'select 1' >/dev/null 2>&1 && break
     sleep 0.5
@@ -29,7 +30,8 @@ start)
   # The SQL Server stand-in, built here when it is not yet.
   standin=$root/stubs/sqlserver/bin/Debug/net10.0/SqlServerStandIn.dll
   [ -f "$standin" ] || dotnet build "$root/stubs/sqlserver/SqlServerStandIn.csproj" -v q -nologo >"$run/sqlserver-build.log"
-  dotnet "$standin" --port "$port" --database "${SQLSERVER_DATABASE:-ZALTARIO}" >"$run/sqlserver.log" 2>&1 &
+  dotnet "$standin" --port "$port" --database "${SQLSERVER_DATABASE:-ZALTARIO}" \
+    --mariadb "Server=127.0.0.1;Port=$mport;User ID=root;Password=;" >"$run/sqlserver.log" 2>&1 &
   echo $! >"$run/sqlserver.pid"
   for i in $(seq 1 60); do
     (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break
@@ -40,9 +42,13 @@ start)
   fi
   ;;
 stop)
-  [ -f "$run/sqlserver.pid" ] && kill "$(cat "$run/sqlserver.pid")" 2>/dev/null || true
-  rm -f "$run/sqlserver.pid"
-  [ -f "$run/mysql.pid" ] && kill "$(cat "$run/mysql.pid")" 2>/dev/null || true
+  for f in "$run/sqlserver.pid" "$run/mysql.pid"; do
+    [ -f "$f" ] || continue
+    pid=$(cat "$f")
+    kill "$pid" 2>/dev/null || true
+    for i in $(seq 1 60); do kill -0 "$pid" 2>/dev/null || break; sleep 0.5; done
+    rm -f "$f"
+  done
   ;;
 *) echo "usage: $0 start|stop" >&2; exit 2 ;;
 esac
