@@ -14,11 +14,20 @@ namespace Fenromex.DBLayer
                 return _Enum_DbToProperty(type, dbValue);
             else
             {
-                // DBNull becomes null; every other value is returned unchanged.
-                if (dbValue != DBNull.Value)
-                    return dbValue;
-                else
+                // DBNull becomes null. A number or text read into a property of another simple
+                // type (a BIGINT column into an int, an INT into a double) is converted to it.
+                if (dbValue == DBNull.Value)
                     return null;
+                Type target = Nullable.GetUnderlyingType(type) ?? type;
+                if (dbValue is IConvertible && dbValue.GetType() != target
+                    && (target.IsPrimitive || target == typeof(decimal) || target == typeof(string)))
+                {
+                    // An empty text read as a number is 0, as SQL Server converts '' to 0.
+                    if (dbValue is string && ((string)dbValue).Trim() == "" && target != typeof(string))
+                        return Activator.CreateInstance(target);
+                    return Convert.ChangeType(dbValue, target, System.Globalization.CultureInfo.InvariantCulture);
+                }
+                return dbValue;
             }
         }
         public static object PropertyToDB(this Type type, object propertyValue)
@@ -31,16 +40,21 @@ namespace Fenromex.DBLayer
 
         private static object _Enum_PropertyToDB(Type type, object propertyValue)
         {
-            // An integer with no named member returns null.
+            // An integer with no named member returns null. Where several names share the value
+            // (Default = Hayir), the DBValue of any of them is taken.
             string constValue = Enum.GetName(type, propertyValue);
             if (constValue == null)
                 return null;
-            object[] attributes = type.GetField(constValue).GetCustomAttributes(true);
-            foreach (Attribute attribute in attributes)
+            foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Static))
             {
-                if (attribute is DBValue)
+                if (!Equals(field.GetValue(null), propertyValue))
+                    continue;
+                foreach (Attribute attribute in field.GetCustomAttributes(true))
                 {
-                    return (attribute as DBValue).Value;
+                    if (attribute is DBValue)
+                    {
+                        return (attribute as DBValue).Value;
+                    }
                 }
             }
             return propertyValue;

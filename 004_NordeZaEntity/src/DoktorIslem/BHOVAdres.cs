@@ -1,17 +1,17 @@
 using System;
 using System.Configuration;
 using Core.Model;
-using Core.Model.Utility;
 using NordeZa.Entity.Fenromex;
 
 namespace NordeZa.Entity.DoktorIslem
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Address row for a probable infectious-disease case, matching BHKVAdres but keyed on the
     /// probable case.
     /// </summary>
     [ClassSetting(ClassTip =false, ClassJoinClause ="", IsTable =true, IsView =false)]
-    public class BHOVAdres : Entity
+    public class BHOVAdres : Core.Model.Entity
     {
         public BulasiciHastalikOlasiVaka bHOV;
         public Int64 bHOV_ID;

@@ -1,17 +1,17 @@
 using System;
 using System.Configuration;
 using Core.Model;
-using Core.Model.Utility;
 using NordeZa.Entity.Fenromex;
 
 namespace NordeZa.Entity.DoktorIslem
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Links a probable case to one of its diagnosis criteria; the criterion type differs from
     /// BHKVTani.
     /// </summary>
     [ClassSetting(ClassTip =false, ClassJoinClause ="", IsTable =true, IsView =false)]
-    public class BHOVTani : Entity
+    public class BHOVTani : Core.Model.Entity
     {
         public BulasiciHastalikOlasiVaka bHOV;
         public Int64 bHOV_ID;

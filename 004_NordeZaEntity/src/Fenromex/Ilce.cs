@@ -1,9 +1,9 @@
 using Core.Model;
-using Core.Model.Utility;
 
 
 namespace NordeZa.Entity.Fenromex
 {
+    using static Core.Model.Utility;
     #region Code
 
     /// <summary>
@@ -46,7 +46,7 @@ namespace NordeZa.Entity.Fenromex
         [FieldSetting(
             insertable: true,
             updatable: false,
-            joinType: JoinType.INNER,
+            joinType: JoinType.InnerJoin,
             objectTableName: "IL_ID",
             notifyParentPropertyChange: false,
             dontLoadWithObjectSetting: false)]

@@ -1,11 +1,11 @@
 using System;
 using Core.Model;
-using Core.Model.Utility;
 using NordeZa.Entity.SolriRa;
 
 
 namespace NordeZa.Entity.Fenromex
 {
+    using static Core.Model.Utility;
     #region Code
 
     /// <summary>

@@ -1,9 +1,8 @@
+using Core.Model;
 namespace NordeZa.Entity.Fenromex
 {
-    using Core.Model;
-    using Core.Model.Utility;
+    using static Core.Model.Utility;
     using System.Runtime.CompilerServices;
-    using Service = Core.Model.Utility.Service;
 
     [ClassSetting(false, "SERVIS_HASTA_YATAK", true)]
     public class ServisHastaYatak : EntityCustom
@@ -13,7 +12,7 @@ namespace NordeZa.Entity.Fenromex
         public Yatak yatak;
         public long yatak_ID;
 
-        [FieldSetting(true, false, "", JoinType.Inner, "HASTA_FORMU", false)]
+        [FieldSetting(true, false, "", JoinType.InnerJoin, "HASTA_FORMU", false)]
         public HastaForm Form
         {
             get
@@ -30,7 +29,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, false, "", JoinType.Inner, "YATAKLAR", false)]
+        [FieldSetting(true, false, "", JoinType.InnerJoin, "YATAKLAR", false)]
         public Yatak Yatak
         {
             get

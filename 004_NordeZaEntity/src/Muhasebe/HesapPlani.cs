@@ -1,13 +1,11 @@
 using System;
 using Core.Model;
 using Core.Model.Db;
-using Core.Model.Utility;
-using NordeZa.Entity.Hasta;
 using Core.Model.Exceptions;
-using Service = Core.Model.Utility.Service;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Chart-of-accounts node. UstHesap is the direct parent and AnaHesap is the main account,
     /// whose voucher-type rules every sub account inherits.
@@ -174,7 +172,7 @@ namespace NordeZa.Entity.Muhasebe
                     return Core.Model.Service.CreateEntity<HesapPlaniView>(true);
                 else
                 {
-                    hesapOzeti = Service.ReadEntity<HesapPlaniView>(new Filtre("ID", FiltreTipleri.Equal, ID), false, null);
+                    hesapOzeti = Service.ReadEntity<HesapPlaniView>(new Filtre("ID", FiltreTipleri.Esit, ID), false, null);
                     return hesapOzeti;
                 }
             }
@@ -189,7 +187,7 @@ namespace NordeZa.Entity.Muhasebe
         {
             get
             {
-                altHesaplar = Service.ReadCollection<HesapPlani>(new Filtre("UstHesap", FiltreTipleri.Equal, this), true, false, null);
+                altHesaplar = Service.ReadCollection<HesapPlani>(new Filtre("UstHesap", FiltreTipleri.Esit, this), true, false, null);
                 return altHesaplar;
             }
         }
@@ -222,7 +220,7 @@ namespace NordeZa.Entity.Muhasebe
             object sonuc = null;
             using (DbSession session = new DbSession(false, 1))
             {
-                sonuc = session.ExecuteScalarSqlScript(q);
+                sonuc = session.ExecuteScalarSqlScript(q.Replace("2008", Utility.Service.AktifDatabase.DatabaseName), null);
             }
 
             // The scalar is unboxed as an int, so the ID column type must be int. A bigint ID
@@ -267,7 +265,7 @@ namespace NordeZa.Entity.Muhasebe
             {
                 // Sorted descending and then the last item is taken, so this picks the lowest
                 // code, not the highest.
-                AltHesaplar.Sirala<HesapPlani>(new Siralama<HesapPlani>(SortOrder.DESC, "Kodu"));
+                AltHesaplar.Sirala<HesapPlani>(new Siralama<HesapPlani>(SortOrder.BuyuktenKucuge, "Kodu"));
                 HesapPlani = AltHesaplar.GetEntity<HesapPlani>(AltHesaplar.Count - 1);
                 hareketlerVar = true;
             }
@@ -358,7 +356,7 @@ namespace NordeZa.Entity.Muhasebe
                 return true;
             else
             {
-                IEntityList fisTipleri = hp.FisTipleri.Ara(new Filtre("FisTipi", FiltreTipleri.Equal, fisTipi));
+                IEntityList fisTipleri = hp.FisTipleri.Ara(new Filtre("FisTipi", FiltreTipleri.Esit, fisTipi));
                 if (fisTipleri.Count > 0)
                     return fisTipleri.GetEntity<HesapPlaniFisTipiMap>(0).Borc;
                 else
@@ -382,7 +380,7 @@ namespace NordeZa.Entity.Muhasebe
                 return true;
             else
             {
-                IEntityList fisTipleri = hp.FisTipleri.Ara(new Filtre("FisTipi", FiltreTipleri.Equal, fisTipi));
+                IEntityList fisTipleri = hp.FisTipleri.Ara(new Filtre("FisTipi", FiltreTipleri.Esit, fisTipi));
                 if (fisTipleri.Count > 0)
                     return fisTipleri.GetEntity<HesapPlaniFisTipiMap>(0).Alacak;
                 else

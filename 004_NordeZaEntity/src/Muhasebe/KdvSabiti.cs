@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 using Core.Model;
 using Core.Model.Exceptions;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 namespace NordeZa.Entity.Muhasebe
 {
@@ -27,7 +27,7 @@ namespace NordeZa.Entity.Muhasebe
         /// <summary>
         /// Marked nullable, but Validation dereferences HesapPlani without a null check.
         /// </summary>
-        [FieldSetting(true, true, "Hesap Planını boş Geçemezsiniz.", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, true, "Hesap Planını boş Geçemezsiniz.", JoinType.InnerJoin, "", false, false)]
         public HesapPlani HesapPlani
         {
             get

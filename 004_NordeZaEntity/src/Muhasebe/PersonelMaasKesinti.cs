@@ -1,11 +1,9 @@
 using System;
 using Core.Model;
-using Core.Model.Utility;
-using Core.Utility;
 using Core.Model.Exceptions;
-using NordeZa.Entity.Stok;
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Deduction on one payroll record. Hakedisten decides whether it reduces entitlement or
     /// salary, and it is counted in exactly one of the two totals.
@@ -38,7 +36,7 @@ namespace NordeZa.Entity.Muhasebe
 
         public PersonelMaasKesintiTipi tipi;
         public long tipi_ID;
-        [FieldSetting(false, JoinType.None, "Tipini Boş Geçemezsiniz")]
+        [FieldSetting(false, JoinType.LeftJoin, "Tipini Boş Geçemezsiniz")]
         public PersonelMaasKesintiTipi Tipi
         {
             get
@@ -72,7 +70,7 @@ namespace NordeZa.Entity.Muhasebe
 
         public decimal tutar;
 
-        [FieldSetting(false, JoinType.None, "Tutarı Boş Geçemezsiniz")]
+        [FieldSetting(false, JoinType.LeftJoin, "Tutarı Boş Geçemezsiniz")]
         public decimal Tutar
         {
             get
@@ -117,7 +115,7 @@ namespace NordeZa.Entity.Muhasebe
     {
         public string adi;
 
-        [FieldSetting(false, JoinType.None, "Tipi Boş Geçemezsiniz")]
+        [FieldSetting(false, JoinType.LeftJoin, "Tipi Boş Geçemezsiniz")]
         public string Adi
         {
             get

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing.Design;
-using CoreControls.Tools;
+using static CoreControls.Tools;
 
 namespace CoreControls.Controls.Grid
 {
@@ -171,7 +171,7 @@ namespace CoreControls.Controls.Grid
             // code.
             if((e.KeyData >= Keys.D0 && e.KeyData <= Keys.D9) || (e.KeyData >= Keys.NumPad0 && e.KeyData <= Keys.NumPad9))
             {
-                string sayi = Tool.harfler[(int)e.KeyData];
+                string sayi = Tools.Tool.harfler[(int)e.KeyData];
                 
 
                 this.Value = decimal.Parse(sayi);
