@@ -58,6 +58,7 @@ INSERT INTO [PUserMenuItem] ([ID], [IptFlg], [KulGrubu_ID], [FormFullName]) VALU
 INSERT INTO [PUserMenuItem] ([ID], [IptFlg], [KulGrubu_ID], [FormFullName]) VALUES (25, 0, 1, N'CoreControls.Forms.Permission.UserGroupListForm');
 INSERT INTO [PUserMenuItem] ([ID], [IptFlg], [KulGrubu_ID], [FormFullName]) VALUES (26, 0, 1, N'CoreControls.Forms.Permission.KomutYetkiEditForm');
 INSERT INTO [PUserMenuItem] ([ID], [IptFlg], [KulGrubu_ID], [FormFullName]) VALUES (27, 0, 1, N'CoreControls.Forms.Permission.DiffDatabaseListForm');
+INSERT INTO [PUserMenuItem] ([ID], [IptFlg], [KulGrubu_ID], [FormFullName]) VALUES (28, 0, 1, N'ZaltaRio.Forms.Muhasebe.Finans.FaturaListFormYeni');
 GO
 
 INSERT INTO [PGrupForm] ([ID], [IptFlg], [KulGrubu_ID], [FormFullName]) VALUES (1, 0, 1, N'ZaltaRio.Forms.HastaListForm');
@@ -87,6 +88,7 @@ INSERT INTO [PGrupForm] ([ID], [IptFlg], [KulGrubu_ID], [FormFullName]) VALUES (
 INSERT INTO [PGrupForm] ([ID], [IptFlg], [KulGrubu_ID], [FormFullName]) VALUES (25, 0, 1, N'CoreControls.Forms.Permission.UserGroupListForm');
 INSERT INTO [PGrupForm] ([ID], [IptFlg], [KulGrubu_ID], [FormFullName]) VALUES (26, 0, 1, N'CoreControls.Forms.Permission.KomutYetkiEditForm');
 INSERT INTO [PGrupForm] ([ID], [IptFlg], [KulGrubu_ID], [FormFullName]) VALUES (27, 0, 1, N'CoreControls.Forms.Permission.DiffDatabaseListForm');
+INSERT INTO [PGrupForm] ([ID], [IptFlg], [KulGrubu_ID], [FormFullName]) VALUES (28, 0, 1, N'ZaltaRio.Forms.Muhasebe.Finans.FaturaListFormYeni');
 GO
 
 -- Accounting company and period
