@@ -6,8 +6,12 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Core.Model;
+using Core.Model.DataTypeClass;
+using Core.Model.Permission;
+using NordeZa;
 using NordeZa.Entity;
 using NordeZa.Entity.Fenromex;
+using NordeZa.Entity.Muhasebe;
 using NordeZa.Entity.Muhasebe.Raporlama;
 using Xunit;
 
@@ -15,10 +19,22 @@ namespace Tests
 {
     public class NordeZaTests
     {
-        static NordeZaTests()
+        static bool yuklendi;
+
+        // As the program does at sign-in: the entity definitions of the NordeZa assembly, once.
+        internal static void Yukle()
         {
-            // As the program does at sign-in: the entity definitions of the NordeZa assembly.
-            Bellek.BellekYukle();
+            lock (typeof(NordeZaTests))
+            {
+                if (yuklendi) return;
+                Bellek.BellekYukle();
+                yuklendi = true;
+            }
+        }
+
+        public NordeZaTests()
+        {
+            Yukle();
         }
 
         static HPDinamikRaporItem Bolum(HPDinamikRapor rapor, string adi, string key, string formul)
@@ -113,6 +129,145 @@ namespace Tests
             Assert.Equal("9.9.1", Bellek.ReadKey("Version"));
             Assert.Null(Bellek.ReadKey("YokBoyleBirAnahtar"));
             Bellek.WriteKey("Version", eski ?? "");
+        }
+    }
+
+    /// <summary>
+    /// The program's database (db/) through the SQL Server stand-in, signed in as the seeded admin
+    /// in the seeded period, as the login form leaves it. ZALTARIO_DB may name another connection.
+    /// </summary>
+    public class ZaltaRioDb
+    {
+        public ZaltaRioDb()
+        {
+            NordeZaDbTests.Baglan();
+        }
+    }
+
+    public class NordeZaDbTests : IClassFixture<ZaltaRioDb>
+    {
+        static bool bagli;
+
+        internal static void Baglan()
+        {
+            lock (typeof(NordeZaTests))
+            {
+                if (!bagli) BaglanBir();
+            }
+        }
+
+        static void BaglanBir()
+        {
+            Utility.NewConnection(new DatabaseType
+            {
+                ProviderType = ProviderType.SQLSERVER,
+                CustomConnectionString = Environment.GetEnvironmentVariable("ZALTARIO_DB") ?? "Data Source=127.0.0.1;Initial Catalog=ZaltaRio;User ID=APP_USER;Password=zaltario"
+            });
+            Utility.Service.LoadEntitys(typeof(PKullanici).Assembly);
+            NordeZaTests.Yukle();
+            PKullanici admin = Utility.Service.ReadCollection<PKullanici>(new Filtre("UserName", FiltreTipleri.Esit, "admin"), false, false).GetEntity<PKullanici>(0);
+            DiffDatabase donem = Utility.Service.ReadCollection<DiffDatabase>(new Filtre("DatabaseName", FiltreTipleri.Esit, "2008"), false, false).GetEntity<DiffDatabase>(0);
+            Utility.Service.AktifDegerleriSetEt(admin, admin.KulGrubu, donem);
+            bagli = true;
+        }
+
+        static void Kaydet(BaseEntity entity)
+        {
+            using (DbSession session = new DbSession(true, "test"))
+            {
+                entity.Setting().Update(session);
+            }
+        }
+
+        static HesapPlani Hesap(string kodu)
+        {
+            return Utility.Service.ReadCollection<HesapPlani>(new Filtre("Kodu", FiltreTipleri.Esit, kodu), false, false).GetEntity<HesapPlani>(0);
+        }
+
+        static MuhasebeFisiSatiri Satir(string kodu, decimal borc, decimal alacak)
+        {
+            MuhasebeFisiSatiri satir = Core.Model.Service.CreateEntity<MuhasebeFisiSatiri>();
+            satir.HesapPlani = Hesap(kodu);
+            satir.BorcTutari = borc;
+            satir.AlacakTutari = alacak;
+            return satir;
+        }
+
+        // M9: a new voucher takes the next number of the period's counter, and a number already
+        // used in the period is refused.
+        [Fact]
+        public void MuhasebeFisi_NumbersFromThePeriodCounterAndRefusesAUsedNumber()
+        {
+            MuhasebeFisi birinci = Core.Model.Service.CreateEntity<MuhasebeFisi>();
+            MuhasebeFisi ikinci = Core.Model.Service.CreateEntity<MuhasebeFisi>();
+            Assert.Equal(int.Parse(birinci.SiraNo) + 1, int.Parse(ikinci.SiraNo));
+
+            birinci.Aciklama = "Kırtasiye";
+            birinci.Satirlar.Ekle(Satir("770", 10m, 0m));
+            birinci.Satirlar.Ekle(Satir("100.01", 0m, 10m));
+            birinci.DipToplamiAyarla();
+            Kaydet(birinci);
+            Assert.Equal(birinci.SiraNo, Utility.Service.ReadEntity<MuhasebeFisi>(birinci.ID, false, false, null).SiraNo);
+
+            MuhasebeFisi ayniNo = Core.Model.Service.CreateEntity<MuhasebeFisi>();
+            ayniNo.SiraNo = birinci.SiraNo;
+            var hata = Assert.Throws<Core.Model.Exceptions.NullException>(() => Kaydet(ayniNo));
+            Assert.Contains("Daha Önce Kullanışmıştır", hata.Source);
+        }
+
+        // U2/M12: a cash payment of "other" type posts as one voucher, debit to the chosen account
+        // and credit to the desk's account; the payment is then marked posted and can't be changed.
+        // An account that has sub-accounts can't take a payment.
+        [Fact]
+        public void TediyeFisi_PostsTheDeskAndTheAccountAndLocksThePayment()
+        {
+            VezneKasa kasa = Core.Model.Service.CreateEntity<VezneKasa>();
+            kasa.Adi = "Test Kasası";
+            kasa.HesapPlani = Hesap("100.01");
+            kasa.ParaTeslimAlir = "E";
+            kasa.IptalFlg = "H";
+            Kaydet(kasa);
+            TediyeTipi tip = Utility.Service.ReadCollection<TediyeTipi>(new Filtre("Adi", FiltreTipleri.Esit, "Muhtelif Gider"), false, false).GetEntity<TediyeTipi>(0);
+            tip.TutarTipi = "B";
+            Kaydet(tip);
+
+            TediyeFisi ust = Core.Model.Service.CreateEntity<TediyeFisi>();
+            ust.VezneKasa = kasa;
+            ust.TediyeFisTipi = MuhasebeTediyeFisiTipi.Diğer;
+            ust.TediyeTipi = tip;
+            ust.HesapPlani = Hesap("100");
+            ust.NakitTutar = 5m;
+            ust.Aciklama = "Ana hesaba ödeme";
+            var hata = Assert.Throws<Core.Model.Exceptions.NullException>(() => Kaydet(ust));
+            Assert.Contains("Alt Hesaplat Mevcuttur", hata.Source);
+
+            TediyeFisi tediye = Core.Model.Service.CreateEntity<TediyeFisi>();
+            tediye.VezneKasa = kasa;
+            tediye.TediyeFisTipi = MuhasebeTediyeFisiTipi.Diğer;
+            tediye.TediyeTipi = tip;
+            tediye.HesapPlani = Hesap("770");
+            tediye.NakitTutar = 125.50m;
+            tediye.Aciklama = "Kırtasiye";
+            Kaydet(tediye);
+
+            tediye.Muhasebelestir(true);
+
+            MuhasebeFisi fis = Utility.Service.ReadEntity<MuhasebeFisi>(tediye.MuhasebeFisi.ID, false, false, null);
+            Assert.Equal(MuhasebeFisTipi.Tediye, fis.FisTipi);
+            Assert.Equal(MuhasebelestirmeTipi.TediyeFişi, fis.MuhasebelestirmeTipi);
+            Assert.Equal(2, fis.Satirlar.Count);
+            MuhasebeFisiSatiri borc = fis.Satirlar.GetEntity<MuhasebeFisiSatiri>(0);
+            MuhasebeFisiSatiri alacak = fis.Satirlar.GetEntity<MuhasebeFisiSatiri>(1);
+            if (borc.BorcTutari == 0) { MuhasebeFisiSatiri t = borc; borc = alacak; alacak = t; }
+            Assert.Equal("770", borc.HesapPlani.Kodu);
+            Assert.Equal(125.50m, borc.BorcTutari);
+            Assert.Equal("100.01", alacak.HesapPlani.Kodu);
+            Assert.Equal(125.50m, alacak.AlacakTutari);
+
+            TediyeFisi okunan = Utility.Service.ReadEntity<TediyeFisi>(tediye.ID, false, false, null);
+            Assert.Equal("E", okunan.MuhasebeFlg);
+            hata = Assert.Throws<Core.Model.Exceptions.NullException>(() => okunan.NakitTutar = 1m);
+            Assert.Contains("Muhasebeleşmiş", hata.Source);
         }
     }
 }
