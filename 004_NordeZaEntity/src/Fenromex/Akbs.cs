@@ -47,14 +47,14 @@ namespace NordeZa.Entity.Fenromex
         public string adi;
         public string soyadi;
 
-        [FieldSetting(true, true)]
+        [FieldSetting(true, true, "", "")]
         public string Adi
         {
             get { return adi; }
             set { Setting().NotifyPropertyChanged("Adi", value); }
         }
 
-        [FieldSetting(true, true)]
+        [FieldSetting(true, true, "", "")]
         public string Soyadi
         {
             get { return soyadi; }

@@ -18,7 +18,7 @@ namespace NordeZa.Entity.Fenromex
         private EntityList<VezneKasaTransfer> kasayaGirisler;
         private EntityList<VezneKasaTransfer> kasadanCikislar;
 
-        [FieldSetting(true, true)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "", true, false)]
         public VezneKasa VezneKasa
         {
             get { return vezneKasa; }
@@ -30,7 +30,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, true)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "", true, false)]
         public VezneKasaKapama KapaliKasa
         {
             get { return kapaliKasa; }
