@@ -5,12 +5,8 @@ using CoreControls.Controls;
 using NordeZa.Entity.Fenromex;
 using NordeZa.Entity.Muhasebe;
 using CoreControls.Controls.Grid;
-using CoreControls.Common;
-using Core.Model.Rules;
 using Core.Model;
-using ZaltaRio.Common.Ekranlar;
-using Core.Model.Utility;
-using Core.Common;
+using static Core.Model.Utility;
 
 
 namespace ZaltaRio.Forms.Fenromex
@@ -88,7 +84,7 @@ namespace ZaltaRio.Forms.Fenromex
 
         private void zEditGridSozlesmeler_SelectBefore(object sender, BeforeSelectEvent e)
         {
-            Filtre filtre = new Filtre("Iptal", FiltreTipleri.Equal, "H");
+            Filtre filtre = new Filtre("Iptal", FiltreTipleri.Esit, "H");
             // Only contracts whose Iptal field equals "H" are offered. The list is read again each
             // time the picker opens, so the choices match the stored data at that moment.
             e.SelectParameter.DefaultList = Service.ReadCollection<Sozlesme>(filtre);

@@ -1,4 +1,4 @@
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -37,7 +37,7 @@ namespace ZaltaRio.Forms.Monitorler
 
             // Rows are stacked in list order, so this sort decides which patient appears at the
             // top.
-            CurrentEntity.Listeler.Sirala(new Core.Model.Siralama<NordeZa.Entity.Fenromex.ServisMonitor>(Core.Model.SortOrder.Desc, "Hasta"));
+            CurrentEntity.Listeler.Sirala(new Core.Model.Siralama<NordeZa.Entity.Fenromex.ServisMonitor>(Core.Model.SortOrder.BuyuktenKucuge, "Hasta"));
             
             Font font = new Font("Arial", 17, FontStyle.Bold);
             foreach (var item in CurrentEntity.Listeler)

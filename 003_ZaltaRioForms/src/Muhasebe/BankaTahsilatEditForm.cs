@@ -2,7 +2,6 @@ namespace ZaltaRio.Forms.Muhasebe {
     using System;
     using NordeZa;
     using NordeZa.Entity.Muhasebe;
-    using Core.Dao;
     using Core.Model;
     using CoreControls.Controls;
 
@@ -24,8 +23,8 @@ namespace ZaltaRio.Forms.Muhasebe {
             // Defaults apply only to new records, so editing keeps the stored values.
             if (this.FormState == CoreControls.Forms.State.ADD) {
                 CurrentEntity.CariMusteriTipi = "B";
-                CurrentEntity.IslemTipi = MuhasebeTahsilatFisiTipi.BANKA;
-                CurrentEntity.TahsilatTipi = MuhasebeTahsilFisiTipi.NAKIT;
+                CurrentEntity.IslemTipi = MuhasebeTahsilatFisiTipi.Banka;
+                CurrentEntity.TahsilatTipi = MuhasebeTahsilFisiTipi.Nakit;
                 this.zSelectedTextBoxBanka.Select();
             }
             zSelectedTextBoxBanka.Focus();

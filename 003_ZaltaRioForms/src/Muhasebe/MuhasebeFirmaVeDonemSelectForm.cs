@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using CoreControls.Forms;
 using NordeZa.Entity;
 using Core.Model.Cache;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls.Controls.ComboBox;
 using Core.Model.Exceptions;
 using NordeZa.Entity.Muhasebe;
@@ -49,7 +49,7 @@ namespace ZaltaRio.Forms.Muhasebe {
                 Close();
             } else {
                 // On an incomplete selection the form stays open and nothing is switched.
-                throw new NullException("Eksik Seçim Yaptınız.", null);
+                throw new NullException("Eksik Seçim Yaptınız.", (Core.Model.BaseEntity)null);
             }
         }
 

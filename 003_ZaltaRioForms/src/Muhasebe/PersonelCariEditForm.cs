@@ -6,11 +6,11 @@ using Core.Model;
 using Core.Model.Db;
 using NordeZa;
 using CoreControls.Controls;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 using NordeZa.Entity.Muhasebe;
 using Core.Model.Exceptions;
 using NordeZa.Entity.Muhasebe.Raporlama;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 
 namespace ZaltaRio.Forms.Muhasebe
 {
@@ -196,9 +196,9 @@ namespace ZaltaRio.Forms.Muhasebe
 
             // The data source name must match the dataset name in the report file, or the report
             // shows no rows.
-            rw.SetReportParameters(Parametre.RaporlamaDosyaYolu + "PersonelOdemeTablosu.rdlc",
+            rw.SetReportParameters(NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "PersonelOdemeTablosu.rdlc",
                new BindingSource[] { bs }, new[] { "NordeZa_Entity_Muhasebe_Raporlama_PersonelOdemeTablosu" },
-               new RaporParametresi("HastaneAdi", Parametre.HastaneAdi), new RaporParametresi("Kullanici", Core.Model.Utility.Service.AktifKullanici.UserName),
+               new RaporParametresi("HastaneAdi", NordeZa.Entity.Bellek.Parametre.HastaneAdi), new RaporParametresi("Kullanici", Core.Model.Utility.Service.AktifKullanici.UserName),
                new RaporParametresi("Bilgi", bilgi));
 
             rw.ShowDialog();
@@ -237,7 +237,7 @@ namespace ZaltaRio.Forms.Muhasebe
                 CurrentEntity.CariHareketleri.Ekle(hareket);
                 // The entry is marked unchanged because it was read back from the database, so
                 // saving this form should not write it again.
-                hareket.Setting().ChangeState = ChangeState.Normal;
+                hareket.Setting().ChangeState = ChangeState.UnChanged;
 
                 // After a voucher is added, saving and undoing on this form are disabled.
                 Save.ReadOnly = true;

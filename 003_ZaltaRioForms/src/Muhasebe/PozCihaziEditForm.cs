@@ -1,17 +1,11 @@
 using System;
 using System.Windows.Forms;
 using CoreControls.Forms;
-using Core.Model.Utility;
-using ZaltaRio.Printing;
-using Core.Configuration;
+using static Core.Model.Utility;
 using System.Drawing.Text;
 using Core.Model;
 using NordeZa.Entity.Muhasebe;
 using NordeZa.Entity;
-using Core.Model.Facade;
-using CoreControls.Enum;
-using ZaltaRio.Controls;
-using ZaltaRio.Enum;
 using System.Net.Mail;
 using CoreControls;
 
@@ -49,7 +43,7 @@ namespace ZaltaRio.Forms.Muhasebe
         protected override void Kaydet()
         {
             // If Update throws, Save stays on and the edits remain for another try.
-            liste.Update();
+            liste.Update(null);
             Save.ReadOnly = true;
         }
      

@@ -4,10 +4,10 @@ using CoreControls.Controls;
 using CoreControls.Forms.ReportViewer;
 using Core.Model;
 using Core.Model.Db;
-using Core.Model.Entity;
+using static Core.Model.Entity;
 using Core.Model.Cache;
 using ZaltaRio.Properties;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa.Entity.Fenromex;
 using NordeZa.Entity.Muhasebe;
 using Core.Model.Exceptions;
@@ -44,10 +44,10 @@ namespace ZaltaRio.Forms.Muhasebe.Finans {
             // a path separator.
             var reportPath = NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "KurumHesapFoyu.rdlc";
             reportForm.SetReportParameters(
-                reportPath: reportPath,
+                reportName: reportPath,
                 bindingSources: new System.Windows.Forms.BindingSource[] { this.zGrid.DataSource },
-                bindingSourceNames: new string[] { "NordeZa_Entity_Muhasebe_KurumHesapView" },
-                reportParameters: new RaporParametresi[] {
+                sourceNames: new string[] { "NordeZa_Entity_Muhasebe_KurumHesapView" },
+                parameters: new RaporParametresi[] {
                     new RaporParametresi("HastaneAdi",NordeZa.Entity.Bellek.Parametre.HastaneAdi),
                     new RaporParametresi("Kullanici",Core.Model.Utility.Service.AktifKullanici.UserName),
                     new RaporParametresi("Parametre","Raporlam Tarihi :"+Core.Model.Service.CurrentDateTime.ToString()),
@@ -86,7 +86,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans {
             // still fetched first.
             if(!zSelectedTextBoxAnaKurum.IsNull())
             {
-                var filtre = new Filtre("AnaKurumId",FiltreTipleri.Equal,zSelectedTextBoxAnaKurum.SelectedValue.IdValue);
+                var filtre = new Filtre("AnaKurumId",FiltreTipleri.Esit,zSelectedTextBoxAnaKurum.SelectedValue.IdValue);
                 liste.Filtrele(filtre);
             }
             zGrid.SetBingingList<KurumHesapView>(liste);
@@ -95,7 +95,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans {
         void zCommandSifiranBuyuk_Execute(object sender, EventArgs e) {
             // Only rows with a total balance strictly above 0 stay visible, so zero and negative
             // balances are hidden together.
-            Filtre filtre = new Filtre(nameof(KurumHesapView.ToplamBakiyeTutari), FiltreTipleri.Büyük, 0m);
+            Filtre filtre = new Filtre(nameof(KurumHesapView.ToplamBakiyeTutari), FiltreTipleri.Buyuk, 0m);
             zGrid.SetBingingList<BaseEntity>(Liste.Ara(filtre));
         }
         public override void Yenile() {

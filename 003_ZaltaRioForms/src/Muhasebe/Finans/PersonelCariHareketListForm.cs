@@ -2,18 +2,14 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using CoreControls;
-using CoreControls.Commands;
 using CoreControls.Controls;
 using CoreControls.Forms;
 using Core.Model;
 using Core.Model.Exceptions;
-using Core.Model.Filtreleme;
-using Core.Model.Loader;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa.Entity;
-using NordeZa.Entity.Common;
 using NordeZa.Entity.Muhasebe;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 using CoreControls.Controls.Grid;
 using System.ComponentModel;
 namespace ZaltaRio.Forms.Muhasebe.Finans
@@ -117,18 +113,18 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             Filtre _filtre = null;
             if (!zSelectedTextBoxGrubu.IsNull() && _filtre == null)
             {
-                _filtre = new Filtre("Personel.Grubu", FiltreTipleri.Esittir, zSelectedTextBoxGrubu.SelectedValue);
+                _filtre = new Filtre("Personel.Grubu", FiltreTipleri.Esit, zSelectedTextBoxGrubu.SelectedValue);
             }
 
             if (!zSelectedTextBoxPersonel.IsNull())
             {
                 if (_filtre == null)
                 {
-                    _filtre = new Filtre("Personel", FiltreTipleri.Esittir, zSelectedTextBoxPersonel.SelectedValue);
+                    _filtre = new Filtre("Personel", FiltreTipleri.Esit, zSelectedTextBoxPersonel.SelectedValue);
                 }
                 else
                 {
-                    _filtre.Ve("Personel", FiltreTipleri.Esittir, zSelectedTextBoxPersonel.SelectedValue);
+                    _filtre.Ve("Personel", FiltreTipleri.Esit, zSelectedTextBoxPersonel.SelectedValue);
                 }
             }
 
@@ -140,11 +136,11 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                 {
                     if (_filtre == null)
                     {
-                        _filtre = new Filtre("Tarih", FiltreTipleri.BuyukEsitTarih, zDateTimeGroupBox1.Tarih1);
+                        _filtre = new Filtre("Tarih", FiltreTipleri.BuyukEsit, zDateTimeGroupBox1.Tarih1);
                     }
                     else
                     {
-                        _filtre.Ve("Tarih", FiltreTipleri.BuyukEsitTarih, zDateTimeGroupBox1.Tarih1);
+                        _filtre.Ve("Tarih", FiltreTipleri.BuyukEsit, zDateTimeGroupBox1.Tarih1);
                     }
                 }
 
@@ -152,11 +148,11 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                 {
                     if (_filtre == null)
                     {
-                        _filtre = new Filtre("Tarih", FiltreTipleri.KucukEsitTarih, zDateTimeGroupBox1.Tarih2);
+                        _filtre = new Filtre("Tarih", FiltreTipleri.KucukEsit, zDateTimeGroupBox1.Tarih2);
                     }
                     else
                     {
-                        _filtre.Ve("Tarih", FiltreTipleri.KucukEsitTarih, zDateTimeGroupBox1.Tarih2);
+                        _filtre.Ve("Tarih", FiltreTipleri.KucukEsit, zDateTimeGroupBox1.Tarih2);
                     }
                 }
             }
@@ -174,7 +170,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
         {
             if (zDateTimeGroupBoxMaasTarihi.IsNull)
             {
-                throw new NullException("Maaş Tarih Aralığını Belirtiniz.", null);
+                throw new NullException("Maaş Tarih Aralığını Belirtiniz.", (Core.Model.BaseEntity)null);
             }
             object _tarih = Core.Model.Service.CurrentDateTime;
             if (Araclar.InputBoxShow("Maaşların Cari Hesaba Yazılacağı Tarihi Belirtiniz.", InputType.Date, ref _tarih) ==
@@ -190,7 +186,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             }
             if (_selectedList.SelectParameters.Selections.Count <= 0)
             {
-                throw new NullException("Lütfen Doktor Seçimi Yapınız.",null);
+                throw new NullException("Lütfen Doktor Seçimi Yapınız.", (Core.Model.BaseEntity)null);
             }
             var muhasebeMesajlari = new EntityList<BaseMuhasebelestirme>();
             foreach (NordeZa.Entity.Muhasebe.Personel personel in _selectedList.SelectParameters.Selections)
@@ -208,9 +204,9 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                 // Already-paid amounts are the credit entries for this person whose date falls in
                 // the salary range, bounds included. The posting date picked above is not used
                 // here, so a new entry is only counted if it falls inside the range.
-                var _filtre = new Filtre("Personel", FiltreTipleri.Esittir, personel);
-                _filtre.Ve("Tarih", FiltreTipleri.BuyukEsitTarih, zDateTimeGroupBoxMaasTarihi.Tarih1);
-                _filtre.Ve("Tarih", FiltreTipleri.KucukEsitTarih, zDateTimeGroupBoxMaasTarihi.Tarih2);
+                var _filtre = new Filtre("Personel", FiltreTipleri.Esit, personel);
+                _filtre.Ve("Tarih", FiltreTipleri.BuyukEsit, zDateTimeGroupBoxMaasTarihi.Tarih1);
+                _filtre.Ve("Tarih", FiltreTipleri.KucukEsit, zDateTimeGroupBoxMaasTarihi.Tarih2);
                 var _liste =
                     Core.Model.Utility.Service.ReadCollection<PersonelCariHareket>(_filtre, false, false);
                 decimal _odenmis = 0;
@@ -274,11 +270,11 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
         {
             if (zDateTimeGroupBoxHakedisTarihi.IsNull)
             {
-                throw new NullException("Hakediş Tarih Aralığını Belirtiniz.", null);
+                throw new NullException("Hakediş Tarih Aralığını Belirtiniz.", (Core.Model.BaseEntity)null);
             }
             if (zDateTimeGroupBoxMaasTarihi.IsNull)
             {
-                throw new NullException("Maaş Tarih Aralığını Belirtiniz.", null);
+                throw new NullException("Maaş Tarih Aralığını Belirtiniz.", (Core.Model.BaseEntity)null);
             }
             object _tarih = Core.Model.Service.CurrentDateTime;
             if (Araclar.InputBoxShow("Hakedişlerin Cari Hesaba Yazılacağı Tarihi Belirtiniz.", InputType.Date, ref _tarih) ==
@@ -294,7 +290,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             }
             if (_selectedList.SelectParameters.Selections.Count <= 0)
             {
-                throw new NullException("Lütfen Doktor Seçimi Yapınız", null);
+                throw new NullException("Lütfen Doktor Seçimi Yapınız", (Core.Model.BaseEntity)null);
             }
 
             var muhasebeMesajlari = new EntityList<BaseMuhasebelestirme>();
@@ -308,7 +304,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                     continue;
 	            }
 
-                Filtre _filtre = new Filtre("Personel", FiltreTipleri.Esittir, personel);
+                Filtre _filtre = new Filtre("Personel", FiltreTipleri.Esit, personel);
 
                 EntityList<PersonelHakedisi> _hakedisler =
                     Core.Model.Utility.Service.ReadCollection<PersonelHakedisi>(_filtre, false, false);
@@ -323,9 +319,9 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
 	                }
                     
 
-                    var _filtre2 = new Filtre("Personel", FiltreTipleri.Esittir, personel);
-                    _filtre2.Ve("Tarih", FiltreTipleri.BuyukEsitTarih, zDateTimeGroupBoxMaasTarihi.Tarih1);
-                    _filtre2.Ve("Tarih", FiltreTipleri.KucukEsitTarih, zDateTimeGroupBoxMaasTarihi.Tarih2);
+                    var _filtre2 = new Filtre("Personel", FiltreTipleri.Esit, personel);
+                    _filtre2.Ve("Tarih", FiltreTipleri.BuyukEsit, zDateTimeGroupBoxMaasTarihi.Tarih1);
+                    _filtre2.Ve("Tarih", FiltreTipleri.KucukEsit, zDateTimeGroupBoxMaasTarihi.Tarih2);
                     EntityList<PersonelCariHareket> _liste =
                         Core.Model.Utility.Service.ReadCollection<PersonelCariHareket>(_filtre2, false, false);
                     PersonelCariHareket _cariHareket = Core.Model.Service.CreateEntity<PersonelCariHareket>(false);

@@ -8,13 +8,10 @@ using CoreControls.Controls.ComboBox;
 using CoreControls.Controls.RichTextBox;
 using CoreControls.Forms;
 using Core.Model.Db;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls.Controls.Grid;
 using CoreControls.Controls;
-using FenromexTools;
-using CoreControls.Forms.Dgn;
-using NordeZa.Entity.Stok;
-using Core.Logging;
+using static ZaltaRio.FenromexTools;
 
 namespace ZaltaRio.Forms.Muhasebe.Tanimlama {
 	public partial class PersonelTanimlamaEditForm : EditForm {
@@ -163,22 +160,22 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama {
 			e.SelectParameter.DefaultList =
 				Service.ReadCollection<Servis>(filre, null, false, true, null);
 			// The list is sorted by Adi each time the picker opens.
-			e.SelectParameter.DefaultList.Sirala<Servis>(new Siralama<Servis>(SortOrder.ASC, "Adi"));
+			e.SelectParameter.DefaultList.Sirala<Servis>(new Core.Model.Siralama<Servis>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
 		}
 
 		void zSelectedTextBoxGorev_SelectBefore(object sender, BeforeSelectEvent e) {
 			e.SelectParameter.DefaultList =Service.ReadCollection<PersonelGrup>(false, false);
-			e.SelectParameter.DefaultList.Sirala<PersonelGrup>(new Siralama<PersonelGrup>(SortOrder.ASC, "Adi"));
+			e.SelectParameter.DefaultList.Sirala<PersonelGrup>(new Core.Model.Siralama<PersonelGrup>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
 		}
 
 		void zSelectedTextBoxUnvan_SelectBefore(object sender, BeforeSelectEvent e) {
 			e.SelectParameter.DefaultList = Service.ReadCollection<Unvan>(false, false);
-			e.SelectParameter.DefaultList.Sirala<Unvan>(new Siralama<Unvan>(SortOrder.ASC, "Adi"));
+			e.SelectParameter.DefaultList.Sirala<Unvan>(new Core.Model.Siralama<Unvan>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
 		}
 
 		void zSelectedTextBoxBransKodu_SelectBefore(object sender, BeforeSelectEvent e) {
 			e.SelectParameter.DefaultList = Service.ReadCollection<SevkBolum>(false, false);
-			e.SelectParameter.DefaultList.Sirala<SevkBolum>(new Siralama<SevkBolum>(SortOrder.ASC, "Adi"));
+			e.SelectParameter.DefaultList.Sirala<SevkBolum>(new Core.Model.Siralama<SevkBolum>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
 		}
 	}
 }

@@ -5,12 +5,10 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Drawing.Design;
-using CoreControls.Controls.Tool.Permission;
 using CoreControls.Forms;
 using CoreControls.Controls.MenuItem;
 using System.Drawing;
 using Core.Model;
-using CoreControls.Controls.Tool;
 using Core.Model.Permission;
 
 namespace CoreControls.Controls.Comm
@@ -288,24 +286,24 @@ namespace CoreControls.Controls.Comm
                 return true;
 
 
-            if (PFormKomut.Aktif == EvetHayirFlg.Pasif)
+            if (PFormKomut.Aktif == EvetHayirFlg.Hayır)
                 return false;
             if (parentForm is EditForm)
             {
                 switch (((EditForm)parentForm).FormState)
                 {
                     case CoreControls.Forms.State.Insert:
-                        if (PFormKomut.Ekle == EvetHayirFlg.Aktif)
+                        if (PFormKomut.Ekle == EvetHayirFlg.Evet)
                             return true;
                         else
                             return false;
                     case CoreControls.Forms.State.Update:
-                        if (PFormKomut.Degistir == EvetHayirFlg.Aktif)
+                        if (PFormKomut.Degistir == EvetHayirFlg.Evet)
                             return true;
                         else
                             return false;
                     case CoreControls.Forms.State.View:
-                        if (PFormKomut.Incele == EvetHayirFlg.Aktif)
+                        if (PFormKomut.Incele == EvetHayirFlg.Evet)
                             return true;
                         else
                             return false;

@@ -1,8 +1,7 @@
 using System;
 using System.ComponentModel;
-using Core.Model.Common;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 namespace CoreControls.Controls.Grid
 {
@@ -49,7 +48,7 @@ namespace CoreControls.Controls.Grid
         /// <summary>
         /// The gridSetting property.
         /// </summary>        
-        [Core.Model.FieldSetting(true, true, "Grid i Boş Geçemezsiniz!", Core.Model.JoinType.None, "", false, false)]
+        [Core.Model.FieldSetting(true, true, "Grid i Boş Geçemezsiniz!", Core.Model.JoinType.LeftJoin, "", false, false)]
         [Browsable(false)]
         public GridSetting GridSetting
         {

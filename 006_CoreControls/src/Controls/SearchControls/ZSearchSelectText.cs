@@ -4,13 +4,9 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using Core.Model;
-using Core.Helpers;
 using CoreControls.Forms;
-using Core.Params.Search;
-using Tools;
-using CoreControls.Params;
+using static CoreControls.Tools;
 using CoreControls.Controls.Comm;
-using Core.Constants;
 
 namespace CoreControls.Controls.SearchControls
 {
@@ -101,7 +97,7 @@ namespace CoreControls.Controls.SearchControls
             foreach (BaseEntity obj in this.SelectParameter.Selections)
             {
                 // Builds one equality filter per picked record, against FieldName.
-                Filtre currentFilter = new Filtre(this.FieldName, FiltreTipleri.EsitMi, obj);
+                Filtre currentFilter = new Filtre(this.FieldName, FiltreTipleri.Esit, obj);
                 if (filter == null)
                 {
                     filter = currentFilter;
