@@ -134,7 +134,8 @@ namespace Tests
 
     /// <summary>
     /// The program's database (db/) through the SQL Server stand-in, signed in as the seeded admin
-    /// in the seeded period, as the login form leaves it. ZALTARIO_DB may name another connection.
+    /// in the seeded period, as the login form leaves it (SQLSERVER_PORT and SQLSERVER_DATABASE as
+    /// for scripts/services.sh).
     /// </summary>
     public class ZaltaRioDb
     {
@@ -161,7 +162,8 @@ namespace Tests
             Utility.NewConnection(new DatabaseType
             {
                 ProviderType = ProviderType.SQLSERVER,
-                CustomConnectionString = Environment.GetEnvironmentVariable("ZALTARIO_DB") ?? "Data Source=127.0.0.1;Initial Catalog=ZaltaRio;User ID=APP_USER;Password=zaltario"
+                CustomConnectionString = "Data Source=127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433")
+                    + ";Initial Catalog=" + (Environment.GetEnvironmentVariable("SQLSERVER_DATABASE") ?? "ZALTARIO") + ";User ID=APP_USER;Password=zaltario"
             });
             Utility.Service.LoadEntitys(typeof(PKullanici).Assembly);
             NordeZaTests.Yukle();
