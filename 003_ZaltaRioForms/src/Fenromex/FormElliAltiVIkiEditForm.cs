@@ -1,13 +1,12 @@
 using System;
 using System.Windows.Forms;
 using NordeZa.Entity.Fenromex;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls.Forms;
 using CoreControls.Forms.ReportViewer;
 using CoreControls.Controls.Grid;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 using Core.Model;
-using Core.Controller;
 
 
 
@@ -79,7 +78,7 @@ namespace ZaltaRio.Forms.Fenromex
             rp.SetReportParameters(Parametre.RaporlamaDosyaYolu + "FormElliAltiVerIki.rdlc", new BindingSource[]{
                 new BindingSource(){DataSource = CurrentEntity},
                 new BindingSource(){DataSource = CurrentEntity.Satirlar},
-            }, "NordeZa_Entity_Fenromex_FormElliAltiVerIki", "NordeZa_Entity_Fenromex_FormElliAltiVerIkiItem");
+            }, new string[] { "NordeZa_Entity_Fenromex_FormElliAltiVerIki", "NordeZa_Entity_Fenromex_FormElliAltiVerIkiItem" });
             rp.ShowDialog();
 
 

@@ -1,10 +1,8 @@
 using System.Windows.Forms;
 using Core.Model.Exceptions;
-using Core.Extended.UI.Controls.CommonControls;
 using CoreControls.Controls;
 using CoreControls.Forms;
 using Core.Model;
-using Core.Extended.Module.Forms;
 using NordeZa.Entity.Fenromex;
 using Core.Model.Cache;
 
@@ -29,7 +27,7 @@ namespace ZaltaRio.Forms.GenelSecim
                 {
                     iller = Utility.Service.ReadCollection<Il>(false, true);
                     // Sorts ascending by the Adi property, so the picker lists provinces by name.
-                    iller.Sirala(new Siralama<Il>(Core.Model.SortOrder.ASC, "Adi"));
+                    iller.Sirala(new Siralama<Il>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
                 }
                 return iller;
             }

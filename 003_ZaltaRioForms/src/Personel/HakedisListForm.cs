@@ -1,24 +1,17 @@
 using System;
 using System.Windows.Forms;
-using CoreControls.Classes;
 using CoreControls.Controls.Expando;
 using CoreControls.Forms;
-using CoreControls.Classes.Print;
 using Core.Model;
 using Core.Model.Exceptions;
 using CoreControls;
-using NordeZa.Entities;
-using CoreControls.Classes.MultiDataLoader;
-using ZaltaRio.Objects.Filtre;
-using CoreControls.Controls.Base.TaskPane;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 using NordeZa.Entity.Muhasebe;
-using Core.Controller;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using ZaltaRio.Forms.Muhasebe.Tanimlama;
 using ZaltaRio.Forms.Muhasebe;
 
-namespace ZaltaRio.Forms.Personel
+namespace ZaltaRio.Forms.PersonelForms
 {
     /// <summary>
     /// Lists recorded staff earnings by person, group and date range, and computes, saves and
@@ -167,14 +160,14 @@ namespace ZaltaRio.Forms.Personel
 
             Filtre filt = null;
             if(!zSelectedTextBoxGrubu.IsNull() && filt==null)
-            filt=new Filtre("Personel.Grubu",FiltreTipleri.Icinde, zSelectedTextBoxGrubu.SelectedValue);
+            filt=new Filtre("Personel.Grubu",FiltreTipleri.Esit, zSelectedTextBoxGrubu.SelectedValue);
 
             if (!zSelectedTextBoxPersonel.IsNull())
             {
                 if (filt == null)
-                    filt = new Filtre("Personel", Core.Model.FiltreTipleri.Icinde, zSelectedTextBoxPersonel.SelectedValue);
+                    filt = new Filtre("Personel", Core.Model.FiltreTipleri.Esit, zSelectedTextBoxPersonel.SelectedValue);
                 else
-                    filt.Ve("Personel", Core.Model.FiltreTipleri.Icinde, zSelectedTextBoxPersonel.SelectedValue);
+                    filt.Ve("Personel", Core.Model.FiltreTipleri.Esit, zSelectedTextBoxPersonel.SelectedValue);
             }
 
             if (!zDateTimeGroupBox1.IsNull )

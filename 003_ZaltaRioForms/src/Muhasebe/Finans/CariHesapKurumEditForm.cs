@@ -2,20 +2,16 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Core.ComponentModel;
 using Core.Model;
-using Core.Model.CommandInfo;
-using Core.Model.Database;
 using Core.Model.Exceptions;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls;
-using CoreControls.Commmand;
 using CoreControls.Controls;
 using CoreControls.Controls.Grid;
 using CoreControls.Controls.Comm;
 using CoreControls.Forms;
 using NordeZa.Entity.Muhasebe;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 
 namespace ZaltaRio.Forms.Muhasebe.Finans
 {
@@ -55,7 +51,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             // value is discarded, not written.
             zEditGridHareketler.DataGridViewControl.CancelEdit();
 
-            CurrentEntity.CariHesap.Hareketler.Update();
+            CurrentEntity.CariHesap.Hareketler.Update(null);
         }
 
         public override void InitForm()
@@ -260,7 +256,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             // the current row's entity is what the new form edits.
             CariHesapKurumEditForm editForm = new CariHesapKurumEditForm();
 
-            Araclar.ShowForm(editForm, zEditGridTumCariHesaplari.DataSource);
+            Araclar.ShowForm(editForm, zEditGridTumCariHesaplari.DataSource, State.Edit);
         }
 
     }
