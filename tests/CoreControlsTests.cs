@@ -16,7 +16,7 @@ namespace Tests
 {
     /// <summary>
     /// P1 (sign-in, main form whose menu follows the group's rights) and P2 (users, groups, menu and
-    /// command rights) through 006's own forms, on the database ZaltaRio behind the SQL Server
+    /// command rights) through 006's own forms, on the database (ZALTARIO) behind the SQL Server
     /// stand-in (scripts/services.sh start). The windows run on an X display (Xvfb where none is set).
     /// </summary>
     [Collection("Windows Forms")]
@@ -125,9 +125,10 @@ namespace Tests
         static LoginForm LoginWindow()
         {
             string port = Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433";
-            string file = Path.Combine(Path.GetTempPath(), "DatabaseSetting-" + Guid.NewGuid().ToString("N") + ".Xml");
+            string database = Environment.GetEnvironmentVariable("SQLSERVER_DATABASE") ?? "ZALTARIO";
+            string file = Path.Combine(Path.GetTempPath(), "CoreControlsTests-DatabaseSetting.Xml");
             File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?><ArrayOfDatabaseType><DatabaseType>" +
-                "<Name>ZaltaRio</Name><Server>127.0.0.1" + (port == "1433" ? "" : "," + port) + "</Server><Database>ZaltaRio</Database>" +
+                "<Name>ZaltaRio</Name><Server>127.0.0.1" + (port == "1433" ? "" : "," + port) + "</Server><Database>" + database + "</Database>" +
                 "<ProviderType>SQLSERVER</ProviderType><ConnectionType>DatabaseUser</ConnectionType><UserName>APP_USER</UserName>" +
                 "<Password>zaltario</Password></DatabaseType></ArrayOfDatabaseType>");
             ProviderInfo.file = file;
