@@ -19,7 +19,6 @@ namespace Tests
     /// command rights) through 006's own forms, on the database (ZALTARIO) behind the SQL Server
     /// stand-in (scripts/services.sh start). The windows run on an X display (Xvfb where none is set).
     /// </summary>
-    [Collection("Windows Forms")]
     public class CoreControlsTests
     {
         static readonly object displayLock = new object();
