@@ -210,10 +210,10 @@ CREATE TABLE [PFormKomut] (
     [CommandName] NVARCHAR(200) NULL,
     [ControlName] NVARCHAR(200) NULL,
     [Aciklama] NVARCHAR(MAX) NULL,
-    [Aktif] INT NULL,
-    [Ekle] INT NULL,
-    [Degistir] INT NULL,
-    [Incele] INT NULL
+    [Aktif] INT NULL DEFAULT 1,
+    [Ekle] INT NULL DEFAULT 1,
+    [Degistir] INT NULL DEFAULT 1,
+    [Incele] INT NULL DEFAULT 1
 )
 GO
 
