@@ -58,16 +58,16 @@ namespace ZaltaRio.Forms.Muhasebe
 
         void DataSource_PositionChanged(object sender, EventArgs e)
         {
-            // The cast takes the row at the current position of the binding source. It assumes a
-            // position exists whenever this event fires.
-            Personel p = (Personel)zEditGrid1.DataSource[zEditGrid1.DataSource.Position];
-            zLabel4.Text = p.Adi;
+            // The employee at the current position of the binding source; none while the list is
+            // empty.
+            Personel p = zEditGrid1.DataSource.Current as Personel;
             if (p == null)
             {
                 zEditGridHizmet.ReadOnly = true;
                 zEditGridHizmetTuru.ReadOnly = true;    
                 return;
             }
+            zLabel4.Text = p.Adi;
             // The service and service-type grids become editable only once an employee is bound to
             // them.
             zEditGridHizmet.ReadOnly = false;

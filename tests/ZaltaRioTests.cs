@@ -1,0 +1,137 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Core.Model;
+using Core.Model.Exceptions;
+using CoreControls.Forms;
+using NordeZa.Entity.SolriRa;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The program's menu jobs through their own forms against the database (services started):
+    /// signed in as the seed user through the login form, each form opened by the menu's name.
+    /// </summary>
+    public class ZaltaRioTests
+    {
+        static readonly object kilit = new object();
+        static ZaltaRio.MainMdiForm ana;
+        static readonly System.Collections.Generic.List<Exception> hatalar = new System.Collections.Generic.List<Exception>();
+
+        /// <summary>Signs in once (a display is started when none is set); returns the main form.</summary>
+        static ZaltaRio.MainMdiForm Giris()
+        {
+            lock (kilit)
+            {
+                if (ana != null)
+                    return ana;
+                if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
+                {
+                    Process.Start(new ProcessStartInfo("Xvfb", ":87 -screen 0 1280x1024x24") { UseShellExecute = false });
+                    Thread.Sleep(1500);
+                    Environment.SetEnvironmentVariable("DISPLAY", ":87");
+                }
+                // A form that fails while it opens is recorded here instead of in a dialog.
+                Application.ThreadException += (o, e) => hatalar.Add(e.Exception);
+                var giris = new ZaltaRio.MainLoginForm();
+                giris.Show();
+                Application.DoEvents();
+                giris.UserName.Text = "admin";
+                giris.Password.Text = "admin";
+                Assert.True(giris.GirisYap());
+                ana = (ZaltaRio.MainMdiForm)giris.MainForm;
+                return ana;
+            }
+        }
+
+        /// <summary>Opens a form by the name its menu item names, as the menu does, and shows it.</summary>
+        static T Ac<T>(string formFullName) where T : Form
+        {
+            Giris();
+            T form = ZaltaRio.FenromexTools.Araclar.CreateForm<T>(formFullName);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static void Calistir(object form, string yontem, params object[] args)
+        {
+            MethodInfo m = form.GetType().GetMethod(yontem, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            try { m.Invoke(form, args); }
+            catch (TargetInvocationException ex) { throw ex.InnerException; }
+        }
+
+        // P1 + menu: the seed group's rights put the menu items on the bar.
+        [Fact]
+        public void Giris_MenuHaklaraGoreKurulur()
+        {
+            var form = Giris();
+            Assert.Contains(form.MenuBar.Items.Cast<ToolStripItem>(), i => i.Text == "Muhasebe");
+        }
+
+        // Every menu item that names a form opens it, as a click on it does.
+        [Fact]
+        public void MenudekiHerFormAcilir()
+        {
+            var form = Giris();
+            var acilmayan = new System.Collections.Generic.List<string>();
+            foreach (var ad in MenuFormlari(form.Menus))
+            {
+                hatalar.Clear();
+                try
+                {
+                    Form f = ZaltaRio.FenromexTools.Araclar.CreateForm<Form>(ad);
+                    f.Show();
+                    Application.DoEvents();
+                    f.Close();
+                }
+                catch (Exception ex) { hatalar.Add(ex); }
+                if (hatalar.Count > 0)
+                    acilmayan.Add(ad + ": " + hatalar[0]);
+            }
+            Assert.Empty(acilmayan);
+        }
+
+        static System.Collections.Generic.IEnumerable<string> MenuFormlari(System.Collections.Generic.IEnumerable<Core.Model.MenuItem> menuler)
+        {
+            foreach (var m in menuler)
+            {
+                if (!string.IsNullOrEmpty(m.FormFullName))
+                    yield return m.FormFullName;
+                foreach (var alt in MenuFormlari(m.SubMenu))
+                    yield return alt;
+            }
+        }
+
+        // M1: the patient search refuses to run with no criterion.
+        [Fact]
+        public void HastaArama_KriterYoksaReddeder()
+        {
+            var form = Ac<ListForm>("ZaltaRio.Forms.HastaListForm");
+            var ex = Assert.Throws<NullException>(() => Calistir(form, "zCommandGoster_Execute", form, EventArgs.Empty));
+            Assert.Contains("Arama Kriterlerinden", ex.Source);
+            form.Close();
+        }
+
+        // M4: an official gender code saved through the SKRS edit form is listed again.
+        [Fact]
+        public void CinsiyetResmi_KaydedilenListelenir()
+        {
+            var liste = Ac<ListForm>("ZaltaRio.Forms.SolriRa.Tanimlar.CinsiyetResmiListForm");
+            var kayit = Service.CreateEntity<SkrsCinsiyetResmi>(false);
+            kayit.Kodu = "9" + DateTime.Now.Ticks % 100000;
+            kayit.Adi = "Test Cinsiyet";
+            kayit.GuncellemeTarihi = DateTime.Today;
+            var duzenle = new ZaltaRio.Forms.SolriRa.Tanimlar.SkrsEditForm();
+            duzenle.CurrentEntity = kayit;
+            Calistir(duzenle, "Kaydet");
+            var okunan = liste.Listele().Cast<SkrsCinsiyetResmi>().ToList();
+            Assert.Contains(okunan, s => s.Kodu == kayit.Kodu && s.Adi == "Test Cinsiyet");
+            liste.Close();
+        }
+    }
+}
