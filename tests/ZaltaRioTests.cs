@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Core.Model;
 using Core.Model.Exceptions;
 using CoreControls.Forms;
+using NordeZa.Entity.Muhasebe;
 using NordeZa.Entity.SolriRa;
 using Xunit;
 
@@ -105,6 +106,41 @@ namespace Tests
                 foreach (var alt in MenuFormlari(m.SubMenu))
                     yield return alt;
             }
+        }
+
+        // M14: a VAT constant without a description is refused; a full one is saved and listed.
+        [Fact]
+        public void KdvSabiti_AciklamasizReddedilirKaydedilenListelenir()
+        {
+            var liste = Ac<ListForm>("ZaltaRio.Forms.Muhasebe.KdvSabitiListForm");
+            var kdv = Service.CreateEntity<KdvSabiti>(false);
+            kdv.KdvOrani = 18;
+            kdv.GirisTipi = NordeZa.MuhasebeGirisTipi.Satış;
+            var duzenle = (EditForm)liste.EditForm;
+            duzenle.CurrentEntity = kdv;
+            duzenle.Tag = liste;
+            duzenle.FormState = State.Insert;
+            var ex = Assert.Throws<NullException>(() => Calistir(duzenle, "Kaydet"));
+            Assert.Contains("Açıklama", ex.Source);
+            kdv.Aciklama = "Test Kdv " + DateTime.Now.Ticks % 100000;
+            Calistir(duzenle, "Kaydet");
+            Assert.Contains(kdv, liste.zGrid.DataSource.List.Cast<object>());
+            Assert.Contains(Core.Model.Utility.Service.ReadCollection<KdvSabiti>(false, false).Cast<KdvSabiti>(), k => k.Aciklama == kdv.Aciklama && k.KdvOrani == 18);
+            liste.Close();
+        }
+
+        // M15: the parameter form edits the one PARAMETRELER row; a change is stored.
+        [Fact]
+        public void Parametre_DegisiklikSaklanir()
+        {
+            var form = Ac<EditForm>("ZaltaRio.Forms.ParametreEditForm");
+            var parametre = (Parametre)form.CurrentEntity;
+            Assert.Equal("Örnek Hastanesi", parametre.HastaneAdi);
+            parametre.MonitorKayanYazi = "Acil şifalar " + DateTime.Now.Ticks % 1000;
+            Calistir(form, "Kaydet");
+            var okunan = Core.Model.Utility.Service.ReadCollection<Parametre>(true, true).GetEntity<Parametre>(0);
+            Assert.Equal(parametre.MonitorKayanYazi, okunan.MonitorKayanYazi);
+            form.Close();
         }
 
         // M1: the patient search refuses to run with no criterion.
