@@ -546,7 +546,8 @@ namespace ZaltaRio.Forms.Muhasebe {
         private void zCommandAyriMuhasebelestir_Execute(object sender, EventArgs e) {
             // Only the selected grid rows are posted. Here each payment becomes its own ledger
             // slip.
-            BaseMuhasebelestirmeList<TediyeFisi> list = zGrid.Currents<BaseMuhasebelestirmeList<TediyeFisi>, TediyeFisi>();
+            BaseMuhasebelestirmeList<TediyeFisi> list = new BaseMuhasebelestirmeList<TediyeFisi>();
+            foreach (TediyeFisi fis in zGrid.Currents<TediyeFisi>()) list.Add(fis);
             IEntityList data = list.AyriFisOlarakMuhasebelestir();
             SelectParameter parameter = new SelectParameter {
                 DefaultList = data
@@ -643,7 +644,8 @@ namespace ZaltaRio.Forms.Muhasebe {
 
         private void zCommandMuhasebelestir_Execute(object sender, EventArgs e) {
             try {
-                BaseMuhasebelestirmeList<TediyeFisi> list = zGrid.Currents<BaseMuhasebelestirmeList<TediyeFisi>, TediyeFisi>();
+                BaseMuhasebelestirmeList<TediyeFisi> list = new BaseMuhasebelestirmeList<TediyeFisi>();
+                foreach (TediyeFisi fis in zGrid.Currents<TediyeFisi>()) list.Add(fis);
                 // All selected payments are combined into a single ledger slip.
                 IEntityList data = list.TekFisOlarakMuhasebelestir();
                 SelectParameter parameter = new SelectParameter {

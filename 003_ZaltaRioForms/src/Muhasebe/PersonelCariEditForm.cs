@@ -49,8 +49,8 @@ namespace ZaltaRio.Forms.Muhasebe
 
             // The credit and debit commands are put under the grid's add menu, and the toolbar is
             // rebuilt so they appear.
-            zEditGrid1.zGenelKomutlar["zCommandEkle"].Komutlar.Add(zCommandAlacak);
-            zEditGrid1.zGenelKomutlar["zCommandEkle"].Komutlar.Add(zCommandBorc);
+            zEditGrid1.zGenelKomutlar.Komutlar.Find(k => k.Name == "zCommandEkle").Komutlar.Add(zCommandAlacak);
+            zEditGrid1.zGenelKomutlar.Komutlar.Find(k => k.Name == "zCommandEkle").Komutlar.Add(zCommandBorc);
             zEditGrid1.ToolBarSetEt();
 
         }

@@ -122,7 +122,8 @@ namespace ZaltaRio.Forms.Muhasebe
         /// </summary>
         private void zCommandAyriMuhasebelestir_Execute(object sender, EventArgs e)
         {
-            var list = zGrid.Currents<VezneKasaAlindisiList, VezneKasaAlindisi>();
+            var list = new VezneKasaAlindisiList();
+            foreach (VezneKasaAlindisi alindi in zGrid.Currents<VezneKasaAlindisi>()) list.Add(alindi);
 
             IEntityList list2 = list.AyriFisOlarakMuhasebelestir();
             SelectParameter selParam = new SelectParameter();
@@ -139,7 +140,8 @@ namespace ZaltaRio.Forms.Muhasebe
         /// </summary>
         private void zCommandMuhasebelestirme_Execute(object sender, EventArgs e)
         {
-            var list = zGrid.Currents<VezneKasaAlindisiList, VezneKasaAlindisi>();
+            var list = new VezneKasaAlindisiList();
+            foreach (VezneKasaAlindisi alindi in zGrid.Currents<VezneKasaAlindisi>()) list.Add(alindi);
             IEntityList list2 = list.TekFisOlarakMuhasebelestir();
             SelectParameter selParam = new SelectParameter();
             selParam.DefaultList = list2;
