@@ -6,6 +6,7 @@ using Core.Model.Exceptions;
 using Core.Model.Permission;
 using ExpressionParser;
 using NordeZa.Entity.Fenromex;
+using NordeZa.Entity.Muhasebe;
 using Xunit;
 
 namespace Tests
@@ -87,6 +88,16 @@ namespace Tests
             SaticiFirmaGrup bos = Service.CreateEntity<SaticiFirmaGrup>();
             bos.Adi = "";
             Assert.Throws<NullException>(() => bos.Setting().Update());
+        }
+
+        // The company/period form empties the accounts' cache; an account is then read by its ID
+        // (as CariHesapView and KurumHesapView read theirs) from the database.
+        [Fact]
+        public void ReadEntity_ByIdReadsACacheableEntityThatIsNotCached()
+        {
+            long id = Utility.Service.ReadEntity<HesapPlani>(new Filtre("Kodu", FiltreTipleri.Esit, "770")).ID;
+            Core.Model.Cache.Cache.CleareCache<HesapPlani>();
+            Assert.Equal("770", Utility.Service.ReadEntity<HesapPlani>(id).Kodu);
         }
     }
 }

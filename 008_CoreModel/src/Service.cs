@@ -467,9 +467,9 @@ namespace Core.Model
                 return list;
             if (EntityIsCacheable(list.Setting().EntityType))
             {
-                list = Core.Model.Cache.Cache.CachedenOku<EntityType>(iD, typeof(EntityType));
-                if (list != null)
-                    return list;
+                EntityType cached = Core.Model.Cache.Cache.CachedenOku<EntityType>(iD, typeof(EntityType));
+                if (cached != null)
+                    return cached;
             }
 
             return ReadEntity<EntityType>(new Filtre(list.IdentityProperty, FiltreTipleri.Esit, iD), tanimlamaModundaOku, session);
