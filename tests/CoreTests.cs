@@ -7,6 +7,7 @@ using Core.Model.Permission;
 using ExpressionParser;
 using NordeZa.Entity.Fenromex;
 using NordeZa.Entity.Muhasebe;
+using NordeZa.Entity.Muhasebe.Raporlama;
 using Xunit;
 
 namespace Tests
@@ -98,6 +99,26 @@ namespace Tests
             long id = Utility.Service.ReadEntity<HesapPlani>(new Filtre("Kodu", FiltreTipleri.Esit, "770")).ID;
             Core.Model.Cache.Cache.CleareCache<HesapPlani>();
             Assert.Equal("770", Utility.Service.ReadEntity<HesapPlani>(id).Kodu);
+        }
+
+        // U17: the dynamic report lays itself out from its sections that have no parent section.
+        [Fact]
+        public void HPDinamikRapor_RootItemsAreTheSectionsWithoutAParent()
+        {
+            HPDinamikRapor rapor = Service.CreateEntity<HPDinamikRapor>();
+            rapor.Adi = "Gelir Tablosu";
+            HPDinamikRaporItem gelir = Service.CreateEntity<HPDinamikRaporItem>();
+            gelir.Adi = "Gelirler";
+            HPDinamikRaporItem satis = Service.CreateEntity<HPDinamikRaporItem>();
+            satis.Adi = "Satışlar";
+            satis.UstItem = gelir;
+            rapor.Items.Ekle(gelir);
+            rapor.Items.Ekle(satis);
+            rapor.Setting().Update();
+
+            IEntityList kokler = Utility.Service.ReadEntity<HPDinamikRapor>(rapor.ID).RootItems;
+            Assert.Equal(1, kokler.Count);
+            Assert.Equal("Gelirler", ((HPDinamikRaporItem)kokler[0]).Adi);
         }
     }
 }

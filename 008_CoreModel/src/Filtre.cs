@@ -174,14 +174,16 @@ namespace Core.Model
             }
             bool result = false;
             object value = Service.GetPropertyValue(anaValue, filtreAlani);
+            // As in the SQL (Is Null), a null value matches null and an empty entity reference.
+            bool esit = IsNull ? value == null || value.Equals(null) : object.Equals(value, deger);
 
             switch (filtreTipi)
             {
                 case FiltreTipleri.Esit:
-                    result= object.Equals(value, deger);
+                    result= esit;
                     break;
                 case FiltreTipleri.EsitDegil:
-                    result = !object.Equals(value, deger);
+                    result = !esit;
                     break;
                 case FiltreTipleri.Iceren:
                     int index = -1;
