@@ -5,7 +5,6 @@ using Core.Model;
 using Core.Model.Exceptions;
 using Core.Model.Permission;
 using ExpressionParser;
-using NordeZa.Entity.Fenromex;
 using NordeZa.Entity.Muhasebe;
 using NordeZa.Entity.Muhasebe.Raporlama;
 using Xunit;
@@ -75,19 +74,23 @@ namespace Tests
             Assert.True(Utility.Service.ReadEntity<PKulGrubu>(new Filtre("Adi", FiltreTipleri.Esit, adi)).IsNull);
         }
 
-        // A custom table numbers its rows itself: the insert brings the identity back into the
-        // entity; a required column left empty is refused before anything is written.
+        // A custom table numbers its rows itself, so its key, though required, is not asked of a
+        // new row (M13's payment types): the insert brings the identity back into the entity; a
+        // required column left empty is refused before anything is written.
         [Fact]
         public void Orm_CustomTableTakesItsIdentityAndRefusesAnEmptyRequiredColumn()
         {
-            SaticiFirmaGrup grup = Service.CreateEntity<SaticiFirmaGrup>();
-            grup.Adi = "Tedarikçi " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            grup.Setting().Update();
-            Assert.True(grup.ID > 0);
-            Assert.Equal(grup.ID, Utility.Service.ReadEntity<SaticiFirmaGrup>(new Filtre("Adi", FiltreTipleri.Esit, grup.Adi)).ID);
+            HesapPlani hesap = Utility.Service.ReadEntity<HesapPlani>(new Filtre("Kodu", FiltreTipleri.Esit, "770"));
+            TediyeTipi tip = Service.CreateEntity<TediyeTipi>();
+            tip.Adi = "Tediye " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            tip.HesapPlani = hesap;
+            tip.Setting().Update();
+            Assert.True(tip.ID > 0);
+            Assert.Equal(tip.ID, Utility.Service.ReadEntity<TediyeTipi>(new Filtre("Adi", FiltreTipleri.Esit, tip.Adi)).ID);
 
-            SaticiFirmaGrup bos = Service.CreateEntity<SaticiFirmaGrup>();
+            TediyeTipi bos = Service.CreateEntity<TediyeTipi>();
             bos.Adi = "";
+            bos.HesapPlani = hesap;
             Assert.Throws<NullException>(() => bos.Setting().Update());
         }
 

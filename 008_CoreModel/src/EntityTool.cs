@@ -372,7 +372,8 @@ namespace Core.Model
         private void PropertyValidate(FieldSettingAttribute field)
         {
             object value = Service.GetPropertyValue(entity, field.Name);
-            if (!field.IsNull)
+            // The key is not asked for: the insert itself gives it (identity or counter).
+            if (!field.IsNull && !field.IsIdentity)
             {
                 // A required field fails when null, DBNull, empty text, an unsaved entity,
                 // DateTime.MinValue or a numeric zero, so 0 is never accepted for required
