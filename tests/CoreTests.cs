@@ -123,5 +123,19 @@ namespace Tests
             Assert.Equal(1, kokler.Count);
             Assert.Equal("Gelirler", ((HPDinamikRaporItem)kokler[0]).Adi);
         }
+
+        // Form 57 counts each service kind, and list forms save each selected row, in a session of
+        // its own (new DbSession()); a long run of them must not use up the connection pool.
+        [Fact]
+        public void DbSession_ASessionPerRowLeavesNoConnectionOpen()
+        {
+            for (int i = 0; i < 150; i++)
+            {
+                using (DbSession session = new DbSession())
+                {
+                    Assert.Equal(1, Convert.ToInt32(session.ExecuteScalarSqlScript("SELECT 1", null)));
+                }
+            }
+        }
     }
 }

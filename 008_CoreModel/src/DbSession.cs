@@ -31,17 +31,11 @@ namespace Core.Model
             startedValue = _startedValue;
             Service.TemporyTransectionsAdd(this);
         }
-        /// <summary>
-        /// Creates a separate session and discards it; this instance gets no open connection and no
-        /// transaction.
-        /// </summary>
-        public DbSession()
+        public DbSession() : this(false, 1)
         {
-            new DbSession(false, 1);
         }
-        public DbSession(bool withTransection)
+        public DbSession(bool withTransection) : this(withTransection, 1)
         {
-            new DbSession(withTransection, 1);
         }
         public DbSession(bool withTransection, object _startedValue)
         {
