@@ -174,8 +174,8 @@ namespace Core.Model
             }
             bool result = false;
             object value = Service.GetPropertyValue(anaValue, filtreAlani);
-            // As in the SQL (Is Null), a null value matches null and an empty entity reference.
-            bool esit = IsNull ? value == null || value.Equals(null) : object.Equals(value, deger);
+            // As in the SQL (Is Null), null matches null and an empty entity reference.
+            bool esit = deger == null ? value == null || value.Equals(null) : object.Equals(value, deger);
 
             switch (filtreTipi)
             {
