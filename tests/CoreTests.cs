@@ -5,7 +5,8 @@ using Core.Model;
 using Core.Model.Exceptions;
 using Core.Model.Permission;
 using ExpressionParser;
-using NordeZa.Entity.Fenromex;
+using NordeZa.Entity.Muhasebe;
+using NordeZa.Entity.Muhasebe.Raporlama;
 using Xunit;
 
 namespace Tests
@@ -73,20 +74,68 @@ namespace Tests
             Assert.True(Utility.Service.ReadEntity<PKulGrubu>(new Filtre("Adi", FiltreTipleri.Esit, adi)).IsNull);
         }
 
-        // A custom table numbers its rows itself: the insert brings the identity back into the
-        // entity; a required column left empty is refused before anything is written.
+        // A custom table numbers its rows itself, so its key, though required, is not asked of a
+        // new row (M13's payment types): the insert brings the identity back into the entity; a
+        // required column left empty is refused before anything is written.
         [Fact]
         public void Orm_CustomTableTakesItsIdentityAndRefusesAnEmptyRequiredColumn()
         {
-            SaticiFirmaGrup grup = Service.CreateEntity<SaticiFirmaGrup>();
-            grup.Adi = "Tedarikçi " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            grup.Setting().Update();
-            Assert.True(grup.ID > 0);
-            Assert.Equal(grup.ID, Utility.Service.ReadEntity<SaticiFirmaGrup>(new Filtre("Adi", FiltreTipleri.Esit, grup.Adi)).ID);
+            HesapPlani hesap = Utility.Service.ReadEntity<HesapPlani>(new Filtre("Kodu", FiltreTipleri.Esit, "770"));
+            TediyeTipi tip = Service.CreateEntity<TediyeTipi>();
+            tip.Adi = "Tediye " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            tip.HesapPlani = hesap;
+            tip.Setting().Update();
+            Assert.True(tip.ID > 0);
+            Assert.Equal(tip.ID, Utility.Service.ReadEntity<TediyeTipi>(new Filtre("Adi", FiltreTipleri.Esit, tip.Adi)).ID);
 
-            SaticiFirmaGrup bos = Service.CreateEntity<SaticiFirmaGrup>();
+            TediyeTipi bos = Service.CreateEntity<TediyeTipi>();
             bos.Adi = "";
+            bos.HesapPlani = hesap;
             Assert.Throws<NullException>(() => bos.Setting().Update());
+        }
+
+        // The company/period form empties the accounts' cache; an account is then read by its ID
+        // (as CariHesapView and KurumHesapView read theirs) from the database.
+        [Fact]
+        public void ReadEntity_ByIdReadsACacheableEntityThatIsNotCached()
+        {
+            long id = Utility.Service.ReadEntity<HesapPlani>(new Filtre("Kodu", FiltreTipleri.Esit, "770")).ID;
+            Core.Model.Cache.Cache.CleareCache<HesapPlani>();
+            Assert.Equal("770", Utility.Service.ReadEntity<HesapPlani>(id).Kodu);
+        }
+
+        // U17: the dynamic report lays itself out from its sections that have no parent section.
+        [Fact]
+        public void HPDinamikRapor_RootItemsAreTheSectionsWithoutAParent()
+        {
+            HPDinamikRapor rapor = Service.CreateEntity<HPDinamikRapor>();
+            rapor.Adi = "Gelir Tablosu";
+            HPDinamikRaporItem gelir = Service.CreateEntity<HPDinamikRaporItem>();
+            gelir.Adi = "Gelirler";
+            HPDinamikRaporItem satis = Service.CreateEntity<HPDinamikRaporItem>();
+            satis.Adi = "Satışlar";
+            satis.UstItem = gelir;
+            rapor.Items.Ekle(gelir);
+            rapor.Items.Ekle(satis);
+            rapor.Setting().Update();
+
+            IEntityList kokler = Utility.Service.ReadEntity<HPDinamikRapor>(rapor.ID).RootItems;
+            Assert.Equal(1, kokler.Count);
+            Assert.Equal("Gelirler", ((HPDinamikRaporItem)kokler[0]).Adi);
+        }
+
+        // Form 57 counts each service kind, and list forms save each selected row, in a session of
+        // its own (new DbSession()); a long run of them must not use up the connection pool.
+        [Fact]
+        public void DbSession_ASessionPerRowLeavesNoConnectionOpen()
+        {
+            for (int i = 0; i < 150; i++)
+            {
+                using (DbSession session = new DbSession())
+                {
+                    Assert.Equal(1, Convert.ToInt32(session.ExecuteScalarSqlScript("SELECT 1", null)));
+                }
+            }
         }
     }
 }
