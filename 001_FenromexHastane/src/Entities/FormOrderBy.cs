@@ -1,11 +1,12 @@
 namespace Fenromex.Hastane.Entities
 {
     /// <summary>
-    /// No explicit values are given, so Tarih is 0 and GssTakipNo is 1.
+    /// No explicit values are given, so Tarih is 0, GssTakipNo is 1 and FormId is 2.
     /// </summary>
     public enum FormOrderBy
     {
         Tarih,
-        GssTakipNo
+        GssTakipNo,
+        FormId
     }
 }

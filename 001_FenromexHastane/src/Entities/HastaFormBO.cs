@@ -340,6 +340,14 @@ namespace Fenromex.Hastane.Entities
             {
                 query.WhereAdd("[dbo].[HastaForm.ExistsMuayeneNormal](HF.FORM_ID) = 1 ");
             }
+            if (formKriter.HasFlag(FormKriter.BCFormID))
+            {
+                query.WhereAdd("HF.BAGLI_FORM_ID = ?", hastaForm.FormID);
+            }
+            if (formKriter.HasFlag(FormKriter.OrjinalFormIDHastaNo))
+            {
+                query.WhereAdd("HF.BAGLI_FORM_ID = ?", hastaForm.BagliFormID > 0 ? hastaForm.BagliFormID : hastaForm.FormID);
+            }
 
             if (orderBy == FormOrderBy.Tarih)
             {
@@ -348,6 +356,10 @@ namespace Fenromex.Hastane.Entities
             else if (orderBy == FormOrderBy.GssTakipNo)
             {
                 query.OrderBy("HF.GSS_TAKIP_NO");
+            }
+            else if (orderBy == FormOrderBy.FormId)
+            {
+                query.OrderBy("HF.FORM_ID");
             }
 
             return FromByQueryAsList(query, userInfo);

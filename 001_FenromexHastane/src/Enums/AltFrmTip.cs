@@ -15,6 +15,8 @@ namespace Fenromex.Hastane.Enums
         [DBValue("10")]
         Diyaliz = 3,
         [DBValue("14")]
-        FTR = 4
+        FTR = 4,
+        [DBValue("16")]
+        Rapor = 5
     }
 }
