@@ -3,7 +3,7 @@
 # under .run/, the SQL Server stand-in (stubs/sqlserver) in front of it, and the other stand-ins of
 # stubs/ as they come in. On a fresh data folder the database is created through the stand-in by
 # db/create.sh.  Usage: scripts/services.sh start|stop
-# Settings: SQLSERVER_PORT (1433), SQLSERVER_DATABASE (ZALTARIO).
+# Settings: SQLSERVER_PORT (1433), SQLSERVER_DATABASE (ZALTARIO), MEDULA_PORT (18093).
 set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 run=$root/.run
@@ -38,8 +38,15 @@ start)
   if [ -n "$fresh" ]; then
     "$root/db/create.sh"
   fi
+  # The SGK Medula stand-in (stubs/medula), built here when it is not yet.
+  medula=$root/stubs/medula/bin/Debug/net10.0/medula-stub.dll
+  [ -f "$medula" ] || dotnet build "$root/stubs/medula/medula.csproj" -v q -nologo >"$run/medula-build.log"
+  dotnet "$medula" "${MEDULA_PORT:-18093}" "$run/medula" >"$run/medula.log" 2>&1 &
+  echo $! >"$run/medula.pid"
   ;;
 stop)
+  [ -f "$run/medula.pid" ] && kill "$(cat "$run/medula.pid")" 2>/dev/null || true
+  rm -f "$run/medula.pid"
   [ -f "$run/sqlserver.pid" ] && kill "$(cat "$run/sqlserver.pid")" 2>/dev/null || true
   rm -f "$run/sqlserver.pid"
   [ -f "$run/mysql.pid" ] && kill "$(cat "$run/mysql.pid")" 2>/dev/null || true

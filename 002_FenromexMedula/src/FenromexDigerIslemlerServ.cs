@@ -35,7 +35,7 @@ namespace Fenromex.Medula
             DbTable table = new DbTable();
             
             //xml dosyasını indirmek için bağlanıyoruz.
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://www.tcmb.gov.tr/kurlar/today.xml");
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(global::Fenromex.Medula.Properties.Settings.Default.TcmbKurlarUrl);
             request.Method = "GET";
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             Stream receiveStream = response.GetResponseStream();

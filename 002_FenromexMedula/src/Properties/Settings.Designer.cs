@@ -14,7 +14,7 @@ namespace Fenromex.Medula.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://saglikt.sgk.gov.tr/medula/hastane/hastaKabulIslemleriWS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18093/medula/hastane/hastaKabulIslemleriWS")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         public string Fenromex_Medula_hastaKabulIslemleri_HastaKabulIslemleriService {
@@ -24,7 +24,7 @@ namespace Fenromex.Medula.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://medula.sgk.gov.tr/medula/hastane/yardimciIslemlerWS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18093/medula/hastane/yardimciIslemlerWS")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         public string Fenromex_Medula_yardimciIslemlerWS_YardimciIslemlerService {
@@ -34,7 +34,7 @@ namespace Fenromex.Medula.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://saglikt.sgk.gov.tr/medula/hastane/hizmetKayitIslemleriWS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18093/medula/hastane/hizmetKayitIslemleriWS")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         public string Fenromex_Medula_hizmetKayitIslemleriWS_HizmetKayitIslemleriServiceService {
@@ -44,7 +44,7 @@ namespace Fenromex.Medula.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://saglikt.sgk.gov.tr/medula/hastane/faturaKayitIslemleriWS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18093/medula/hastane/faturaKayitIslemleriWS")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         public string Fenromex_Medula_faturaKayitIslemleriWS_FaturaKayitIslemleriService {
@@ -54,7 +54,7 @@ namespace Fenromex.Medula.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://saglikt.sgk.gov.tr/medula/hastane/takipFormuIslemleriWS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18093/medula/hastane/takipFormuIslemleriWS")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         public string Fenromex_Medula_takipFormuIslemleriWS_TakipFormuIslemleriService {
@@ -64,7 +64,7 @@ namespace Fenromex.Medula.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://saglikt.sgk.gov.tr/medula/hastane/taahhutIslemleriWS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18093/medula/hastane/taahhutIslemleriWS")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         public string Fenromex_Medula_taahhutIslemleriWS_TaahhutIslemleriService {
@@ -74,7 +74,7 @@ namespace Fenromex.Medula.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://saglikt.sgk.gov.tr/medula/hastane/ortodontiIslemleriWS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18093/medula/hastane/ortodontiIslemleriWS")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         public string Fenromex_Medula_ortodontiIslemleriWS_OrtodontiIslemleriService {
@@ -84,7 +84,7 @@ namespace Fenromex.Medula.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://saglikt.sgk.gov.tr/medula/hastane/sevkIslemleriWS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18093/medula/hastane/sevkIslemleriWS")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         public string Fenromex_Medula_sevkIslemleriWS_SevkIslemleriService {
@@ -94,7 +94,7 @@ namespace Fenromex.Medula.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost:80/WS_isGoremezlik2011/services/SorgulaWS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18093/WS_isGoremezlik2011/services/SorgulaWS")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         public string Fenromex_Medula_isGoremezlikWS_SorgulaWSService {
@@ -104,7 +104,7 @@ namespace Fenromex.Medula.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://medeczane.sgk.gov.tr/eczanews/services/SaglikTesisiRaporIslemleri")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18093/eczanews/services/SaglikTesisiRaporIslemleri")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         public string Fenromex_Medula_eraporWS_SaglikTesisiRaporIslemleriService {
@@ -114,7 +114,7 @@ namespace Fenromex.Medula.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://medeczane.sgk.gov.tr/medula/eczane/saglikTesisiReceteIslemleriWS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18093/medula/eczane/saglikTesisiReceteIslemleriWS")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         public string Fenromex_Medula_ereceteIslemeriWS_SaglikTesisiReceteIslemleriService {
@@ -124,7 +124,7 @@ namespace Fenromex.Medula.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://medula.sgk.gov.tr/medula/hastane/raporIslemleriWS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18093/medula/hastane/raporIslemleriWS")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         public string Fenromex_Medula_raporIslemleriWS_RaporIslemleriService {
@@ -134,7 +134,7 @@ namespace Fenromex.Medula.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://medeczane.sgk.gov.tr/medula/eczane/saglikTesisiYardimciIslemleriWS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18093/medula/eczane/saglikTesisiYardimciIslemleriWS")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         public string Fenromex_Medula_saglikTesisiYardimciIslemleriWS_SaglikTesisiYardimciIslemleriService {
@@ -144,7 +144,7 @@ namespace Fenromex.Medula.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://optik.sgk.gov.tr/medula/optik/OptikSaglikTesisiReceteIslemleriWS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18093/medula/optik/OptikSaglikTesisiReceteIslemleriWS")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         public string Fenromex_Medula_OptikSaglikTesisiReceteIslemleriWS_OptikSaglikTesisiReceteIslemleriService {
@@ -154,12 +154,21 @@ namespace Fenromex.Medula.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://optik.sgk.gov.tr/medula/optik/OptikSaglikTesisiRaporIslemleriWS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18093/medula/optik/OptikSaglikTesisiRaporIslemleriWS")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         public string Fenromex_Medula_optikSaglikTesisiRaporIslemleriWS_OptikSaglikTesisiRaporIslemleriService {
             get {
                 return ((string)(this["Fenromex_Medula_optikSaglikTesisiRaporIslemleriWS_OptikSaglikTesisiRaporIslemleriService"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18093/kurlar/today.xml")]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string TcmbKurlarUrl {
+            get {
+                return ((string)(this["TcmbKurlarUrl"]));
             }
         }
     }
