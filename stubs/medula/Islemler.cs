@@ -132,10 +132,15 @@ public class Islemler
         else kayit.Add(new XElement(ad, deger));
     }
 
-    static string Ad(string koleksiyon) => koleksiyon switch
+    // The not-found message, in the words the callers look for.
+    static string Bulunamadi(string koleksiyon, string no) => koleksiyon switch
     {
-        "takip" => "Takip", "fatura" => "Fatura", "recete" or "optikRecete" => "Reçete", "sevk" => "Sevk",
-        "taahhut" => "Taahhüt", "takipFormu" => "Takip Formu", "ortodonti" => "Ortodonti Formu", _ => "Rapor",
+        "takip" => no + " nolu sistemde bir takip kaydı bulunamadı",
+        "recete" => "E-Reçete kaydı bulunamadı: " + no,
+        "optikRecete" => "Reçete Bulunamadı: " + no,
+        "fatura" => "Fatura Bulunamadı: " + no, "sevk" => "Sevk Bulunamadı: " + no, "taahhut" => "Taahhüt Bulunamadı: " + no,
+        "takipFormu" => "Takip Formu Bulunamadı: " + no, "ortodonti" => "Ortodonti Formu Bulunamadı: " + no,
+        _ => "Rapor Bulunamadı: " + no,
     };
 
     static DateTime? Tarih(string s) =>
@@ -176,13 +181,13 @@ public class Islemler
         {
             string no = Deger(istek, alan);
             if (Bos(no)) throw new Red("9003", alan + " girilmemiş");
-            return new List<XElement> { depo.Bul(islem.Koleksiyon, no) ?? throw new Red(yok, Ad(islem.Koleksiyon) + " Bulunamadı: " + no) };
+            return new List<XElement> { depo.Bul(islem.Koleksiyon, no) ?? throw new Red(yok, Bulunamadi(islem.Koleksiyon, no)) };
         }
         var k = islem.Secenek["alan"].Split('=');
         string deger = Deger(istek, k[1]);
         if (Bos(deger)) throw new Red("9003", k[1] + " girilmemiş");
         var liste = depo.Kayitlar(islem.Koleksiyon).Where(r => Deger(r, k[0]) == deger).ToList();
-        if (liste.Count == 0) throw new Red(yok, Ad(islem.Koleksiyon) + " Bulunamadı: " + deger);
+        if (liste.Count == 0) throw new Red(yok, Bulunamadi(islem.Koleksiyon, deger));
         return liste;
     }
 
@@ -202,7 +207,7 @@ public class Islemler
         if (islem.Secenek.TryGetValue("takip", out var takipAlani))
         {
             string takipNo = Deger(istek, takipAlani);
-            takip = depo.Bul("takip", takipNo) ?? throw new Red("9002", "Takip Bulunamadı: " + takipNo);
+            takip = depo.Bul("takip", takipNo) ?? throw new Red("9002", Bulunamadi("takip", takipNo));
         }
         if (islem.Secenek.TryGetValue("tekil", out var tekil))
         {
@@ -223,7 +228,7 @@ public class Islemler
         if (islem.Secenek.TryGetValue("ic", out var ic))
             foreach (var d in kayit.Descendants(ic).ToList()) d.SetElementValue(numara, no);
         if (islem.Secenek.ContainsKey("cikti"))
-            kayit.Add(new XElement(islem.Koleksiyon + "Cikti", Ad(islem.Koleksiyon) + " No: " + no + "\n" + string.Join("\n",
+            kayit.Add(new XElement(islem.Koleksiyon + "Cikti", islem.Koleksiyon + " No: " + no + "\n" + string.Join("\n",
                 kayit.Descendants().Where(d => !d.HasElements && d.Value.Length > 0).Select(d => d.Name.LocalName + ": " + d.Value))));
         return Cevap(servis, yer != null ? new XElement(yer, kayit.Elements()) : kayit.Elements());
     }
@@ -305,7 +310,7 @@ public class Islemler
         if (istekAlani && !verilen) throw new Red("9003", "Sorgu bilgisi girilmemiş");
         var bulunan = kayitlar.ToList();
         if (bulunan.Count == 0 && islem.Secenek.TryGetValue("yok", out var yok))
-            throw new Red(yok, Ad(islem.Koleksiyon) + " Bulunamadı");
+            throw new Red(yok, Bulunamadi(islem.Koleksiyon, ""));
         string ad = islem.Secenek["liste"];
         islem.Secenek.TryGetValue("oge", out var oge);
         return Cevap(servis, bulunan.Select(k =>
@@ -344,7 +349,7 @@ public class Islemler
         string ilgili = Deger(istek, "takipNo");
         string basvuruNo;
         if (!Bos(ilgili))
-            basvuruNo = Deger(depo.Bul("takip", ilgili) ?? throw new Red("9002", ilgili + " nolu sistemde bir takip kaydı bulunamadı"), "hastaBasvuruNo");
+            basvuruNo = Deger(depo.Bul("takip", ilgili) ?? throw new Red("9002", Bulunamadi("takip", ilgili)), "hastaBasvuruNo");
         else
             basvuruNo = depo.YeniNumara();
         var adli = depo.Kayitlar("takip").Where(k => Deger(k, "hastaTCKimlikNo") == tc && !(Deger(k, "provizyonTipi") ?? "N").Equals("N") && Deger(k, "provizyonTipi") != "")
@@ -374,7 +379,7 @@ public class Islemler
     {
         string takipNo = Deger(istek, "takipNo");
         if (Bos(takipNo)) throw new Red("9003", "takipNo girilmemiş");
-        var takip = depo.Bul("takip", takipNo) ?? throw new Red("9002", "Takip Bulunamadı: " + takipNo);
+        var takip = depo.Bul("takip", takipNo) ?? throw new Red("9002", Bulunamadi("takip", takipNo));
         Degisebilir(takip);
         return takip;
     }
@@ -457,7 +462,7 @@ public class Islemler
         {
             string takipNo = Deger(satir, "takipNo");
             var takip = depo.Bul("takip", takipNo);
-            string hata = takip == null ? "9002:Takip Bulunamadı: " + takipNo
+            string hata = takip == null ? "9002:" + Bulunamadi("takip", takipNo)
                 : !Bos(basvuruNo) && Deger(takip, "hastaBasvuruNo") != basvuruNo ? "9007:Takip " + takipNo + " " + basvuruNo + " nolu başvuruya ait değil"
                 : !Bos(Deger(takip, "faturaTeslimNo")) ? "9004:Takip " + takipNo + " daha önce faturalanmış: " + Deger(takip, "faturaTeslimNo")
                 : !takip.Elements("islem").Any() ? "9008:Takip " + takipNo + " için kayıtlı hizmet yok"
@@ -491,7 +496,7 @@ public class Islemler
     {
         var numaralar = istek.Elements().Where(e => e.Name.LocalName == "faturaTeslimNo").Select(e => e.Value.Trim()).ToList();
         if (numaralar.Count == 0) throw new Red("9003", "faturaTeslimNo girilmemiş");
-        var faturalar = numaralar.Select(n => depo.Bul("fatura", n) ?? throw new Red("9002", "Fatura Bulunamadı: " + n)).ToList();
+        var faturalar = numaralar.Select(n => depo.Bul("fatura", n) ?? throw new Red("9002", Bulunamadi("fatura", n))).ToList();
         foreach (var fatura in faturalar)
         {
             foreach (var takip in depo.Kayitlar("takip").Where(t => Deger(t, "faturaTeslimNo") == fatura.Attribute("no").Value))
@@ -516,7 +521,7 @@ public class Islemler
     XElement Guncelle(string servis, XElement istek)
     {
         string no = Deger(istek, "raporTakipNo");
-        var kayit = depo.Bul("rapor", no) ?? throw new Red("1", "Rapor Bulunamadı: " + no);
+        var kayit = depo.Bul("rapor", no) ?? throw new Red("1", Bulunamadi("rapor", no));
         foreach (var yeni in istek.Descendants().Where(d => !d.HasElements && d.Value.Length > 0 && d.Name.LocalName != "raporTakipNo"))
         {
             var eski = Ilk(kayit, yeni.Name.LocalName);

@@ -1,0 +1,84 @@
+using System;
+using Fenromex.DBLayer;
+using Fenromex.DBLayer.Queries;
+using Fenromex.Hastane.Entities;
+using Fenromex.Hastane.Enums;
+using Fenromex.Helper;
+using Fenromex.Medula;
+using Fenromex.Medula.Servis;
+using Xunit;
+
+namespace Tests
+{
+    public class MedulaStandIn : StandIn
+    {
+        public MedulaStandIn() : base("medula", 18093) { }
+    }
+
+    /// <summary>
+    /// The Medula jobs of 002 (F3-F11) through its own services, on the database ZaltaRio (SQL Server
+    /// stand-in; SQLSERVER_PORT when it is not 1433) and the SGK stand-in of stubs/medula. Each test
+    /// enters its own patient form.
+    /// </summary>
+    public class MedulaTests : IClassFixture<MedulaStandIn>
+    {
+        readonly UserInfo userInfo;
+        readonly EntityManager em = new EntityManager();
+        readonly string ek = Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        public MedulaTests()
+        {
+            string port = Environment.GetEnvironmentVariable("SQLSERVER_PORT");
+            Database.SetDefaultConnectionString("Server=127.0.0.1" + (port == null ? "" : "," + port) + ";Database=ZaltaRio;User Id=APP_USER;Password=zaltario");
+            userInfo = new UserInfo("test", "");
+        }
+
+        T Ekle<T>(T nesne) { em.Insert(nesne); return nesne; }
+
+        HastaForm Form(int formID)
+        {
+            return QueryBase.From("HastaForm", "HF").WhereAdd("HF.FORM_ID = ?", formID).Single<HastaForm>();
+        }
+
+        // An outpatient SGK form of the insured 10000000146 (known to the stand-in) with one service of
+        // the given SUT code.
+        HastaForm SgkFormu(string sutKodu = "520030", MedulaİşlemTipi islemTipi = MedulaİşlemTipi.muayeneBilgisi)
+        {
+            var sozlesme = Ekle(new Sozlesme { SozlesmeAdi = "SGK " + ek, Sgk = EvetHayirInt.Evet, GSSTakipNoAlsin = EvetHayir.Evet });
+            var kurum = Ekle(new AnlasmaliKurum { KurumAdi = "SGK " + ek, SozlesmeID = sozlesme.SozlesmeID, DevredilenKurum = 1 });
+            var hasta = Ekle(new Hasta { Adi = "ALİ", Soyadi = "VELİ", TcNo = "10000000146", Cinsiyet = Cinsiyet.Erkek, DogumTarihi = new DateTime(1980, 5, 4), Sigortalituru = Sigortalituru.Çalışan });
+            var tedaviTipi = Ekle(new HastaKabulTedaviTipi { Adi = "Normal " + ek, MedulaKod = 0 });
+            var takipTipi = Ekle(new HastaKabulTakipTipi { Adi = "Normal " + ek, MedulaKod = "N" });
+            var kabulSekli = Ekle(new HastaKabulSekli { Adi = "Poliklinik " + ek, EpikirizZorunluDegil = EvetHayirInt.Evet });
+            var form = Ekle(new HastaForm
+            {
+                HastaID = hasta.HastaID, KurumID = kurum.KurumID, SozlesmeID = sozlesme.SozlesmeID, Tarih = DateTime.Today,
+                FrmTip = FrmTip.Ayaktan, AltFrmTip = AltFrmTip.Normal, TedaviTuru = TedaviTuru.Ayaktan, BransKodu = 1500, GelisSekli = "N",
+                TedaviTipi = tedaviTipi.ID, TakipTipi = takipTipi.ID, KabulSekli = kabulSekli.ID,
+                AcikKapali = AcikKapali.FormAcik, IptalFlg = EvetHayirInt.Hayir
+            });
+            var tur = Ekle(new HizmetTuru { Adi = "Tür " + ek, GssIslemTipi = islemTipi });
+            var hizmet = Ekle(new Hizmet { KodText = sutKodu, Adi = "Hizmet " + ek, TurID = tur.KodID, HizmetTip = HizmetTipi.Muayene });
+            Ekle(new HastaFormItem { FormID = form.FormID, HizmetID = hizmet.KodID, FrmTip = FrmTip.Ayaktan, Tarih = DateTime.Now, Miktar = 1, IptalFlg = EvetHayir.Hayir });
+            return form;
+        }
+
+        [Fact]
+        public void F3_Provizyon_takip_numarasi_alir_okunur_iptal_edilince_bilinmez()
+        {
+            var form = SgkFormu();
+            var cevap = new HastaKabulIslemleri(form.FormID, userInfo).hastaKabul(false);
+
+            string takipNo = cevap.provizyonCevapDVO.takipNo;
+            Assert.False(string.IsNullOrEmpty(takipNo));
+            Assert.Equal(takipNo, Form(form.FormID).GssTakipNo);
+            Assert.Equal(cevap.provizyonCevapDVO.hastaBasvuruNo, Form(form.FormID).GssHastaBasvuruNo);
+            Assert.Equal(takipNo, HastaKabulIslemleri.hastaKabulOku(takipNo, userInfo).takipNo);
+
+            new HastaKabulIslemleri(form.FormID, userInfo).hastaKabulIptal();
+            Assert.True(string.IsNullOrEmpty(Form(form.FormID).GssTakipNo));
+            var hata = Assert.Throws<MedulaException>(() => HastaKabulIslemleri.hastaKabulOku(takipNo, userInfo));
+            Assert.Equal("9002", hata._sonucKodu);
+        }
+    }
+}
