@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using Fenromex.DBLayer;
 using Fenromex.DBLayer.Queries;
 using Fenromex.Hastane.Entities;
 using Fenromex.Hastane.Enums;
+using Fenromex.Hastane.Servisler;
 using Fenromex.Helper;
 using Fenromex.Medula;
 using Fenromex.Medula.Servis;
@@ -47,7 +49,7 @@ namespace Tests
             var sozlesme = Ekle(new Sozlesme { SozlesmeAdi = "SGK " + ek, Sgk = EvetHayirInt.Evet, GSSTakipNoAlsin = EvetHayir.Evet });
             var kurum = Ekle(new AnlasmaliKurum { KurumAdi = "SGK " + ek, SozlesmeID = sozlesme.SozlesmeID, DevredilenKurum = 1 });
             var hasta = Ekle(new Hasta { Adi = "ALİ", Soyadi = "VELİ", TcNo = "10000000146", Cinsiyet = Cinsiyet.Erkek, DogumTarihi = new DateTime(1980, 5, 4), Sigortalituru = Sigortalituru.Çalışan });
-            var tedaviTipi = Ekle(new HastaKabulTedaviTipi { Adi = "Normal " + ek, MedulaKod = 0 });
+            var tedaviTipi = Ekle(new HastaKabulTedaviTipi { ID = new Random().Next(100000, int.MaxValue), Adi = "Normal " + ek, MedulaKod = 0 });
             var takipTipi = Ekle(new HastaKabulTakipTipi { Adi = "Normal " + ek, MedulaKod = "N" });
             var kabulSekli = Ekle(new HastaKabulSekli { Adi = "Poliklinik " + ek, EpikirizZorunluDegil = EvetHayirInt.Evet });
             var form = Ekle(new HastaForm
@@ -57,10 +59,33 @@ namespace Tests
                 TedaviTipi = tedaviTipi.ID, TakipTipi = takipTipi.ID, KabulSekli = kabulSekli.ID,
                 AcikKapali = AcikKapali.FormAcik, IptalFlg = EvetHayirInt.Hayir
             });
+            Kalem(form, sutKodu, islemTipi);
+            return form;
+        }
+
+        HastaFormItem Kalem(HastaForm form, string sutKodu, MedulaİşlemTipi islemTipi)
+        {
             var tur = Ekle(new HizmetTuru { Adi = "Tür " + ek, GssIslemTipi = islemTipi });
             var hizmet = Ekle(new Hizmet { KodText = sutKodu, Adi = "Hizmet " + ek, TurID = tur.KodID, HizmetTip = HizmetTipi.Muayene });
-            Ekle(new HastaFormItem { FormID = form.FormID, HizmetID = hizmet.KodID, FrmTip = FrmTip.Ayaktan, Tarih = DateTime.Now, Miktar = 1, IptalFlg = EvetHayir.Hayir });
-            return form;
+            return Ekle(new HastaFormItem { FormID = form.FormID, HizmetID = hizmet.KodID, FrmTip = FrmTip.Ayaktan, Tarih = DateTime.Now, Miktar = 1, IptalFlg = EvetHayir.Hayir });
+        }
+
+        // The form with an examination (520030, 45.50 in the stand-in's SUT list), a blood count
+        // (900210, 12.40) and a diagnosis, its follow-up taken and the form closed.
+        HastaForm TakipliKapaliForm()
+        {
+            var form = SgkFormu();
+            Kalem(form, "900210", MedulaİşlemTipi.tahlilBilgileri);
+            var teshis = Ekle(new Teshisler { Kod = "J06.9", TeshisAdi = "Akut üst solunum yolu enfeksiyonu " + ek });
+            Ekle(new DoktorTani { FormID = form.FormID, TeshisID = teshis.TeshisId, TanıTipi = TanıTipi.Kesin_Tanı, BirincilTani = EvetHayir.Evet, IptalFlg = EvetHayirInt.Hayir });
+            new HastaKabulIslemleri(form.FormID, userInfo).hastaKabul(false);
+            new HastaFormServis(userInfo).FormuKapat(form.FormID);
+            return Form(form.FormID);
+        }
+
+        List<HastaFormItem> Kalemler(int formID)
+        {
+            return QueryBase.From("HastaFormItem", "HFI").WhereAdd("HFI.FORM_ID = ?", formID).AsList<HastaFormItem>();
         }
 
         [Fact]
@@ -79,6 +104,37 @@ namespace Tests
             Assert.True(string.IsNullOrEmpty(Form(form.FormID).GssTakipNo));
             var hata = Assert.Throws<MedulaException>(() => HastaKabulIslemleri.hastaKabulOku(takipNo, userInfo));
             Assert.Equal("9002", hata._sonucKodu);
+        }
+
+        [Fact]
+        public void F4_Hizmet_kaydi_her_kaleme_islem_sira_no_verir()
+        {
+            var form = TakipliKapaliForm();
+            var cevap = new HizmetKayit(form.FormID, 0, userInfo).MedulayaGonder();
+
+            Assert.Equal("0000", cevap.hizmetKayitCevapDVO.sonucKodu);
+            var kalemler = Kalemler(form.FormID);
+            Assert.Equal(2, kalemler.Count);
+            Assert.All(kalemler, k => Assert.False(string.IsNullOrEmpty(k.GssIslemSiraNo)));
+            Assert.NotEqual(kalemler[0].GssIslemSiraNo, kalemler[1].GssIslemSiraNo);
+            Assert.Equal("0000", new HizmetKayit(form.FormID, 0, userInfo).HizmetOku(form.FormID).sonucKodu);
+        }
+
+        [Fact]
+        public void F5_Fatura_takibin_islemlerini_toplar_ikinci_kez_kesilmez()
+        {
+            var form = TakipliKapaliForm();
+            new HizmetKayit(form.FormID, 0, userInfo).MedulayaGonder();
+            var servis = new ServFaturaKayitIslemleri(userInfo);
+
+            var fatura = servis.FaturaKayit(form.FormID, DateTime.Today);
+
+            Assert.False(string.IsNullOrEmpty(fatura.faturaTeslimNo));
+            Assert.Equal(57.90, fatura.faturaDetaylari[0].takipToplamTutar, 2);
+            Assert.Equal(fatura.faturaTeslimNo, HastaKabulIslemleri.hastaKabulOku(form.GssTakipNo, userInfo).faturaTeslimNo);
+            Assert.Contains(Kalemler(form.FormID), k => k.GssTutar == 12.40m);
+            var hata = Assert.Throws<UyariException>(() => servis.FaturaKayit(form.FormID, DateTime.Today));
+            Assert.Contains("Zaten Kesilmiş", hata.Message);
         }
     }
 }

@@ -1,6 +1,6 @@
 -- What 002's Medula jobs read and no file defines: the functions that give the provision request and the
 -- service records of a form (002 Servis/HastaKabulIslemleri, Servis/HizmetKayit, YardimciServisler/
--- HizmetKayitItems), and the tables of the exchange rates, the call log and Armakom 112
+-- HizmetKayitItems), the items' Medula errors, and the tables of the exchange rates, the call log and Armakom 112
 -- (FenromexDigerIslemlerServ, ServArmakom112). Plain bodies over the tables of 02-nordeza.sql and
 -- 11-tables.sql; the facility code is PARAMETRELER.GSS_USER_NAME; an active form item has IPTAL_FLG 'H'.
 
@@ -167,11 +167,11 @@ SELECT v.hizmetSunucuRefNo, v.sutKodu, v.bransKodu, v.drTescilNo, v.drAnesteziTe
 FROM [MEDULA_HIZMET_KAYIT_VIEW] v WHERE v.[FORM_ID] = @FORM_ID AND v.GssIslemTipi = 'hastaYatisBilgileri')
 GO
 
--- Diagnoses: the doctor's (outpatient) and the stay's (inpatient); the reference carries TANI, which
--- HizmetKayit tells from the items' references by.
+-- Diagnoses: the doctor's (outpatient) and the stay's (inpatient), kind O/K/A as 1 (preliminary), 2 (final),
+-- 3 (differential); the reference carries TANI, which HizmetKayit tells from the items' references by.
 CREATE FUNCTION [dbo].[Medula.hizmetKayit.taniBilgisiAyaktan] (@FORM_ID INT)
 RETURNS TABLE AS RETURN (
-SELECT t.[KOD] AS taniKodu, COALESCE(dt.[TIP], '1') AS taniTipi, CONCAT('TANI', dt.[IDENTYID]) AS hizmetSunucuRefNo,
+SELECT t.[KOD] AS taniKodu, CASE dt.[TIP] WHEN 'K' THEN '2' WHEN 'A' THEN '3' ELSE '1' END AS taniTipi, CONCAT('TANI', dt.[IDENTYID]) AS hizmetSunucuRefNo,
        CASE WHEN dt.[BIRINCIL_TANI] IN ('1', 'E') THEN 'E' ELSE 'H' END AS birincilTani, CAST(NULL AS NVARCHAR(20)) AS ozelDurum
 FROM [DOKTOR_TANI] dt INNER JOIN [TESHISLER] t ON t.[TESHIS_ID] = dt.[TESHIS_ID]
 WHERE dt.[FORM_ID] = @FORM_ID AND COALESCE(dt.[IPTAL_FLG], 0) = 0)
@@ -179,10 +179,19 @@ GO
 
 CREATE FUNCTION [dbo].[Medula.hizmetKayit.taniBilgisiYatan] (@FORM_ID INT)
 RETURNS TABLE AS RETURN (
-SELECT t.[KOD] AS taniKodu, COALESCE(yt.[TIP], '1') AS taniTipi, CONCAT('TANI', yt.[IDENTYID]) AS hizmetSunucuRefNo,
+SELECT t.[KOD] AS taniKodu, CASE yt.[TIP] WHEN 'K' THEN '2' WHEN 'A' THEN '3' ELSE '1' END AS taniTipi, CONCAT('TANI', yt.[IDENTYID]) AS hizmetSunucuRefNo,
        CASE WHEN yt.[BIRINCIL_TANI] IN ('1', 'E') THEN 'E' ELSE 'H' END AS birincilTani, CAST(NULL AS NVARCHAR(20)) AS ozelDurum
 FROM [HASTA_YATIS_TANI] yt INNER JOIN [TESHISLER] t ON t.[TESHIS_ID] = yt.[TESHIS_ID]
 WHERE yt.[FORM_ID] = @FORM_ID)
+GO
+
+-- The Medula error of each item of a form that the service record refused (HizmetKayit).
+CREATE TABLE [HASTA_FORM_ITEM_MEDULA_HATA_MESAJI] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [FORM_ID] INT NULL,
+    [ITEM_ID] INT NULL,
+    [HATA_MESAJ] NVARCHAR(MAX) NULL
+)
 GO
 
 -- TCMB exchange rates (tcmbKurGuncelle), the call-centre log (CagriKaydet).

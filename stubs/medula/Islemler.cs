@@ -400,14 +400,15 @@ public class Islemler
     }
 
     // Service records of a follow-up: every member of the request with a hizmetSunucuRefNo is one; each
-    // gets an operation number (islemSiraNo) and its price. A batch with a faulty record keeps nothing.
+    // gets an operation number (islemSiraNo) and its price. The diagnoses (tanilar) are kept with the
+    // follow-up, not priced. A batch with a faulty record keeps nothing.
     XElement HizmetKayit(string servis, XElement istek)
     {
         var takip = AcikTakip(istek);
         string basvuruNo = Deger(istek, "hastaBasvuruNo");
         if (!Bos(basvuruNo) && basvuruNo != Deger(takip, "hastaBasvuruNo"))
             throw new Red("9002", "Takip " + takip.Attribute("no").Value + " bu başvuruya ait değil: " + basvuruNo);
-        var ogeler = istek.Elements().Where(e => e.Element("hizmetSunucuRefNo") != null).ToList();
+        var ogeler = istek.Elements().Where(e => e.Element("hizmetSunucuRefNo") != null && e.Name.LocalName != "tanilar").ToList();
         if (ogeler.Count == 0) throw new Red("9003", "Kaydedilecek hizmet yok");
         var hatali = new List<XElement>();
         var yeni = new List<XElement>();
@@ -429,19 +430,19 @@ public class Islemler
                 new XAttribute("tutar", Para(tutar.Value)), new XElement(oge)));
         }
         if (hatali.Count > 0) return Hata(servis, "hizmetKayit", "9005", "Hatalı kayıtlar var, hiçbir hizmet kaydedilmedi").AddReturn(hatali);
-        takip.Add(yeni);
+        takip.Add(yeni, istek.Elements("tanilar").Select(t => new XElement(t)));
         return Cevap(servis, yeni.Select(i => new XElement("islemBilgileri",
             new XElement("hizmetSunucuRefNo", i.Attribute("hizmetSunucuRefNo").Value), new XElement("islemSiraNo", i.Attribute("islemSiraNo").Value))));
     }
 
-    // Deletes the named operations of a follow-up, or all of them when none is named.
+    // Deletes the named operations of a follow-up, or all of them (and its diagnoses) when none is named.
     XElement HizmetIptal(string servis, XElement istek)
     {
         var takip = AcikTakip(istek);
         var numaralar = istek.Elements().Where(e => e.Name.LocalName == "islemSiraNumaralari").Select(e => e.Value.Trim()).ToList();
-        if (numaralar.Count == 0) { takip.Elements("islem").Remove(); return Cevap(servis); }
+        if (numaralar.Count == 0) { takip.Elements().Where(e => e.Name == "islem" || e.Name == "tanilar").Remove(); return Cevap(servis); }
         var silinecek = numaralar.Select(n => takip.Elements("islem").FirstOrDefault(i => (string)i.Attribute("islemSiraNo") == n)
-            ?? throw new Red("9002", "İşlem Bulunamadı: " + n)).ToList();
+            ?? throw new Red("9002", "Hizmetin gönderilen işlem numaralarından bir ya da daha fazlası geçersiz! " + n)).ToList();
         silinecek.ForEach(i => i.Remove());
         return Cevap(servis);
     }
