@@ -83,6 +83,18 @@ namespace Tests
             return Form(form.FormID);
         }
 
+        HastaForm TakipliForm()
+        {
+            var form = SgkFormu();
+            new HastaKabulIslemleri(form.FormID, userInfo).hastaKabul(false);
+            return Form(form.FormID);
+        }
+
+        Personel Doktor()
+        {
+            return Ekle(new Personel { Adi = "AHMET", Soyadi = "YILMAZ", TcNo = "20000000018", Tescilno = "123456", BransKodu = 1500 });
+        }
+
         List<HastaFormItem> Kalemler(int formID)
         {
             return QueryBase.From("HastaFormItem", "HFI").WhereAdd("HFI.FORM_ID = ?", formID).AsList<HastaFormItem>();
@@ -135,6 +147,51 @@ namespace Tests
             Assert.Contains(Kalemler(form.FormID), k => k.GssTutar == 12.40m);
             var hata = Assert.Throws<UyariException>(() => servis.FaturaKayit(form.FormID, DateTime.Today));
             Assert.Contains("Zaten Kesilmiş", hata.Message);
+        }
+    
+        [Fact]
+        public void F6_E_recete_kaydedilir_numarasi_recetede_kalir_yanlis_sifre_reddedilir()
+        {
+            var form = TakipliForm();
+            var doktor = Doktor();
+            var ilac = Ekle(new EreceteIlacListesi { Barkod = "8699536090115", Adi = "PAROL 500 MG 20 TABLET", SgkMi = EvetHayir.Evet });
+            var teshis = Ekle(new Teshisler { Kod = "J06.9", TeshisAdi = "Akut üst solunum yolu enfeksiyonu " + ek });
+            var recete = Ekle(new Erecete
+            {
+                FormID = form.FormID, DoktorID = doktor.PersonelID, ProtokolNo = form.FormID, ReceteTarihi = DateTime.Today,
+                ReceteTuru = ReceteTuru.Normal, ReceteAltTuru = ReceteAltTuru.Ayaktan_Reçetesi, ProvizyonTipi = ReceteProvizyonTipi.Normal, IptalFlg = EvetHayirInt.Hayir
+            });
+            Ekle(new EreceteIlac { ReceteID = recete.ID, IlacID = ilac.ID, Adet = 1, KullanimDoz1 = 1, KullanimDoz2 = 1, KullanimPeriyot = 1, KullanimPeriyotBirimi = IlacKullanımPeriyoduBirimi.Gün, KullanimSekli = 1 });
+            Ekle(new EreceteTani { ReceteID = recete.ID, TaniID = teshis.TeshisId });
+
+            var hata = Assert.Throws<MedulaException>(() => new EReceteIslemleri(form.FormID, recete.ID, userInfo).MedulayaGonder("yanlis"));
+            Assert.Equal("9001", hata._sonucKodu);
+
+            var cevap = new EReceteIslemleri(form.FormID, recete.ID, userInfo).MedulayaGonder("recete123");
+            string ereceteNo = QueryBase.From("Erecete", "E").WhereAdd("E.ID = ?", recete.ID).Single<Erecete>().EreceteNo;
+            Assert.Equal(cevap.ereceteDVO.ereceteNo, ereceteNo);
+            var liste = new ServEReceteIslemleri(userInfo).EreceteListeSorgu("20000000018", "10000000146", "recete123");
+            Assert.Contains(liste.ereceteListesi, r => r.ereceteNo == ereceteNo && r.takipNo == form.GssTakipNo);
+        }
+    
+        [Fact]
+        public void F7_E_rapor_kaydedilir_takip_numarasi_raporda_kalir_sorgulanir()
+        {
+            var form = TakipliForm();
+            var rapor = Ekle(new RaporBilgisi
+            {
+                FormID = form.FormID, HastaId = form.HastaID, RaporTarihi = DateTime.Today, RaporTuru = RaporTuru.Tedavi_Raporu,
+                DuzenlemeTuru = RaporDuzenlemeTuru.Tek_Hekim, SevkEdenDoktorId = Doktor().PersonelID, KlinikTani = "J06.9", IptalFlg = EvetHayir.Hayir
+            });
+            var servis = new ServERapor(userInfo);
+
+            var cevap = servis.EraporGiris(form.FormID, rapor.RaporID, "recete123");
+
+            int raporTakipNo = QueryBase.From("RaporBilgisi", "RB").WhereAdd("RB.RAPOR_ID = ?", rapor.RaporID).Single<RaporBilgisi>().RaporTakipNo;
+            Assert.Equal(cevap.eraporDVO.raporTakipNo, raporTakipNo.ToString());
+            var sorgu = servis.EraporSorgula(form.FormID, rapor.RaporID, "recete123");
+            Assert.Equal(form.GssTakipNo, sorgu.eraporDVO.takipNo);
+            Assert.Equal("0", sorgu.eraporDVO.raporOnayDurumu);
         }
     }
 }

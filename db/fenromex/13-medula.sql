@@ -185,6 +185,10 @@ FROM [HASTA_YATIS_TANI] yt INNER JOIN [TESHISLER] t ON t.[TESHIS_ID] = yt.[TESHI
 WHERE yt.[FORM_ID] = @FORM_ID)
 GO
 
+-- A report's key is given by the database, as 001's RaporBilgisi (its Id RAPOR_ID) takes it back on insert.
+ALTER TABLE [RAPOR_BILGISI] ALTER COLUMN [RAPOR_ID] INT IDENTITY(1,1) NOT NULL
+GO
+
 -- The Medula error of each item of a form that the service record refused (HizmetKayit).
 CREATE TABLE [HASTA_FORM_ITEM_MEDULA_HATA_MESAJI] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,

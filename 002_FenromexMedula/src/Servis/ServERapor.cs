@@ -983,7 +983,7 @@ namespace Fenromex.Medula.Servis
 		/// </summary>
 		public EraporSorguCevapDVO EraporSorgula(int FormID,int RaporID,  string Password)
 		{
-			RaporBilgisi raporBilgisi=_servRaporBilgisi.GetRaporBilgisi(FormID,RaporID);
+			RaporBilgisi raporBilgisi=_servRaporBilgisi.GetRaporBilgisiWithHastaFormAndHastası(FormID,RaporID);
 			if(raporBilgisi==null)
 				throw new UyariException("Rapor Bilgisine Ulaşılamadı.");
 			if(raporBilgisi.RaporTakipNo<=0)
