@@ -193,5 +193,31 @@ namespace Tests
             Assert.Equal(form.GssTakipNo, sorgu.eraporDVO.takipNo);
             Assert.Equal("0", sorgu.eraporDVO.raporOnayDurumu);
         }
+    
+        [Fact]
+        public void F8_Is_goremezlik_raporu_kaydedilir_takip_numarasi_ve_kisiyle_okunur()
+        {
+            var form = TakipliForm();
+            var rapor = Ekle(new RaporBilgisi
+            {
+                FormID = form.FormID, HastaId = form.HastaID, RaporTarihi = DateTime.Today, RaporTuru = RaporTuru.İş_Göremezlik,
+                DuzenlemeTuru = RaporDuzenlemeTuru.Tek_Hekim, SevkEdenDoktorId = Doktor().PersonelID, BaslangicTarihi = DateTime.Today,
+                BitisTarihi = DateTime.Today.AddDays(2), KurumProtokolNo = form.FormID, KurumProtokolTarih = DateTime.Today,
+                KlinikTani = "J06.9", Karar = "İstirahat", IptalFlg = EvetHayir.Hayir
+            });
+            Ekle(new RaporBilgisiIsgormezlik
+            {
+                RaporID = rapor.RaporID, IsGoremezlikRaporTuru = İşGöremezlikRaporTuru.Hastalık, YatisDevam = İşGöremezlikYatişDevam.Yatış_Yok,
+                HastaYatisTarihi = DateTime.Today.ToString("dd.MM.yyyy"), HastaCikisTarihi = DateTime.Today.ToString("dd.MM.yyyy"), Teshis1 = "J06.9"
+            });
+
+            new RaporIslemleri(form.FormID, rapor.RaporID, userInfo).MedulayaGonder();
+
+            string raporTakipNo = QueryBase.From("RaporBilgisi", "RB").WhereAdd("RB.RAPOR_ID = ?", rapor.RaporID).Single<RaporBilgisi>().MedulaRaporTakipNo;
+            Assert.False(string.IsNullOrEmpty(raporTakipNo));
+            var servis = new ServIsGoremezlik(userInfo);
+            Assert.Equal(raporTakipNo, servis.RaporGetir(raporTakipNo, "0").isgoremezlikRaporArr[0].raporBilgisi.raporTakipNo);
+            Assert.Contains(servis.MevcutRaporGetir("10000000146").isgoremezlikRaporArr, r => r.raporBilgisi.raporTakipNo == raporTakipNo);
+        }
     }
 }

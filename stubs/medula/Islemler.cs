@@ -315,7 +315,8 @@ public class Islemler
         islem.Secenek.TryGetValue("oge", out var oge);
         return Cevap(servis, bulunan.Select(k =>
             islem.Secenek.ContainsKey("sadece") ? new XElement(ad, k.Attribute("no").Value)
-            : new XElement(ad, (oge != null ? Ilk(k, oge) ?? k : k).Elements())));
+            : oge != null ? new XElement(ad, Ilk(k, oge) is XElement parca ? new XElement(parca) : null)
+            : new XElement(ad, k.Elements())));
     }
 
     // ---------------------------------------------------------------- handlers of their own
