@@ -219,5 +219,25 @@ namespace Tests
             Assert.Equal(raporTakipNo, servis.RaporGetir(raporTakipNo, "0").isgoremezlikRaporArr[0].raporBilgisi.raporTakipNo);
             Assert.Contains(servis.MevcutRaporGetir("10000000146").isgoremezlikRaporArr, r => r.raporBilgisi.raporTakipNo == raporTakipNo);
         }
+    
+        [Fact]
+        public void F9_Dis_taahhudu_kaydedilir_numarasi_ve_ciktisi_formda_kalir_silinince_okunmaz()
+        {
+            var form = TakipliForm();
+            Ekle(new DisTaahhut { FormID = form.FormID, HastaTckimlikNo = "10000000146", TaahhutAlanAd = "ALİ", TaahhutAlanSoyad = "VELİ", AdressIlplaka = "6", AdressIlce = "ÇANKAYA" });
+            Ekle(new DisTaahhutItem { FormID = form.FormID, DisNo = "3,12", KodText = "401010" });
+            var servis = new ServTaahhutIslemleri(userInfo);
+
+            var cevap = servis.DisTaahhutKayit(form.FormID);
+
+            var taahhut = QueryBase.From("DisTaahhut", "DT").WhereAdd("DT.FORM_ID = ?", form.FormID).Single<DisTaahhut>();
+            Assert.Equal(cevap.taahhutNo, taahhut.TaahhutNo);
+            // Tooth 3 of the first quadrant is 14 in the service's numbering, 12 of the second is 25.
+            Assert.Contains("14/401010", taahhut.TaahhutCikti);
+            Assert.Contains("25/401010", taahhut.TaahhutCikti);
+            Assert.Equal("0000", servis.DisTaahhutOku(form.FormID).sonucKodu);
+            servis.DisTaahhutSil(form.FormID);
+            Assert.Throws<MedulaException>(() => servis.DisTaahhutOkuByTaahhutNo(int.Parse(cevap.taahhutNo)));
+        }
     }
 }

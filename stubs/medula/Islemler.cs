@@ -227,9 +227,9 @@ public class Islemler
             if ((a.Sabit ?? Deger(istek, a.Istek)) is string deger) Yaz(kayit, a.Kayit, deger);
         if (islem.Secenek.TryGetValue("ic", out var ic))
             foreach (var d in kayit.Descendants(ic).ToList()) d.SetElementValue(numara, no);
-        if (islem.Secenek.ContainsKey("cikti"))
-            kayit.Add(new XElement(islem.Koleksiyon + "Cikti", islem.Koleksiyon + " No: " + no + "\n" + string.Join("\n",
-                kayit.Descendants().Where(d => !d.HasElements && d.Value.Length > 0).Select(d => d.Name.LocalName + ": " + d.Value))));
+        if (islem.Secenek.TryGetValue("cikti", out var liste))
+            kayit.Add(new XElement(islem.Koleksiyon + "Cikti", islem.Koleksiyon + " " + no + ": " + string.Join(" ",
+                kayit.Elements(liste).Select(e => string.Join("/", e.Elements().Select(d => d.Value))))));
         return Cevap(servis, yer != null ? new XElement(yer, kayit.Elements()) : kayit.Elements());
     }
 
