@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Fenromex.DBLayer;
 using Fenromex.DBLayer.Queries;
+using Fenromex.DBLayer.SQL;
 using Fenromex.Hastane.Entities;
 using Fenromex.Hastane.Enums;
 using Fenromex.Hastane.Servisler;
@@ -238,6 +239,48 @@ namespace Tests
             Assert.Equal("0000", servis.DisTaahhutOku(form.FormID).sonucKodu);
             servis.DisTaahhutSil(form.FormID);
             Assert.Throws<MedulaException>(() => servis.DisTaahhutOkuByTaahhutNo(int.Parse(cevap.taahhutNo)));
+        }
+    
+        [Fact]
+        public void F10_Takip_aramasi_hastanin_formunu_bulur_teshisler_hizmetten_gelir()
+        {
+            var form = TakipliForm();
+            var servis = new ServYardimciIslemler(userInfo);
+            string bugun = DateTime.Today.ToString("dd.MM.yyyy");
+
+            var arama = servis.TakipAra(bugun, bugun, form.HastaID);
+
+            int sira = Array.FindIndex(arama.takipAraCevapDVO.takipler, t => t.takipNo == form.GssTakipNo);
+            Assert.Equal(form.FormID, arama.iliskiliFormIDler[sira]);
+            servis.teshisleriGuncelle();
+            var teshis = QueryBase.From("IlacKullanimTeshisleri", "T").WhereAdd("T.TESHIS_KOD = ?", 2).Single<IlacKullanimTeshisleri>();
+            Assert.Equal("Tip 2 diabetes mellitus", teshis.Aciklama);
+        }
+    
+        [Fact]
+        public void F11_Kurlar_guncellenir_cagri_kaydedilir_bolumler_Armakoma_gider()
+        {
+            var diger = new FenromexDigerIslemlerServ(userInfo);
+            var tablo = new DbTable();
+
+            Assert.True(diger.tcmbKurGuncelle());
+            tablo.SetSql("SELECT ForexSelling FROM TCMB_KURLAR WHERE Kod = ?");
+            tablo.AddParam("USD");
+            tablo.Refresh();
+            Assert.Equal("32.2100", tablo.GetValueStr("ForexSelling"));
+
+            Assert.True(diger.CagriKaydet("05321234567", "OP" + ek));
+            tablo.SetSql("SELECT TELEFON_NO FROM CAGRI_MERKEZI WHERE OPERATION_NO = ?");
+            tablo.AddParam("OP" + ek);
+            tablo.Refresh();
+            Assert.Equal("05321234567", tablo.GetValueStr("TELEFON_NO"));
+
+            var bolum = new Insert("ARMAKOM_BOLUM");
+            bolum.SetValue("BOLUM_ADI", "Dahiliye " + ek);
+            bolum.SetValue("TOPLAM_YATAK", 20);
+            bolum.SetValue("BOS_YATAK", 4);
+            em.Execute(bolum);
+            Assert.StartsWith("Başarıyla Gönderildi", new ServArmakom112(userInfo).AdetleriGonder_Array());
         }
     }
 }
