@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Globalization;
 using System.Linq;
@@ -13,6 +14,8 @@ namespace Fenromex.Example
 {
     /// <summary>
     /// Fenromex.Example Servis Metot [değer ...]      a public method of a service (HastaFormServis, TarifeServis, ServENabiz, ...)
+    /// Fenromex.Example Servis:değer[:değer] Metot ... a service whose constructor takes values before the user
+    ///                                                 (HastaKabulIslemleri:FormID, HizmetKayit:FormID:ItemID, ...)
     /// Fenromex.Example Ekle Entity Özellik=Değer ...  a new row (Hasta, HastaForm, HastaFormItem, ...); prints it with its key
     /// Fenromex.Example Liste Entity [KOLON=Değer ...] the rows of an entity
     /// The user is FENROMEX_USER (default "ornek"); the database is the "Fenromex" connection string.
@@ -54,7 +57,8 @@ namespace Fenromex.Example
 
         public static object Cagir(UserInfo userInfo, string servis, string metot, string[] degerler)
         {
-            Type type = Hastane.GetTypes().First(t => t.Name == servis && t.IsClass);
+            string[] sinif = servis.Split(':');
+            Type type = Hastane.GetTypes().First(t => t.Name == sinif[0] && t.IsClass);
             MethodInfo method;
             object[] parametreler;
             // A single object parameter (Hizmet, TarifeSorguGiris, ...) is written as Alan=Değer ...
@@ -65,12 +69,20 @@ namespace Fenromex.Example
                 parametreler = new[] { Doldur(Activator.CreateInstance(method.GetParameters()[0].ParameterType), degerler) };
             else
             {
-                method = type.GetMethods().First(m => m.Name == metot && m.GetParameters().Length >= degerler.Length
-                    && m.GetParameters().Skip(degerler.Length).All(p => p.IsOptional));
+                // A UserInfo parameter takes the user, the others the values in turn.
+                method = type.GetMethods().First(m => m.Name == metot
+                    && m.GetParameters().Count(p => p.ParameterType != typeof(UserInfo)) >= degerler.Length
+                    && m.GetParameters().Where(p => p.ParameterType != typeof(UserInfo)).Skip(degerler.Length).All(p => p.IsOptional));
+                var kalan = new Queue<string>(degerler);
                 parametreler = method.GetParameters()
-                    .Select((p, i) => i < degerler.Length ? Cevir(degerler[i], p.ParameterType) : p.DefaultValue).ToArray();
+                    .Select(p => p.ParameterType == typeof(UserInfo) ? userInfo : kalan.Count > 0 ? Cevir(kalan.Dequeue(), p.ParameterType) : p.DefaultValue).ToArray();
             }
-            object servisNesnesi = method.IsStatic ? null : Activator.CreateInstance(type, userInfo);
+            object servisNesnesi = null;
+            if (!method.IsStatic)
+            {
+                ConstructorInfo ctor = type.GetConstructors().First(c => c.GetParameters().Length == sinif.Length);
+                servisNesnesi = ctor.Invoke(ctor.GetParameters().Select((p, i) => i < sinif.Length - 1 ? Cevir(sinif[i + 1], p.ParameterType) : userInfo).ToArray());
+            }
             object sonuc = method.Invoke(servisNesnesi, parametreler);
             return method.ReturnType == typeof(void) ? "Tamam" : sonuc;
         }
