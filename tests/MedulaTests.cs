@@ -20,7 +20,7 @@ namespace Tests
 
     /// <summary>
     /// The Medula jobs of 002 (F3-F11) through its own services, on the database ZaltaRio (SQL Server
-    /// stand-in; SQLSERVER_PORT when it is not 1433) and the SGK stand-in of stubs/medula. Each test
+    /// stand-in; SQLSERVER_PORT and SQLSERVER_DATABASE as the services make them) and the SGK stand-in of stubs/medula. Each test
     /// enters its own patient form.
     /// </summary>
     public class MedulaTests : IClassFixture<MedulaStandIn>
@@ -31,8 +31,9 @@ namespace Tests
 
         public MedulaTests()
         {
-            string port = Environment.GetEnvironmentVariable("SQLSERVER_PORT");
-            Database.SetDefaultConnectionString("Server=127.0.0.1" + (port == null ? "" : "," + port) + ";Database=ZaltaRio;User Id=APP_USER;Password=zaltario");
+            string port = Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433";
+            string database = Environment.GetEnvironmentVariable("SQLSERVER_DATABASE") ?? "ZALTARIO";
+            Database.SetDefaultConnectionString("Server=127.0.0.1," + port + ";Database=" + database + ";User Id=APP_USER;Password=zaltario");
             userInfo = new UserInfo("test", "");
         }
 

@@ -1,15 +1,12 @@
 using System;
 using System.Windows.Forms;
 using Core.Model.Exceptions;
-using Core.Extended.UI.Controls.CommonControls;
 using CoreControls.Controls;
 using CoreControls.Forms;
 using Core.Model;
-using Core.Extended.Module.Forms;
 using NordeZa.Entity.Fenromex;
 using ZaltaRio.Forms.GenelSecim;
 using Core.Model.Cache;
-using Core.Extended.UI.Controls;
 
 namespace ZaltaRio.Forms
 {
@@ -18,7 +15,7 @@ namespace ZaltaRio.Forms
         /// <summary>
         /// Starts as an empty list so Listele has something to bind before the first search runs.
         /// </summary>
-        EntityList<Hasta> hastalar = new EntityList<Hasta>(DbOperations.Read);
+        EntityList<Hasta> hastalar = new EntityList<Hasta>();
 
         public HastaListForm()
         {
@@ -52,13 +49,13 @@ namespace ZaltaRio.Forms
             {
                 // Name and surname use a contains match, while patient number and national ID must
                 // match exactly.
-                Filtre enson = new Filtre("Adi", FiltreTipleri.Icinde, zTextBoxAdi.Text);
+                Filtre enson = new Filtre("Adi", FiltreTipleri.Iceren, zTextBoxAdi.Text);
                 filtre=enson;
             }
 
             if (!String.IsNullOrEmpty(zTextBoxSoyadi.Text))
             {
-                Filtre enson = new Filtre("Soyadi", FiltreTipleri.Icinde, zTextBoxSoyadi.Text);
+                Filtre enson = new Filtre("Soyadi", FiltreTipleri.Iceren, zTextBoxSoyadi.Text);
                 if (filtre == null)
                 {
                     filtre = enson;

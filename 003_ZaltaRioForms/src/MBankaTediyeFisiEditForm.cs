@@ -2,11 +2,9 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Core.Model;
-using Core.SearchUtils;
 using CoreControls.Forms;
 using NordeZa.Entity.Fenromex;
 using NordeZa.Entity.Muhasebe;
-using NordeZa.Entity.Ortak;
 
 namespace ZaltaRio.Forms
 {
@@ -32,7 +30,7 @@ namespace ZaltaRio.Forms
             // sets the field visibility to match it.
             if (FormState == CoreControls.Forms.State.Add)
             {
-                CurrentEntity.TediyeFisTipi = NordeZa.MuhasebeTediyeFisiTipi.Transfer;
+                CurrentEntity.TediyeFisTipi = NordeZa.MuhasebeTediyeFisiTipi.Banka;
                 zSelectedTextBox1.Select();
             }
             else
@@ -61,8 +59,8 @@ namespace ZaltaRio.Forms
             // designer starts all six controls hidden, and any unlisted type hides them all.
             switch (CurrentEntity.OdemeTipi)
             {
-                case NordeZa.MuhasebeTediyeFisiOdemeTipi.Cek:
-                case NordeZa.MuhasebeTediyeFisiOdemeTipi.Senet:
+                case NordeZa.MuhasebeTediyeFisiOdemeTipi.Firma_Çeki:
+                case NordeZa.MuhasebeTediyeFisiOdemeTipi.Firma_Senedi:
                     zLabelBanka.Visible = zLabelRefNo.Visible = zLabelVadeTarihi.Visible = true;
                     zTextBoxReferansNo.Visible = zSelectedTextBoxBanka.Visible = zDateTimeBoxVadeTarihi.Visible = true;
                     break;

@@ -3,15 +3,13 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ZaltaRio.Forms.Muhasebe.Raporlar;
 using NordeZa.Entity.Muhasebe;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 using Core.Model;
 using Core.Model.Exceptions;
-using Core.Model.Struct;
 using CoreControls.Controls;
 using CoreControls.Controls.Comm;
 using CoreControls.Controls.Grid;
 using CoreControls.Forms;
-using CoreControls.Helper;
 
 namespace ZaltaRio.Forms.Muhasebe
 {
@@ -197,7 +195,7 @@ namespace ZaltaRio.Forms.Muhasebe
             base.ListeyeEkle(entity);
             // The sort runs before the position is set, so IndexOf finds the new row at its place
             // in Kodu order.
-            Liste.Sirala<HesapPlani>(new Siralama<HesapPlani>(Core.Model.SortOrder.Ascending, "Kodu"));
+            Liste.Sirala<HesapPlani>(new Siralama<HesapPlani>(Core.Model.SortOrder.KucuktenBuyuge, "Kodu"));
             zGrid.DataSource.Position = zGrid.DataSource.IndexOf(entity);
         }
 
@@ -250,7 +248,7 @@ namespace ZaltaRio.Forms.Muhasebe
             this.AlacakTutariClm,
             this.BakiyeClm,
             this.HesapTipClm});
-            this.zGrid.RowPrePaint += new System.EventHandler<System.Windows.Forms.DataGridViewRowPaintEventArgs>(this.zGrid_RowPrePaint);
+            this.zGrid.RowPrePaint += new System.EventHandler<DataGridViewRowPaintEventArgs>(this.zGrid_RowPrePaint);
             // 
             // zKomutlarOzel
             // 

@@ -5,18 +5,14 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Core.Controls;
 using CoreControls.Controls;
-using CoreControls.Controls.Button;
 using CoreControls.Controls.Grid;
 using CoreControls.Controls.Comm;
 using CoreControls.Forms;
 using NordeZa.Entity.Muhasebe;
-using NordeZa.Entity.Bellek;
-using Core.Model.Utility;
-using Core.Reports.DataSets;
+using static NordeZa.Entity.Bellek;
+using static Core.Model.Utility;
 using Core.Model;
-using ZaltaRio.Forms.Raporlar;
 
 namespace ZaltaRio.Forms.Muhasebe
 {
@@ -45,12 +41,12 @@ namespace ZaltaRio.Forms.Muhasebe
         /// </summary>
         private void KdvMenusunuOlustur()
         {
-            foreach (KdvHesapPlaniMap item in Parametre.MuhFisMaps)
+            foreach (KdvHesapPlaniMap item in NordeZa.Entity.Bellek.Parametre.MuhFisMaps)
             {
                 ZCommand command = new ZCommand();
                 // command_Execute reads the tax constant back from Tag.
                 command.Tag = item.KdvSabiti;
-                Keys key = item.Anahtar;
+                Keys key = (Keys)item.Anahtar;
                 if (item.IsCtrl)
                 {
                     key |= Keys.Control;
@@ -76,10 +72,10 @@ namespace ZaltaRio.Forms.Muhasebe
         {
             KdvMenusunuOlustur();
             base.InitForm();
-            CurrentEntity.Satirlar.Sirala(new Siralama<MuhasebeFisiSatiri>(Core.Model.SortOrder.Ascending, "Sira"));
+            CurrentEntity.Satirlar.Sirala(new Siralama<MuhasebeFisiSatiri>(Core.Model.SortOrder.KucuktenBuyuge, "Sira"));
             // Lines are ordered by Sira, with ties broken by account code.
-            Siralama<MuhasebeFisiSatiri> siralama = new Siralama<MuhasebeFisiSatiri>(Core.Model.SortOrder.Ascending, "Sira");
-            siralama.Ve(Core.Model.SortOrder.Ascending, "HesapPlani.Kodu");
+            Siralama<MuhasebeFisiSatiri> siralama = new Siralama<MuhasebeFisiSatiri>(Core.Model.SortOrder.KucuktenBuyuge, "Sira");
+            siralama.Ve(Core.Model.SortOrder.KucuktenBuyuge, "HesapPlani.Kodu");
             CurrentEntity.Satirlar.Sirala(siralama);
             
             // The grid must be bound before the detail boxes below take its DataSource.

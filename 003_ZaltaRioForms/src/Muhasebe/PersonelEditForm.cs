@@ -5,8 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Core.Model;
 using CoreControls.Forms;
-using Core.Model.Utility;
-using NordeZa.Entity.Cari;
+using static Core.Model.Utility;
 using NordeZa.Entity.Muhasebe;
 
 
@@ -59,16 +58,16 @@ namespace ZaltaRio.Forms.Muhasebe
 
         void DataSource_PositionChanged(object sender, EventArgs e)
         {
-            // The cast takes the row at the current position of the binding source. It assumes a
-            // position exists whenever this event fires.
-            Personel p = (Personel)zEditGrid1.DataSource[zEditGrid1.DataSource.Position];
-            zLabel4.Text = p.Adi;
+            // The employee at the current position of the binding source; none while the list is
+            // empty.
+            Personel p = zEditGrid1.DataSource.Current as Personel;
             if (p == null)
             {
                 zEditGridHizmet.ReadOnly = true;
                 zEditGridHizmetTuru.ReadOnly = true;    
                 return;
             }
+            zLabel4.Text = p.Adi;
             // The service and service-type grids become editable only once an employee is bound to
             // them.
             zEditGridHizmet.ReadOnly = false;
@@ -112,7 +111,7 @@ namespace ZaltaRio.Forms.Muhasebe
         {
             // Update runs first, so if it throws, the Save command stays enabled and the user can
             // retry.
-            liste.Update();
+            liste.Update(null);
             Save.ReadOnly = true;
         }
 
@@ -256,7 +255,7 @@ namespace ZaltaRio.Forms.Muhasebe
             this.HizmetClm.HeaderText = "Hizmet";
             this.HizmetClm.Name = "HizmetClm";
             this.HizmetClm.SearchProperty = "Adi";
-            this.HizmetClm.SelectedListForm = "ZaltaRio.Forms.HizmetSelectForm";
+            this.HizmetClm.SelectedListForm = "ZaltaRio.Forms.GenelSecim.HizmetSelectForm";
             this.HizmetClm.Width = 200;
             // 
             // HizmetTuruClm

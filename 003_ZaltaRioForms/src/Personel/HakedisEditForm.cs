@@ -2,14 +2,13 @@ using System;
 using System.Windows.Forms;
 
 using Core.Model;
-using Core.Windows;
 using CoreControls.Controls;
 using NordeZa.Entity;
 using NordeZa.Entity.Muhasebe;
 using CoreControls.Controls.Comm;
 using CoreControls;
 
-namespace ZaltaRio.Forms.Personel
+namespace ZaltaRio.Forms.PersonelForms
 {
     public partial class HakedisEditForm : CoreControls.Forms.EditForm
     {

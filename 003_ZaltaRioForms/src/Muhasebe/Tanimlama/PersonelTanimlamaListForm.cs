@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using NordeZa.Entity.Muhasebe;
 using CoreControls.Forms;
-using CoreControls.Rules;
 using Core.Model;
-using Core.Model.Utility;
-using FenromexTools;
+using static Core.Model.Utility;
+using static ZaltaRio.FenromexTools;
 using Core.Model.Db;
 using ZaltaRio.Forms.Muhasebe.Tanimlama.Banka;
-using ZaltaRio.Forms.Kasa;
 using Core.Model.Cache;
-using Core.Model.Tools;
 
 namespace ZaltaRio.Forms.Muhasebe.Tanimlama
 {
@@ -89,7 +86,7 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama
         private void zCommandHareketler_Execute(object sender, EventArgs e)
         {
             Personel personel = zGrid.Current<Personel>();
-            Araclar.ShowFormDialog(new PersonelHareketEditForm(), this, new ZEntitySource(personel), State.Select);
+            Araclar.ShowFormDialog(new PersonelHareketEditForm(), this, new CoreControls.Controls.ZEntitySource(personel), State.Select);
         }
 
         private void zCommandBakiyeGoster_Execute(object sender, EventArgs e)
@@ -104,7 +101,7 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama
             // Unlike List, this read takes no filter text and ignores the search pane.
             Core.Model.Cache.Cache.CleareCache<Personel>();
             EntityList<Personel> personele = Service.ReadCollection<Personel>(true, true, null);
-            personele.Sirala(new Siralama<Personel>(Core.Model.SortOrder.Ascending, "TamAdi"));
+            personele.Sirala(new Siralama<Personel>(Core.Model.SortOrder.KucuktenBuyuge, "TamAdi"));
             zGrid.SetBingingList(personele);
         }
 
@@ -214,7 +211,7 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama
             // rather than previously cached entities.
             Core.Model.Cache.Cache.CleareCache<Personel>();
             EntityList<Personel> personeller = Service.ReadCollection<Personel>(whereCumlesi, parametreler, false, true, null);
-            personeller.Sirala(new Siralama<Personel>(Core.Model.SortOrder.Ascending, "TamAdi"));
+            personeller.Sirala(new Siralama<Personel>(Core.Model.SortOrder.KucuktenBuyuge, "TamAdi"));
 
             // With GetList true the result goes to the caller and the grid is left as it was; only
             // the Göster command binds it.

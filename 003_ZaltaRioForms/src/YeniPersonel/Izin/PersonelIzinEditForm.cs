@@ -7,7 +7,7 @@ using Core.Model;
 using CoreControls.Controls;
 using CoreControls.Forms;
 using CoreControls.Forms.ReportViewer;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 using Core.Model.Exceptions;
 
 namespace ZaltaRio.Forms.YeniPersonel.Izin
@@ -599,7 +599,7 @@ namespace ZaltaRio.Forms.YeniPersonel.Izin
             // A cancelled (IptFlg is EVET) or already printed leave opens in VIEW state and hides
             // both calculation commands, so the record cannot be recalculated or edited once it is
             // final.
-            if (CurrentEntity.IptFlg == EvetHayirFlg.EVET || CurrentEntity.Yazdirildi)
+            if (CurrentEntity.IptFlg == EvetHayirFlg.Evet || CurrentEntity.Yazdirildi)
             {
                 FormState = CoreControls.Forms.State.VIEW;
                 this.zCommandIzinBul.Visible = false;
@@ -642,11 +642,13 @@ namespace ZaltaRio.Forms.YeniPersonel.Izin
             // The entity is wrapped in its own source so the report gets a single-row binding
             // without touching the form's main source.
             ZEntitySource iceridekiSource = new ZEntitySource() { DataSource = this.CurrentEntity };
-            (new ZReportViewer()).SetReportParameters(
-                     Parametre.RaporlamaDosyaYolu + "PersonelIzinBelgesi.rdlc",
+            ZReportViewer izinBelgesi = new ZReportViewer();
+            izinBelgesi.SetReportParameters(
+                     NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "PersonelIzinBelgesi.rdlc",
                     new BindingSource[] { iceridekiSource },
                     new string[] { "NordeZa_Entity_Muhasebe_PersonelIzin" },
-                    new RaporParametresi("HastaneAdi", Parametre.HastaneAdi)).ShowDialog();
+                    new RaporParametresi("HastaneAdi", NordeZa.Entity.Bellek.Parametre.HastaneAdi));
+            izinBelgesi.ShowDialog();
         }
 
         private void zSelectedTextBoxPersonelIzinHakki_SelectBefore(object sender, CoreControls.Controls.BeforeSelectEvent e)

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using NordeZa.Entity.Fenromex;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls;
 using CoreControls.Controls;
 using CoreControls.Controls.Grid;
@@ -74,7 +74,7 @@ namespace ZaltaRio.Forms.Fenromex.Tanimlama.HastaKabul
             if (sender.Equals(ServisGrubuClm))
             {
                 EntityList<ServisGrup> list = Service.ReadCollection<ServisGrup>(false, false);
-                list.Sirala(new Siralama<ServisGrup>(Core.Model.SortOrder.Asc, "Adi"));
+                list.Sirala(new Siralama<ServisGrup>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
                 e.SelectParameter.DefaultList = list;
             }
         }
@@ -88,7 +88,7 @@ namespace ZaltaRio.Forms.Fenromex.Tanimlama.HastaKabul
                 // The list is assigned first and then sorted in place through DefaultList, so the
                 // picker shows branches by name.
                 e.SelectParameter.DefaultList = Service.ReadCollection<SevkBolum>(false, false);
-                e.SelectParameter.DefaultList.Sirala(new Siralama<SevkBolum>(Core.Model.SortOrder.Asc, "Adi"));
+                e.SelectParameter.DefaultList.Sirala(new Siralama<SevkBolum>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
             }
         }
 
@@ -353,7 +353,7 @@ namespace ZaltaRio.Forms.Fenromex.Tanimlama.HastaKabul
             this.zSelectedTextBox3.Name = "zSelectedTextBox3";
             this.zSelectedTextBox3.NullText = "<Boş>";
             this.zSelectedTextBox3.SearchProperty = "Adi";
-            this.zSelectedTextBox3.SelectedListForm = "ZaltaRio.Forms.HizmetSelectForm";
+            this.zSelectedTextBox3.SelectedListForm = "ZaltaRio.Forms.GenelSecim.HizmetSelectForm";
             this.zSelectedTextBox3.Size = new System.Drawing.Size(339, 20);
             this.zSelectedTextBox3.TabIndex = 26;
             // 
