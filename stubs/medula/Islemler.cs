@@ -6,7 +6,8 @@
 // below. A refusal answers the code and message the callers check (sonucKodu with sonucMesaji,
 // sonucAciklamasi or hataMesaji): 9001 credentials, 9002 unknown number, 9003 missing field, 9004 a
 // record that can no longer change, 9005 faulty service records (each in hataliKayitlar, 1229 for a
-// reference sent before), 0002 faulty invoice lines, and the codes islemler.txt names (RAP_0029, 5088).
+// reference sent before), 0002 faulty invoice lines, 9010 a signature that does not verify, and the
+// codes islemler.txt names (RAP_0029, 5088).
 using System.Globalization;
 using System.Security.Cryptography.Xml;
 using System.Text;
