@@ -22,11 +22,8 @@ public class DbTests
         string dir = AppDomain.CurrentDomain.BaseDirectory;
         while (!File.Exists(Path.Combine(dir, "003_ZaltaRioForms", "DatabaseSetting.Xml")))
             dir = Path.GetDirectoryName(dir);
-        // The entity definitions, as the program loads them at start: Core's once (another test may
-        // have), NordeZa's through the static constructor of the NordeZa tests, which load them too.
-        try { Service.CreateEntity<PKullanici>(true); }
-        catch (Core.Model.Exceptions.NullException) { Utility.Service.LoadEntitys(typeof(Service).Assembly); }
-        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Tests.NordeZaTests).TypeHandle);
+        // The entity definitions, as the program loads them at start, once for all the tests.
+        Tests.NordeZaTests.Yukle();
         EntityList<DatabaseType> profiller = new EntityList<DatabaseType>();
         profiller.ReadXml(Path.Combine(dir, "003_ZaltaRioForms", "DatabaseSetting.Xml"));
         DatabaseType profil = profiller.GetEntity<DatabaseType>(0);

@@ -21,13 +21,20 @@ namespace Tests
     {
         static bool yuklendi;
 
-        // As the program does at sign-in: the entity definitions of the NordeZa assembly, once.
+        // As the program does at sign-in: the entity definitions and the parameters, once, through the
+        // program's own loader (FenromexTools.Araclar), which the form tests use too.
         internal static void Yukle()
         {
             lock (typeof(NordeZaTests))
             {
                 if (yuklendi) return;
-                Bellek.BellekYukle();
+                Utility.NewConnection(new DatabaseType
+                {
+                    ProviderType = ProviderType.SQLSERVER,
+                    CustomConnectionString = "Data Source=127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433")
+                        + ";Initial Catalog=" + (Environment.GetEnvironmentVariable("SQLSERVER_DATABASE") ?? "ZALTARIO") + ";User ID=APP_USER;Password=zaltario"
+                });
+                var araclar = ZaltaRio.FenromexTools.Araclar;
                 yuklendi = true;
             }
         }
@@ -159,13 +166,6 @@ namespace Tests
 
         static void BaglanBir()
         {
-            Utility.NewConnection(new DatabaseType
-            {
-                ProviderType = ProviderType.SQLSERVER,
-                CustomConnectionString = "Data Source=127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433")
-                    + ";Initial Catalog=" + (Environment.GetEnvironmentVariable("SQLSERVER_DATABASE") ?? "ZALTARIO") + ";User ID=APP_USER;Password=zaltario"
-            });
-            Utility.Service.LoadEntitys(typeof(PKullanici).Assembly);
             NordeZaTests.Yukle();
             PKullanici admin = Utility.Service.ReadCollection<PKullanici>(new Filtre("UserName", FiltreTipleri.Esit, "admin"), false, false).GetEntity<PKullanici>(0);
             DiffDatabase donem = Utility.Service.ReadCollection<DiffDatabase>(new Filtre("DatabaseName", FiltreTipleri.Esit, "2008"), false, false).GetEntity<DiffDatabase>(0);
