@@ -17,6 +17,10 @@ namespace Tests
     /// The program's menu jobs through their own forms against the database (services started):
     /// signed in as the seed user through the login form, each form opened by the menu's name.
     /// </summary>
+    [CollectionDefinition("ZaltaRio", DisableParallelization = true)]
+    public class ZaltaRioKoleksiyonu { }
+
+    [Collection("ZaltaRio")]
     public class ZaltaRioTests
     {
         static readonly object kilit = new object();
@@ -32,13 +36,20 @@ namespace Tests
                     return ana;
                 if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
                 {
-                    Process.Start(new ProcessStartInfo("Xvfb", ":87 -screen 0 1280x1024x24") { UseShellExecute = false });
+                    var xvfb = Process.Start(new ProcessStartInfo("Xvfb", ":87 -screen 0 1280x1024x24")
+                        { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+                    AppDomain.CurrentDomain.ProcessExit += (o, e) => { try { xvfb.Kill(); } catch { } };
                     Thread.Sleep(1500);
                     Environment.SetEnvironmentVariable("DISPLAY", ":87");
                 }
                 // A form that fails while it opens is recorded here instead of in a dialog.
+                try { Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException); } catch (InvalidOperationException) { }
                 Application.ThreadException += (o, e) => hatalar.Add(e.Exception);
+                // Other test classes of this run may have loaded the entity map already; the program
+                // loads it itself at sign-in, once, so it starts here from an empty map.
+                typeof(Service).GetField("entitys", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Core.Model.Utility.Service, null);
                 var giris = new ZaltaRio.MainLoginForm();
+                giris.ProfilleriYukle();
                 giris.Show();
                 Application.DoEvents();
                 giris.UserName.Text = "admin";
