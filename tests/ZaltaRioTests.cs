@@ -45,9 +45,6 @@ namespace Tests
                 // A form that fails while it opens is recorded here instead of in a dialog.
                 try { Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException); } catch (InvalidOperationException) { }
                 Application.ThreadException += (o, e) => hatalar.Add(e.Exception);
-                // Other test classes of this run may have loaded the entity map already; the program
-                // loads it itself at sign-in, once, so it starts here from an empty map.
-                typeof(Service).GetField("entitys", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Core.Model.Utility.Service, null);
                 var giris = new ZaltaRio.MainLoginForm();
                 giris.ProfilleriYukle();
                 giris.Show();
