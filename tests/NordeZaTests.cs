@@ -154,13 +154,13 @@ namespace Tests
 
     public class NordeZaDbTests : IClassFixture<ZaltaRioDb>
     {
-        static bool bagli;
-
+        // Signs the seeded administrator in for each class: another class may have signed in as
+        // another user since (the P2 test does), and the program's state holds one user at a time.
         internal static void Baglan()
         {
             lock (typeof(NordeZaTests))
             {
-                if (!bagli) BaglanBir();
+                BaglanBir();
             }
         }
 
@@ -170,7 +170,6 @@ namespace Tests
             PKullanici admin = Utility.Service.ReadCollection<PKullanici>(new Filtre("UserName", FiltreTipleri.Esit, "admin"), false, false).GetEntity<PKullanici>(0);
             DiffDatabase donem = Utility.Service.ReadCollection<DiffDatabase>(new Filtre("DatabaseName", FiltreTipleri.Esit, "2008"), false, false).GetEntity<DiffDatabase>(0);
             Utility.Service.AktifDegerleriSetEt(admin, admin.KulGrubu, donem);
-            bagli = true;
         }
 
         static void Kaydet(BaseEntity entity)
