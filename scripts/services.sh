@@ -40,14 +40,18 @@ start)
   if [ -n "$fresh" ]; then
     "$root/db/create.sh"
   fi
-  # The SGK Medula stand-in (stubs/medula), built here when it is not yet.
-  medula=$root/stubs/medula/bin/Debug/net10.0/medula-stub.dll
-  [ -f "$medula" ] || dotnet build "$root/stubs/medula/medula.csproj" -v q -nologo >"$run/medula-build.log"
-  dotnet "$medula" "${MEDULA_PORT:-18093}" "$run/medula" >"$run/medula.log" 2>&1 &
-  echo $! >"$run/medula.pid"
+  # The web-service stand-ins, each built here when it is not yet: SGK Medula (stubs/medula),
+  # Sağlık.NET MSVS (stubs/msvs) and the KPS identity service (stubs/kps).
+  for s in "medula ${MEDULA_PORT:-18093} $run/medula" "msvs ${MSVS_PORT:-18091} $run/msvs" "kps ${KPS_PORT:-18092}"; do
+    set -- $s
+    dll=$root/stubs/$1/bin/Debug/net10.0/$1-stub.dll
+    [ -f "$dll" ] || dotnet build "$root/stubs/$1/$1.csproj" -v q -nologo >"$run/$1-build.log"
+    dotnet "$dll" "${@:2}" >"$run/$1.log" 2>&1 &
+    echo $! >"$run/$1.pid"
+  done
   ;;
 stop)
-  for f in "$run/medula.pid" "$run/sqlserver.pid" "$run/mysql.pid"; do
+  for f in "$run/medula.pid" "$run/msvs.pid" "$run/kps.pid" "$run/sqlserver.pid" "$run/mysql.pid"; do
     [ -f "$f" ] || continue
     pid=$(cat "$f")
     kill "$pid" 2>/dev/null || true
