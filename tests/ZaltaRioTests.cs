@@ -28,7 +28,7 @@ namespace Tests
         static readonly System.Collections.Generic.List<Exception> hatalar = new System.Collections.Generic.List<Exception>();
 
         /// <summary>Signs in once (a display is started when none is set); returns the main form.</summary>
-        static ZaltaRio.MainMdiForm Giris()
+        internal static ZaltaRio.MainMdiForm Giris()
         {
             lock (kilit)
             {
@@ -58,7 +58,7 @@ namespace Tests
         }
 
         /// <summary>Opens a form by the name its menu item names, as the menu does, and shows it.</summary>
-        static T Ac<T>(string formFullName) where T : Form
+        internal static T Ac<T>(string formFullName) where T : Form
         {
             Giris();
             T form = ZaltaRio.FenromexTools.Araclar.CreateForm<T>(formFullName);
@@ -67,7 +67,7 @@ namespace Tests
             return form;
         }
 
-        static void Calistir(object form, string yontem, params object[] args)
+        internal static void Calistir(object form, string yontem, params object[] args)
         {
             MethodInfo m = form.GetType().GetMethod(yontem, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
             try { m.Invoke(form, args); }
