@@ -11,17 +11,17 @@ namespace IxdeRio
     {
         /// <summary>
         /// Returns the names of the machine-wide ODBC data sources under HKLM
-        /// Software\ODBC\ODBC.INI\ODBC Data Sources. Returns an empty list when that last key is
-        /// absent.
+        /// Software\ODBC\ODBC.INI\ODBC Data Sources. Returns an empty list when that key or one
+        /// above it is absent (Mono's registry holds no ODBC key until one is written).
         /// </summary>
         public List<string> GetOdbcList()
         {
             List<string> odbcList = new List<string>();
             RegistryKey key = Registry.LocalMachine;
             key=key.OpenSubKey("Software");
-            key=key.OpenSubKey("ODBC");
-            key=key.OpenSubKey("ODBC.INI");
-            key=key.OpenSubKey("ODBC Data Sources");
+            key=key?.OpenSubKey("ODBC");
+            key=key?.OpenSubKey("ODBC.INI");
+            key=key?.OpenSubKey("ODBC Data Sources");
             if (key == null)
             {
                 return odbcList;

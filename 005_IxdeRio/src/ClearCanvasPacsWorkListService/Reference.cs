@@ -1,4 +1,20 @@
 namespace IxdeRio.ClearCanvasPacsWorkListService {
+    
+    /// <remarks/>
+    // The worklist service's client; its address is the setting of the same name. No file calls an
+    // operation of the service, so the client carries none.
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.34230")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="WorkListServiceSoap", Namespace="http://tempuri.org/")]
+    public partial class WorkListService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        /// <remarks/>
+        public WorkListService() {
+            this.Url = global::IxdeRio.Properties.Settings.Default.IxdeRio_ClearCanvasPacsWorkListService_WorkListService;
+        }
+    }
+    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34230")]
     [System.SerializableAttribute()]

@@ -57,11 +57,11 @@ namespace IxdeRio.Genel
         /// </summary>
         public void XmlHashDosyaYaz()
         {
-            String xmlhashpath = (@"d:\emniyet/emniyet_Hash.xml");
+            String xmlhashpath = (Properties.Settings.Default.EmniyetKlasoru + "/emniyet_Hash.xml");
             // Day and month are not zero padded: day 5, month 3 gives "5.3." followed by the year.
             // A second run on the same day overwrites that copy.
-            String emniyetyedek = (@"d:\emniyet/yedek/ ") + DateTime.Now.Day + "." + DateTime.Now.Month + "." + DateTime.Now.Year + ".xml";
-            String aktifdosya = (@"d:\emniyet/emniyet.xml");
+            String emniyetyedek = (Properties.Settings.Default.EmniyetKlasoru + "/yedek/ ") + DateTime.Now.Day + "." + DateTime.Now.Month + "." + DateTime.Now.Year + ".xml";
+            String aktifdosya = (Properties.Settings.Default.EmniyetKlasoru + "/emniyet.xml");
 
             String s12 = "<?xml version=\"1.0\" encoding=\"iSO-8859-9\"?>",
                    s1 = "<?hash " + XmlOku(xmlhashpath) + "?>";
