@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Security;
+using System.Reflection;
+using System.Windows.Forms;
+using IxdeRio;
+using IxdeRio.Genel;
+using IxdeRio.SolriRaLibrary;
+
+namespace Host
+{
+    /// <summary>
+    /// Does the hospital program's part: logs in through LoginService with the database of App.config,
+    /// then makes the facade call named on the command line and prints what it returns.
+    ///   Host ShowForm|OpenWindowForm FormAdı
+    ///   Host MuayeneMsvsGonderim|YatanHastaGonderim FormID [GitmeyecekMsvler] [Update]
+    ///   Host MuayeneMsvsSil|YatanmMsvsSil FormID
+    ///   Host UnZip Kaynak.zip Hedef
+    ///   Host SendMail Kime Konu Icerik [Ek ...]
+    ///   Host AkbsHashDosyasi
+    ///   Host OdbcList
+    ///   Host XmlImzala Dosya.xml Pin [KartTipi]  |  Host ReceteXmlImzala Dosya.xml Pin
+    ///   Host EmbeddedFile DosyaAdı
+    ///   Host FenromexTools Metot [değer ...]
+    /// </summary>
+    public static class Program
+    {
+        [STAThread]
+        public static int Main(string[] args)
+        {
+            if (args.Length < 1)
+            {
+                Console.Error.WriteLine("Kullanım: Host Komut [değer ...] (komutlar: Program.cs)");
+                return 2;
+            }
+            var ayar = ConfigurationManager.AppSettings;
+            new LoginService().Login(ayar["ServerName"], ayar["DbName"], ayar["DbUserName"], ayar["DbPassword"], ayar["KullaniciAdi"]);
+            string[] degerler = args.Skip(1).ToArray();
+            switch (args[0])
+            {
+                case "ShowForm":
+                    new FenromexAppliationService().ShowForm(degerler[0]);
+                    break;
+                case "OpenWindowForm":
+                    new FenromexAppliationService().OpenWindowForm(degerler[0]);
+                    break;
+                case "MuayeneMsvsGonderim":
+                    Yaz(new SolriRaService().MuayeneMsvsGonderim(int.Parse(degerler[0]), degerler.Length > 1 ? degerler[1] : ""));
+                    break;
+                case "YatanHastaGonderim":
+                    Yaz(new SolriRaService().YatanHastaGonderim(int.Parse(degerler[0]), degerler.Length > 1 ? degerler[1] : "", degerler.Length > 2 ? int.Parse(degerler[2]) : 0));
+                    break;
+                case "MuayeneMsvsSil":
+                    Yaz(new SolriRaService().MuayeneMsvsSil(int.Parse(degerler[0])));
+                    break;
+                case "YatanmMsvsSil":
+                    Yaz(new SolriRaService().YatanmMsvsSil(int.Parse(degerler[0])));
+                    break;
+                case "UnZip":
+                    Yaz(new ZipService().UnZip(degerler[0], degerler[1]));
+                    break;
+                case "SendMail":
+                    // The sink of stubs/smtp answers STARTTLS with a certificate it made for itself.
+                    ServicePointManager.ServerCertificateValidationCallback = (s, c, ch, e) => e == SslPolicyErrors.None || ayar["MailServer"] == "127.0.0.1";
+                    var mail = new EMailService { MailServer = ayar["MailServer"], UserName = ayar["MailUserName"], PassWord = ayar["MailPassWord"], Gonderen = ayar["Gonderen"], Kime = degerler[0], Konu = degerler[1], Icerik = degerler[2] };
+                    mail.FileList.AddRange(degerler.Skip(3));
+                    Yaz(mail.SendMail());
+                    break;
+                case "AkbsHashDosyasi":
+                    new AkbsService().XmlHashDosyaYaz();
+                    break;
+                case "OdbcList":
+                    new GenelService().GetOdbcList().ForEach(Console.WriteLine);
+                    break;
+                case "XmlImzala":
+                    Yaz(EImzaServis.XmlImzala(File.ReadAllText(degerler[0]), degerler[1], degerler.Length > 2 ? degerler[2] : ""));
+                    break;
+                case "ReceteXmlImzala":
+                    Console.WriteLine(FenromexEImza.ReceteXmlImzala(File.ReadAllText(degerler[0]), degerler[1]));
+                    break;
+                case "EmbeddedFile":
+                    Console.WriteLine(new EmbeddedFileService().GetEmbededFile(degerler[0]));
+                    break;
+                case "FenromexTools":
+                    Yaz(FenromexToolsCagir(degerler[0], degerler.Skip(1).ToArray()));
+                    break;
+                default:
+                    Console.Error.WriteLine("Bilinmeyen komut: " + args[0]);
+                    return 2;
+            }
+            // The facade shows its windows modeless: the host keeps the first one open until it is closed.
+            if (Application.OpenForms.Count > 0)
+                Application.Run(Application.OpenForms[0]);
+            return 0;
+        }
+
+        /// <summary>
+        /// Calls the public static method of ZaltaRio.FenromexTools with that name and as many
+        /// parameters as values given, each value converted to its parameter's type.
+        /// </summary>
+        static object FenromexToolsCagir(string metot, string[] degerler)
+        {
+            MethodInfo method = typeof(ZaltaRio.FenromexTools).GetMethods(BindingFlags.Public | BindingFlags.Static)
+                .First(m => m.Name == metot && m.GetParameters().Length == degerler.Length);
+            object[] parametreler = method.GetParameters().Select((p, i) => Convert.ChangeType(degerler[i], p.ParameterType)).ToArray();
+            object sonuc = method.Invoke(null, parametreler);
+            return method.ReturnType == typeof(void) ? "Tamam" : sonuc;
+        }
+
+        /// <summary>
+        /// Prints a result: a string as it is, an object as its public fields and properties.
+        /// </summary>
+        static void Yaz(object sonuc)
+        {
+            if (sonuc == null || sonuc is string || sonuc.GetType().IsPrimitive)
+            {
+                Console.WriteLine(sonuc);
+                return;
+            }
+            foreach (FieldInfo f in sonuc.GetType().GetFields())
+                Console.WriteLine(f.Name + ": " + f.GetValue(sonuc));
+            foreach (PropertyInfo p in sonuc.GetType().GetProperties())
+                Console.WriteLine(p.Name + ": " + p.GetValue(sonuc, null));
+        }
+    }
+}
