@@ -1,17 +1,15 @@
 using System;
 using System.Reflection;
 using Core.Model;
-using Core.Model.Log;
 using Core.Model.Exceptions;
-using Core.Model.Utility;
 using NordeZa.Entity.Muhasebe;
 using NordeZa.Entity.Fenromex;
 using NordeZa.Entity.Fenromex.Yetki;
 using Microsoft.Win32;
-using NordeZa.Entity.Muhasebe.FaturaStokIslemleri;
 
 namespace NordeZa.Entity
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Process-wide static cache of settings, the user's group, rights, cash desk and period
     /// selection. Each value is loaded on first read and kept for the life of the process, so
@@ -85,7 +83,7 @@ namespace NordeZa.Entity
         public static int HesapFisiSiraBul()
         {
             int Sira = 0;
-            DbSession session = new DbSession(System.Data.IsolationLevel.ReadCommitted);
+            DbSession session = new DbSession(System.Data.IsolationLevel.ReadCommitted, null);
             MuhasebeFisSira muhasebeSira = Service.ReadEntity<MuhasebeFisSira>(new Filtre("Donem", FiltreTipleri.Esit, Service.AktifDatabase.DatabaseName), true, session);
             if (muhasebeSira.IsNull)
             {
@@ -97,7 +95,7 @@ namespace NordeZa.Entity
             // 0.
             muhasebeSira.Sira += 1;
             muhasebeSira.Setting().Update(session);
-            session.Commit();
+            session.Commit(null);
             return muhasebeSira.Sira;
         }
 
@@ -306,7 +304,7 @@ namespace NordeZa.Entity
             SabitlerKutuphanesi.ParametreEkle("PAZAR_GUNU_IZINDEN_DUSULECEK", "Pazar Günü Personel İzinlerinden Düşülecek Mİ?", "İzin Parametreleri", "E=Evet,H=Hayır", YetkiDataTipi.SabitDeğerliString, "");
             SabitlerKutuphanesi.ParametreEkle("DEFAULT_UYRUK_ID", "Hastalar İçin Varsayılan Uyruğu Belirtiniz!", "Uyruk Bilgisi", "", YetkiDataTipi.ReferansAlır, "NordeZa.Entity.Fenromex.Ulke");
             SabitlerKutuphanesi.ParametreEkle("TCNO_MECBUR_UYRUK_ID", "TC Kimlik No Girilmesi Mecbur Uyruk!", "Uyruk Bilgisi", "", YetkiDataTipi.ReferansAlır, "NordeZa.Entity.Fenromex.Ulke");
-            SabitlerKutuphanesi.parametreler.ChangeState = ChangeState.Unchanged;
+            SabitlerKutuphanesi.parametreler.ChangeState = ChangeState.UnChanged;
         }
 
         /// <summary>

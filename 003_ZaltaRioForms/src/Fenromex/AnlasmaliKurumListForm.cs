@@ -3,12 +3,12 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using CoreControls.Controls.Grid;
 using NordeZa.Entity.Muhasebe;
 using CoreControls;
 using ZaltaRio.Forms.Muhasebe.Tanimlama.CariHesaplar.Alicilar;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 
 namespace ZaltaRio.Forms.Fenromex
 {
@@ -30,7 +30,7 @@ namespace ZaltaRio.Forms.Fenromex
             // The filter built with this "E" rule is the one for contracted institutions, and the
             // main-accounts command rebuilds it.
             list.Filtrele(new Filtre("IptFlg", FiltreTipleri.Iceren, "E"));
-            list.Sirala(new Siralama<CariHesap>(SortOrder.Artan, "Adi"));
+            list.Sirala(new Siralama<CariHesap>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
             return list;
         }
 
@@ -75,7 +75,7 @@ namespace ZaltaRio.Forms.Fenromex
             // The same IptFlg rule as in Listele, with a non-null UstCariHesap added. Keep the two
             // rules matching.
             Filtre filtre = new Filtre("IptFlg", FiltreTipleri.Iceren, "E");
-            filtre.Ve("UstCariHesap", FiltreTipleri.Degildir, null);
+            filtre.Ve("UstCariHesap", FiltreTipleri.EsitDegil, null);
             this.Liste.Filtrele(filtre);
             // Rebinds the grid so that it shows the filtered list.
             zGrid.SetBingingList<CariHesap>(this.Liste);
@@ -85,7 +85,7 @@ namespace ZaltaRio.Forms.Fenromex
         {
             CariHesap secilen = (CariHesap)zGrid.Current<CariHesap>();
             AnlasmaliKurumHareketEditForm frm = new AnlasmaliKurumHareketEditForm();
-            Araclar.ShowFormDialog(frm, this, new ZEntitySource(secilen), CoreControls.Forms.State.Yeni);
+            Araclar.ShowFormDialog(frm, this, new CoreControls.Controls.ZEntitySource(secilen), CoreControls.Forms.State.Yeni);
         }
 
         private void zCommandExtre_Execute(object sender, EventArgs e)

@@ -5,8 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Core.Model;
 using CoreControls.Forms;
-using Core.Model.Utility;
-using NordeZa.Entity.Cari;
+using static Core.Model.Utility;
 using NordeZa.Entity.Muhasebe;
 
 
@@ -112,7 +111,7 @@ namespace ZaltaRio.Forms.Muhasebe
         {
             // Update runs first, so if it throws, the Save command stays enabled and the user can
             // retry.
-            liste.Update();
+            liste.Update(null);
             Save.ReadOnly = true;
         }
 
@@ -256,7 +255,7 @@ namespace ZaltaRio.Forms.Muhasebe
             this.HizmetClm.HeaderText = "Hizmet";
             this.HizmetClm.Name = "HizmetClm";
             this.HizmetClm.SearchProperty = "Adi";
-            this.HizmetClm.SelectedListForm = "ZaltaRio.Forms.HizmetSelectForm";
+            this.HizmetClm.SelectedListForm = "ZaltaRio.Forms.GenelSecim.HizmetSelectForm";
             this.HizmetClm.Width = 200;
             // 
             // HizmetTuruClm

@@ -1,18 +1,12 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Core.ComponentModel.Attributes;
 using Core.Model;
-using Core.Threading;
 using CoreControls.Forms;
-using Core.ComponentModel;
 using NordeZa.Entity;
 using NordeZa.Entity.Muhasebe;
-using CoreControls.Controls.CommBar;
 using CoreControls.Forms.ReportViewer;
-using NordeZa.Entity.Bellek;
-using NordeZa.Repositories;
-using CoreControls.Controls.Grid.Cell;
+using static NordeZa.Entity.Bellek;
 namespace ZaltaRio.Forms.Muhasebe 
 {
 	public partial class TahsilatListForm : CoreControls.Forms.ListFormExpando
@@ -36,19 +30,19 @@ namespace ZaltaRio.Forms.Muhasebe
             // Each receipt type opens its own edit screen; a type not listed here opens nothing.
             switch (v.IslemTipi)
             {
-                case  NordeZa.MuhasebeTahsilatFisiTipi.Tahsilat:
+                case  NordeZa.MuhasebeTahsilatFisiTipi.CariHesap:
                     FenromexTools.Araclar.ShowFormDialog(new TahsilatEditForm(), this, new CoreControls.Controls.ZEntitySource(v), state);
                     break;
-                case NordeZa.MuhasebeTahsilatFisiTipi.DigerTahsilatlar:
+                case NordeZa.MuhasebeTahsilatFisiTipi.Diğer:
                     FenromexTools.Araclar.ShowFormDialog(new Forms.Muhasebe.TahsilatIslemleri.DigerTahsilatEditForm(), this, new CoreControls.Controls.ZEntitySource(v), state); 
                     break;
-                case NordeZa.MuhasebeTahsilatFisiTipi.PersonelTahsilat:
+                case NordeZa.MuhasebeTahsilatFisiTipi.Personel:
                     FenromexTools.Araclar.ShowFormDialog(new Forms.Muhasebe.TahsilatIslemleri.PersonelTahsilatEditForm(), this, new CoreControls.Controls.ZEntitySource(v), state);
                     break;
-                case NordeZa.MuhasebeTahsilatFisiTipi.SaticiFirmaTahsilat:
+                case NordeZa.MuhasebeTahsilatFisiTipi.SaticiFirma:
                     FenromexTools.Araclar.ShowFormDialog(new Forms.Muhasebe.TahsilatIslemleri.SaticiFirmaTahsilatEditForm(), this, new CoreControls.Controls.ZEntitySource (v), state);
                     break;
-                case  NordeZa.MuhasebeTahsilatFisiTipi.BankaMusterilerindenTahsilat:
+                case  NordeZa.MuhasebeTahsilatFisiTipi.Banka:
                     FenromexTools.Araclar.ShowFormDialog(new BankaTahsilatEditForm(), this, new CoreControls.Controls.ZEntitySource(v), state);
                     break;
                 // Muadil and StokGelirleri open the general screen and always pass State.Degistir,
@@ -166,10 +160,10 @@ namespace ZaltaRio.Forms.Muhasebe
 				if(zCheckBoxMuhasebelesmisleriGizle.Checked) 
 					filtre.Ve("MuhasebeFlg", FiltreTipleri.EsitDegil, "E"); 
 			if(!zSelectedTextBoxKasa.IsNull())
-				filtre.Ve("VezneKasa", FiltreTipleri.Esittir, zSelectedTextBoxKasa.SelectedValue);
+				filtre.Ve("VezneKasa", FiltreTipleri.Esit, zSelectedTextBoxKasa.SelectedValue);
 
 			if(!zSelectedTextBoxCariHesap.IsNull())
-				filtre.Ve("CariKurum", FiltreTipleri.Esittir, zSelectedTextBoxCariHesap.SelectedValue);
+				filtre.Ve("CariKurum", FiltreTipleri.Esit, zSelectedTextBoxCariHesap.SelectedValue);
 			// Despite its name, a checked box hides patient receipts by excluding CariMusteriTipi
 			// "H".
 			if(zCheckBoxHastaTahsilatlari.Checked)
@@ -185,25 +179,25 @@ namespace ZaltaRio.Forms.Muhasebe
 			if(zDateTimeGroupBoxVade.Tarih2 > DateTime.MinValue)
 				filtre.Ve("VadeTarihi", FiltreTipleri.KucukEsit, zDateTimeGroupBoxVade.Tarih2);
 			if(!zSelectedTextBoxKesintiTipi.IsNull())
-				filtre.Ve("KesintiTipi", FiltreTipleri.Esittir, zSelectedTextBoxKesintiTipi.SelectedValue);
+				filtre.Ve("KesintiTipi", FiltreTipleri.Esit, zSelectedTextBoxKesintiTipi.SelectedValue);
 			 
 			if(!zSelectedTextBoxBanka.IsNull())
-				filtre.Ve("Banka", FiltreTipleri.Esittir, zSelectedTextBoxBanka.SelectedValue);
+				filtre.Ve("Banka", FiltreTipleri.Esit, zSelectedTextBoxBanka.SelectedValue);
 			if(!zSelectedTextBoxPersonel.IsNull())
-				filtre.Ve("Personel", FiltreTipleri.Esittir, zSelectedTextBoxPersonel.SelectedValue);
+				filtre.Ve("Personel", FiltreTipleri.Esit, zSelectedTextBoxPersonel.SelectedValue);
 			if(!zSelectedTextBoxHesapPlani.IsNull())
-				filtre.Ve("HesapPlani", FiltreTipleri.Esittir, zSelectedTextBoxHesapPlani.SelectedValue);
+				filtre.Ve("HesapPlani", FiltreTipleri.Esit, zSelectedTextBoxHesapPlani.SelectedValue);
 			if(!zSelectedTextBoxParaTipi.IsNull())
-				filtre.Ve("ParaTipi", FiltreTipleri.Esittir, zSelectedTextBoxParaTipi.SelectedValue);
+				filtre.Ve("ParaTipi", FiltreTipleri.Esit, zSelectedTextBoxParaTipi.SelectedValue);
 			
 			// The selected value is cast to the enum so the filter compares against the IslemTipi
 			// property's own type.
 			if(!zEnumComboBoxFisTipi.IsNull())
-				filtre.Ve("IslemTipi", FiltreTipleri.Esittir, (NordeZa.MuhasebeTahsilatFisiTipi)zEnumComboBoxFisTipi.SelectedValue);
+				filtre.Ve("IslemTipi", FiltreTipleri.Esit, (NordeZa.MuhasebeTahsilatFisiTipi)zEnumComboBoxFisTipi.SelectedValue);
 			if(!zEnumComboBoxTahsilatTipi.IsNull())
-				filtre.Ve("TahsilatTipi", FiltreTipleri.Esittir, (NordeZa.MuhasebeTahsilFisiTipi)zEnumComboBoxTahsilatTipi.SelectedValue);
+				filtre.Ve("TahsilatTipi", FiltreTipleri.Esit, (NordeZa.MuhasebeTahsilFisiTipi)zEnumComboBoxTahsilatTipi.SelectedValue);
 			if(!zTextBoxAciklama.IsNull())
-				filtre.Ve("Aciklama", FiltreTipleri.Icerir, zTextBoxAciklama.Text);
+				filtre.Ve("Aciklama", FiltreTipleri.Iceren, zTextBoxAciklama.Text);
             // The field is replaced rather than filled, so Listele returns the latest search and
             // the grid must be rebound to the new list.
             fisler = (Core.Model.Utility.Service.ReadCollection<VezneKasaAlindisi>(filtre, true, false)); 
@@ -216,13 +210,13 @@ namespace ZaltaRio.Forms.Muhasebe
         {
             // The report file is looked up under the configured report folder, so that folder
             // value must end with a path separator.
-            string path = Parametre.RaporlamaDosyaYolu + "GelirGiderHareketFoyu.rdlc"; 
+            string path = NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "GelirGiderHareketFoyu.rdlc"; 
             ZReportViewer viewer = new ZReportViewer();
             // The grid's current binding is the only data source, so the report prints exactly the
             // rows last searched.
             viewer.SetReportParameters(path, new System.Windows.Forms.BindingSource[1] { zGrid.DataSource },
                        new string[] { "NordeZa_Entity_Muhasebe_TediyeFisi" },
-                        new RaporParametresi("HastaneAdi", Parametre.HastaneAdi),
+                        new RaporParametresi("HastaneAdi", NordeZa.Entity.Bellek.Parametre.HastaneAdi),
                         new RaporParametresi("Kullanici", Core.Model.Utility.Service.AktifKullanici.UserName),
 						new RaporParametresi("Parametre", zDateTimeGroupBox1.Tarih1.ToString("f") + "-" + zDateTimeGroupBox1.Tarih2.ToString("f")),
 						new RaporParametresi("RaporAdi", "GELİRLER"));

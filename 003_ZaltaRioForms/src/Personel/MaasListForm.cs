@@ -9,11 +9,10 @@ using CoreControls.Controls.Expando;
 using CoreControls.Controls.Grid;
 using CoreControls.Forms;
 using NordeZa.Entity.Muhasebe;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using System.Transactions;
-using CoreControls.Classes;
 
-namespace ZaltaRio.Forms.Personel
+namespace ZaltaRio.Forms.PersonelForms
 {
     public class MaasListForm : ListFormExpando
     {

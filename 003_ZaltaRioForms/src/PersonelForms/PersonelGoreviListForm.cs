@@ -1,5 +1,5 @@
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa.Entity.Muhasebe;
 using CoreControls.Controls;
 using CoreControls.Controls.Grid;
@@ -29,7 +29,7 @@ namespace ZaltaRio.Forms.PersonelForms
             EntityList<PersonelGorev> entityList = (EntityList<PersonelGorev>)Service.ReadCollection<PersonelGorev>(false, true);
             // "Adi" is a property name given as text, so it must match the entity property and the
             // grid column's DataPropertyName.
-            entityList.Sirala<PersonelGorev>(new Siralama<PersonelGorev>(Core.Model.SortOrder.Ascending, "Adi"));
+            entityList.Sirala<PersonelGorev>(new Siralama<PersonelGorev>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
             return (IEntityList)entityList;
         }
 
@@ -65,7 +65,7 @@ namespace ZaltaRio.Forms.PersonelForms
         private void InitializeComponent()
         {
             this.AdiClm = new ZTextBoxColumn();
-            this.zEntitySource.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.zEntitySource)).BeginInit();
             this.SuspendLayout();
             this.zGrid.Columns.AddRange((DataGridViewColumn)this.AdiClm);
             this.zGrid.Size = new System.Drawing.Size(360, 400);
@@ -80,7 +80,7 @@ namespace ZaltaRio.Forms.PersonelForms
             this.Text = "Görevler";
             this.UseCustomSize = true;
             this.WindowState = System.Windows.Forms.FormWindowState.Normal;
-            this.zEntitySource.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.zEntitySource)).EndInit();
             this.ResumeLayout(false);
         }
     }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Core.Model;
 using Core.Model.Exceptions;
 using NordeZa.Entity.Muhasebe;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using Core.Model.Db;
 
 namespace ZaltaRio.Forms.Stok
@@ -55,7 +55,7 @@ namespace ZaltaRio.Forms.Stok
             {
                 throw new NullException("Ekrandaki Bilgiler Zaten Kayıt Edilmemiş.", CurrentEntity);
             }
-           CurrentEntity.IptFlg = EvetHayirFlg.E;
+           CurrentEntity.IptFlg = EvetHayirFlg.Evet;
         }
         public override void InitForm()
         {

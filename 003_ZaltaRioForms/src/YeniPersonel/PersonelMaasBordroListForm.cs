@@ -9,13 +9,10 @@ using CoreControls.Forms;
 using CoreControls.Forms.ReportViewer;
 using Core.Model;
 using Core.Model.Exceptions;
-using CoreControls.Forms.Report;
-using Core.Model.Forms.Report.Filter;
-using Core.Model.Forms.Report;
 using Core.Model.Db;
 using CoreControls.Controls.SearchControls;
 using NordeZa.Entity.Muhasebe;
-using NordeZa.Entity.Bellek;
+using static NordeZa.Entity.Bellek;
 
 
 namespace ZaltaRio.Forms.YeniPersonel
@@ -100,7 +97,7 @@ namespace ZaltaRio.Forms.YeniPersonel
                 (NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "PersonelMaasDokum2.rdlc",
                 new BindingSource[] { zGrid.DataSource },
                 new string[] { "NordeZa_Entity_Muhasebe_PersonelMaasBordro" },
-                new RaporParametresi("HastaneAdi", Parametre.HastaneAdi));
+                new RaporParametresi("HastaneAdi", NordeZa.Entity.Bellek.Parametre.HastaneAdi));
             viewer.ShowDialog();
         }
 
@@ -164,7 +161,7 @@ namespace ZaltaRio.Forms.YeniPersonel
                 (NordeZa.Entity.Bellek.Parametre.RaporlamaDosyaYolu + "PersonelMaasDokum.rdlc",
                 new BindingSource[] { zGrid.DataSource },
                 new string[] { "NordeZa_Entity_Muhasebe_PersonelMaasBordro" },
-                new RaporParametresi("HastaneAdi", Parametre.HastaneAdi));
+                new RaporParametresi("HastaneAdi", NordeZa.Entity.Bellek.Parametre.HastaneAdi));
             viewer.ShowDialog();
         }
 
@@ -228,9 +225,9 @@ namespace ZaltaRio.Forms.YeniPersonel
 
             // Replaces the list that Listele returns, so printing and the base form see the last
             // query's result.
-            list = Core.Model.Utility.Service.ReadCollection<PersonelMaasBordro>(filter);
+            list = Core.Model.Utility.Service.ReadCollection<PersonelMaasBordro>(filter, null);
             // Sorted ascending by the period's Sira, the same value shown in SiraClm.
-            list.Sirala(new Siralama<PersonelMaasBordro>(Core.Model.SortOrder.Ascending, "MaasDonemi.Sira"));
+            list.Sirala(new Siralama<PersonelMaasBordro>(Core.Model.SortOrder.KucuktenBuyuge, "MaasDonemi.Sira"));
             zGrid.SetBingingList(list);
         }
 

@@ -2,15 +2,9 @@ using System;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using Core.Model.Db;
 using Core.Model.Exceptions;
-using Core.Model.Process;
-using Core.Model.ModelComponent;
-using Core.Model.Attributes;
-using NordeZa.Entity.Tanimlama;
-using NordeZa.Entity.OMS;
-using NordeZa.Process.Base;
 
 namespace NordeZa.Entity.Fenromex
 {
@@ -52,7 +46,7 @@ namespace NordeZa.Entity.Fenromex
         /// Rows are read lazily on first access and kept in the field afterwards.
         /// </summary>
         [FieldSetting(true, false)]
-        public EntityList<FormElliAltiVerIkiItem> Satirlar { get { if (satirlar == null) { satirlar = new EntityList<FormElliAltiVerIkiItem>("Form", this); satirlar.Oku(); }  return satirlar; }  }
+        public EntityList<FormElliAltiVerIkiItem> Satirlar { get { if (satirlar == null) { satirlar = new EntityList<FormElliAltiVerIkiItem>("Form", this); satirlar.Oku(false); }  return satirlar; }  }
 
         /// <summary>
         /// Sets every figure on every row to zero, including the bed count through its field.

@@ -1,7 +1,7 @@
 using System;
 using NordeZa;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 
 namespace NordeZa.Entity.Fenromex
 {
@@ -31,7 +31,7 @@ namespace NordeZa.Entity.Fenromex
             set { Setting().NotifyPropertyChanged("Cinsi", value, false); }
         }
 
-        [Core.Model.FieldSetting(true, true, "", Core.Model.JoinType.Join, "")]
+        [Core.Model.FieldSetting(true, true, "", Core.Model.JoinType.InnerJoin, "")]
         public FormElliYedi Form
         {
             get

@@ -1,5 +1,4 @@
 using Core.Model;
-using Core.PersonelBilgileri;
 using NordeZa.Entity.SolriRa;
 
 namespace NordeZa.Entity.Fenromex
@@ -12,7 +11,7 @@ namespace NordeZa.Entity.Fenromex
     {
         public SkrsReceteTuru skrs;
         public long skrs_ID;
-        [FieldSetting(true, true, "",JoinType.GetOneToOne, "")]
+        [FieldSetting(true, true, "",JoinType.LeftJoin, "")]
         public SkrsReceteTuru Skrs
         {
             get

@@ -1,5 +1,4 @@
 using Core.Model;
-using Core.PersonelBilgileri;
 using NordeZa.Entity.SolriRa;
 
 namespace NordeZa.Entity.Fenromex
@@ -38,7 +37,7 @@ namespace NordeZa.Entity.Fenromex
                 if (iller == null)
                 {
                     iller = new Core.Model.EntityList<Il>("", this);
-                    iller.Oku();
+                    iller.Oku(false);
                 }
                 return iller;
             }
@@ -46,7 +45,7 @@ namespace NordeZa.Entity.Fenromex
         }
         public SkrsUyruk skrs;
         public long skrs_ID;
-        [FieldSetting(true, false,"", JoinType.GetOneToOne, "")]
+        [FieldSetting(true, false,"", JoinType.LeftJoin, "")]
         public SkrsUyruk Skrs
         {
             get

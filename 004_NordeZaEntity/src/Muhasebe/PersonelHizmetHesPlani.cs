@@ -3,6 +3,7 @@ using NordeZa.Entity.Fenromex;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Account plan mapping keyed by a single service; the Hizmet property hides the base class
     /// member of the same name.
@@ -16,7 +17,7 @@ namespace NordeZa.Entity.Muhasebe
         #endregion
 
         #region Ozellikler
-        [FieldSetting(true, false, "izmeti Boş Geçemezsiniz", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, false, "izmeti Boş Geçemezsiniz", JoinType.InnerJoin, "", false, false)]
         new public Fenromex.Hizmet Hizmet
         {
             get

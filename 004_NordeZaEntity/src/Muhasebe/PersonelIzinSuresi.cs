@@ -2,6 +2,7 @@ using Core.Model;
 
 namespace NordeZa.Entity.Muhasebe
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Leave duration row belonging to a leave type, holding a day count, a duration and a validity
     /// period.
@@ -33,7 +34,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("IzinSuresi", value, false); }
         }
         
-        [FieldSetting(true, true, "", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.InnerJoin, "", false, false)]
         public PersonelIzinTipi PersonelIzinTipi {
             get {
                 if (personelIzinTipi == null)

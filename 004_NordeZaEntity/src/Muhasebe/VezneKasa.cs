@@ -1,7 +1,8 @@
 using System;
 using Core.Model;
-using Core.Model.Provider;
+using static Core.Model.Provider;
 using Core.Model.Exceptions;
+using Db = Core.Model.Db;
 
 namespace NordeZa.Entity.Muhasebe
 {
@@ -45,7 +46,7 @@ namespace NordeZa.Entity.Muhasebe
             }
         }
 
-        [FieldSettingAttribute(true, true, "", JoinType.Left, "HESAP_PLANI_ID", false, false)]
+        [FieldSettingAttribute(true, true, "", JoinType.LeftJoin, "HESAP_PLANI_ID", false, false)]
         public HesapPlani HesapPlani
         {
             get
@@ -106,7 +107,7 @@ namespace NordeZa.Entity.Muhasebe
         }
 
 
-        [FieldSettingAttribute(true, true, "", JoinType.Left, "PARA_TIPI_ID", false, false)]
+        [FieldSettingAttribute(true, true, "", JoinType.LeftJoin, "PARA_TIPI_ID", false, false)]
         public DovizTipi ParaTipi
         {
             get

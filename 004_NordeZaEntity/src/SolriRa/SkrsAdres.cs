@@ -1,8 +1,8 @@
-using Core.Model.Utility;
 using Core.Model;
 
 namespace NordeZa.Entity.SolriRa
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// Address entry that can point to a parent address of the same type, forming a hierarchy.
     /// </summary>
@@ -14,7 +14,7 @@ namespace NordeZa.Entity.SolriRa
 
         #region Dynamic Fields
 
-        [FieldSetting(true, true, "", JoinType.Inner, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.InnerJoin, "", false, false)]
         public SkrsAdres Parent
         {
             get

@@ -7,7 +7,7 @@ using CoreControls.Controls.Grid;
 using CoreControls.Controls.Comm;
 using Core.Model.FeedBack;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
 
@@ -32,7 +32,7 @@ namespace CoreControls.Forms
         public override IEntityList Listele()
         {
             IEntityList list = Service.ReadCollection<ErrorFeedBack>(false, true);
-            list.Sirala<ErrorFeedBack>(new Siralama<ErrorFeedBack>(Core.Model.SortOrder.Ascending, "InsTime"));
+            list.Sirala<ErrorFeedBack>(new Siralama<ErrorFeedBack>(Core.Model.SortOrder.KucuktenBuyuge, "InsTime"));
             return list;
         }
 

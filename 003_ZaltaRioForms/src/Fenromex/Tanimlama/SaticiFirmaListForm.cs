@@ -4,9 +4,9 @@ using System.Windows.Forms;
 using CoreControls.Controls.Grid;
 using CoreControls.Forms;
 using Core.Model;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa.Entity.Muhasebe;
-using FenromexTools;
+using static ZaltaRio.FenromexTools;
 using CoreControls.Controls.Comm;
 using CoreControls.Controls;
 using ZaltaRio.Forms.Muhasebe.Tanimlama.CariHesaplar.Saticilar;
@@ -42,7 +42,7 @@ namespace ZaltaRio.Forms.Fenromex.Tanimlama
             list =  Service.ReadCollection<SaticiFirma>(false, false);
             // The sort key is passed as a property name string, so it must keep matching
             // SaticiFirma's Adi property.
-            list.Sirala<SaticiFirma>(new Siralama<SaticiFirma>(Core.Model.SortOrder.Asc, "Adi"));
+            list.Sirala<SaticiFirma>(new Siralama<SaticiFirma>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
             return list;
         }
 
@@ -83,7 +83,7 @@ namespace ZaltaRio.Forms.Fenromex.Tanimlama
             SaticiFirma cari = zGrid.Current<SaticiFirma>();
             SaticiFirmaHareketEditForm form = new SaticiFirmaHareketEditForm();
 
-            Araclar.ShowFormDialog(form,this,new ZEntitySource(cari));
+            Araclar.ShowFormDialog(form,this,new ZEntitySource(cari), State.New);
         }
 
         void zCommandExtre_Execute(object sender, EventArgs e)

@@ -7,21 +7,11 @@ using CoreControls.Controls.Comm;
 using CoreControls;
 using CoreControls.Forms;
 using CoreControls.Controls.Grid;
-using NordeZa.Entity.Muhasebe.Satis;
 using Core.Model;
-using NordeZa.Entity.Fenromex.Fukla;
-using NordeZa.Entity.Ortak;
-using Core.Model.Utility;
+using static Core.Model.Utility;
 using NordeZa.Entity.Muhasebe;
-using NordeZa.Entity.Ortak.Fukla;
-using NordeZa.Helper;
-using Core.Library;
-using CoreControls.Enums;
-using Core.Model.Authority;
 using Core.Model.Exceptions;
-using CoreControls.Controls.Misc;
 using NordeZa.Entity.Fenromex;
-using CoreControls.Helper;
 
 namespace ZaltaRio.Forms.Muhasebe.Finans
 { 
@@ -90,7 +80,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
 
             if (!zSelectedTextBoxCariHesap.IsNull())
             {
-                f = new Filtre("CariHesap", FiltreTipleri.Esittir, zSelectedTextBoxCariHesap.SelectedValue);
+                f = new Filtre("CariHesap", FiltreTipleri.Esit, zSelectedTextBoxCariHesap.SelectedValue);
             }
             if (!zDateTimeGroupBoxKurumaTeslimTarihi.IsNull)
             {
@@ -101,16 +91,16 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                     // The column's DataPropertyName is the filter field, so renaming the column
                     // binding changes the query too.
                     if (f == null)
-                        f = new Filtre(GondermeTarihiClm.DataPropertyName, FiltreTipleri.BuyukEsittir, zDateTimeGroupBoxKurumaTeslimTarihi.Tarih1);
+                        f = new Filtre(GondermeTarihiClm.DataPropertyName, FiltreTipleri.BuyukEsit, zDateTimeGroupBoxKurumaTeslimTarihi.Tarih1);
                     else
-                        f.Ve(GondermeTarihiClm.DataPropertyName, FiltreTipleri.BuyukEsittir, zDateTimeGroupBoxKurumaTeslimTarihi.Tarih1);
+                        f.Ve(GondermeTarihiClm.DataPropertyName, FiltreTipleri.BuyukEsit, zDateTimeGroupBoxKurumaTeslimTarihi.Tarih1);
                 }
                 if (zDateTimeGroupBoxKurumaTeslimTarihi.Tarih2 > DateTime.MinValue)
                 {
                     if (f == null)
-                        f = new Filtre(GondermeTarihiClm.DataPropertyName, FiltreTipleri.KucukEsittir, zDateTimeGroupBoxKurumaTeslimTarihi.Tarih2);
+                        f = new Filtre(GondermeTarihiClm.DataPropertyName, FiltreTipleri.KucukEsit, zDateTimeGroupBoxKurumaTeslimTarihi.Tarih2);
                     else
-                        f.Ve(GondermeTarihiClm.DataPropertyName, FiltreTipleri.KucukEsittir, zDateTimeGroupBoxKurumaTeslimTarihi.Tarih2);
+                        f.Ve(GondermeTarihiClm.DataPropertyName, FiltreTipleri.KucukEsit, zDateTimeGroupBoxKurumaTeslimTarihi.Tarih2);
                 }
             }
 
@@ -119,16 +109,16 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                 if (zDateTimeGroupBoxMudurlugeTeslimTarihi.Tarih1 > DateTime.MinValue)
                 {
                     if (f == null)
-                        f = new Filtre(MudurlugeTeslimTarihiClm.DataPropertyName, FiltreTipleri.BuyukEsittir, zDateTimeGroupBoxMudurlugeTeslimTarihi.Tarih1);
+                        f = new Filtre(MudurlugeTeslimTarihiClm.DataPropertyName, FiltreTipleri.BuyukEsit, zDateTimeGroupBoxMudurlugeTeslimTarihi.Tarih1);
                     else
-                        f.Ve(MudurlugeTeslimTarihiClm.DataPropertyName, FiltreTipleri.BuyukEsittir, zDateTimeGroupBoxMudurlugeTeslimTarihi.Tarih1);
+                        f.Ve(MudurlugeTeslimTarihiClm.DataPropertyName, FiltreTipleri.BuyukEsit, zDateTimeGroupBoxMudurlugeTeslimTarihi.Tarih1);
                 }
                 if (zDateTimeGroupBoxMudurlugeTeslimTarihi.Tarih2 > DateTime.MinValue)
                 {
                     if (f == null)
-                        f = new Filtre(MudurlugeTeslimTarihiClm.DataPropertyName, FiltreTipleri.KucukEsittir, zDateTimeGroupBoxMudurlugeTeslimTarihi.Tarih2);
+                        f = new Filtre(MudurlugeTeslimTarihiClm.DataPropertyName, FiltreTipleri.KucukEsit, zDateTimeGroupBoxMudurlugeTeslimTarihi.Tarih2);
                     else
-                        f.Ve(MudurlugeTeslimTarihiClm.DataPropertyName, FiltreTipleri.KucukEsittir, zDateTimeGroupBoxMudurlugeTeslimTarihi.Tarih2);
+                        f.Ve(MudurlugeTeslimTarihiClm.DataPropertyName, FiltreTipleri.KucukEsit, zDateTimeGroupBoxMudurlugeTeslimTarihi.Tarih2);
                 }
             }
 

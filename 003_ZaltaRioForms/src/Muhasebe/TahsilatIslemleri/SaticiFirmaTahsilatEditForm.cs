@@ -4,26 +4,17 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using NordeZa.Entity.Muhasebe;
-using NordeZa.Repository.Muhasebe;
-using Core.Repository;
 using NordeZa;
 using Core.Model;
 using CoreControls;
-using ZaltaRio.Core;
 using Core;
 using NordeZa.Entity;
-using NordeZa.Repository;
-using ZaltaRio.Reports.FenromexReports.Muhasebe;
 using CoreControls.Forms;
 using Core;
-using CoreControls.Common;
 using CoreControls.Controls;
-using Core.Repository;
 using Core.Model;
 using NordeZa;
 using NordeZa.Entity;
-using NordeZa.Repository.Muhasebe;
-using NordeZa.Repository;
 
 namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri
 {
@@ -61,7 +52,7 @@ namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri
             if (FormState == State.New)
             {
                 CurrentEntity.CariMusteriTipi = "S";
-                CurrentEntity.IslemTipi = MuhasebeTahsilatFisiTipi.Tahsilat;
+                CurrentEntity.IslemTipi = MuhasebeTahsilatFisiTipi.SaticiFirma;
                 zSelectedTextBox1.Select();
             }
 
@@ -84,7 +75,7 @@ namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri
             // the bank; Nakit hides all three. Any other value leaves visibility as it was.
             switch (CurrentEntity.TahsilatTipi)
             {
-                case MuhasebeTahsilFisiTipi.Cek:
+                case MuhasebeTahsilFisiTipi.Çek:
                     zLabelBanka.Visible = true;
                     zLabelRefNo.Visible = true;
                     zLabelVadeTarihi.Visible = true;
@@ -93,7 +84,7 @@ namespace ZaltaRio.Forms.Muhasebe.TahsilatIslemleri
                     zDateTimeBoxVadeTarihi.Visible = true;
                     break;
 
-                case MuhasebeTahsilFisiTipi.KrediKarti:
+                case MuhasebeTahsilFisiTipi.KrediKartı:
                     zLabelBanka.Visible = true;
                     zLabelRefNo.Visible = true;
                     zLabelVadeTarihi.Visible = false;

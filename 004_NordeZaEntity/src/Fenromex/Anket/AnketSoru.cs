@@ -2,12 +2,13 @@ using Core.Model;
 
 namespace NordeZa.Entity.Fenromex.Anket
 {
+    using static Core.Model.Utility;
     /// <summary>
     /// A survey question, holding its text, its allowed options and whether answers may be chosen
     /// from outside that list.
     /// </summary>
     [ClassSetting(false, "", true)]
-    public class AnketSoru : Entity
+    public class AnketSoru : Core.Model.Entity
     {
         public Anket anket;
         public long anket_ID;
@@ -38,7 +39,7 @@ namespace NordeZa.Entity.Fenromex.Anket
             }
         }
 
-        [FieldSetting(true, true, "", JoinType.None, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "", false, false)]
         public Anket Anket
         {
             get 

@@ -1,9 +1,8 @@
+using Core.Model;
 namespace NordeZa.Entity.Fenromex.Yetki
 {
-    using Core.Model;
-    using Core.Model.Utility;
+    using static Core.Model.Utility;
     using System.Runtime.CompilerServices;
-    using Service = Core.Model.Utility.Service;
 
     [ClassSetting(false, "", false, false)]
     public class YtkGenelSablonItem : YtkBase
@@ -11,7 +10,7 @@ namespace NordeZa.Entity.Fenromex.Yetki
         public YtkSablon sablonu;
         public long sablonu_ID;
 
-        [FieldSetting(true, false, "", JoinType.Inner, "", false)]
+        [FieldSetting(true, false, "", JoinType.InnerJoin, "", false)]
         public YtkSablon Sablonu
         {
             get

@@ -1,9 +1,8 @@
+using Core.Model;
 namespace NordeZa.Entity.Fenromex.Yetki
 {
-    using Core.Model;
-    using Core.Model.Utility;
+    using static Core.Model.Utility;
     using System.Runtime.CompilerServices;
-    using Service = Core.Model.Utility.Service;
 
     [ClassSetting(false, "", false, false)]
     public class YtkKontrolUserItem : YtkBase
@@ -25,7 +24,7 @@ namespace NordeZa.Entity.Fenromex.Yetki
             }
         }
 
-        [FieldSetting(true, false, "", JoinType.Inner, "", false)]
+        [FieldSetting(true, false, "", JoinType.InnerJoin, "", false)]
         public YtkKullanici Kullanici
         {
             get

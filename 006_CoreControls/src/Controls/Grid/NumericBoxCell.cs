@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using CoreControls.Tools;
+using static CoreControls.Tools;
 
 namespace CoreControls.Controls.Grid
 {
@@ -49,7 +49,7 @@ namespace CoreControls.Controls.Grid
             if ((e.KeyData >= Keys.D0 && e.KeyData <= Keys.D9)
                 || (e.KeyData >= Keys.NumPad0 && e.KeyData <= Keys.NumPad9))
             {
-                string c=Tool.harfler[Convert.ToInt32(e.KeyData)];
+                string c=Tools.Tool.harfler[Convert.ToInt32(e.KeyData)];
                 Value = decimal.Parse(c.ToString());
             }
             return base.KeyEntersEditMode(e);
