@@ -1,22 +1,46 @@
 using System;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using IxdeRio;
 using IxdeRio.Genel;
 using Microsoft.Win32;
+using NordeZa.Entity.Muhasebe;
 using Xunit;
 
 namespace Tests
 {
     public class IxdeRioTests
     {
-        // X3: the e-signature facade through the EBG.EdocLib stand-in (card PIN in EDOCLIB_CARD_PIN).
+        // X1: the host's login through LoginService (services started), then a form opened by its
+        // full name, showing the rows of the database.
+        [Fact]
+        public void Login_ThenShowForm_OpensTheFormOnTheDatabase()
+        {
+            string sunucu = "127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433");
+            new LoginService().Login(sunucu, Environment.GetEnvironmentVariable("SQLSERVER_DATABASE") ?? "ZALTARIO", "APP_USER", "zaltario", "admin");
+            new FenromexAppliationService().ShowForm("ZaltaRio.Forms.Muhasebe.HesapPlaniListForm");
+            System.Windows.Forms.Application.DoEvents();
+            var form = System.Windows.Forms.Application.OpenForms.OfType<ZaltaRio.Forms.Muhasebe.HesapPlaniListForm>().Last();
+            try
+            {
+                Assert.Contains(form.zGrid.DataSource.List.Cast<HesapPlani>(), h => h.Kodu == "391.20");
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        // X3: the e-signature facade through the EBG.EdocLib stand-in (card PIN in EBG_PIN).
         [Fact]
         public void XmlImzala_SignsWithTheCardPinAndAsksAgainForAWrongOne()
         {
-            Environment.SetEnvironmentVariable("EDOCLIB_CARD_PIN", "4321");
+            Environment.SetEnvironmentVariable("EBG_PIN", "4321");
             var imzali = EImzaServis.XmlImzala("<ereceteBilgisi/>", "4321", "TUBITAK_AKIS");
             Assert.True(imzali.Sonuc, imzali.HataMesaji);
             string imza = Encoding.UTF8.GetString(Convert.FromBase64String(imzali.ImzaliData));
@@ -73,6 +97,14 @@ namespace Tests
             }
         }
 
+        // X8: the XML files shipped inside IxdeRio, by name.
+        [Fact]
+        public void GetEmbededFile_GivesTheShippedXml()
+        {
+            Assert.Contains("<DatabaseName>ZALTARIO</DatabaseName>", new EmbeddedFileService().GetEmbededFile("Sabitler.xml"));
+            Assert.Null(new EmbeddedFileService().GetEmbededFile("Yok.xml"));
+        }
+
         // X6: unzip the first entry into the named file; a missing archive comes back as a failed FuncSonuc.
         [Fact]
         public void UnZip_WritesTheFirstEntryAndReportsAMissingArchive()
@@ -97,6 +129,44 @@ namespace Tests
             finally
             {
                 Directory.Delete(klasor, true);
+            }
+        }
+    }
+
+    public class SmtpStandIn : StandIn
+    {
+        public SmtpStandIn() : base("smtp", 587) { }
+
+        /// <summary>The sink's folder of kept messages when this fixture started it; else null.</summary>
+        public string Klasor { get { return (string)typeof(StandIn).GetField("data", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this); } }
+    }
+
+    public class IxdeRioMailTests : IClassFixture<SmtpStandIn>
+    {
+        readonly SmtpStandIn sink;
+
+        public IxdeRioMailTests(SmtpStandIn sink)
+        {
+            this.sink = sink;
+        }
+
+        // X7: the mail facade (port 587, STARTTLS, credentials) to the SMTP sink, with an attachment.
+        [Fact]
+        public void SendMail_DeliversTheMessageWithItsAttachment()
+        {
+            ServicePointManager.ServerCertificateValidationCallback = (s, c, ch, e) => true;
+            string ek = Path.Combine(Path.GetTempPath(), "ek-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(ek, "<ek/>");
+            string konu = "Rapor " + Guid.NewGuid().ToString("N");
+            var mail = new EMailService { MailServer = "127.0.0.1", UserName = "hastane", PassWord = "hastane", Gonderen = "hastane@127.0.0.1", Kime = "doktor@127.0.0.1", Konu = konu, Icerik = "<b>Merhaba</b>" };
+            mail.FileList.Add(ek);
+            var sonuc = mail.SendMail();
+            File.Delete(ek);
+            Assert.True(sonuc.Sonuc, sonuc.Mesaj);
+            if (sink.Klasor != null)
+            {
+                string eml = Directory.GetFiles(sink.Klasor, "*.eml").Select(File.ReadAllText).Single(m => m.Contains(konu));
+                Assert.Contains("filename=" + Path.GetFileName(ek), eml);
             }
         }
     }

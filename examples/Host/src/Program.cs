@@ -38,6 +38,8 @@ namespace Host
                 return 2;
             }
             var ayar = ConfigurationManager.AppSettings;
+            // The SMTP sink of stubs/smtp on this machine answers STARTTLS with a certificate it made for itself.
+            ServicePointManager.ServerCertificateValidationCallback = (s, c, ch, e) => e == SslPolicyErrors.None || ayar["MailServer"] == "127.0.0.1";
             new LoginService().Login(ayar["ServerName"], ayar["DbName"], ayar["DbUserName"], ayar["DbPassword"], ayar["KullaniciAdi"]);
             string[] degerler = args.Skip(1).ToArray();
             switch (args[0])
@@ -64,8 +66,6 @@ namespace Host
                     Yaz(new ZipService().UnZip(degerler[0], degerler[1]));
                     break;
                 case "SendMail":
-                    // The sink of stubs/smtp answers STARTTLS with a certificate it made for itself.
-                    ServicePointManager.ServerCertificateValidationCallback = (s, c, ch, e) => e == SslPolicyErrors.None || ayar["MailServer"] == "127.0.0.1";
                     var mail = new EMailService { MailServer = ayar["MailServer"], UserName = ayar["MailUserName"], PassWord = ayar["MailPassWord"], Gonderen = ayar["Gonderen"], Kime = degerler[0], Konu = degerler[1], Icerik = degerler[2] };
                     mail.FileList.AddRange(degerler.Skip(3));
                     Yaz(mail.SendMail());
