@@ -1,0 +1,177 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Core.Model;
+using Core.Model.Exceptions;
+using CoreControls.Forms;
+using NordeZa.Entity.Muhasebe;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The finance forms the hospital program opens by name (host API, U1–U11): each opened as
+    /// FenromexTools.ShowForm opens it, after the sign-in, and driven through its own commands.
+    /// </summary>
+    [Collection("ZaltaRio")]
+    public class HostFinanceJobsTests
+    {
+        /// <summary>Opens a form by its full name the way the host's ShowForm does.</summary>
+        static T Goster<T>(string formFullName) where T : Form
+        {
+            ZaltaRioTests.Giris();
+            ZaltaRio.FenromexTools.ShowForm(formFullName);
+            Application.DoEvents();
+            return Application.OpenForms.Cast<Form>().Last(f => f.GetType().FullName == formFullName) as T;
+        }
+
+        /// <summary>Runs the command, answering the dialogs it opens, in order, once each is shown
+        /// (a dialog's answer closes it unless it closed itself); what an answer throws is thrown
+        /// again after the command has returned.</summary>
+        static void Dialoglarla(Action komut, params Action<Form>[] cevaplar)
+        {
+            Exception hata = null;
+            int sira = 0;
+            var beklenmeyen = new System.Collections.Generic.List<string>();
+            var acik = Application.OpenForms.Cast<Form>().ToList();
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !acik.Contains(f));
+                if (form == null) return;
+                acik.Add(form);
+                if (sira >= cevaplar.Length)
+                {
+                    // A dialog no answer was given for (a message, the question before an unsaved
+                    // form closes) is answered No and noted.
+                    var mesaj = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    beklenmeyen.Add(form.Text + ": " + (mesaj != null ? mesaj.GetValue(form) : form.GetType().Name));
+                    form.DialogResult = DialogResult.No;
+                    return;
+                }
+                try { cevaplar[sira++](form); }
+                catch (Exception ex) { hata = hata ?? ex; }
+                // Closed after the tick has returned: a timer does not tick while its own tick runs,
+                // so the dialogs that closing may open are answered by later ticks.
+                finally { form.BeginInvoke(new Action(() => { if (form.Visible) form.Close(); })); }
+            };
+            timer.Start();
+            try { komut(); }
+            finally { timer.Stop(); }
+            if (hata != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(hata).Throw();
+            Assert.Empty(beklenmeyen);
+            Assert.Equal(cevaplar.Length, sira);
+        }
+
+        /// <summary>The answer to a message box: the button given.</summary>
+        static Action<Form> Yanit(DialogResult dugme)
+        {
+            return f => f.DialogResult = dugme;
+        }
+
+        /// <summary>The answer to a picker list: the row that matches is chosen (Seç).</summary>
+        static Action<Form> Sec<T>(Func<T, bool> uygun) where T : BaseEntity
+        {
+            return f =>
+            {
+                var liste = (ListForm)f;
+                // The list loads on a worker thread behind its wait window.
+                Bekle(() => liste.zGrid.DataSource.List.Cast<object>().Any(k => k is T && uygun((T)k)));
+                var kayitlar = liste.zGrid.DataSource.List.Cast<object>().ToList();
+                liste.zGrid.DataSource.Position = kayitlar.FindIndex(k => k is T && uygun((T)k));
+                Assert.True(liste.zGrid.DataSource.Position >= 0, "no row to pick on " + f.Name);
+                liste.Sec();
+            };
+        }
+
+        /// <summary>Enters a value into the form's box for the entity's field, as a user types or
+        /// picks it, and leaves the box (its value goes to the entity).</summary>
+        static void Gir(Form form, string alan, object deger)
+        {
+            var kutu = Kutular(form).FirstOrDefault(k => k.FieldName == alan && k.Visible);
+            Assert.True(kutu != null, "no box for " + alan + " on " + form.Name);
+            if (kutu is CoreControls.Controls.ZSelectedTextBox)
+                ((CoreControls.Controls.ZSelectedTextBox)kutu).SelectedValue = (BaseEntity)deger;
+            else if (kutu is CoreControls.Controls.ComboBox.ZComboBox)
+                ((CoreControls.Controls.ComboBox.ZComboBox)kutu).SelectedValue = deger;
+            else if (kutu is CoreControls.Controls.ZCheckBox)
+                ((CoreControls.Controls.ZCheckBox)kutu).Checked = (bool)deger;
+            else
+                kutu.Text = Convert.ToString(deger);
+            Birak(form, alan);
+        }
+
+        /// <summary>Leaves the box of the field: what it shows is written to the entity (the text
+        /// first, where a box has an inner text box bound to its value).</summary>
+        static void Birak(Form form, string alan)
+        {
+            var kutu = Kutular(form).First(k => k.FieldName == alan);
+            foreach (Control c in new[] { kutu.Controls.Cast<Control>().FirstOrDefault(i => i.DataBindings.Count > 0), kutu })
+                if (c != null)
+                    foreach (Binding b in c.DataBindings)
+                        b.WriteValue();
+        }
+
+        static System.Collections.Generic.IEnumerable<CoreControls.Controls.zBindingControl> Kutular(Control ust)
+        {
+            foreach (Control c in ust.Controls)
+            {
+                if (c is CoreControls.Controls.zBindingControl)
+                    yield return (CoreControls.Controls.zBindingControl)c;
+                foreach (var k in Kutular(c))
+                    yield return k;
+            }
+        }
+
+        static void Bekle(Func<bool> kosul)
+        {
+            for (int i = 0; i < 200 && !kosul(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
+        static string Yeni(string ad) { return ad + " " + DateTime.Now.Ticks % 1000000; }
+
+        // U1: a receipt of the "other" kind entered on its own screen is stored and found by the search;
+        // without a description it is refused.
+        [Fact]
+        public void Tahsilat_DigerTahsilatKaydedilirAramadaBulunur()
+        {
+            var liste = Goster<ListFormExpando>("ZaltaRio.Forms.Muhasebe.TahsilatListForm");
+            string aciklama = Yeni("Otopark geliri");
+            Dialoglarla(() => ZaltaRioTests.Calistir(liste, "zCommandDigerTahsilatlar_Execute", liste, EventArgs.Empty),
+                Sec<HesapPlani>(h => h.Kodu == "600.01"),
+                f =>
+                {
+                    var form = (ZaltaRio.Forms.Muhasebe.TahsilatIslemleri.DigerTahsilatEditForm)f;
+                    var alindi = form.CurrentEntity;
+                    Birak(form, "HesapPlani");
+                    Assert.Equal("600.01", alindi.HesapPlani.Kodu);
+                    Gir(form, "NakitTutar", 125);
+                    // The desk takes only its own currency, given with its rate.
+                    Gir(form, "ParaTipi", alindi.VezneKasa.ParaTipi);
+                    Gir(form, "KurTutari", 1);
+                    Gir(form, "DovizTutari", 125);
+                    var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+                    Assert.Contains("Açıklama", ex.Source);
+                    Gir(form, "Aciklama", aciklama);
+                    ZaltaRioTests.Calistir(form, "Kaydet");
+                },
+                // Closing validates every box here (Mono), which writes the empty ones back: the
+                // form asks to save again, and No keeps what was saved.
+                Yanit(DialogResult.No));
+            ZaltaRioTests.Calistir(liste, "zCommandAra_Execute", liste, EventArgs.Empty);
+            var kayitlar = liste.zGrid.DataSource.List.Cast<VezneKasaAlindisi>().ToList();
+            var bulunan = kayitlar.Single(a => a.Aciklama == aciklama);
+            Assert.Equal(125m, bulunan.NakitTutar);
+            // Opened again from the list, on its own screen.
+            liste.zGrid.DataSource.Position = kayitlar.IndexOf(bulunan);
+            Dialoglarla(() => liste.Degistir(null, State.Update),
+                f => Assert.Equal("125.00", Kutular(f).First(k => k.FieldName == "NakitTutar").Text),
+                Yanit(DialogResult.No));
+            liste.Close();
+        }
+    }
+}
