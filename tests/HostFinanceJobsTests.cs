@@ -173,5 +173,41 @@ namespace Tests
                 Yanit(DialogResult.No));
             liste.Close();
         }
+
+        static HesapPlani Hesap(string kodu)
+        {
+            return Core.Model.Utility.Service.ReadCollection<HesapPlani>(new Filtre("Kodu", FiltreTipleri.Esit, kodu), true, false).GetEntity<HesapPlani>(0);
+        }
+
+        // U2: an other-payment voucher is refused on an account that has sub-accounts, stored on a
+        // leaf account, and listed by Göster (which lists the vouchers that are not cancelled).
+        [Fact]
+        public void TediyeFisi_AltHesabiOlanaReddedilirKaydedilenListelenir()
+        {
+            var liste = Goster<ListFormExpando>("ZaltaRio.Forms.Muhasebe.MTediyeFisiListForm");
+            string aciklama = Yeni("Kırtasiye");
+            Dialoglarla(() => ZaltaRioTests.Calistir(liste, "zCommandDigerOdeme_Execute", liste, EventArgs.Empty),
+                Sec<HesapPlani>(h => h.Kodu == "100"),
+                f =>
+                {
+                    var fis = (TediyeFisi)((EditForm)f).CurrentEntity;
+                    Birak(f, "HesapPlani");
+                    Gir(f, "NakitTutar", 40);
+                    Gir(f, "ParaTipi", fis.VezneKasa.ParaTipi);
+                    Gir(f, "KurTutari", 1);
+                    Gir(f, "DovizTutari", 40);
+                    Gir(f, "Aciklama", aciklama);
+                    var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(f, "Kaydet"));
+                    Assert.Contains("Alt Hesap Seçiniz", ex.Source);
+                    Gir(f, "HesapPlani", Hesap("770"));
+                    ZaltaRioTests.Calistir(f, "Kaydet");
+                },
+                Yanit(DialogResult.No));
+            ZaltaRioTests.Calistir(liste, "zCommandGoster_Execute", liste, EventArgs.Empty);
+            var bulunan = liste.zGrid.DataSource.List.Cast<TediyeFisi>().Single(t => t.Aciklama == aciklama);
+            Assert.Equal(40m, bulunan.NakitTutar);
+            Assert.Equal("770", bulunan.HesapPlani.Kodu);
+            liste.Close();
+        }
     }
 }

@@ -581,9 +581,9 @@ namespace ZaltaRio.Forms.Muhasebe {
         }
 
         private void zCommandGoster_Execute(object sender, EventArgs e) {
-            Filtre filtre = new Filtre("IptalFlg", FiltreTipleri.Esit, "E");
+            Filtre filtre = new Filtre("IptalFlg", FiltreTipleri.EsitDegil, "E");
             if (this.zCheckBoxMuhasebelesmisleriGizle.Checked) {
-                filtre.Ve("MuhasebeFlg", FiltreTipleri.Esit, "E");
+                filtre.Ve("MuhasebeFlg", FiltreTipleri.EsitDegil, "E");
             }
             if (!this.zSelectedTextBoxKasa.IsNull()) {
                 filtre.Ve("VezneKasa", FiltreTipleri.Esit, this.zSelectedTextBoxKasa.SelectedValue);
