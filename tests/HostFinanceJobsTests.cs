@@ -209,5 +209,44 @@ namespace Tests
             Assert.Equal("770", bulunan.HesapPlani.Kodu);
             liste.Close();
         }
+
+        // U3: the day screen closes the user's open desk: the closing takes the desk's open
+        // payment voucher, whose date can then no longer change; the last closing opens again.
+        [Fact]
+        public void KasaGunu_KapanisAcikFisiAlirAcilisBirakir()
+        {
+            var form = Goster<EditForm>("ZaltaRio.Forms.Muhasebe.KasaEditForm");
+            var fis = Service.CreateEntity<TediyeFisi>(false);
+            fis.TediyeFisTipi = NordeZa.MuhasebeTediyeFisiTipi.Diğer;
+            fis.HesapPlani = Hesap("770");
+            fis.TediyeTipi = Core.Model.Utility.Service.ReadCollection<TediyeTipi>(new Filtre("KasaTransferTipi", FiltreTipleri.EsitDegil, "E"), true, false).GetEntity<TediyeTipi>(0);
+            fis.NakitTutar = 60;
+            fis.ParaTipi = fis.VezneKasa.ParaTipi;
+            fis.KurTutari = 1;
+            fis.DovizTutari = 60;
+            fis.Aciklama = Yeni("Fotokopi");
+            fis.Setting().Update();
+
+            // The desk report of the open period lists the voucher.
+            Dialoglarla(() => ZaltaRioTests.Calistir(form, "zCommandYazdir_Execute", form, EventArgs.Empty),
+                f =>
+                {
+                    var kaynak = ((CoreControls.Forms.ReportViewer.ZReportViewer)f).LocalReport.DataSources.Cast<Microsoft.Reporting.WinForms.ReportDataSource>().Single(d => d.Name == "DataSet1_KASA_RAPOR_VIEW");
+                    var satirlar = ((BindingSource)kaynak.Value).List.Cast<System.Data.DataRowView>();
+                    Assert.Contains(satirlar, r => (string)r["ACIKLAMA"] == fis.Aciklama && (decimal)r["NAKIT_TUTAR"] == 60m);
+                });
+            Dialoglarla(() => ZaltaRioTests.Calistir(form, "zCommandKasayiKapat_Execute", form, EventArgs.Empty),
+                Yanit(DialogResult.Yes), Yanit(DialogResult.OK));
+            var kapanan = Core.Model.Utility.Service.ReadEntity<TediyeFisi>(fis.ID, true, false, null);
+            Assert.False(kapanan.VezneKasaKapama.IsNull);
+            Assert.Equal(fis.VezneKasa.ID, kapanan.VezneKasaKapama.VezneKasa.ID);
+            var ex = Assert.Throws<NullException>(() => kapanan.Tarih = kapanan.Tarih.AddDays(-1));
+            Assert.Contains("Kasa Kapatılmış", ex.Source);
+
+            Dialoglarla(() => ZaltaRioTests.Calistir(form, "zCommandKasayiAc_Execute", form, EventArgs.Empty),
+                Yanit(DialogResult.Yes), Yanit(DialogResult.OK));
+            Assert.True(Core.Model.Utility.Service.ReadEntity<TediyeFisi>(fis.ID, true, false, null).VezneKasaKapama.IsNull);
+            form.Close();
+        }
     }
 }

@@ -59,10 +59,6 @@ namespace ZaltaRio.Forms.Muhasebe
 
         public override void BeforeInitialize()
         {
-            // The entity is created and added to the entity source before base.BeforeInitialize,
-            // so the bound text boxes have a current item.
-            currentEntity = Core.Model.Service.CreateEntity<NordeZa.Entity.Fenromex.KasaEditFormSingleEntity>(true);
-            this.zEntitySourceGenel.Add(currentEntity);
             base.BeforeInitialize();
         }
 
@@ -88,6 +84,13 @@ namespace ZaltaRio.Forms.Muhasebe
         #region InitForm Metodu
         public override void InitForm()
         {
+            // The entity is created and added to the entity source on the first InitForm, which
+            // runs before the text boxes bind, so that they have a current item.
+            if (currentEntity == null)
+            {
+                currentEntity = Core.Model.Service.CreateEntity<NordeZa.Entity.Fenromex.KasaEditFormSingleEntity>(true);
+                this.zEntitySourceGenel.Add(currentEntity);
+            }
             base.InitForm();
             // The grids bind to the entity's lists here. zSelectedTextBoxKapanislar_SelectedAfter
             // rebinds them when the closing changes.
