@@ -8,6 +8,7 @@ using System.Security.Cryptography;
 using System.Text;
 using IxdeRio;
 using IxdeRio.Genel;
+using IxdeRio.SolriRaLibrary;
 using Microsoft.Win32;
 using NordeZa.Entity.Muhasebe;
 using Xunit;
@@ -16,26 +17,6 @@ namespace Tests
 {
     public class IxdeRioTests
     {
-        // X1: the host's login through LoginService (services started), then a form opened by its
-        // full name, showing the rows of the database.
-        [Fact]
-        public void Login_ThenShowForm_OpensTheFormOnTheDatabase()
-        {
-            string sunucu = "127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433");
-            new LoginService().Login(sunucu, Environment.GetEnvironmentVariable("SQLSERVER_DATABASE") ?? "ZALTARIO", "APP_USER", "zaltario", "admin");
-            new FenromexAppliationService().ShowForm("ZaltaRio.Forms.Muhasebe.HesapPlaniListForm");
-            System.Windows.Forms.Application.DoEvents();
-            var form = System.Windows.Forms.Application.OpenForms.OfType<ZaltaRio.Forms.Muhasebe.HesapPlaniListForm>().Last();
-            try
-            {
-                Assert.Contains(form.zGrid.DataSource.List.Cast<HesapPlani>(), h => h.Kodu == "391.20");
-            }
-            finally
-            {
-                form.Close();
-            }
-        }
-
         // X3: the e-signature facade through the EBG.EdocLib stand-in (card PIN in EBG_PIN).
         [Fact]
         public void XmlImzala_SignsWithTheCardPinAndAsksAgainForAWrongOne()
@@ -130,6 +111,110 @@ namespace Tests
             {
                 Directory.Delete(klasor, true);
             }
+        }
+    }
+
+    /// <summary>
+    /// The host's part, in an application domain of its own as the hospital program runs it in a
+    /// process of its own: the program's process-wide state (entity map, key map, connection) starts
+    /// there as at the host's start, whatever the other tests of the run have loaded.
+    /// </summary>
+    public class Kabuk : MarshalByRefObject
+    {
+        public static T Ac<T>(Func<Kabuk, T> is_)
+        {
+            AppDomain alan = AppDomain.CreateDomain("Kabuk", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                return is_((Kabuk)alan.CreateInstanceAndUnwrap(typeof(Kabuk).Assembly.FullName, typeof(Kabuk).FullName));
+            }
+            finally
+            {
+                AppDomain.Unload(alan);
+            }
+        }
+
+        public void Giris(string sunucu, string veritabani)
+        {
+            new LoginService().Login(sunucu, veritabani, "APP_USER", "zaltario", "admin");
+        }
+
+        /// <summary>Opens the list form by name through the facade; returns the codes of its rows.</summary>
+        public string[] FormAc(string formAdi)
+        {
+            new FenromexAppliationService().ShowForm(formAdi);
+            System.Windows.Forms.Application.DoEvents();
+            var form = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Last(f => f.GetType().FullName == formAdi);
+            string[] kodlar = ((CoreControls.Forms.ListForm)form).zGrid.DataSource.List.Cast<HesapPlani>().Select(h => h.Kodu).ToArray();
+            form.Close();
+            return kodlar;
+        }
+
+        /// <summary>The outpatient message and its withdrawal for the form: success, error, message each.</summary>
+        public string[] MuayeneMesajlari(int formId, string gitmeyecek)
+        {
+            SolriRaResult muayene = new SolriRaService().MuayeneMsvsGonderim(formId, gitmeyecek);
+            SolriRaResult sil = new SolriRaService().MuayeneMsvsSil(formId);
+            return new[] { muayene.IsSuccess.ToString(), muayene.ErrorMessage, muayene.GidenXml, sil.IsSuccess.ToString(), sil.ErrorMessage, sil.GidenXml };
+        }
+    }
+
+    /// <summary>The facade jobs on the database (services started), as the host makes them.</summary>
+    public class IxdeRioDbTests
+    {
+        // X1: the host's login through LoginService (services started), then a form opened by its
+        // full name, showing the rows of the database.
+        [Fact]
+        public void Login_ThenShowForm_OpensTheFormOnTheDatabase()
+        {
+            string[] kodlar = Kabuk.Ac(k => { k.Giris(Sunucu, Veritabani); return k.FormAc("ZaltaRio.Forms.Muhasebe.HesapPlaniListForm"); });
+            Assert.Contains("391.20", kodlar);
+        }
+
+        static string Sunucu { get { return "127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433"); } }
+
+        static string Veritabani { get { return Environment.GetEnvironmentVariable("SQLSERVER_DATABASE") ?? "ZALTARIO"; } }
+
+        /// <summary>Inserts a row; returns its identity (DBNull for a table without one).</summary>
+        static object Ekle(System.Data.SqlClient.SqlConnection baglanti, string sql, params object[] degerler)
+        {
+            using (var komut = new System.Data.SqlClient.SqlCommand(sql + "; SELECT @@IDENTITY", baglanti))
+            {
+                for (int i = 0; i < degerler.Length; i++)
+                    komut.Parameters.AddWithValue("@p" + i, degerler[i]);
+                return komut.ExecuteScalar();
+            }
+        }
+
+        // X2: the MSVS facades on a form of the database: the outpatient message and its withdrawal
+        // are built for the form's patient, diagnosis, service and protocol number.
+        [Fact(Skip = "db/solrira: MSVS_PARAZITER_HASTALIK_VAKA has no SkrsAdresKodu, which every outpatient message reads")]
+        public void MsvsFacades_BuildTheMessagesOfAForm()
+        {
+            string tcNo = "10000000146", protokol = "P-" + DateTime.Now.Ticks % 100000 + "-5221";
+            int formId;
+            using (var baglanti = new System.Data.SqlClient.SqlConnection("Data Source=" + Sunucu + ";Initial Catalog=" + Veritabani + ";User ID=APP_USER;Password=zaltario"))
+            {
+                baglanti.Open();
+                long doktor = Convert.ToInt64(Ekle(baglanti, "INSERT INTO PERSONEL (ADI, SOYADI, TC_NO, DOKTOR) VALUES (@p0, @p1, @p2, 1)", "Ayşe", "Hekim", "10000000078"));
+                long hasta = Convert.ToInt64(Ekle(baglanti, "INSERT INTO HASTA (ADI, SOYADI, TC_NO, DOGUM_TARIHI, CINSIYET) VALUES (@p0, @p1, @p2, @p3, @p4)", "Ali", "Veli", tcNo, new DateTime(1980, 5, 4), "E"));
+                formId = Convert.ToInt32(Ekle(baglanti, "INSERT INTO HASTA_FORM (HASTA_ID, TARIH, FRM_TIP, ALT_FRM_TIP, SON_DOKTOR_ID, IPTAL_FLG) VALUES (@p0, @p1, 1, 1, @p2, 'H')", hasta, new DateTime(2024, 3, 1, 10, 0, 0), doktor));
+                Ekle(baglanti, "INSERT INTO MSVSTABLE (MsvsTip, Tarih, MsvsID, ProtokolNo) VALUES (1, @p0, @p1, @p2)", new DateTime(2024, 3, 1), formId, protokol);
+                long teshis = Convert.ToInt64(Ekle(baglanti, "INSERT INTO TESHISLER (TESHIS_ADI, KOD) VALUES (@p0, @p1)", "Akut üst solunum yolu enfeksiyonu", "J06.9"));
+                Ekle(baglanti, "INSERT INTO DOKTOR_TANI (TESHIS_ID, FORM_ID, TIP, BIRINCIL_TANI) VALUES (@p0, @p1, '1', 'E')", teshis, formId);
+                long hizmet = Convert.ToInt64(Ekle(baglanti, "INSERT INTO HIZMETLER (KOD_TEXT, ADI) VALUES (@p0, @p1)", "520030", "Normal poliklinik muayenesi"));
+                Ekle(baglanti, "INSERT INTO SKRS_HIZMET (KODU) VALUES (@p0)", "520030");
+                Ekle(baglanti, "INSERT INTO HASTA_FORM_ITEM (FORM_ID, HIZMET_ID, IPTAL_FLG, TARIH, MIKTAR) VALUES (@p0, @p1, 'H', @p2, 1)", formId, hizmet, new DateTime(2024, 3, 1, 10, 5, 0));
+            }
+            // Sections left out, as the facade allows, until db/ has what they read: the lab results
+            // (dbo.CastFLOAT) and the pregnancy outcome (MUAYENE_GEBE_FORMU.GebelikSonlanmaTarihi).
+            string[] sonuc = Kabuk.Ac(k => { k.Giris(Sunucu, Veritabani); return k.MuayeneMesajlari(formId, "#tetkikSonuc##gebelikSonuc#"); });
+            Assert.True(sonuc[0] == "True", sonuc[1]);
+            Assert.Contains(tcNo, sonuc[2]);
+            Assert.Contains(protokol, sonuc[2]);
+            Assert.Contains("J06.9", sonuc[2]);
+
+            Assert.Contains(protokol, sonuc[5]);
         }
     }
 
