@@ -3,7 +3,7 @@
 # under .run/, the SQL Server stand-in (stubs/sqlserver) in front of it, and the other stand-ins of
 # stubs/ as they come in. On a fresh data folder the database is created through the stand-in by
 # db/create.sh.  Usage: scripts/services.sh start|stop
-# Settings: SQLSERVER_PORT (1433), SQLSERVER_DATABASE (ZALTARIO), MARIADB_PORT (3306).
+# Settings: SQLSERVER_PORT (1433), SQLSERVER_DATABASE (ZALTARIO), MARIADB_PORT (3306), MEDULA_PORT (18093).
 set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 run=$root/.run
@@ -40,9 +40,18 @@ start)
   if [ -n "$fresh" ]; then
     "$root/db/create.sh"
   fi
+  # The web-service stand-ins, each built here when it is not yet: SGK Medula (stubs/medula),
+  # Sağlık.NET MSVS (stubs/msvs) and the KPS identity service (stubs/kps).
+  for s in "medula ${MEDULA_PORT:-18093} $run/medula" "msvs ${MSVS_PORT:-18091} $run/msvs" "kps ${KPS_PORT:-18092}"; do
+    set -- $s
+    dll=$root/stubs/$1/bin/Debug/net10.0/$1-stub.dll
+    [ -f "$dll" ] || dotnet build "$root/stubs/$1/$1.csproj" -v q -nologo >"$run/$1-build.log"
+    dotnet "$dll" "${@:2}" >"$run/$1.log" 2>&1 &
+    echo $! >"$run/$1.pid"
+  done
   ;;
 stop)
-  for f in "$run/sqlserver.pid" "$run/mysql.pid"; do
+  for f in "$run/medula.pid" "$run/msvs.pid" "$run/kps.pid" "$run/sqlserver.pid" "$run/mysql.pid"; do
     [ -f "$f" ] || continue
     pid=$(cat "$f")
     kill "$pid" 2>/dev/null || true

@@ -1,7 +1,12 @@
 using System;
 using System.Globalization;
 using System.Threading;
+using Core.Model;
+using Core.Model.Exceptions;
+using Core.Model.Permission;
 using ExpressionParser;
+using NordeZa.Entity.Muhasebe;
+using NordeZa.Entity.Muhasebe.Raporlama;
 using Xunit;
 
 namespace Tests
@@ -36,6 +41,101 @@ namespace Tests
             Assert.Throws<FormatException>(() => parser.EvaluateExpression("(1 + 2", typeof(decimal), false, null));
             Assert.Throws<FormatException>(() => parser.EvaluateExpression("GELIR - 2", typeof(decimal), false, null));
             Assert.Throws<FormatException>(() => parser.EvaluateExpression("1 + * 2", typeof(decimal), false, null));
+        }
+    }
+
+    /// <summary>
+    /// Core's ORM on the program's database through the SQL Server stand-in, signed in as the
+    /// login form leaves it (the ZaltaRioDb fixture of the NordeZa tests).
+    /// </summary>
+    public class CoreDbTests : IClassFixture<ZaltaRioDb>
+    {
+        [Fact]
+        public void Orm_InsertsReadsFiltersUpdatesAndDeletes()
+        {
+            string adi = "Grup " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            PKulGrubu grup = Service.CreateEntity<PKulGrubu>();
+            grup.Adi = adi;
+            grup.Aciklama = "ilk";
+            grup.Setting().Update();
+            Assert.True(grup.ID > 0);
+
+            Filtre filtre = new Filtre("Adi", FiltreTipleri.Esit, adi);
+            filtre.Ve("Aciklama", FiltreTipleri.Iceren, "il");
+            PKulGrubu okunan = Utility.Service.ReadEntity<PKulGrubu>(filtre);
+            Assert.Equal(grup.ID, okunan.ID);
+            Assert.Equal("admin", okunan.InsUser);
+
+            okunan.Aciklama = "ikinci";
+            okunan.Setting().Update();
+            Assert.Equal("ikinci", Utility.Service.ReadEntity<PKulGrubu>(grup.ID).Aciklama);
+
+            okunan.Setting().Delete();
+            Assert.True(Utility.Service.ReadEntity<PKulGrubu>(new Filtre("Adi", FiltreTipleri.Esit, adi)).IsNull);
+        }
+
+        // A custom table numbers its rows itself, so its key, though required, is not asked of a
+        // new row (M13's payment types): the insert brings the identity back into the entity; a
+        // required column left empty is refused before anything is written.
+        [Fact]
+        public void Orm_CustomTableTakesItsIdentityAndRefusesAnEmptyRequiredColumn()
+        {
+            HesapPlani hesap = Utility.Service.ReadEntity<HesapPlani>(new Filtre("Kodu", FiltreTipleri.Esit, "770"));
+            TediyeTipi tip = Service.CreateEntity<TediyeTipi>();
+            tip.Adi = "Tediye " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            tip.HesapPlani = hesap;
+            tip.Setting().Update();
+            Assert.True(tip.ID > 0);
+            Assert.Equal(tip.ID, Utility.Service.ReadEntity<TediyeTipi>(new Filtre("Adi", FiltreTipleri.Esit, tip.Adi)).ID);
+
+            TediyeTipi bos = Service.CreateEntity<TediyeTipi>();
+            bos.Adi = "";
+            bos.HesapPlani = hesap;
+            Assert.Throws<NullException>(() => bos.Setting().Update());
+        }
+
+        // The company/period form empties the accounts' cache; an account is then read by its ID
+        // (as CariHesapView and KurumHesapView read theirs) from the database.
+        [Fact]
+        public void ReadEntity_ByIdReadsACacheableEntityThatIsNotCached()
+        {
+            long id = Utility.Service.ReadEntity<HesapPlani>(new Filtre("Kodu", FiltreTipleri.Esit, "770")).ID;
+            Core.Model.Cache.Cache.CleareCache<HesapPlani>();
+            Assert.Equal("770", Utility.Service.ReadEntity<HesapPlani>(id).Kodu);
+        }
+
+        // U17: the dynamic report lays itself out from its sections that have no parent section.
+        [Fact]
+        public void HPDinamikRapor_RootItemsAreTheSectionsWithoutAParent()
+        {
+            HPDinamikRapor rapor = Service.CreateEntity<HPDinamikRapor>();
+            rapor.Adi = "Gelir Tablosu";
+            HPDinamikRaporItem gelir = Service.CreateEntity<HPDinamikRaporItem>();
+            gelir.Adi = "Gelirler";
+            HPDinamikRaporItem satis = Service.CreateEntity<HPDinamikRaporItem>();
+            satis.Adi = "Satışlar";
+            satis.UstItem = gelir;
+            rapor.Items.Ekle(gelir);
+            rapor.Items.Ekle(satis);
+            rapor.Setting().Update();
+
+            IEntityList kokler = Utility.Service.ReadEntity<HPDinamikRapor>(rapor.ID).RootItems;
+            Assert.Equal(1, kokler.Count);
+            Assert.Equal("Gelirler", ((HPDinamikRaporItem)kokler[0]).Adi);
+        }
+
+        // Form 57 counts each service kind, and list forms save each selected row, in a session of
+        // its own (new DbSession()); a long run of them must not use up the connection pool.
+        [Fact]
+        public void DbSession_ASessionPerRowLeavesNoConnectionOpen()
+        {
+            for (int i = 0; i < 150; i++)
+            {
+                using (DbSession session = new DbSession())
+                {
+                    Assert.Equal(1, Convert.ToInt32(session.ExecuteScalarSqlScript("SELECT 1", null)));
+                }
+            }
         }
     }
 }
