@@ -13,6 +13,6 @@ if [ -z "${DISPLAY:-}" ]; then
   xvfb=$!
   export DISPLAY=:99
 fi
-trap 'scripts/services.sh stop; [ -n "$xvfb" ] && kill "$xvfb" 2>/dev/null || true' EXIT
+trap '"$root"/scripts/services.sh stop; [ -n "$xvfb" ] && kill "$xvfb" 2>/dev/null || true' EXIT
 cd 003_ZaltaRioForms/bin/Debug
 mono ZaltaRio.exe "$@"

@@ -41,6 +41,9 @@ namespace ZaltaRio
         public MainMdiForm()
         {
             InitializeComponent();
+            // The main form opens after sign-in: NordeZa's entity definitions and parameters are
+            // loaded here, once, through the program's own loader, before any menu form needs them.
+            CoreControls.Tool araclar = FenromexTools.Araclar;
         }
 
         #region Windows Form Designer generated code
