@@ -52,6 +52,13 @@ namespace CoreControls.Controls.Grid
             dataGridViewControl.ColumnDisplayIndexChanged += delegate { LayoutColumnPanels(); };
             dataGridViewControl.Scroll += delegate { LayoutColumnPanels(); };
             dataGridViewControl.DataError += delegate(object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
+            // A column bound to a path through a reference ("AnaHesap.Adi") shows the value at its end.
+            dataGridViewControl.CellFormatting += delegate(object s, DataGridViewCellFormattingEventArgs e)
+            {
+                string path = e.ColumnIndex < 0 ? null : dataGridViewControl.Columns[e.ColumnIndex].DataPropertyName;
+                if (e.RowIndex >= 0 && path != null && path.Contains(".") && dataGridViewControl.Rows[e.RowIndex].DataBoundItem != null)
+                    e.Value = Service.GetPropertyValue(dataGridViewControl.Rows[e.RowIndex].DataBoundItem, path);
+            };
             Controls.Add(dataGridViewControl);
 
             contextMenuStrip = new ContextMenuStrip();
@@ -100,8 +107,18 @@ namespace CoreControls.Controls.Grid
                 {
                     value.ListChanged -= dataSource_ListChanged;
                     value.ListChanged += dataSource_ListChanged;
+                    value.DataSourceChanged -= dataSource_DataSourceChanged;
+                    value.DataSourceChanged += dataSource_DataSourceChanged;
                 }
             }
+        }
+
+        // The grid binds its columns to the item type when its own source is set (Mono only then):
+        // when the source takes a new list, the grid is given the source again.
+        void dataSource_DataSourceChanged(object sender, EventArgs e)
+        {
+            dataGridViewControl.DataSource = null;
+            dataGridViewControl.DataSource = dataSource;
         }
 
         [Browsable(true), DefaultValue(false), Category("Fenlaria")]

@@ -1,0 +1,38 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The main form's menu as a user clicks it, and what its list forms show.</summary>
+    [Collection("ZaltaRio")]
+    public class MainMenuTests
+    {
+        static ToolStripMenuItem Item(ToolStripItemCollection items, string text)
+        {
+            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
+            {
+                if (item.Text == text) return item;
+                ToolStripMenuItem inner = Item(item.DropDownItems, text);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        // M11: the chart of accounts opened from the menu shows each account's code, name and parent
+        // account (a path through a reference) in its grid.
+        [Fact]
+        public void HesapPlani_MenudenAcilirHesaplarGriddeGorunur()
+        {
+            ZaltaRio.MainMdiForm ana = ZaltaRioTests.Giris();
+            Item(ana.MenuBar.Items, "Muhasebe Hesap Planı").PerformClick();
+            Application.DoEvents();
+            Form form = ana.MdiChildren.Last(f => f.GetType().FullName == "ZaltaRio.Forms.Muhasebe.HesapPlaniListForm");
+            DataGridView grid = (DataGridView)form.Controls.Find("DataGridViewControl", true)[0];
+            DataGridViewRow satir = grid.Rows.Cast<DataGridViewRow>().Single(r => "391.20".Equals(r.Cells["KoduClm"].FormattedValue));
+            Assert.Equal("Hesaplanan KDV %20", satir.Cells["AdiClm"].FormattedValue);
+            Assert.Equal("Hesaplanan KDV", satir.Cells["AnaHesapClm"].FormattedValue);
+            form.Close();
+        }
+    }
+}
