@@ -236,6 +236,7 @@ sealed partial class Rewriter
             case "CHARINDEX": return Cat("LOCATE(", inner, ")");
             case "REPLICATE": return Cat("REPEAT(", inner, ")");
             case "IIF": return Cat("IF(", inner, ")");
+            case "ISNUMERIC": return Cat("IFNULL((", inner, ") REGEXP '^ *[-+]?[0-9]*[.]?[0-9]+ *$', 0)");
             case "SCOPE_IDENTITY": case "IDENT_CURRENT": return new List<Tok> { new(K.Var, "@@IDENTITY") };
             case "DB_NAME": return Lex("DATABASE()");
             case "SUSER_SNAME": case "SUSER_NAME": case "USER_NAME": return Lex("CURRENT_USER()");
