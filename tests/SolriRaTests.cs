@@ -9,6 +9,8 @@ using System.Xml.Linq;
 using SolriRa.Entity;
 using SolriRa.Entity.Core;
 using SolriRa.Entity.MuayeneMsvs;
+using SolriRa.Library;
+using SolriRa.Library.Paketler;
 using Xunit;
 
 namespace Tests
@@ -83,6 +85,8 @@ namespace Tests
                 hastaCikisi = new HastaCikis { CikisZamani = new DateTime(2024, 3, 1, 10, 12, 0), CikisSekli = Kod("1") },
             };
         }
+
+        static readonly XNamespace Hl7 = "urn:hl7-org:v3";
 
         static string Sections(XDocument doc)
         {
@@ -220,6 +224,50 @@ namespace Tests
 
             var sorgu = new MuayeneSorgula { hasta = Vatandas(), protokolNo = protokolNo, hekimKimlikNo = "10000000078", poliklinik = Kod("5221") };
             Assert.False(sorgu.SendToWebService().isSuccess);
+        }
+
+        // The library's connection (DbConnect), on the database the services made (db/solrira/91-solrira-jobs-seed.sql:
+        // outpatient form 9101, inpatient stay 9102).
+        static void Veritabani()
+        {
+            DbConnect.Connet("127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433"),
+                Environment.GetEnvironmentVariable("SQLSERVER_DATABASE") ?? "ZALTARIO", "APP_USER", "zaltario");
+        }
+
+        // The protocol number the host registered the form's send under (MsvsTable), new for each run.
+        static string YeniProtokolNo(int formID, int msvsTip)
+        {
+            Fenromex.DBLayer.Database.SetDefaultConnectionString("Server=127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433")
+                + ";Database=" + (Environment.GetEnvironmentVariable("SQLSERVER_DATABASE") ?? "ZALTARIO") + ";User Id=APP_USER;Password=zaltario");
+            var kayit = Fenromex.DBLayer.Queries.QueryBase.From("MsvsTable", "M").WhereAdd("M.MsvsID = ?", formID).WhereAdd("M.MsvsTip = ?", msvsTip).Single<Fenromex.Hastane.Entities.MsvsTable>();
+            kayit.Protokolno = "S-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "-1500";
+            new Fenromex.DBLayer.EntityManager().Update(kayit);
+            return kayit.Protokolno;
+        }
+
+        // S1: the outpatient document is built from form 9101's rows, sent by the host and found by the query;
+        // a form without a patient is refused before anything is built.
+        [Fact]
+        public void MuayeneMsvsGonderim_BuildsTheFormFromTheDatabaseAndTheSentExamIsFound()
+        {
+            Veritabani();
+            string protokolNo = YeniProtokolNo(9101, 1);
+            var result = MsvsGonderim.MuayeneMsvsGonderim(9101, "");
+            Assert.True(result.isSuccess, result.errorMessage);
+            var doc = XDocument.Parse(result.GidenXml);
+            Assert.Equal(protokolNo, doc.Descendants(Hl7 + "ClinicalDocument").Single().Element(Hl7 + "id").Attribute("extension").Value);
+            Assert.Equal("HASTA_KABUL,MUAYENE,HASTA_CIKIS,TETKIK_TALEP,TETKIK_SONUCU,RECETE", Sections(doc));
+            Assert.Contains(doc.Descendants(Hl7 + "value"), v => (string)v.Attribute("code") == "J06.9");
+
+            string ack;
+            using (var wc = new WebClient()) { wc.Encoding = System.Text.Encoding.UTF8; ack = wc.UploadString(SolriRaUrl("WSMuayene"), result.GidenXml); }
+            Assert.Contains("<typeCode code=\"AA\"/>", ack);
+            var sorgu = new MuayeneSorgula { hasta = SolriRaMsvs.msvsHastaDoldur(9101), protokolNo = protokolNo, hekimKimlikNo = "10000000078", poliklinik = Kod("1500") };
+            var bulunan = sorgu.SendToWebService();
+            Assert.True(bulunan.isSuccess, bulunan.errorMessage);
+            Assert.Contains(bulunan.islemKodu, ack);
+
+            Assert.Equal("CALRAREX Mesajı: Hasta Bilgisi Bulunamadı", MsvsGonderim.MuayeneMsvsGonderim(-1, "").errorMessage);
         }
 
         static string SolriRaUrl(string name)
