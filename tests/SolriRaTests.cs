@@ -270,6 +270,28 @@ namespace Tests
             Assert.Equal("CALRAREX Mesajı: Hasta Bilgisi Bulunamadı", MsvsGonderim.MuayeneMsvsGonderim(-1, "").errorMessage);
         }
 
+        // S6: the five SYS packages of form 9101 carry its rows and the SYS tracking number; a form
+        // without a patient is refused.
+        [Fact]
+        public void Paketler_BuildTheSysPackagesFromTheFormsRows()
+        {
+            Veritabani();
+            Func<string, string, string> deger = (xml, eleman) => XDocument.Parse(xml).Descendants(eleman).First().Attribute("value").Value;
+            string hasta = HastaKayit.PaketOlustur(9101);
+            Assert.Equal("10000000146", deger(hasta, "HASTA_KIMLIK_NUMARASI"));
+            Assert.Equal("1500", XDocument.Parse(hasta).Descendants("KLINIK_KODU").Single().Attribute("code").Value);
+            Assert.Equal("520030", deger(IslemKayit.PaketOlustur("SYS-9101", 9101), "ISLEM_KODU"));
+            string muayene = MuayeneKayit.PaketOlustur("SYS-9101", 9101);
+            Assert.Equal("SYS-9101", deger(muayene, "SYSTakipNo"));
+            Assert.Equal("J06.9", XDocument.Parse(muayene).Descendants("ICD10").Single().Attribute("code").Value);
+            Assert.Equal("8699999000017", deger(muayene, "ILAC_BARKODU"));
+            Assert.Equal("57.90", deger(FaturaKayit.PaketOlustur("SYS-9101", 9101), "FATURA_TUTARI"));
+            Assert.Equal("14.20", deger(LabSonucKayit.PaketOlustur("SYS-9101", 9101), "TETKIK_SONUCU"));
+
+            var ex = Assert.Throws<Fenromex.Helper.UyariException>(() => HastaKayit.PaketOlustur(-1));
+            Assert.Equal("CALRAREX Mesajı: Hasta Bilgisi Bulunamadı", ex.Message);
+        }
+
         static string SolriRaUrl(string name)
         {
             return "http://127.0.0.1:18091/" + name;
