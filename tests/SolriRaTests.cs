@@ -201,11 +201,16 @@ namespace Tests
             Assert.Equal("Kullanıcı adı veya şifre hatalı\r\n", result.errorMessage);
         }
 
-        // S2: a large inpatient message goes out gzip-compressed; the stand-in reads and keeps it.
+        // S2: the inpatient stay 9102 is built from its rows (discharge included) and goes out gzip-compressed;
+        // the stand-in reads and keeps it.
         [Fact]
         public void YatanHastaZipliGonder_PostsTheMessageGzipAndKeepsTheReply()
         {
-            var result = new OperationResult { GidenXml = YatanMesaji("Y-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "-106").GetXml().Replace("#UPDATEDILECEK#", "") };
+            Veritabani();
+            YeniProtokolNo(9102, 19);
+            var result = MsvsGonderim.YatanHastaGonderim(9102, "", 0);
+            Assert.True(result.isSuccess, result.errorMessage);
+            Assert.Equal("YATAN_HASTA_KABUL,YATAN_HASTA,YATAN_HASTA_CIKIS", Sections(XDocument.Parse(result.GidenXml)));
             string reply = SolriRa.Library.MsvsGonderim.YatanHastaZipliGonder(result, 0);
             Assert.Equal(reply, result.DonenXml);
             Assert.Contains("<typeCode code=\"AA\"/>", reply);

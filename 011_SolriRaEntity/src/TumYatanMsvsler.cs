@@ -141,6 +141,8 @@ namespace SolriRa.Entity
 
             xml += Bolum(hastaKabul, () => hastaKabul.OutXml());
             xml += Bolum(yatanHasta, () => yatanHasta.OutXml());
+            // The discharge section carries the message's id and the admission's main diagnosis.
+            if (HastaCikis != null) { HastaCikis.Mesaj_ID = mesaj_id; HastaCikis.AnaTani = hastaKabul.AnaTani; }
             xml += Bolum(HastaCikis, () => HastaCikis.OutXml());
             xml += Bolum(tetkikTalep, () => tetkikTalep.OutXml());
             xml += Bolum(tetkikSonuc, () => tetkikSonuc.OutXml());
