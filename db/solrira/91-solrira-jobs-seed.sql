@@ -65,6 +65,9 @@ VALUES (N'g/dL', N'14.2', 9102, N'17.5', N'13.5', 9101, '2024-03-01 11:30:00', 9
 GO
 INSERT INTO [HASTA_FORM_GSS_FATURA] ([FORM_ID], [GSS_TESLIM_NO], [GSS_TOPLAM_TUTAR], [TARIH]) VALUES (9101, N'FT-9101', 57.9, '2024-03-31 00:00:00')
 GO
+INSERT INTO [MSVS_HASTA_OZLUK] ([FormID], [AcikAdres], [AdresKodu], [AdresKoduSeviyesi], [AdresTipi], [TelefonTipi], [TelefonNumarasi], [AmeliyatGecmisi], [YaralanmaGecmisi], [OzurlulukDurumu], [KanGrubu], [Alerjiler_Ary], [Boy], [Agirlik])
+VALUES (9101, N'Atatürk Cad. No 1', N'1', N'5', N'1', N'1', N'5551112233', N'2', N'2', N'0', N'A+', N'1,2', N'175', N'78')
+GO
 -- S2: the inpatient stay 9102 of the same patient, admitted from the outpatient form 9101 and
 -- discharged healed, with its admission diagnosis, a procedure and its protocol number (MsvsTip 19).
 INSERT INTO [HASTA_KABUL_SEKLI] ([ID], [ADI]) VALUES (9101, N'Poliklinik')
