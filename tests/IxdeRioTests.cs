@@ -188,7 +188,7 @@ namespace Tests
 
         // X2: the MSVS facades on a form of the database: the outpatient message and its withdrawal
         // are built for the form's patient, diagnosis, service and protocol number.
-        [Fact(Skip = "db/solrira: MSVS_PARAZITER_HASTALIK_VAKA has no SkrsAdresKodu, which every outpatient message reads")]
+        [Fact]
         public void MsvsFacades_BuildTheMessagesOfAForm()
         {
             string tcNo = "10000000146", protokol = "P-" + DateTime.Now.Ticks % 100000 + "-5221";
@@ -206,9 +206,7 @@ namespace Tests
                 Ekle(baglanti, "INSERT INTO SKRS_HIZMET (KODU) VALUES (@p0)", "520030");
                 Ekle(baglanti, "INSERT INTO HASTA_FORM_ITEM (FORM_ID, HIZMET_ID, IPTAL_FLG, TARIH, MIKTAR) VALUES (@p0, @p1, 'H', @p2, 1)", formId, hizmet, new DateTime(2024, 3, 1, 10, 5, 0));
             }
-            // Sections left out, as the facade allows, until db/ has what they read: the lab results
-            // (dbo.CastFLOAT) and the pregnancy outcome (MUAYENE_GEBE_FORMU.GebelikSonlanmaTarihi).
-            string[] sonuc = Kabuk.Ac(k => { k.Giris(Sunucu, Veritabani); return k.MuayeneMesajlari(formId, "#tetkikSonuc##gebelikSonuc#"); });
+            string[] sonuc = Kabuk.Ac(k => { k.Giris(Sunucu, Veritabani); return k.MuayeneMesajlari(formId, ""); });
             Assert.True(sonuc[0] == "True", sonuc[1]);
             Assert.Contains(tcNo, sonuc[2]);
             Assert.Contains(protokol, sonuc[2]);

@@ -26,9 +26,14 @@ namespace Tests
         {
             ZaltaRio.MainMdiForm ana = ZaltaRioTests.Giris();
             Item(ana.MenuBar.Items, "Muhasebe Hesap Planı").PerformClick();
-            Application.DoEvents();
             Form form = ana.MdiChildren.Last(f => f.GetType().FullName == "ZaltaRio.Forms.Muhasebe.HesapPlaniListForm");
             DataGridView grid = (DataGridView)form.Controls.Find("DataGridViewControl", true)[0];
+            // The list is read as the form comes up.
+            for (int i = 0; i < 100 && grid.Rows.Count == 0; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
             DataGridViewRow satir = grid.Rows.Cast<DataGridViewRow>().Single(r => "391.20".Equals(r.Cells["KoduClm"].FormattedValue));
             Assert.Equal("Hesaplanan KDV %20", satir.Cells["AdiClm"].FormattedValue);
             Assert.Equal("Hesaplanan KDV", satir.Cells["AnaHesapClm"].FormattedValue);
