@@ -12,6 +12,10 @@ namespace ZaltaRio.Forms
             InitializeComponent();
         }
 
+        public override string EntityFullName
+        {
+            get { return typeof(HastaFormItem).FullName; }
+        }
 
         public override IEntityList Listele()
         {
@@ -22,7 +26,7 @@ namespace ZaltaRio.Forms
 
             DataParameterCollection parameter = new DataParameterCollection("IptFlg", "H");
             parameter.Add("hi", 0);
-            parameter.Add("Tarih1", Core.Model.Service.CurrentDateTime);
+            parameter.Add("Tarih1", Core.Model.Service.CurrentDateTime.Date);
             parameter.Add("Tarih2", Core.Model.Service.CurrentDateTime.AddDays(1).Date);
 
             // Lists today's items that are not cancelled (IPTAL_FLG 'H') and not yet served

@@ -60,7 +60,7 @@ namespace NordeZa.Entity.Fenromex
             set { Setting().NotifyPropertyChanged("HizmetTip", value); }
         }
 
-        [FieldSetting(true, false, "Hizmet Türünü Boş Geçemezsiniz", JoinType.LeftJoin, "TUR_ID", true, false)]
+        [FieldSetting(true, false, "Hizmet Türünü Boş Geçemezsiniz", JoinType.LeftJoin, "TUR_ID", false, true)]
         public Muhasebe.HizmetTuru Turu
         {
             get
