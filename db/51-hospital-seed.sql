@@ -36,3 +36,7 @@ INSERT INTO [DogumYontemi] ([ID], [IptFlg], [Adi]) VALUES (1, 0, N'Normal Doğum
 INSERT INTO [UniqueID] ([ID], [IptFlg], [EntityName], [LastID]) VALUES (511, 0, N'SbtCinsiyet', 1000);
 INSERT INTO [UniqueID] ([ID], [IptFlg], [EntityName], [LastID]) VALUES (512, 0, N'DogumYontemi', 1000);
 GO
+
+-- The SKRS institution's type, province and district codes (SkrsKurum).
+ALTER TABLE [SkrsKurum] ADD [KurumTipi] NVARCHAR(200) NULL, [IlKodu] NVARCHAR(200) NULL, [IlceKodu] NVARCHAR(200) NULL
+GO

@@ -124,6 +124,15 @@ namespace CoreControls.Forms
             set { yetki = value; }
         }
 
+        /// <summary>
+        /// Writes what was typed into the bound boxes to the entity. Mono's Validate validates only
+        /// a control that loses the focus, so there the box that still has it is validated with the rest.
+        /// </summary>
+        public new bool Validate(bool checkAutoValidate)
+        {
+            return base.Validate(checkAutoValidate) && (Type.GetType("Mono.Runtime") == null || ValidateChildren());
+        }
+
         public virtual void BeforeInitialize()
         {
         }
