@@ -19,11 +19,11 @@ sealed partial class Rewriter
                 return One(Sql(s));
             case "LOGIN":
                 {
-                    string user = "'" + s[k + 1].Text.Replace("'", "''") + "'@'%'";
-                    if (!create) return One(Sql(Lex((alter ? "ALTER" : "DROP") + " USER " + (alter ? "" : "IF EXISTS ") + user)));
+                    var user = Account(s[k + 1].Text);
+                    if (!create) return One(Sql(Cat((alter ? "ALTER" : "DROP") + " USER " + (alter ? "" : "IF EXISTS "), user)));
                     int pw = s.FindIndex(t => t.Is("PASSWORD"));
                     var p = pw > 0 && pw + 2 < s.Count ? s[pw + 2] : new Tok(K.Str, "''");
-                    return One(Sql(Cat("CREATE USER IF NOT EXISTS " + user + " IDENTIFIED BY", new Tok(K.Str, "'" + Unquote(p.Text).Replace("'", "''") + "'"))));
+                    return One(Sql(Cat("CREATE USER IF NOT EXISTS", user, "IDENTIFIED BY", new Tok(K.Str, "'" + Unquote(p.Text).Replace("'", "''") + "'"))));
                 }
             case "USER": case "SCHEMA": case "STATISTICS": return One(new Stmt { Kind = StmtKind.NoOp });
             case "TABLE":
@@ -51,6 +51,9 @@ sealed partial class Rewriter
         }
         return One(Sql(s));
     }
+
+    /// <summary>A login as MariaDB's account 'name'@'%', one token (MariaDB takes no space around the @).</summary>
+    static Tok Account(string name) => new(K.Lit, "'" + name.Replace("'", "''") + "'@'%'");
 
     // ---------------- tables ----------------
 
@@ -275,10 +278,10 @@ sealed partial class Rewriter
                     var role = Named("rolename") ?? positional.ElementAtOrDefault(1);
                     if (login == null || role == null || !Unquote(role[0].Text).Equals("sysadmin", StringComparison.OrdinalIgnoreCase))
                         return One(new Stmt { Kind = StmtKind.NoOp });
-                    return One(Sql(Lex("GRANT ALL PRIVILEGES ON *.* TO '" + Unquote(login[0].Text).Replace("'", "''") + "'@'%' WITH GRANT OPTION")));
+                    return One(Sql(Cat("GRANT ALL PRIVILEGES ON *.* TO", Account(Unquote(login[0].Text)), "WITH GRANT OPTION")));
                 }
             case "sp_droplogin":
-                return One(Sql(Lex("DROP USER IF EXISTS '" + Unquote((Named("loginame") ?? positional[0])[0].Text).Replace("'", "''") + "'@'%'")));
+                return One(Sql(Cat("DROP USER IF EXISTS", Account(Unquote((Named("loginame") ?? positional[0])[0].Text)))));
             case "sp_executesql":
                 {
                     var stmt = Named("stmt") ?? positional.ElementAtOrDefault(0);

@@ -1,0 +1,121 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Core.Model;
+using Core.Model.Exceptions;
+using NordeZa.Entity.Muhasebe;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The staff and accounting-report jobs the hospital program opens by name (U12-U18), each form
+    /// opened as the facade's ShowForm opens it, on the database (services started).
+    /// </summary>
+    [Collection("ZaltaRio")]
+    public class HostStaffJobsTests
+    {
+        static string Port(string ad, string varsayilan)
+        {
+            return Environment.GetEnvironmentVariable(ad) ?? varsayilan;
+        }
+
+        /// <summary>Signs in (on this run's database server) and opens the form as FenromexTools.ShowForm does.</summary>
+        static T Goster<T>(string formFullName) where T : Form
+        {
+            string dosya = Path.Combine(Path.GetTempPath(), "HostStaffJobsTests-DatabaseSetting.Xml");
+            File.WriteAllText(dosya, "<?xml version=\"1.0\" encoding=\"utf-8\"?><ArrayOfDatabaseType><DatabaseType><Name>ZaltaRio</Name>" +
+                "<Server>127.0.0.1," + Port("SQLSERVER_PORT", "1433") + "</Server><Database>" + Port("SQLSERVER_DATABASE", "ZALTARIO") +
+                "</Database><ProviderType>SQLSERVER</ProviderType><ConnectionType>DatabaseUser</ConnectionType>" +
+                "<UserName>APP_USER</UserName><Password>zaltario</Password></DatabaseType></ArrayOfDatabaseType>");
+            ProviderInfo.file = dosya;
+            ZaltaRioTests.Giris();
+            ZaltaRio.FenromexTools.ShowForm(formFullName);
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        /// <summary>Closes the forms a job opened (left open, they hold up the test host's exit).</summary>
+        static void Kapat()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Namespace.StartsWith("ZaltaRio.Forms")).ToList())
+                f.Dispose();
+            Application.DoEvents();
+        }
+
+        static T Acik<T>() where T : Form
+        {
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        /// <summary>Answers the next message box with its default button; returns whether one came.</summary>
+        static Func<bool> MesajiKapat()
+        {
+            bool geldi = false;
+            var zamanlayici = new Timer { Interval = 100 };
+            zamanlayici.Tick += delegate
+            {
+                Form kutu = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (kutu == null) return;
+                geldi = true;
+                zamanlayici.Stop();
+                kutu.Close();
+            };
+            zamanlayici.Start();
+            return () => { zamanlayici.Stop(); return geldi; };
+        }
+
+        // U12: a staff card filled from the identity service (a wrong number refused), saved, found
+        // by the list's search, and given a user of the program.
+        [Fact]
+        public void U12_PersonelKimliktenDoldurulurKaydedilirKullaniciOlusturulur()
+        {
+            var ayarlar = (System.Configuration.ApplicationSettingsBase)typeof(Personel).Assembly.GetType("NordeZa.Properties.Settings").GetProperty("Default").GetValue(null);
+            ayarlar["NordeZa_TcKimlikWebService_Service"] = "http://127.0.0.1:" + Port("KPS_PORT", "18092") + "/sbkpsws/service.asmx";
+            try
+            {
+                var liste = Goster<ZaltaRio.Forms.Muhasebe.Tanimlama.PersonelTanimlamaListForm>("ZaltaRio.Forms.Muhasebe.Tanimlama.PersonelTanimlamaListForm");
+                // The register holds one such person: an earlier run's card gives the number up.
+                Service.RunCustomQueryScalar("UPDATE PERSONEL SET TC_NO = NULL WHERE TC_NO = '10000000146'", null, null);
+                liste.Ekle();
+                var kart = Acik<ZaltaRio.Forms.Muhasebe.Tanimlama.PersonelTanimlamaEditForm>();
+                Personel personel = kart.CurrentEntity;
+
+                personel.TcKimlikNo = "10000000147";
+                var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(kart, "zCommandTcNoSorgula_Execute", null, EventArgs.Empty));
+                Assert.Contains("Tc Kimlik Sorgulamada Hata", ex.Source);
+                personel.TcKimlikNo = "10000000146";
+                // The service's dates are read as a Turkish machine reads them (day.month.year).
+                var kultur = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("tr-TR");
+                try { ZaltaRioTests.Calistir(kart, "zCommandTcNoSorgula_Execute", null, EventArgs.Empty); }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = kultur; }
+                Assert.Equal("ALİ", personel.Adi);
+                Assert.Equal(new DateTime(1980, 5, 4), personel.DogumTarihi);
+
+                personel.Unvan = Core.Model.Utility.Service.ReadCollection<Unvan>(false, false).Cast<Unvan>().First();
+                personel.Adres = "Kızılay, Ankara";
+                var calisma = Service.CreateEntity<PersonelCalismaTablosu>(false);
+                calisma.GirisTarihi = DateTime.Today;
+                personel.Listeler.Ekle(calisma);
+                ZaltaRioTests.Calistir(kart, "Kaydet");
+
+                var ara = (CoreControls.Controls.ZTextBox)liste.Controls.Find("zTextBoxAdi", true)[0];
+                ara.Text = "ALİ VELİ";
+                ZaltaRioTests.Calistir(liste, "zCommandGoster_Execute", null, EventArgs.Empty);
+                Assert.Contains(liste.zGrid.DataSource.List.Cast<Personel>(), p => p.ID == personel.ID && p.TcKimlikNo == "10000000146");
+
+                ZaltaRioTests.Calistir(kart, "zCommandUygunKullaniciBul_Execute", null, EventArgs.Empty);
+                var mesaj = MesajiKapat();
+                ZaltaRioTests.Calistir(kart, "zCommandKullaniciOlustur_Execute", null, EventArgs.Empty);
+                Assert.True(mesaj());
+                Assert.StartsWith("AVELİ", personel.UserName);
+                var kullanici = Core.Model.Utility.Service.ReadEntity<GrupUser>(new Filtre("UserName", FiltreTipleri.Esit, personel.UserName), true, null);
+                Assert.False(kullanici.IsNull);
+            }
+            finally { Kapat(); }
+        }
+    }
+}
