@@ -10,3 +10,10 @@ GO
 INSERT INTO [PERSONEL_GOREV] ([GOREV_ADI]) VALUES (N'Poliklinik');
 INSERT INTO [PERSONEL_GRUP] ([GRUP_ADI]) VALUES (N'Doktorlar');
 GO
+
+-- A doctor on the staff since 2015, for the current-account, payroll, earnings and leave jobs.
+INSERT INTO [PERSONEL] ([ADI], [SOYADI], [TC_NO], [UNVAN_ID], [GRUP_ID], [GOREV_ID], [ADRES], [DOGUM_TARIHI], [MEDENI_HALI], [CINSIYETI], [DOKTOR], [GOREV_DISINDA])
+VALUES (N'MEHMET', N'DEMİR', N'30000000000', 1, 1, 1, N'Çankaya, Ankara', '1978-03-10', 1, 0, 1, N'H');
+GO
+INSERT INTO [PersonelCalismaTablosu] ([GirisTarihi], [Personel_ID]) SELECT '2015-09-01', [PERSONEL_ID] FROM [PERSONEL] WHERE [TC_NO] = N'30000000000';
+GO

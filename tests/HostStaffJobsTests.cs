@@ -67,6 +67,26 @@ namespace Tests
             return () => { zamanlayici.Stop(); return geldi; };
         }
 
+        /// <summary>Does <paramref name="cevap"/> on the next form of type T that is shown (a dialog).</summary>
+        static void Gosterilince<T>(Action<T> cevap) where T : Form
+        {
+            var zamanlayici = new Timer { Interval = 100 };
+            zamanlayici.Tick += delegate
+            {
+                T form = Application.OpenForms.OfType<T>().LastOrDefault();
+                if (form == null || !form.Visible) return;
+                zamanlayici.Stop();
+                cevap(form);
+            };
+            zamanlayici.Start();
+        }
+
+        /// <summary>The seeded doctor (db/56-host-staff-seed.sql).</summary>
+        static Personel Doktor()
+        {
+            return Core.Model.Utility.Service.ReadEntity<Personel>(new Filtre("TcKimlikNo", FiltreTipleri.Esit, "30000000000"), true, null);
+        }
+
         // U12: a staff card filled from the identity service (a wrong number refused), saved, found
         // by the list's search, and given a user of the program.
         [Fact]
@@ -114,6 +134,43 @@ namespace Tests
                 Assert.StartsWith("AVELİ", personel.UserName);
                 var kullanici = Core.Model.Utility.Service.ReadEntity<GrupUser>(new Filtre("UserName", FiltreTipleri.Esit, personel.UserName), true, null);
                 Assert.False(kullanici.IsNull);
+            }
+            finally { Kapat(); }
+        }
+        // U13: an entry on the doctor's current account through the entry dialog (an entry with
+        // no amount refused), saved with the card, and listed by the account movements' search.
+        [Fact]
+        public void U13_PersonelCariHareketiKaydedilirListelenir()
+        {
+            try
+            {
+                var liste = Goster<ZaltaRio.Forms.Muhasebe.PersonelCariListForm>("ZaltaRio.Forms.Muhasebe.PersonelCariListForm");
+                Personel doktor = Doktor();
+                liste.zGrid.DataSource.Position = liste.zGrid.DataSource.IndexOf(liste.zGrid.DataSource.List.Cast<Personel>().First(p => p.ID == doktor.ID));
+                liste.Degistir(liste.EditForm, CoreControls.Forms.State.Update);
+                var kart = Acik<ZaltaRio.Forms.Muhasebe.PersonelCariEditForm>();
+
+                string aciklama = "Nöbet ücreti " + DateTime.Now.Ticks % 100000;
+                PersonelCariHareket hareket = null;
+                Gosterilince<ZaltaRio.Forms.Muhasebe.PersonelCariHareketAlacakEditForm>(giris =>
+                {
+                    hareket = giris.CurrentEntity;
+                    hareket.Aciklama = aciklama;
+                    ZaltaRioTests.Calistir(giris, "Kaydet");
+                });
+                ZaltaRioTests.Calistir(kart, "zCommandBorc_Execute", null, EventArgs.Empty);
+                var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(kart, "Kaydet"));
+                Assert.Contains("Borç veya Alacak Tutarı", ex.Source);
+                hareket.AlacakTutari = 1500;
+                ZaltaRioTests.Calistir(kart, "Kaydet");
+
+                var okunan = Core.Model.Utility.Service.ReadCollection<PersonelCariHareket>(new Filtre("Personel", FiltreTipleri.Esit, doktor), false, false);
+                Assert.Contains(okunan.Cast<PersonelCariHareket>(), h => h.Aciklama == aciklama && h.AlacakTutari == 1500);
+
+                var hareketler = Goster<ZaltaRio.Forms.Muhasebe.Finans.PersonelCariHareketListForm>("ZaltaRio.Forms.Muhasebe.Finans.PersonelCariHareketListForm");
+                hareketler.zSelectedTextBoxPersonel.SelectedValue = doktor;
+                ZaltaRioTests.Calistir(hareketler, "zCommandGoster_Execute", null, EventArgs.Empty);
+                Assert.Contains(hareketler.zGrid.DataSource.List.Cast<PersonelCariHareket>(), h => h.Aciklama == aciklama);
             }
             finally { Kapat(); }
         }

@@ -63,7 +63,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("BorcTutari", value, false); }
         }
 
-        [FieldSetting(true, true, "", JoinType.InnerJoin, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "", false, false)]
         public TediyeFisi TediyeFisi {
             get {
                 if (tediyeFisi == null)
