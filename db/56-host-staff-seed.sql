@@ -17,3 +17,11 @@ VALUES (N'MEHMET', N'DEMİR', N'30000000000', 1, 1, 1, N'Çankaya, Ankara', '197
 GO
 INSERT INTO [PersonelCalismaTablosu] ([GirisTarihi], [Personel_ID]) SELECT '2015-09-01', [PERSONEL_ID] FROM [PERSONEL] WHERE [TC_NO] = N'30000000000';
 GO
+
+-- Two pay periods in order, and the doctor's salary since the start of the work.
+INSERT INTO [MAAS_TARIH] ([ACIKLAMA], [TARIH1], [TARIH2], [SIRA]) VALUES (N'Aralık 2024', '2024-12-01', '2024-12-31 23:59:59', 1);
+INSERT INTO [MAAS_TARIH] ([ACIKLAMA], [TARIH1], [TARIH2], [SIRA]) VALUES (N'Ocak 2025', '2025-01-01', '2025-01-31 23:59:59', 2);
+GO
+INSERT INTO [PersonelMaas2008] ([ID], [IptFlg], [InsUser], [MaasTutari], [Personel_ID], [Tarih], [Aciklama])
+SELECT 1, 0, N'admin', 25000, [PERSONEL_ID], '2015-09-01', N'Başlangıç maaşı' FROM [PERSONEL] WHERE [TC_NO] = N'30000000000';
+GO

@@ -67,14 +67,14 @@ namespace Tests
             return () => { zamanlayici.Stop(); return geldi; };
         }
 
-        /// <summary>Does <paramref name="cevap"/> on the next form of type T that is shown (a dialog).</summary>
-        static void Gosterilince<T>(Action<T> cevap) where T : Form
+        /// <summary>Does <paramref name="cevap"/> on the next form of type T that is shown (a dialog), once it is <paramref name="hazir"/>.</summary>
+        static void Gosterilince<T>(Action<T> cevap, Func<T, bool> hazir = null) where T : Form
         {
             var zamanlayici = new Timer { Interval = 100 };
             zamanlayici.Tick += delegate
             {
                 T form = Application.OpenForms.OfType<T>().LastOrDefault();
-                if (form == null || !form.Visible) return;
+                if (form == null || !form.Visible || (hazir != null && !hazir(form))) return;
                 zamanlayici.Stop();
                 cevap(form);
             };
@@ -171,6 +171,43 @@ namespace Tests
                 hareketler.zSelectedTextBoxPersonel.SelectedValue = doktor;
                 ZaltaRioTests.Calistir(hareketler, "zCommandGoster_Execute", null, EventArgs.Empty);
                 Assert.Contains(hareketler.zGrid.DataSource.List.Cast<PersonelCariHareket>(), h => h.Aciklama == aciklama);
+            }
+            finally { Kapat(); }
+        }
+        // U14: the bulk salary add refuses to run without a pay period; with one, the doctor
+        // picked from the staff list gets a payroll sheet with the salary of the period, stored
+        // once (a second run adds none) and listed by the period search.
+        [Fact]
+        public void U14_TopluMaasBordrosuDonemleEklenirListelenir()
+        {
+            try
+            {
+                var liste = Goster<ZaltaRio.Forms.YeniPersonel.PersonelMaasBordroListForm>("ZaltaRio.Forms.YeniPersonel.PersonelMaasBordroListForm");
+                var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(liste, "zCommandTopluMaasEkle_Execute", null, EventArgs.Empty));
+                Assert.Contains("Maaş Dönemini", ex.Source);
+
+                Personel doktor = Doktor();
+                var donem = Core.Model.Utility.Service.ReadEntity<MaasDonem>(new Filtre("Aciklama", FiltreTipleri.Esit, "Ocak 2025"), true, null);
+                liste.zSelectedTextBoxTopluMaasDonemi.SelectedValue = donem;
+                for (int kez = 0; kez < 2; kez++)
+                {
+                    Gosterilince<ZaltaRio.Forms.Muhasebe.Tanimlama.PersonelTanimlamaListForm>(secim =>
+                    {
+                        secim.zGrid.DataSource.Position = secim.zGrid.DataSource.IndexOf(secim.zGrid.DataSource.List.Cast<Personel>().First(p => p.ID == doktor.ID));
+                        secim.Sec();
+                    }, secim => secim.zGrid.DataSource != null); // the list loads behind its splash
+                    ZaltaRioTests.Calistir(liste, "zCommandTopluMaasEkle_Execute", null, EventArgs.Empty);
+                }
+
+                var filtre = new Filtre("Personel", FiltreTipleri.Esit, doktor);
+                filtre.Ve("MaasDonemi", FiltreTipleri.Esit, donem);
+                var bordro = Core.Model.Utility.Service.ReadCollection<PersonelMaasBordro>(filtre, false, false).Cast<PersonelMaasBordro>().Single();
+                Assert.Equal(25000m, bordro.MaasTutari);
+
+                liste.zSelectedTextBoxMaasDonemi.SelectParameter.Selections = new EntityList<BaseEntity> { donem };
+                liste.zSelectedTextBoxMaasDonemi.Text = donem.Aciklama;
+                ZaltaRioTests.Calistir(liste, "zCommandGoster_Execute", null, EventArgs.Empty);
+                Assert.Contains(liste.zGrid.DataSource.List.Cast<PersonelMaasBordro>(), b => b.ID == bordro.ID && b.MaasTutari == 25000m);
             }
             finally { Kapat(); }
         }
