@@ -25,3 +25,11 @@ GO
 INSERT INTO [PersonelMaas2008] ([ID], [IptFlg], [InsUser], [MaasTutari], [Personel_ID], [Tarih], [Aciklama])
 SELECT 1, 0, N'admin', 25000, [PERSONEL_ID], '2015-09-01', N'Başlangıç maaşı' FROM [PERSONEL] WHERE [TC_NO] = N'30000000000';
 GO
+
+-- Two services the doctor gave in January 2025: institution shares 1000 and 500, patient shares
+-- 200 less a 50 discount and 100; the doctor's earnings for the month are 1750.
+INSERT INTO [HASTA_FORM_ITEM] ([ACIKLAMA], [TARIH], [IPTAL_FLG], [UYGULAYAN_DOKTOR_ID], [KURUM_TUTAR], [KURUM_INDIRIM], [HASTA_TUTAR], [HASTA_INDIRIM])
+SELECT N'Muayene', '2025-01-10 10:00:00', N'H', [PERSONEL_ID], 1000, 0, 200, 50 FROM [PERSONEL] WHERE [TC_NO] = N'30000000000';
+INSERT INTO [HASTA_FORM_ITEM] ([ACIKLAMA], [TARIH], [IPTAL_FLG], [UYGULAYAN_DOKTOR_ID], [KURUM_TUTAR], [KURUM_INDIRIM], [HASTA_TUTAR], [HASTA_INDIRIM])
+SELECT N'Ultrason', '2025-01-20 11:30:00', N'H', [PERSONEL_ID], 500, 0, 100, 0 FROM [PERSONEL] WHERE [TC_NO] = N'30000000000';
+GO

@@ -211,5 +211,43 @@ namespace Tests
             }
             finally { Kapat(); }
         }
+        // U15: the earnings search refuses to run without a date range; with January 2025 the
+        // doctor picked from the staff list gets the month's earnings from the services he gave
+        // (1750), stored with the date asked for and listed by the doctor's search.
+        [Fact]
+        public void U15_DoktorHakedisiHesaplanirKaydedilirListelenir()
+        {
+            try
+            {
+                var liste = Goster<ZaltaRio.Forms.PersonelForms.HakedisListForm>("ZaltaRio.Forms.PersonelForms.HakedisListForm");
+                var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(liste, "zCommandHakesileriBul_Execute", null, EventArgs.Empty));
+                Assert.Contains("Hakediş Tarihlerini", ex.Source);
+
+                Personel doktor = Doktor();
+                var aralik = (CoreControls.Controls.ZDateTimeGroupBox)liste.Controls.Find("zDateTimeGroupBoxHakedisTarihi", true)[0];
+                aralik.Tarih1 = new DateTime(2025, 1, 1);
+                aralik.Tarih2 = new DateTime(2025, 1, 31);
+                DateTime yansima = new DateTime(2025, 2, 5, 9, 0, 0).AddSeconds(DateTime.Now.Second);
+                Gosterilince<ZaltaRio.Forms.Muhasebe.Tanimlama.PersonelTanimlamaListForm>(secim =>
+                {
+                    secim.zGrid.DataSource.Position = secim.zGrid.DataSource.IndexOf(secim.zGrid.DataSource.List.Cast<Personel>().First(p => p.ID == doktor.ID));
+                    Gosterilince<CoreControls.Forms.InputBox>(soru =>
+                    {
+                        soru.Controls.OfType<CoreControls.Controls.ZDateTimeBox>().Single().Value = yansima;
+                        ZaltaRioTests.Calistir(soru, "buttonOk_Click", null, EventArgs.Empty);
+                    });
+                    secim.Sec();
+                }, secim => secim.zGrid.DataSource != null);
+                ZaltaRioTests.Calistir(liste, "zCommandHakesileriBul_Execute", null, EventArgs.Empty);
+                var kayitli = Core.Model.Utility.Service.ReadCollection<PersonelHakedisi>(new Filtre("Tarih", FiltreTipleri.Esit, yansima), false, false).Cast<PersonelHakedisi>().Single();
+                Assert.Equal(1750m, kayitli.HakedisTutari);
+                Assert.Equal(doktor.ID, kayitli.Personel.ID);
+
+                liste.zSelectedTextBoxPersonel.SelectedValue = doktor;
+                ZaltaRioTests.Calistir(liste, "zCommandGoster_Execute", null, EventArgs.Empty);
+                Assert.Contains(liste.zGrid.DataSource.List.Cast<PersonelHakedisi>(), h => h.ID == kayitli.ID && h.HakedisTutari == 1750m);
+            }
+            finally { Kapat(); }
+        }
     }
 }

@@ -28,7 +28,7 @@ namespace NordeZa.Entity.Muhasebe
 		/// <summary>
 		/// Tutar is declared without a column name, so the mapping depends on how the row is read.
 		/// </summary>
-		[FieldSettingAttribute(true, true)]
+		[FieldSettingAttribute(true, true, "")]
 		public decimal Tutar
 		{
 			get { return tutar; }
