@@ -1,0 +1,104 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Core.Model;
+using Core.Model.Exceptions;
+using CoreControls.Forms;
+using NordeZa.Entity.DoktorIslem;
+using NordeZa.Entity.Fenromex;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The hospital host's jobs U19-U27: the forms the hospital program opens through FenromexTools
+    /// (by name, or by its own calls), signed in once through the login form; seed rows of
+    /// db/57-host-hospital-seed.sql.
+    /// </summary>
+    [Collection("ZaltaRio")]
+    public class HostHospitalJobsTests
+    {
+        /// <summary>Runs the action on the next dialog of type T once it is shown (on the modal call's loop).</summary>
+        static void Cevapla<T>(Action<T> cevap) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                T form = Application.OpenForms.OfType<T>().LastOrDefault();
+                if (form == null || !form.Visible) return;
+                timer.Stop();
+                cevap(form);
+            };
+            timer.Start();
+        }
+
+        /// <summary>Signs in; the host's login (FenromexTools.SetLoginSettings) loads the entities and parameters through Araclar.</summary>
+        static void Giris()
+        {
+            ZaltaRioTests.Giris();
+            Assert.NotNull(ZaltaRio.FenromexTools.Araclar);
+        }
+
+        /// <summary>Opens a form by name as the host's FenromexTools.ShowForm does; returns it.</summary>
+        static T Goster<T>(string formAdi) where T : Form
+        {
+            Giris();
+            ZaltaRio.FenromexTools.ShowForm(formAdi);
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last(f => f.GetType().FullName == formAdi);
+        }
+
+        // U19: the host opens the possible-case form of a diagnosis; without an address it is refused,
+        // with one it is stored and listed again in the case list.
+        [Fact]
+        public void U19_OlasiVaka_AdressizReddedilirKaydedilenListelenir()
+        {
+            Giris();
+            // The doctor enters a contagious diagnosis as a possible case (O) on the patient's form.
+            var tani = Service.CreateEntity<DoktorTani>(false);
+            tani.Teshis = Utility.Service.ReadEntity<Tani>(5701L, false);
+            tani.FormItem = Utility.Service.ReadEntity<HastaFormItem>(5701L, false);
+            tani.Form = tani.FormItem.HastaForm;
+            tani.Tip = "K";
+            tani.VakaTuru = "O";
+            tani.Setting().Update();
+            Exception red = null, hata = null;
+            Cevapla<ZaltaRio.Forms.DoktorFormlari.BulasiciHastalikOlasiVakaEditForm>(form =>
+            {
+                try
+                {
+                    var vaka = form.CurrentEntity;
+                    vaka.KlinikBelirtilerinBasladigiYer = Utility.Service.ReadEntity<SbtAdres>(5701L, false);
+                    vaka.KlinikBelirtilerinBasladigiTarih = new DateTime(2008, 3, 8);
+                    red = Record.Exception(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+                    // A row is added to each grid, then filled in, as the user does.
+                    var adres = Service.CreateEntity<BHOVAdres>(false);
+                    vaka.Adresler.Add(adres);
+                    adres.Adres = vaka.KlinikBelirtilerinBasladigiYer;
+                    adres.AdresTipi = Utility.Service.ReadEntity<SbtAdresTipi>(5701L, false);
+                    adres.AcikAdres = "Kızılay Mah. 3. Sok. No:5";
+                    var kriter = Service.CreateEntity<BHOVTani>(false);
+                    vaka.OlasiVakaTaniKrtilerleri.Add(kriter);
+                    kriter.Tani = Utility.Service.ReadEntity<SbtOlasiTaniKriteri>(5701L, false);
+                    ZaltaRioTests.Calistir(form, "Kaydet");
+                }
+                catch (Exception ex) { hata = ex; }
+                form.DialogResult = DialogResult.OK;
+                form.Close();
+            });
+            ZaltaRio.FenromexTools.BulasiciHastalikFormu(tani.ID.ToString());
+            Assert.Null(hata);
+            Assert.IsType<NullException>(red);
+            Assert.Contains("Adres", red.Source);
+
+            var okunan = Utility.Service.ReadEntity<BulasiciHastalikOlasiVaka>(new Filtre("DoktorTani", FiltreTipleri.Esit, tani), false);
+            Assert.False(okunan.IsNull);
+            Assert.Equal("Kızılay Mah. 3. Sok. No:5", okunan.Adresler.GetEntity<BHOVAdres>(0).AcikAdres);
+            Assert.Equal("A00", okunan.OlasiVakaTaniKrtilerleri.GetEntity<BHOVTani>(0).Tani.Kodu);
+
+            var liste = Goster<ListForm>("ZaltaRio.Forms.DoktorFormlari.BulasiciHastalikVakaListForm");
+            Assert.Contains(liste.zGrid.DataSource.List.Cast<BulasiciHastalikOlasiVaka>(), v => v.ID == okunan.ID && v.DoktorTani.Teshis.Kodu == "A00");
+            liste.Close();
+        }
+    }
+}
