@@ -48,6 +48,14 @@ namespace Tests
             return Application.OpenForms.OfType<T>().Last(f => f.GetType().FullName == formAdi);
         }
 
+        /// <summary>Runs the list form's Ekle command as its toolbar does; returns the edit form it opens.</summary>
+        static T Ekle<T>(ListForm liste) where T : EditForm
+        {
+            liste.Ekle();
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
         // U19: the host opens the possible-case form of a diagnosis; without an address it is refused,
         // with one it is stored and listed again in the case list.
         [Fact]
@@ -98,6 +106,31 @@ namespace Tests
 
             var liste = Goster<ListForm>("ZaltaRio.Forms.DoktorFormlari.BulasiciHastalikVakaListForm");
             Assert.Contains(liste.zGrid.DataSource.List.Cast<BulasiciHastalikOlasiVaka>(), v => v.ID == okunan.ID && v.DoktorTani.Teshis.Kodu == "A00");
+            liste.Close();
+        }
+
+        // U20: an admission type without a follow-up type is refused; a full one is stored and listed.
+        [Fact]
+        public void U20_HastaKabulSekli_TakipTipsizReddedilirKaydedilenListelenir()
+        {
+            var liste = Goster<ListForm>("ZaltaRio.Forms.Fenromex.Tanimlama.HastaKabul.HastaKabulSekliListForm");
+            var form = Ekle<ZaltaRio.Forms.Fenromex.Tanimlama.HastaKabul.HastaKabulSekliEditForm>(liste);
+            var sekil = form.CurrentEntity;
+            sekil.Adi = "Acil Muayene " + DateTime.Now.Ticks % 100000;
+            sekil.TedaviTipi = Utility.Service.ReadEntity<HastaKabulTedaviTipi>(5701L, false);
+            sekil.AltFormTipi = Utility.Service.ReadEntity<HastaKabulAltFormTipi>(5701L, false);
+            var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+            Assert.Contains("Takip Tipi", ex.Source);
+            sekil.TakipTipi = Utility.Service.ReadEntity<HastaKabulTakipTipi>(5701L, false);
+            form.ValidateChildren();
+            ZaltaRioTests.Calistir(form, "Kaydet");
+            form.Dispose();
+
+            Assert.Contains(liste.zGrid.DataSource.List.Cast<HastaKabulSekli>(), s => s.Adi == sekil.Adi);
+            var okunan = Utility.Service.ReadEntity<HastaKabulSekli>(new Filtre("Adi", FiltreTipleri.Esit, sekil.Adi), false);
+            Assert.Equal("Normal", okunan.TakipTipi.Adi);
+            Assert.Equal("Poliklinik", okunan.AltFormTipi.Adi);
+            Assert.Equal("A", okunan.TedaviTuru);
             liste.Close();
         }
     }

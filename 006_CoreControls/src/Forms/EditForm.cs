@@ -164,6 +164,15 @@ namespace CoreControls.Forms
             if (this.CurrentEntity != null)
             {
                 CurrentEntity.Setting().DataChangeState += new EventHandler(CurrentEntity_DataChangeState);
+                // Mono's bindings do not follow the current item's PropertyChanged: the controls of a
+                // property the code sets are read again (so they do not write the old value back).
+                CurrentEntity.PropertyChanged += delegate(object sender, PropertyChangedEventArgs e)
+                {
+                    foreach (zBindingControl zbind in bindingControls)
+                        if (zbind.FieldName == e.PropertyName)
+                            foreach (Binding binding in zbind.DataBindings)
+                                binding.ReadValue();
+                };
                 if (CurrentEntity.Setting().ChangeState == ChangeState.Changed)
                 {
                     CurrentEntity_DataChangeState(this.CurrentEntity, EventArgs.Empty);
