@@ -42,3 +42,7 @@ SET IDENTITY_INSERT [HASTA_KABUL_ALT_FRM_TIP] ON;
 INSERT INTO [HASTA_KABUL_ALT_FRM_TIP] ([ID], [ADI], [TEDAVI_TIP_MEDULA_KODU]) VALUES (5701, N'Poliklinik', 0);
 SET IDENTITY_INSERT [HASTA_KABUL_ALT_FRM_TIP] OFF;
 GO
+
+-- U21: an official SKRS gender code that the hospital's own gender is mapped to.
+INSERT INTO [SkrsCinsiyet] ([ID], [IptFlg], [Adi], [Kodu], [GuncellemeTarihi], [Aktif], [IslemeDevam]) VALUES (5701, 0, N'Kadın', N'2', '2008-01-01', 1, 0);
+GO

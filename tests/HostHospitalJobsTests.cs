@@ -133,5 +133,42 @@ namespace Tests
             Assert.Equal("A", okunan.TedaviTuru);
             liste.Close();
         }
+
+        // U21: the SKRS mapping list opens a category's entries; an entry without a code is refused,
+        // a full one is stored with its official code and listed.
+        [Fact]
+        public void U21_SbtCinsiyet_KodsuzReddedilirSkrsKoduylaSaklanir()
+        {
+            var kategoriler = Goster<ListForm>("ZaltaRio.Forms.Fenromex.SbtTanimlamaControlList");
+            kategoriler.zGrid.DataSource.Position = kategoriler.zGrid.DataSource.List.Cast<SbtTanimlama>().ToList().FindIndex(t => t.EntityFullName == "NordeZa.Entity.Fenromex.SbtCinsiyet");
+            string adi = "Kadın " + DateTime.Now.Ticks % 100000;
+            Exception red = null, hata = null;
+            SbtCinsiyet[] listelenen = null;
+            Cevapla<ZaltaRio.Forms.Fenromex.SbtTanimlamaListForm>(liste =>
+            {
+                try
+                {
+                    var form = Ekle<ZaltaRio.Forms.Fenromex.SbtTanimlamaEditForm>(liste);
+                    var kayit = (SbtCinsiyet)form.CurrentEntity;
+                    kayit.Adi = adi;
+                    red = Record.Exception(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+                    kayit.Kodu = "K";
+                    kayit.Skrs = Utility.Service.ReadEntity<NordeZa.Entity.SolriRa.SkrsCinsiyet>(5701L, false);
+                    ZaltaRioTests.Calistir(form, "Kaydet");
+                    form.Dispose();
+                    listelenen = liste.zGrid.DataSource.List.Cast<SbtCinsiyet>().ToArray();
+                }
+                catch (Exception ex) { hata = ex; }
+                liste.Close();
+            });
+            ZaltaRioTests.Calistir(kategoriler, "zGrid_CellMouseDoubleClick", kategoriler.zGrid, null);
+            Assert.Null(hata);
+            Assert.IsType<NullException>(red);
+            Assert.Contains("Kodu", red.Source);
+            Assert.Contains(listelenen, c => c.Adi == adi);
+            var okunan = Utility.Service.ReadEntity<SbtCinsiyet>(new Filtre("Adi", FiltreTipleri.Esit, adi), false);
+            Assert.Equal("2", okunan.Skrs.Kodu);
+            kategoriler.Close();
+        }
     }
 }
