@@ -1,6 +1,10 @@
 -- Seed rows of the hospital host jobs U19-U27 (forms that the hospital program opens by name).
 -- IDENTITY tables get explicit keys from 5701 up, so that other seed files may fill the same tables.
 
+-- U22: Form 56 counts a surgery under the service it is billed as (AML_HIZMET_ID).
+ALTER TABLE [AMELIYAT_FORM_AMELIYAT] ADD [AML_HIZMET_ID] INT NULL;
+GO
+
 -- U19: a patient, a form with an item, a diagnosis (contagious) entered on it twice: once as a possible case (O),
 -- once as a confirmed case (K); an address, an address type and a possible-case criterion.
 SET IDENTITY_INSERT [HASTA] ON;
@@ -45,4 +49,29 @@ GO
 
 -- U21: an official SKRS gender code that the hospital's own gender is mapped to.
 INSERT INTO [SkrsCinsiyet] ([ID], [IptFlg], [Adi], [Kodu], [GuncellemeTarihi], [Aktif], [IslemeDevam]) VALUES (5701, 0, N'Kadın', N'2', '2008-01-01', 1, 0);
+GO
+
+-- U22: the Form 57 groups and kinds (a laboratory group with two kinds, and the other kinds
+-- of the form in a second group: three hundred), a service counted under the first kind, and the items of
+-- that service on patient forms: two in March 2008, one in May 2008, one cancelled in March.
+INSERT INTO [FormElliYediGrubu] ([ID], [IptFlg], [Sira], [Adi]) VALUES (5701, 0, 1, N'Laboratuvar');
+INSERT INTO [FormElliYediGrubu] ([ID], [IptFlg], [Sira], [Adi]) VALUES (5702, 0, 2, N'Diğer Tetkikler');
+INSERT INTO [FormElliYediCinsi] ([ID], [IptFlg], [Sira], [Adi], [Grubu_ID]) VALUES (5701, 0, 1, N'Hemogram', 5701);
+INSERT INTO [FormElliYediCinsi] ([ID], [IptFlg], [Sira], [Adi], [Grubu_ID]) VALUES (5702, 0, 2, N'Biyokimya', 5701);
+INSERT INTO [FormElliYediCinsi] ([ID], [IptFlg], [Sira], [Adi], [Grubu_ID])
+SELECT 6000 + y.n * 100 + o.n * 10 + b.n, 0, y.n * 100 + o.n * 10 + b.n + 1, N'Tetkik', 5702
+FROM (SELECT 0 AS n UNION ALL SELECT 1 UNION ALL SELECT 2) y
+CROSS JOIN (SELECT 0 AS n UNION ALL SELECT 1 UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4 UNION ALL SELECT 5 UNION ALL SELECT 6 UNION ALL SELECT 7 UNION ALL SELECT 8 UNION ALL SELECT 9) o
+CROSS JOIN (SELECT 0 AS n UNION ALL SELECT 1 UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4 UNION ALL SELECT 5 UNION ALL SELECT 6 UNION ALL SELECT 7 UNION ALL SELECT 8 UNION ALL SELECT 9) b;
+GO
+SET IDENTITY_INSERT [HIZMETLER] ON;
+INSERT INTO [HIZMETLER] ([KOD_ID], [KOD_TEXT], [ADI], [IPTAL_FLG], [FORMELLIYEDICINSI_ID]) VALUES (5701, N'901620', N'Hemogram (tam kan sayımı)', N'H', 5701);
+SET IDENTITY_INSERT [HIZMETLER] OFF;
+GO
+SET IDENTITY_INSERT [HASTA_FORM_ITEM] ON;
+INSERT INTO [HASTA_FORM_ITEM] ([ITEM_ID], [FORM_ID], [HIZMET_ID], [TARIH], [FRM_TIP], [IPTAL_FLG]) VALUES (5702, 5701, 5701, '2008-03-10', 1, N'H');
+INSERT INTO [HASTA_FORM_ITEM] ([ITEM_ID], [FORM_ID], [HIZMET_ID], [TARIH], [FRM_TIP], [IPTAL_FLG]) VALUES (5703, 5701, 5701, '2008-03-12', 1, N'H');
+INSERT INTO [HASTA_FORM_ITEM] ([ITEM_ID], [FORM_ID], [HIZMET_ID], [TARIH], [FRM_TIP], [IPTAL_FLG]) VALUES (5704, 5701, 5701, '2008-05-02', 1, N'H');
+INSERT INTO [HASTA_FORM_ITEM] ([ITEM_ID], [FORM_ID], [HIZMET_ID], [TARIH], [FRM_TIP], [IPTAL_FLG]) VALUES (5705, 5701, 5701, '2008-03-15', 1, N'E');
+SET IDENTITY_INSERT [HASTA_FORM_ITEM] OFF;
 GO

@@ -170,5 +170,34 @@ namespace Tests
             Assert.Equal("2", okunan.Skrs.Kodu);
             kategoriler.Close();
         }
+
+        // U22: a Form 57 without its months is refused; "Bilgileri Topla" counts each kind's services
+        // of the months given (every kind of the form, cancelled items left out) and the counts are stored.
+        [Fact]
+        public void U22_FormElliYedi_AysizReddedilirToplananSayilarSaklanir()
+        {
+            var liste = Goster<ListForm>("ZaltaRio.Forms.Fenromex.FormElliYediListForm");
+            var form = Ekle<ZaltaRio.Forms.Fenromex.FormElliYediEditForm>(liste);
+            var rapor = form.CurrentEntity;
+            rapor.Kurum = "Örnek Hastanesi";
+            rapor.Il = "Ankara";
+            rapor.Ilce = "Çankaya";
+            rapor.Yil = 2008;
+            rapor.Donem = "1. Dönem " + DateTime.Now.Ticks % 100000;
+            var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+            Assert.Contains("Aylar", ex.Source);
+            rapor.Aylar = "3,4";
+            ZaltaRioTests.Calistir(form, "zCommandBilgileriTopla_Execute", form, EventArgs.Empty);
+            ZaltaRioTests.Calistir(form, "Kaydet");
+            form.Dispose();
+
+            Assert.Contains(liste.zGrid.DataSource.List.Cast<FormElliYedi>(), f => f.Donem == rapor.Donem);
+            var okunan = Utility.Service.ReadEntity<FormElliYedi>(new Filtre("Donem", FiltreTipleri.Esit, rapor.Donem), false);
+            var satirlar = okunan.Satirlar.Cast<FormElliYediItem>().ToList();
+            Assert.True(satirlar.Count > 100);
+            Assert.Equal(2, satirlar.Single(i => i.Cinsi == "1-Hemogram").Sayi);
+            Assert.Equal("1-Laboratuvar", satirlar.Single(i => i.Cinsi == "1-Hemogram").Grubu);
+            liste.Close();
+        }
     }
 }

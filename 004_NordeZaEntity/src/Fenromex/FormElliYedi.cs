@@ -141,10 +141,14 @@ namespace NordeZa.Entity.Fenromex
                             DATEPART(YEAR,HFI.TARIH) = " + Yil.ToString() + @" AND
                             DATEPART(MONTH,HFI.TARIH) IN (" + string.Join(",", aylarListesi.ToArray()) +@") AND
                             FORMELLIYEDICINSI_ID =  "+cins.ID.ToString();
-            DbSession session = new DbSession();
-            object result = session.ExecuteScalarSqlScript(query, null);
-            // COUNT(*) always returns one row, so the result is parsed as an integer.
-            return int.Parse(result.ToString());
+            // One session a kind, closed again: a form of some hundred kinds would hold as many
+            // connections and empty the pool.
+            using (DbSession session = new DbSession())
+            {
+                object result = session.ExecuteScalarSqlScript(query, null);
+                // COUNT(*) always returns one row, so the result is parsed as an integer.
+                return int.Parse(result.ToString());
+            }
         }
     }
 }
