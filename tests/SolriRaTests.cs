@@ -9,6 +9,8 @@ using System.Xml.Linq;
 using SolriRa.Entity;
 using SolriRa.Entity.Core;
 using SolriRa.Entity.MuayeneMsvs;
+using SolriRa.Library;
+using SolriRa.Library.Paketler;
 using Xunit;
 
 namespace Tests
@@ -83,6 +85,8 @@ namespace Tests
                 hastaCikisi = new HastaCikis { CikisZamani = new DateTime(2024, 3, 1, 10, 12, 0), CikisSekli = Kod("1") },
             };
         }
+
+        static readonly XNamespace Hl7 = "urn:hl7-org:v3";
 
         static string Sections(XDocument doc)
         {
@@ -197,11 +201,16 @@ namespace Tests
             Assert.Equal("Kullanıcı adı veya şifre hatalı\r\n", result.errorMessage);
         }
 
-        // S2: a large inpatient message goes out gzip-compressed; the stand-in reads and keeps it.
+        // S2: the inpatient stay 9102 is built from its rows (discharge included) and goes out gzip-compressed;
+        // the stand-in reads and keeps it.
         [Fact]
         public void YatanHastaZipliGonder_PostsTheMessageGzipAndKeepsTheReply()
         {
-            var result = new OperationResult { GidenXml = YatanMesaji("Y-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "-106").GetXml().Replace("#UPDATEDILECEK#", "") };
+            Veritabani();
+            YeniProtokolNo(9102, 19);
+            var result = MsvsGonderim.YatanHastaGonderim(9102, "", 0);
+            Assert.True(result.isSuccess, result.errorMessage);
+            Assert.Equal("YATAN_HASTA_KABUL,YATAN_HASTA,YATAN_HASTA_CIKIS", Sections(XDocument.Parse(result.GidenXml)));
             string reply = SolriRa.Library.MsvsGonderim.YatanHastaZipliGonder(result, 0);
             Assert.Equal(reply, result.DonenXml);
             Assert.Contains("<typeCode code=\"AA\"/>", reply);
@@ -220,6 +229,72 @@ namespace Tests
 
             var sorgu = new MuayeneSorgula { hasta = Vatandas(), protokolNo = protokolNo, hekimKimlikNo = "10000000078", poliklinik = Kod("5221") };
             Assert.False(sorgu.SendToWebService().isSuccess);
+        }
+
+        // The library's connection (DbConnect), on the database the services made (db/solrira/91-solrira-jobs-seed.sql:
+        // outpatient form 9101, inpatient stay 9102).
+        static void Veritabani()
+        {
+            DbConnect.Connet("127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433"),
+                Environment.GetEnvironmentVariable("SQLSERVER_DATABASE") ?? "ZALTARIO", "APP_USER", "zaltario");
+        }
+
+        // The protocol number the host registered the form's send under (MsvsTable), new for each run.
+        static string YeniProtokolNo(int formID, int msvsTip)
+        {
+            Fenromex.DBLayer.Database.SetDefaultConnectionString("Server=127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433")
+                + ";Database=" + (Environment.GetEnvironmentVariable("SQLSERVER_DATABASE") ?? "ZALTARIO") + ";User Id=APP_USER;Password=zaltario");
+            var kayit = Fenromex.DBLayer.Queries.QueryBase.From("MsvsTable", "M").WhereAdd("M.MsvsID = ?", formID).WhereAdd("M.MsvsTip = ?", msvsTip).Single<Fenromex.Hastane.Entities.MsvsTable>();
+            kayit.Protokolno = "S-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "-1500";
+            new Fenromex.DBLayer.EntityManager().Update(kayit);
+            return kayit.Protokolno;
+        }
+
+        // S1: the outpatient document is built from form 9101's rows, sent by the host and found by the query;
+        // a form without a patient is refused before anything is built.
+        [Fact]
+        public void MuayeneMsvsGonderim_BuildsTheFormFromTheDatabaseAndTheSentExamIsFound()
+        {
+            Veritabani();
+            string protokolNo = YeniProtokolNo(9101, 1);
+            var result = MsvsGonderim.MuayeneMsvsGonderim(9101, "");
+            Assert.True(result.isSuccess, result.errorMessage);
+            var doc = XDocument.Parse(result.GidenXml);
+            Assert.Equal(protokolNo, doc.Descendants(Hl7 + "ClinicalDocument").Single().Element(Hl7 + "id").Attribute("extension").Value);
+            Assert.Equal("HASTA_KABUL,MUAYENE,HASTA_CIKIS,TETKIK_TALEP,TETKIK_SONUCU,RECETE", Sections(doc));
+            Assert.Contains(doc.Descendants(Hl7 + "value"), v => (string)v.Attribute("code") == "J06.9");
+
+            string ack;
+            using (var wc = new WebClient()) { wc.Encoding = System.Text.Encoding.UTF8; ack = wc.UploadString(SolriRaUrl("WSMuayene"), result.GidenXml); }
+            Assert.Contains("<typeCode code=\"AA\"/>", ack);
+            var sorgu = new MuayeneSorgula { hasta = SolriRaMsvs.msvsHastaDoldur(9101), protokolNo = protokolNo, hekimKimlikNo = "10000000078", poliklinik = Kod("1500") };
+            var bulunan = sorgu.SendToWebService();
+            Assert.True(bulunan.isSuccess, bulunan.errorMessage);
+            Assert.Contains(bulunan.islemKodu, ack);
+
+            Assert.Equal("CALRAREX Mesajı: Hasta Bilgisi Bulunamadı", MsvsGonderim.MuayeneMsvsGonderim(-1, "").errorMessage);
+        }
+
+        // S6: the five SYS packages of form 9101 carry its rows and the SYS tracking number; a form
+        // without a patient is refused.
+        [Fact]
+        public void Paketler_BuildTheSysPackagesFromTheFormsRows()
+        {
+            Veritabani();
+            Func<string, string, string> deger = (xml, eleman) => XDocument.Parse(xml).Descendants(eleman).First().Attribute("value").Value;
+            string hasta = HastaKayit.PaketOlustur(9101);
+            Assert.Equal("10000000146", deger(hasta, "HASTA_KIMLIK_NUMARASI"));
+            Assert.Equal("1500", XDocument.Parse(hasta).Descendants("KLINIK_KODU").Single().Attribute("code").Value);
+            Assert.Equal("520030", deger(IslemKayit.PaketOlustur("SYS-9101", 9101), "ISLEM_KODU"));
+            string muayene = MuayeneKayit.PaketOlustur("SYS-9101", 9101);
+            Assert.Equal("SYS-9101", deger(muayene, "SYSTakipNo"));
+            Assert.Equal("J06.9", XDocument.Parse(muayene).Descendants("ICD10").Single().Attribute("code").Value);
+            Assert.Equal("8699999000017", deger(muayene, "ILAC_BARKODU"));
+            Assert.Equal("57.90", deger(FaturaKayit.PaketOlustur("SYS-9101", 9101), "FATURA_TUTARI"));
+            Assert.Equal("14.20", deger(LabSonucKayit.PaketOlustur("SYS-9101", 9101), "TETKIK_SONUCU"));
+
+            var ex = Assert.Throws<Fenromex.Helper.UyariException>(() => HastaKayit.PaketOlustur(-1));
+            Assert.Equal("CALRAREX Mesajı: Hasta Bilgisi Bulunamadı", ex.Message);
         }
 
         static string SolriRaUrl(string name)
