@@ -42,10 +42,13 @@ namespace Tests
                 acik.Add(form);
                 if (sira >= cevaplar.Length)
                 {
-                    // A dialog no answer was given for (a message, the question before an unsaved
-                    // form closes) is answered No and noted.
+                    // A dialog no answer was given for is answered No; it is an error unless it is
+                    // the question a form asks when it closes with what its boxes wrote back (Mono
+                    // validates every box on closing).
                     var mesaj = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                    beklenmeyen.Add(form.Text + ": " + (mesaj != null ? mesaj.GetValue(form) : form.GetType().Name));
+                    string metin = form.Text + ": " + (mesaj != null ? mesaj.GetValue(form) : form.GetType().Name);
+                    if (!metin.Contains("Kaydetmek İstermisiniz?"))
+                        beklenmeyen.Add(metin);
                     form.DialogResult = DialogResult.No;
                     return;
                 }
@@ -96,6 +99,8 @@ namespace Tests
                 ((CoreControls.Controls.ComboBox.ZComboBox)kutu).SelectedValue = deger;
             else if (kutu is CoreControls.Controls.ZCheckBox)
                 ((CoreControls.Controls.ZCheckBox)kutu).Checked = (bool)deger;
+            else if (kutu is CoreControls.Controls.ZTextBox)
+                ((CoreControls.Controls.ZTextBox)kutu).Text = Convert.ToString(deger);
             else
                 kutu.Text = Convert.ToString(deger);
             Birak(form, alan);
@@ -114,13 +119,24 @@ namespace Tests
 
         static System.Collections.Generic.IEnumerable<CoreControls.Controls.zBindingControl> Kutular(Control ust)
         {
+            return Kutular<CoreControls.Controls.zBindingControl>(ust);
+        }
+
+        static System.Collections.Generic.IEnumerable<T> Kutular<T>(Control ust) where T : Control
+        {
             foreach (Control c in ust.Controls)
             {
-                if (c is CoreControls.Controls.zBindingControl)
-                    yield return (CoreControls.Controls.zBindingControl)c;
-                foreach (var k in Kutular(c))
+                if (c is T)
+                    yield return (T)c;
+                foreach (var k in Kutular<T>(c))
                     yield return k;
             }
+        }
+
+        /// <summary>The user's own cash desk (the admin's group row).</summary>
+        static VezneKasa Bellek()
+        {
+            return NordeZa.Entity.Bellek.AktifKasa;
         }
 
         static void Bekle(Func<bool> kosul)
@@ -158,10 +174,7 @@ namespace Tests
                     Assert.Contains("Açıklama", ex.Source);
                     Gir(form, "Aciklama", aciklama);
                     ZaltaRioTests.Calistir(form, "Kaydet");
-                },
-                // Closing validates every box here (Mono), which writes the empty ones back: the
-                // form asks to save again, and No keeps what was saved.
-                Yanit(DialogResult.No));
+                });
             ZaltaRioTests.Calistir(liste, "zCommandAra_Execute", liste, EventArgs.Empty);
             var kayitlar = liste.zGrid.DataSource.List.Cast<VezneKasaAlindisi>().ToList();
             var bulunan = kayitlar.Single(a => a.Aciklama == aciklama);
@@ -169,8 +182,7 @@ namespace Tests
             // Opened again from the list, on its own screen.
             liste.zGrid.DataSource.Position = kayitlar.IndexOf(bulunan);
             Dialoglarla(() => liste.Degistir(null, State.Update),
-                f => Assert.Equal("125.00", Kutular(f).First(k => k.FieldName == "NakitTutar").Text),
-                Yanit(DialogResult.No));
+                f => Assert.Equal("125.00", Kutular(f).First(k => k.FieldName == "NakitTutar").Text));
             liste.Close();
         }
 
@@ -201,8 +213,7 @@ namespace Tests
                     Assert.Contains("Alt Hesap Seçiniz", ex.Source);
                     Gir(f, "HesapPlani", Hesap("770"));
                     ZaltaRioTests.Calistir(f, "Kaydet");
-                },
-                Yanit(DialogResult.No));
+                });
             ZaltaRioTests.Calistir(liste, "zCommandGoster_Execute", liste, EventArgs.Empty);
             var bulunan = liste.zGrid.DataSource.List.Cast<TediyeFisi>().Single(t => t.Aciklama == aciklama);
             Assert.Equal(40m, bulunan.NakitTutar);
@@ -247,6 +258,48 @@ namespace Tests
                 Yanit(DialogResult.Yes), Yanit(DialogResult.OK));
             Assert.True(Core.Model.Utility.Service.ReadEntity<TediyeFisi>(fis.ID, true, false, null).VezneKasaKapama.IsNull);
             form.Close();
+        }
+
+        // U4: a new cash desk is refused on a parent account and stored on a leaf one; its
+        // movement is in the desk's statement (Kasa Hareket Föyü) and gives its balance in the list.
+        [Fact]
+        public void Kasa_YeniKasaHareketFoyuVeBakiyesi()
+        {
+            var liste = Goster<ListForm>("ZaltaRio.Forms.Muhasebe.Tanimlama.Kasa.KasaListForm");
+            liste.Ekle();
+            var form = Application.OpenForms.OfType<ZaltaRio.Forms.Muhasebe.Tanimlama.Kasa.KasaEditForm>().Last();
+            Application.DoEvents();
+            var kasa = form.CurrentEntity;
+            Gir(form, "Adi", Yeni("Poliklinik Veznesi"));
+            Gir(form, "ParaTipi", Bellek().ParaTipi);
+            Gir(form, "HesapPlani", Hesap("100"));
+            var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+            Assert.Contains("Alt Hesap Seçiniz", ex.Source);
+            Gir(form, "HesapPlani", Hesap("100.01"));
+            ZaltaRioTests.Calistir(form, "Kaydet");
+            Dialoglarla(form.Close);
+            Assert.True(kasa.ID > 0);
+
+            var hareket = Service.CreateEntity<VezneKasaHareket>(false);
+            hareket.Kasa = kasa;
+            hareket.Tarih = DateTime.Now.AddMinutes(-5);
+            hareket.Aciklama = "Açılış";
+            hareket.BorcTutari = 300;
+            hareket.Setting().Update();
+
+            ZaltaRioTests.Calistir(liste, "Yenile");
+            var kayitlar = liste.zGrid.DataSource.List.Cast<VezneKasa>().ToList();
+            Assert.Equal(300m, kayitlar.Single(k => k.ID == kasa.ID).BakiyeTutari);
+            liste.zGrid.DataSource.Position = kayitlar.FindIndex(k => k.ID == kasa.ID);
+            ZaltaRioTests.Calistir(liste, "zCommandHareketFoyu_Execute", liste, EventArgs.Empty);
+            var foy = Application.OpenForms.OfType<ZaltaRio.Forms.Muhasebe.Tanimlama.Kasa.KasaExtreViewForm>().Last();
+            Application.DoEvents();
+            ZaltaRioTests.Calistir(foy, "zCommandGoster_Execute", foy, EventArgs.Empty);
+            var rapor = Kutular<Microsoft.Reporting.WinForms.ReportViewer>(foy).Single();
+            var satirlar = ((BindingSource)rapor.LocalReport.DataSources.Cast<Microsoft.Reporting.WinForms.ReportDataSource>().Single().Value).List.Cast<BankaCariHesapViewItem>();
+            Assert.Contains(satirlar, r => r.Aciklama == "Açılış" && r.Tutar == 300m && r.BakiyeTutari == 300m);
+            foy.Close();
+            liste.Close();
         }
     }
 }
