@@ -287,7 +287,9 @@ namespace Tests
             hareket.BorcTutari = 300;
             hareket.Setting().Update();
 
+            var onceki = liste.zGrid.DataSource.List;
             ZaltaRioTests.Calistir(liste, "Yenile");
+            Bekle(() => liste.zGrid.DataSource.List != onceki);
             var kayitlar = liste.zGrid.DataSource.List.Cast<VezneKasa>().ToList();
             Assert.Equal(300m, kayitlar.Single(k => k.ID == kasa.ID).BakiyeTutari);
             liste.zGrid.DataSource.Position = kayitlar.FindIndex(k => k.ID == kasa.ID);
