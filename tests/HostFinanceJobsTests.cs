@@ -303,5 +303,49 @@ namespace Tests
             foy.Close();
             liste.Close();
         }
+
+        // U5: a new bank account through the host's list is refused without its branch and stored
+        // with it; its movement is in its statement (Hesap Extresi) and balance.
+        [Fact]
+        public void Banka_YeniHesapExtresiVeBakiyesi()
+        {
+            var liste = Goster<ListForm>("ZaltaRio.Forms.Muhasebe.Tanimlama.BankaListForm");
+            liste.Ekle();
+            var form = Application.OpenForms.OfType<ZaltaRio.Forms.Muhasebe.Tanimlama.BankaEditForm>().Last();
+            Application.DoEvents();
+            var banka = form.CurrentEntity;
+            Gir(form, "Adi", Yeni("Örnek Bankası"));
+            Gir(form, "DovizTipi", Bellek().ParaTipi);
+            Gir(form, "HesapPlani", Hesap("102.01"));
+            var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+            Assert.Contains("Şube Adını", ex.Source);
+            Gir(form, "SubeAdi", "Merkez");
+            ZaltaRioTests.Calistir(form, "Kaydet");
+            Dialoglarla(form.Close);
+            Assert.True(banka.ID > 0);
+
+            var hareket = Service.CreateEntity<BankaHareketi>(false);
+            hareket.Banka = banka;
+            hareket.Tarih = DateTime.Now.AddMinutes(-5);
+            hareket.Aciklama = "Havale girişi";
+            hareket.BorcTutari = 1500;
+            hareket.Setting().Update();
+
+            var onceki = liste.zGrid.DataSource.List;
+            ZaltaRioTests.Calistir(liste, "Yenile");
+            Bekle(() => liste.zGrid.DataSource.List != onceki);
+            var kayitlar = liste.zGrid.DataSource.List.Cast<NordeZa.Entity.Muhasebe.Banka>().ToList();
+            Assert.Equal(1500m, kayitlar.Single(b => b.ID == banka.ID).BakiyeTutari);
+            liste.zGrid.DataSource.Position = kayitlar.FindIndex(b => b.ID == banka.ID);
+            Dialoglarla(() => ZaltaRioTests.Calistir(liste, "zCommandHesapExtresi_Execute", liste, EventArgs.Empty),
+                f =>
+                {
+                    ZaltaRioTests.Calistir(f, "zCommandGoster_Execute", f, EventArgs.Empty);
+                    var rapor = Kutular<Microsoft.Reporting.WinForms.ReportViewer>(f).Single();
+                    var satirlar = ((BindingSource)rapor.LocalReport.DataSources.Cast<Microsoft.Reporting.WinForms.ReportDataSource>().Single().Value).List.Cast<BankaCariHesapViewItem>();
+                    Assert.Contains(satirlar, r => r.Aciklama == "Havale girişi" && r.Tutar == 1500m && r.BakiyeTutari == 1500m);
+                });
+            liste.Close();
+        }
     }
 }
