@@ -347,5 +347,34 @@ namespace Tests
                 });
             liste.Close();
         }
+
+        // U6: a contracted institution through the host's list is refused without its main
+        // institution, stored with it and listed again.
+        [Fact]
+        public void AnlasmaliKurum_AnaKurumsuzReddedilirKaydedilenListelenir()
+        {
+            var liste = Goster<ListForm>("ZaltaRio.Forms.Fenromex.AnlasmaliKurumListForm");
+            liste.Ekle();
+            var form = Application.OpenForms.OfType<ZaltaRio.Forms.Fenromex.AnlasmaliKurumEditForm>().Last();
+            Application.DoEvents();
+            var kurum = form.CurrentEntity;
+            string ad = Yeni("Örnek Sigorta");
+            Gir(form, "Adi", ad);
+            Gir(form, "HesapPlani", Hesap("120.01"));
+            var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+            Assert.Contains("Ana Kurumu", ex.Source);
+            Gir(form, "AnaKurumu", Core.Model.Utility.Service.ReadCollection<NordeZa.Entity.Fenromex.AnlasmaliAnaKurum>().GetEntity<NordeZa.Entity.Fenromex.AnlasmaliAnaKurum>(0));
+            ZaltaRioTests.Calistir(form, "Kaydet");
+            Dialoglarla(form.Close);
+            Assert.True(kurum.ID > 0);
+
+            var onceki = liste.zGrid.DataSource.List;
+            ZaltaRioTests.Calistir(liste, "Yenile");
+            Bekle(() => liste.zGrid.DataSource.List != onceki);
+            var bulunan = liste.zGrid.DataSource.List.Cast<CariHesap>().Single(k => k.ID == kurum.ID);
+            Assert.Equal(ad, bulunan.Adi);
+            Assert.Equal("120.01", bulunan.HesapPlani.Kodu);
+            liste.Close();
+        }
     }
 }

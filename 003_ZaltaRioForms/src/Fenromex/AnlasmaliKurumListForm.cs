@@ -27,9 +27,9 @@ namespace ZaltaRio.Forms.Fenromex
             // Loads every account and then narrows it with a filter, so each refresh reads the
             // full collection before filtering.
             EntityList<CariHesap> list = Core.Model.Utility.Service.ReadCollection<CariHesap>(true, true);
-            // The filter built with this "E" rule is the one for contracted institutions, and the
-            // main-accounts command rebuilds it.
-            list.Filtrele(new Filtre("IptFlg", FiltreTipleri.Iceren, "E"));
+            // Cancelled ("E") institutions are left out until Tümünü Göster (they show in red);
+            // the main-accounts command rebuilds the same rule.
+            list.Filtrele(new Filtre("IptFlg", FiltreTipleri.EsitDegil, "E"));
             list.Sirala(new Siralama<CariHesap>(Core.Model.SortOrder.KucuktenBuyuge, "Adi"));
             return list;
         }
@@ -74,7 +74,7 @@ namespace ZaltaRio.Forms.Fenromex
         {
             // The same IptFlg rule as in Listele, with a non-null UstCariHesap added. Keep the two
             // rules matching.
-            Filtre filtre = new Filtre("IptFlg", FiltreTipleri.Iceren, "E");
+            Filtre filtre = new Filtre("IptFlg", FiltreTipleri.EsitDegil, "E");
             filtre.Ve("UstCariHesap", FiltreTipleri.EsitDegil, null);
             this.Liste.Filtrele(filtre);
             // Rebinds the grid so that it shows the filtered list.
