@@ -376,5 +376,47 @@ namespace Tests
             Assert.Equal("120.01", bulunan.HesapPlani.Kodu);
             liste.Close();
         }
+
+        // U7: a supplier through the host's list is refused without its group and stored with it;
+        // what is owed to it is in its statement (Hesap Extresi) and balance.
+        [Fact]
+        public void SaticiFirma_GrupsuzReddedilirHesapExtresiVeBakiyesi()
+        {
+            var liste = Goster<ListForm>("ZaltaRio.Forms.Fenromex.Tanimlama.SaticiFirmaListForm");
+            liste.Ekle();
+            var form = Application.OpenForms.OfType<ZaltaRio.Forms.Fenromex.Tanimlama.SaticiFirmaEditForm>().Last();
+            Application.DoEvents();
+            var firma = (SaticiFirma)form.CurrentEntity;
+            Gir(form, "Adi", Yeni("Medikal Ltd."));
+            var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+            Assert.Contains("Grubunu", ex.Source);
+            Gir(form, "Grup", Core.Model.Utility.Service.ReadCollection<NordeZa.Entity.Fenromex.SaticiFirmaGrup>().GetEntity<NordeZa.Entity.Fenromex.SaticiFirmaGrup>(0));
+            ZaltaRioTests.Calistir(form, "Kaydet");
+            Dialoglarla(form.Close);
+            Assert.True(firma.ID > 0);
+
+            var hareket = Service.CreateEntity<SaticiFirmaHareket>(false);
+            hareket.SaticiFirma = firma;
+            hareket.Tarih = DateTime.Now.AddMinutes(-5);
+            hareket.Aciklama = "Devir";
+            hareket.AlacakTutari = 800;
+            hareket.Setting().Update();
+
+            var onceki = liste.zGrid.DataSource.List;
+            ZaltaRioTests.Calistir(liste, "Yenile");
+            Bekle(() => liste.zGrid.DataSource.List != onceki);
+            var kayitlar = liste.zGrid.DataSource.List.Cast<SaticiFirma>().ToList();
+            Assert.Equal(800m, kayitlar.Single(k => k.ID == firma.ID).BakiyeTutari);
+            liste.zGrid.DataSource.Position = kayitlar.FindIndex(k => k.ID == firma.ID);
+            Dialoglarla(() => ZaltaRioTests.Calistir(liste, "zCommandExtre_Execute", liste, EventArgs.Empty),
+                f =>
+                {
+                    ZaltaRioTests.Calistir(f, "zCommandGoster_Execute", f, EventArgs.Empty);
+                    var rapor = Kutular<Microsoft.Reporting.WinForms.ReportViewer>(f).Single();
+                    var satirlar = ((BindingSource)rapor.LocalReport.DataSources.Cast<Microsoft.Reporting.WinForms.ReportDataSource>().Single().Value).List.Cast<BankaCariHesapViewItem>();
+                    Assert.Contains(satirlar, r => r.Aciklama == "Devir" && r.Tutar == 800m && r.BakiyeTutari == 800m);
+                });
+            liste.Close();
+        }
     }
 }
