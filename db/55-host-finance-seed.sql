@@ -6,3 +6,11 @@ GO
 -- A supplier group (a supplier cannot be saved without one).
 INSERT INTO [SATINALMA_FIRMA_GRUP] ([ADI]) VALUES (N'Tıbbi Malzeme');
 GO
+
+-- A contracted institution on its own account and a sales invoice to it (sales invoices come
+-- from the hospital program; the host's invoice list finds, renumbers and posts them).
+INSERT INTO [ANLASMALI_KURUM] ([KURUM_ID], [KURUM_ADI], [HESAP_PLANI_ID], [ANA_KURUM_ID], [IPTAL_FLG]) VALUES (5501, N'Örnek Sigorta A.Ş.', 8, 1, N'H');
+GO
+INSERT INTO [FATURA] ([FATURA_ID], [MUHASEBE_FLG], [CARI_MUSTERI_ID], [CARI_MUSTERI_TIP], [FRM_TIP], [TARIH], [FAT_TUTAR], [FAT_KDV], [FAT_GENEL_TOPLAM], [IPTAL_FLG], [SERINO], [SIRANO], [YAZDIRILDI], [FORM_ID], [BALYA_ID])
+VALUES (5501, N'H', 5501, N'K', 0, '2008-03-10 10:00:00', 1000, 200, 1200, N'H', N'A', N'1001', N'H', 0, 0);
+GO

@@ -418,5 +418,41 @@ namespace Tests
                 });
             liste.Close();
         }
+
+        static void Sec(ListForm liste, BaseEntity kayit)
+        {
+            var grid = Kutular<DataGridView>(liste.zGrid).First();
+            grid.ClearSelection();
+            foreach (DataGridViewRow satir in grid.Rows)
+                if (satir.DataBoundItem == kayit)
+                    satir.Selected = true;
+        }
+
+        // U8: the host's sales-invoice list refuses to add an invoice (they come from the hospital
+        // program), finds the seeded one and gives it the number typed in (Toplu Sıra Numarası Ver),
+        // stored and listed again.
+        [Fact]
+        public void Fatura_BulunurSiraNumarasiVerilir()
+        {
+            var liste = Goster<ListFormExpando>("ZaltaRio.Forms.Muhasebe.Finans.FaturaListFormYeni");
+            var ex = Assert.Throws<NullException>(() => liste.Ekle());
+            Assert.Contains("Ekleme", ex.Source);
+            ZaltaRioTests.Calistir(liste, "zCommandAra_Execute", liste, EventArgs.Empty);
+            var fatura = liste.zGrid.DataSource.List.Cast<Fatura>().Single(f => f.ID == 5501);
+            Sec(liste, fatura);
+            string no = (2000 + DateTime.Now.Ticks % 1000).ToString();
+            Dialoglarla(() => ZaltaRioTests.Calistir(liste, "zCommandTopluSeriNoVer_Execute", liste, EventArgs.Empty),
+                Yanit(DialogResult.Yes),
+                f =>
+                {
+                    Kutular<CoreControls.Controls.ZTextBox>(f).Single().Text = no;
+                    ZaltaRioTests.Calistir(f, "buttonOk_Click", f, EventArgs.Empty);
+                },
+                Yanit(DialogResult.OK));
+            Assert.Equal(no, Core.Model.Utility.Service.ReadEntity<Fatura>(5501L, true, false, null).SiraNo);
+            ZaltaRioTests.Calistir(liste, "zCommandAra_Execute", liste, EventArgs.Empty);
+            Assert.Equal(no, liste.zGrid.DataSource.List.Cast<Fatura>().Single(f => f.ID == 5501).SiraNo);
+            liste.Close();
+        }
     }
 }

@@ -21,7 +21,8 @@ namespace CoreControls
         DialogSelect = SelectForm
     }
 
-    /// <summary>The editor that an InputBox shows.</summary>
+    /// <summary>The editor that an InputBox shows (a Number is typed as text: its callers parse
+    /// what comes back; the box shows nothing for Numeric).</summary>
     public enum InputType
     {
         Text,
@@ -30,6 +31,6 @@ namespace CoreControls
         Numeric,
         TextBox = Text,
         Date = DateTime,
-        Number = Numeric
+        Number = Text
     }
 }
