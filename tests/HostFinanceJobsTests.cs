@@ -454,5 +454,29 @@ namespace Tests
             Assert.Equal(no, liste.zGrid.DataSource.List.Cast<Fatura>().Single(f => f.ID == 5501).SiraNo);
             liste.Close();
         }
+
+        // U9: the host's purchase-invoice list refuses to post with nothing chosen, finds the seeded
+        // invoice and gives it the due days typed in (Vade Gününü Değiştir), stored and listed again.
+        [Fact]
+        public void AlisFatura_BulunurVadesiDegistirilir()
+        {
+            var liste = Goster<ListFormExpando>("ZaltaRio.Forms.Muhasebe.Finans.AlisFaturaListFormYeni");
+            var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(liste, "zCommandTekFisOlustur_Execute", liste, EventArgs.Empty));
+            Assert.Contains("Seçim Yapınız", ex.Source);
+            ZaltaRioTests.Calistir(liste, "zCommandAra_Execute", liste, EventArgs.Empty);
+            var fatura = liste.zGrid.DataSource.List.Cast<AlisFatura>().Single(f => f.ID == 5501);
+            Sec(liste, fatura);
+            int gun = 40 + (int)(DateTime.Now.Ticks % 50);
+            Dialoglarla(() => ZaltaRioTests.Calistir(liste, "zCommandTopluVadeDegistir_Execute", liste, EventArgs.Empty),
+                f =>
+                {
+                    Kutular<CoreControls.Controls.ZTextBox>(f).Single().Text = gun.ToString();
+                    ZaltaRioTests.Calistir(f, "buttonOk_Click", f, EventArgs.Empty);
+                });
+            Assert.Equal(gun, Core.Model.Utility.Service.ReadEntity<AlisFatura>(5501L, true, false, null).VadeGun);
+            ZaltaRioTests.Calistir(liste, "zCommandAra_Execute", liste, EventArgs.Empty);
+            Assert.Equal(gun, liste.zGrid.DataSource.List.Cast<AlisFatura>().Single(f => f.ID == 5501).VadeGun);
+            liste.Close();
+        }
     }
 }
