@@ -478,5 +478,42 @@ namespace Tests
             Assert.Equal(gun, liste.zGrid.DataSource.List.Cast<AlisFatura>().Single(f => f.ID == 5501).VadeGun);
             liste.Close();
         }
+
+        // U10: a waybill through the host's list is refused without its supplier, stored with it
+        // and found by its number; opened again, İptal ET cancels it (user and time recorded).
+        [Fact]
+        public void Irsaliye_FirmasizReddedilirKaydedilenIptalEdilir()
+        {
+            var liste = Goster<ListFormExpando>("ZaltaRio.Forms.Stok.IrsaliyeListForm");
+            liste.Ekle();
+            var form = Application.OpenForms.OfType<ZaltaRio.Forms.Stok.IrsaliyeEditForm>().Last();
+            Application.DoEvents();
+            var irsaliye = form.CurrentEntity;
+            string no = Yeni("IRS");
+            Gir(form, "No", no);
+            Gir(form, "Tarih", DateTime.Today);
+            var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+            Assert.Contains("Firmayı", ex.Source);
+            Gir(form, "Firma", Core.Model.Utility.Service.ReadEntity<SaticiFirma>(5501L, true, false, null));
+            ZaltaRioTests.Calistir(form, "Kaydet");
+            Dialoglarla(form.Close);
+            Assert.True(irsaliye.ID > 0);
+
+            // The waybill number typed into the search panel.
+            ((CoreControls.Controls.ZTextBox)liste.GetType().GetField("zTextBoxIrsaliyeNo", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(liste)).Text = no;
+            ZaltaRioTests.Calistir(liste, "zCommandGoster_Execute", liste, EventArgs.Empty);
+            var bulunan = liste.zGrid.DataSource.List.Cast<AlisIrsaliye>().Single();
+            Assert.Equal(5501L, bulunan.Firma.ID);
+            liste.Degistir(liste.EditForm, State.Update);
+            var duzenle = Application.OpenForms.OfType<ZaltaRio.Forms.Stok.IrsaliyeEditForm>().Last();
+            Application.DoEvents();
+            ZaltaRioTests.Calistir(duzenle, "zCommandIptalEt_Execute", duzenle, EventArgs.Empty);
+            ZaltaRioTests.Calistir(duzenle, "Kaydet");
+            Dialoglarla(duzenle.Close);
+            var iptal = Core.Model.Utility.Service.ReadEntity<AlisIrsaliye>(irsaliye.ID, true, false, null);
+            Assert.Equal(EvetHayirFlg.Evet, iptal.IptFlg);
+            Assert.Equal("admin", iptal.IptalEdenKullanici);
+            liste.Close();
+        }
     }
 }

@@ -51,7 +51,7 @@ namespace ZaltaRio.Forms.Stok
 
        private void zCommandIptalEt_Execute(object sender, EventArgs e)
         {
-            if (!CurrentEntity.IsNull)
+            if (CurrentEntity.IsNull)
             {
                 throw new NullException("Ekrandaki Bilgiler Zaten Kayıt Edilmemiş.", CurrentEntity);
             }
