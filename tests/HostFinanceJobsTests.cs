@@ -515,5 +515,38 @@ namespace Tests
             Assert.Equal("admin", iptal.IptalEdenKullanici);
             liste.Close();
         }
+
+        // U11: a cheque paid to a supplier from the host's cheque list is refused without the bank
+        // it is drawn on, stored with it and listed among the cheques by due date.
+        [Fact]
+        public void Cek_BankasizReddedilirKaydedilenListelenir()
+        {
+            var liste = Goster<ListForm>("ZaltaRio.Forms.Muhasebe.Finans.CekTakipListForm");
+            string referans = Yeni("ÇEK");
+            Dialoglarla(() => ZaltaRioTests.Calistir(liste, "zCommandFirmayaOdeme_Execute", liste, EventArgs.Empty),
+                f =>
+                {
+                    var fis = (TediyeFisi)((EditForm)f).CurrentEntity;
+                    Assert.Equal(NordeZa.MuhasebeTediyeFisiOdemeTipi.Firma_Çeki, fis.OdemeTipi);
+                    Gir(f, "CariHesap", Core.Model.Utility.Service.ReadEntity<SaticiFirma>(5501L, true, false, null));
+                    Gir(f, "NakitTutar", 500);
+                    Gir(f, "ParaTipi", fis.VezneKasa.ParaTipi);
+                    Gir(f, "KurTutari", 1);
+                    Gir(f, "DovizTutari", 500);
+                    Gir(f, "VadeTarihi", DateTime.Today.AddDays(45));
+                    Gir(f, "ReferansNo", referans);
+                    var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(f, "Kaydet"));
+                    Assert.Contains("Banka'yı", ex.Source);
+                    Gir(f, "Banka", Core.Model.Utility.Service.ReadEntity<NordeZa.Entity.Muhasebe.Banka>(5501L, true, false, null));
+                    ZaltaRioTests.Calistir(f, "Kaydet");
+                });
+            ZaltaRioTests.Calistir(liste, "zCommandAra_Execute", liste, EventArgs.Empty);
+            var cekler = liste.zGrid.DataSource.List.Cast<TediyeFisi>().ToList();
+            var cek = cekler.Single(c => c.ReferansNo == referans);
+            Assert.Equal(500m, cek.NakitTutar);
+            Assert.Equal(5501L, cek.Banka.ID);
+            Assert.Equal(cekler.OrderBy(c => c.VadeTarihi).Select(c => c.ID), cekler.Select(c => c.ID));
+            liste.Close();
+        }
     }
 }
