@@ -29,12 +29,14 @@ namespace Tests
             Form form = ana.MdiChildren.Last(f => f.GetType().FullName == "ZaltaRio.Forms.Muhasebe.HesapPlaniListForm");
             DataGridView grid = (DataGridView)form.Controls.Find("DataGridViewControl", true)[0];
             // The list is read as the form comes up.
-            for (int i = 0; i < 100 && grid.Rows.Count == 0; i++)
+            DataGridViewRow satir = null;
+            for (int i = 0; i < 100 && satir == null; i++)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(50);
+                satir = grid.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => "391.20".Equals(r.Cells["KoduClm"].FormattedValue));
             }
-            DataGridViewRow satir = grid.Rows.Cast<DataGridViewRow>().Single(r => "391.20".Equals(r.Cells["KoduClm"].FormattedValue));
+            Assert.True(satir != null, grid.Rows.Count + " rows, none with the code 391.20");
             Assert.Equal("Hesaplanan KDV %20", satir.Cells["AdiClm"].FormattedValue);
             Assert.Equal("Hesaplanan KDV", satir.Cells["AnaHesapClm"].FormattedValue);
             form.Close();
