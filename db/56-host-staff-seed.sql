@@ -33,3 +33,13 @@ SELECT N'Muayene', '2025-01-10 10:00:00', N'H', [PERSONEL_ID], 1000, 0, 200, 50 
 INSERT INTO [HASTA_FORM_ITEM] ([ACIKLAMA], [TARIH], [IPTAL_FLG], [UYGULAYAN_DOKTOR_ID], [KURUM_TUTAR], [KURUM_INDIRIM], [HASTA_TUTAR], [HASTA_INDIRIM])
 SELECT N'Ultrason', '2025-01-20 11:30:00', N'H', [PERSONEL_ID], 500, 0, 100, 0 FROM [PERSONEL] WHERE [TC_NO] = N'30000000000';
 GO
+
+-- Annual leave: 20 days a year once a year of work is done, the doctor's entitlement to it, and
+-- a public holiday inside the leave jobs' dates.
+INSERT INTO [PersonelIzinTipi2008] ([ID], [IptFlg], [InsUser], [Adi], [Aciklama], [IzinSuresi]) VALUES (1, 0, N'admin', N'Yıllık İzin', N'Yıllık ücretli izin', 20);
+INSERT INTO [PersonelIzinSuresi2008] ([ID], [IptFlg], [InsUser], [GunSayisi], [IzinSuresi], [PersonelIzinTipi_ID], [GecerlilikSuresi]) VALUES (1, 0, N'admin', 365, 20, 1, 36500);
+INSERT INTO [TatilGunu] ([ID], [IptFlg], [InsUser], [Adi], [BaslamaTarihi], [BitisTarihi], [Aciklama]) VALUES (1, 0, N'admin', N'23 Nisan', '2025-04-23', '2025-04-23 23:59:59', N'Ulusal Egemenlik ve Çocuk Bayramı');
+GO
+INSERT INTO [PersonelIzinTanimi2008] ([ID], [IptFlg], [InsUser], [Personel_ID], [GecerlilikGunSayisi], [IzinTipi_ID])
+SELECT 1, 0, N'admin', [PERSONEL_ID], 365, 1 FROM [PERSONEL] WHERE [TC_NO] = N'30000000000';
+GO

@@ -249,5 +249,42 @@ namespace Tests
             }
             finally { Kapat(); }
         }
+        // U16: a leave beyond the doctor's yearly entitlement is refused; a two-day annual leave
+        // from 22 April 2025 runs to the 25th over the 23 April holiday, is stored, and listed by
+        // the search on the doctor and the leave type.
+        [Fact]
+        public void U16_PersonelIzniHesaplanirKaydedilirListelenir()
+        {
+            try
+            {
+                var liste = Goster<ZaltaRio.Forms.YeniPersonel.Izin.PersonelIzinListForm>("ZaltaRio.Forms.YeniPersonel.Izin.PersonelIzinListForm");
+                liste.Ekle();
+                var kart = Acik<ZaltaRio.Forms.YeniPersonel.Izin.PersonelIzinEditForm>();
+                PersonelIzin izin = kart.CurrentEntity;
+                Personel doktor = Doktor();
+                var yillik = Core.Model.Utility.Service.ReadEntity<PersonelIzinTipi>(new Filtre("Adi", FiltreTipleri.Esit, "Yıllık İzin"), true, null);
+                izin.Personel = doktor;
+                izin.Tipi = yillik;
+                izin.BaslangicTarihi = new DateTime(2025, 4, 22);
+                izin.IzinSuresiGun = 25;
+                ZaltaRioTests.Calistir(kart, "zCommandIzinBul_Execute", null, EventArgs.Empty);
+                var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(kart, "Kaydet"));
+                Assert.Contains("İzin Limiti", ex.Source);
+
+                izin.IzinSuresiGun = 2;
+                ZaltaRioTests.Calistir(kart, "zCommandIzinBul_Execute", null, EventArgs.Empty);
+                Assert.Equal(new DateTime(2025, 4, 25), izin.BitisTarihi);
+                Assert.Contains("23 Nisan", izin.Aciklama);
+                ZaltaRioTests.Calistir(kart, "Kaydet");
+                var kayitli = Core.Model.Utility.Service.ReadEntity<PersonelIzin>(izin.ID, false, false, null);
+                Assert.Equal(new DateTime(2025, 4, 25), kayitli.BitisTarihi);
+
+                liste.zSelectedTextBoxPersonel.SelectedValue = doktor;
+                liste.zSelectedTextBoxIzinTipi.SelectedValue = yillik;
+                ZaltaRioTests.Calistir(liste, "zCommandGoster_Execute", null, EventArgs.Empty);
+                Assert.Contains(liste.zGrid.DataSource.List.Cast<PersonelIzin>(), i => i.ID == izin.ID && i.IzinSuresiGun == 2);
+            }
+            finally { Kapat(); }
+        }
     }
 }

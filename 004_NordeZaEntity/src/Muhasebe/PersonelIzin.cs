@@ -110,7 +110,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("IzinIstemeTarihi", value, false); }
         }
         
-        [FieldSetting(true, true, "", JoinType.InnerJoin, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "", false, false)]
         public Personel PersonelSefi {
             get {
                 if (personelSefi == null)
@@ -120,7 +120,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("PersonelSefi", value, true); }
         }
         
-        [FieldSetting(true, true, "", JoinType.InnerJoin, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "", false, false)]
         public Personel ServisSorumlusu {
             get {
                 if (servisSorumlusu == null)
@@ -130,7 +130,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("ServisSorumlusu", value, true); }
         }
         
-        [FieldSetting(true, true, "", JoinType.InnerJoin, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "", false, false)]
         public Personel PersonelMuduru {
             get {
                 if (personelMuduru == null)
@@ -140,7 +140,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("PersonelMuduru", value, true); }
         }
         
-        [FieldSetting(true, true, "", JoinType.InnerJoin, "", false, false)]
+        [FieldSetting(true, true, "", JoinType.LeftJoin, "", false, false)]
         public Personel MesulMudur {
             get {
                 if (mesulMudur == null)

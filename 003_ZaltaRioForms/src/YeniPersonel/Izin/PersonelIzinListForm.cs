@@ -513,7 +513,7 @@ namespace ZaltaRio.Forms.YeniPersonel.Izin
         {
             Filtre filtre = null;
             if (!zSelectedTextBoxIzinTipi.IsNull())
-                filtre = new Filtre("IzinTipi", FiltreTipleri.Esit, zSelectedTextBoxIzinTipi.SelectedValue);
+                filtre = new Filtre("Tipi", FiltreTipleri.Esit, zSelectedTextBoxIzinTipi.SelectedValue);
             if (!zSelectedTextBoxPersonel.IsNull())
             {
                 var filtreTemp = new Filtre("Personel", FiltreTipleri.Esit, zSelectedTextBoxPersonel.SelectedValue);
