@@ -43,3 +43,16 @@ GO
 INSERT INTO [PersonelIzinTanimi2008] ([ID], [IptFlg], [InsUser], [Personel_ID], [GecerlilikGunSayisi], [IzinTipi_ID])
 SELECT 1, 0, N'admin', [PERSONEL_ID], 365, 1 FROM [PERSONEL] WHERE [TC_NO] = N'30000000000';
 GO
+
+-- Two vouchers of March 2025 for the accounting reports: health-service income of 1000 (VAT 200)
+-- into the cash desk, and 300 of overheads paid from it.
+INSERT INTO [MuhasebeFisi2008] ([ID], [IptFlg], [InsUser], [Tarih], [SiraNo], [YevmiyeNo], [FisTipi], [Aciklama], [BorcTutari], [AlacakTutari], [BakiyeTutari], [OtomatikEkleme])
+VALUES (5601, 0, N'admin', '2025-03-10', N'5601', 5601, 0, N'Poliklinik gelirleri', 1200, 1200, 0, 0);
+INSERT INTO [MuhasebeFisiSatiri2008] ([ID], [IptFlg], [InsUser], [HesapPlani_ID], [Aciklama], [BorcTutari], [AlacakTutari], [MuhasebeFisi_ID]) VALUES (5601, 0, N'admin', 2, N'Kasa', 1200, 0, 5601);
+INSERT INTO [MuhasebeFisiSatiri2008] ([ID], [IptFlg], [InsUser], [HesapPlani_ID], [Aciklama], [BorcTutari], [AlacakTutari], [MuhasebeFisi_ID]) VALUES (5602, 0, N'admin', 17, N'Muayene gelirleri', 0, 1000, 5601);
+INSERT INTO [MuhasebeFisiSatiri2008] ([ID], [IptFlg], [InsUser], [HesapPlani_ID], [Aciklama], [BorcTutari], [AlacakTutari], [MuhasebeFisi_ID]) VALUES (5603, 0, N'admin', 15, N'KDV', 0, 200, 5601);
+INSERT INTO [MuhasebeFisi2008] ([ID], [IptFlg], [InsUser], [Tarih], [SiraNo], [YevmiyeNo], [FisTipi], [Aciklama], [BorcTutari], [AlacakTutari], [BakiyeTutari], [OtomatikEkleme])
+VALUES (5602, 0, N'admin', '2025-03-20', N'5602', 5602, 0, N'Genel giderler', 300, 300, 0, 0);
+INSERT INTO [MuhasebeFisiSatiri2008] ([ID], [IptFlg], [InsUser], [HesapPlani_ID], [Aciklama], [BorcTutari], [AlacakTutari], [MuhasebeFisi_ID]) VALUES (5604, 0, N'admin', 18, N'Kırtasiye', 300, 0, 5602);
+INSERT INTO [MuhasebeFisiSatiri2008] ([ID], [IptFlg], [InsUser], [HesapPlani_ID], [Aciklama], [BorcTutari], [AlacakTutari], [MuhasebeFisi_ID]) VALUES (5605, 0, N'admin', 2, N'Kasa', 0, 300, 5602);
+GO

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Core.Model;
 using Core.Model.Exceptions;
 using NordeZa.Entity.Muhasebe;
+using NordeZa.Entity.Muhasebe.Raporlama;
 using Xunit;
 
 namespace Tests
@@ -79,6 +80,12 @@ namespace Tests
                 cevap(form);
             };
             zamanlayici.Start();
+        }
+
+        /// <summary>A form's own field (its designer keeps its controls private).</summary>
+        static T Alan<T>(object form, string ad)
+        {
+            return (T)form.GetType().GetField(ad, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(form);
         }
 
         /// <summary>The seeded doctor (db/56-host-staff-seed.sql).</summary>
@@ -285,6 +292,65 @@ namespace Tests
                 Assert.Contains(liste.zGrid.DataSource.List.Cast<PersonelIzin>(), i => i.ID == izin.ID && i.IzinSuresiGun == 2);
             }
             finally { Kapat(); }
+        }
+        // U17: a dynamic report defined in its form (a heading with no name refused): income and
+        // overheads from their accounts, the net by formula; the accounting report form shows it
+        // for March 2025 as 1000, 300 and 700.
+        [Fact]
+        public void U17_DinamikRaporTanimlanirHesaplanir()
+        {
+            var kultur = System.Threading.Thread.CurrentThread.CurrentCulture;
+            // Section totals go into the formulas as a Turkish machine writes numbers.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("tr-TR");
+            try
+            {
+                var liste = Goster<ZaltaRio.Forms.Muhasebe.Tanimlama.HesapPlaniRaporTanimi.HPRaporListForm>("ZaltaRio.Forms.Muhasebe.Tanimlama.HesapPlaniRaporTanimi.HPRaporListForm");
+                liste.Ekle();
+                var tanim = Acik<ZaltaRio.Forms.Muhasebe.Tanimlama.HesapPlaniRaporTanimi.HPRaporEditForm>();
+                var rapor = tanim.CurrentEntity;
+                rapor.Adi = "Özet Gelir Tablosu " + DateTime.Now.Ticks % 100000;
+                Func<string, string, string, HPDinamikRaporItem> baslik = (adi, key, formul) =>
+                {
+                    ZaltaRioTests.Calistir(tanim, "zCommandBaslikEkle_Execute", null, EventArgs.Empty);
+                    var b = (HPDinamikRaporItem)Alan<TreeView>(tanim, "zTreeView").SelectedNode.Tag;
+                    b.Adi = adi; b.FormulKey = key; b.Formul = formul;
+                    return b;
+                };
+                Action<HPDinamikRaporItem, string, NordeZa.FisTutarTipi> hesap = (b, kodu, tipi) =>
+                {
+                    var satir = Service.CreateEntity<HPDinamikRaporItemItem>(false);
+                    satir.HesapPlani = Core.Model.Utility.Service.ReadEntity<HesapPlani>(new Filtre("Kodu", FiltreTipleri.Esit, kodu), true, null);
+                    satir.TutarTipi = tipi;
+                    b.Items.Ekle(satir);
+                };
+                var adsiz = baslik(null, "[X]", null);
+                var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(tanim, "Kaydet"));
+                Assert.Contains("Alt Başlığı", ex.Source);
+                adsiz.Adi = "A Gelirler"; adsiz.FormulKey = "[GELIR]";
+                hesap(adsiz, "600", NordeZa.FisTutarTipi.AlacakTutari);
+                hesap(baslik("B Giderler", "[GIDER]", null), "770", NordeZa.FisTutarTipi.BorcTutari);
+                baslik("C Net", "[NET]", "[GELIR]-[GIDER]");
+                ZaltaRioTests.Calistir(tanim, "Kaydet");
+
+                var form = Goster<ZaltaRio.Forms.Muhasebe.Raporlar.HesapPlaniRaporu>("ZaltaRio.Forms.Muhasebe.Raporlar.HesapPlaniRaporu");
+                var raporlar = Alan<CoreControls.Controls.Grid.ZListGrid>(form, "zListGrid1").DataSource;
+                raporlar.Position = raporlar.IndexOf(raporlar.List.Cast<HPDinamikRapor>().Single(r => r.Adi == rapor.Adi));
+                var tarihler = Alan<CoreControls.Controls.ZDateTimeGroupBox>(form, "zDateTimeGroupBoxTarihler");
+                tarihler.Tarih1 = new DateTime(2025, 3, 1);
+                tarihler.Tarih2 = new DateTime(2025, 3, 31);
+                ZaltaRioTests.Calistir(form, "zCommandGoster_Execute", null, EventArgs.Empty);
+                var gosterilen = Alan<Microsoft.Reporting.WinForms.ReportViewer>(form, "zReportViewer1").LocalReport.DataSources[1];
+                Assert.Equal("NordeZa_Entity_Muhasebe_Raporlama_HPDinamikRaporItem", gosterilen.Name);
+                var bolumler = ((BindingSource)gosterilen.Value).List.Cast<HPDinamikRaporItem>().ToDictionary(b => b.Adi, b => b.Tutar);
+                Assert.Equal(1000m, bolumler["A Gelirler"]);
+                Assert.Equal(300m, bolumler["B Giderler"]);
+                Assert.Equal(700m, bolumler["C Net"]);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = kultur;
+                Kapat();
+            }
         }
     }
 }

@@ -121,7 +121,9 @@ namespace CoreControls.Controls
                 if (value == DateTime.MinValue)
                     TextBoxControl.Text = "";
                 else
-                    TextBoxControl.Text = value.ToString();
+                    // Day and month take two digits each, as the mask's places do (Mono's Turkish
+                    // pattern writes 1.03.2025 where Windows writes 01.03.2025).
+                    TextBoxControl.Text = value.ToString(System.Text.RegularExpressions.Regex.Replace(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern, "d+|M+", m => m.Value.Substring(0, 1) + m.Value.Substring(0, 1)) + " HH:mm:ss");
             }
         }
 
