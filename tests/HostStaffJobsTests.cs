@@ -352,5 +352,41 @@ namespace Tests
                 Kapat();
             }
         }
+        // U18: a period with no year is refused; 2025 is saved and listed, then joined to the
+        // hospital's company beside its active period 2008.
+        [Fact]
+        public void U18_DonemEklenirFirmayaBaglanir()
+        {
+            try
+            {
+                var donemler = Goster<ZaltaRio.Forms.Muhasebe.Tanimlama.DonemListForm>("ZaltaRio.Forms.Muhasebe.Tanimlama.DonemListForm");
+                donemler.Ekle();
+                var donemKarti = Acik<ZaltaRio.Forms.Muhasebe.Tanimlama.DonemEditForm>();
+                MuhasebeDonem donem = donemKarti.CurrentEntity;
+                donem.Yil = 2025;
+                donem.Yil = 0;
+                var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(donemKarti, "Kaydet"));
+                Assert.Contains("Yıl Bilgisini", ex.Source);
+                donem.Yil = 2025;
+                ZaltaRioTests.Calistir(donemKarti, "Kaydet");
+                Assert.Contains(donem, donemler.zGrid.DataSource.List.Cast<MuhasebeDonem>());
+                Assert.Equal(2025, Core.Model.Utility.Service.ReadEntity<MuhasebeDonem>(donem.ID, false, false, null).Yil);
+
+                var firmalar = Goster<ZaltaRio.Forms.Muhasebe.Tanimlama.FirmaListForm>("ZaltaRio.Forms.Muhasebe.Tanimlama.FirmaListForm");
+                firmalar.zGrid.DataSource.Position = firmalar.zGrid.DataSource.IndexOf(firmalar.zGrid.DataSource.List.Cast<MuhasebeFirma>().First(f => f.Adi == "Örnek Hastanesi"));
+                firmalar.Degistir(firmalar.EditForm, CoreControls.Forms.State.Update);
+                var firmaKarti = Acik<ZaltaRio.Forms.Muhasebe.Tanimlama.FirmaEditForm>();
+                var baglanti = Service.CreateEntity<MuhasebeFirmaDonemi>(false);
+                baglanti.Donem = donem;
+                firmaKarti.CurrentEntity.Donemler.Ekle(baglanti);
+                ZaltaRioTests.Calistir(firmaKarti, "Kaydet");
+
+                var kayitli = Core.Model.Utility.Service.ReadCollection<MuhasebeFirmaDonemi>(new Filtre("Donem", FiltreTipleri.Esit, donem), false, false).Cast<MuhasebeFirmaDonemi>().Single();
+                Assert.Equal(firmaKarti.CurrentEntity.ID, kayitli.Firma.ID);
+                Assert.False(kayitli.Aktif);
+                Assert.Equal(2008, firmaKarti.CurrentEntity.AktifDonem.Yil);
+            }
+            finally { Kapat(); }
+        }
     }
 }
