@@ -17,16 +17,19 @@ namespace CoreControls.Controls
 
         public ZEntitySource()
         {
+            kuruldu = true;
         }
 
         public ZEntitySource(IContainer container)
             : base(container)
         {
+            kuruldu = true;
         }
 
         /// <summary>A source holding the given entity (or list).</summary>
         public ZEntitySource(object dataSource)
         {
+            kuruldu = true;
             DataSource = dataSource;
         }
 
@@ -41,7 +44,50 @@ namespace CoreControls.Controls
             {
                 dataSource = value;
                 base.DataSource = Bindable(value);
+                Izle();
             }
+        }
+
+        INotifyPropertyChanged izlenen;
+        bool kuruldu;
+
+        /// <summary>
+        /// A property of the current entity changed by code (a calculation, a query): the boxes bound
+        /// to it read it again. .NET's BindingSource passes the current item's changes on; Mono's does not.
+        /// </summary>
+        public event PropertyChangedEventHandler AlanDegisti;
+
+        protected override void OnCurrentChanged(EventArgs e)
+        {
+            base.OnCurrentChanged(e);
+            Izle();
+        }
+
+        protected override void OnListChanged(ListChangedEventArgs e)
+        {
+            base.OnListChanged(e);
+            Izle();
+        }
+
+        void Izle()
+        {
+            // The base constructor already reports changes, before the source can give its current item.
+            if (!kuruldu)
+                return;
+            object current = Position >= 0 && Position < Count ? List[Position] : null;
+            if (izlenen == current)
+                return;
+            if (izlenen != null)
+                izlenen.PropertyChanged -= izlenen_PropertyChanged;
+            izlenen = current as INotifyPropertyChanged;
+            if (izlenen != null)
+                izlenen.PropertyChanged += izlenen_PropertyChanged;
+        }
+
+        void izlenen_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (AlanDegisti != null)
+                AlanDegisti(sender, e);
         }
 
         /// <summary>An entity list gives its BindingList; anything else is bound as it is.</summary>

@@ -276,6 +276,8 @@ namespace CoreControls.Controls
             // control as sender.
             dta.Parse += new ConvertEventHandler(bind_Parse);
             dta.Format += new ConvertEventHandler(bind_Format);
+            DataSource.AlanDegisti -= DataSource_AlanDegisti;
+            DataSource.AlanDegisti += DataSource_AlanDegisti;
             
             if (!String.IsNullOrEmpty(MainControlBindPropertyName))
             {
@@ -286,6 +288,16 @@ namespace CoreControls.Controls
             // bound.
             isBinded = true;
         }
+        /// <summary>The bound property was changed by code: this box shows the new value.</summary>
+        void DataSource_AlanDegisti(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName != FieldName || DataBindings.Count == 0)
+                return;
+            DataBindings[0].ReadValue();
+            if (!String.IsNullOrEmpty(MainControlBindPropertyName) && MainControl.DataBindings.Count > 0)
+                MainControl.DataBindings[0].ReadValue();
+        }
+
         /// <summary>
         /// For a field name without a dot, sets Zorunlu when the current entity's property setting
         /// has IsNull false. Dotted paths and a null Current leave Zorunlu as it is. It is never
