@@ -13,7 +13,9 @@ GO
 
 -- A doctor on the staff since 2015, for the current-account, payroll, earnings and leave jobs.
 INSERT INTO [PERSONEL] ([ADI], [SOYADI], [TC_NO], [UNVAN_ID], [GRUP_ID], [GOREV_ID], [ADRES], [DOGUM_TARIHI], [MEDENI_HALI], [CINSIYETI], [DOKTOR], [GOREV_DISINDA])
-VALUES (N'MEHMET', N'DEMİR', N'30000000000', 1, 1, 1, N'Çankaya, Ankara', '1978-03-10', 1, 0, 1, N'H');
+SELECT N'MEHMET', N'DEMİR', N'30000000000', u.[UNVAN_ID], g.[GRUP_ID], r.[GOREV_ID], N'Çankaya, Ankara', '1978-03-10', 1, 0, 1, N'H'
+FROM [PERSONEL_UNVAN] u, [PERSONEL_GRUP] g, [PERSONEL_GOREV] r
+WHERE u.[UNVAN_ADI] = N'Uzman Doktor' AND g.[GRUP_ADI] = N'Doktorlar' AND r.[GOREV_ADI] = N'Poliklinik';
 GO
 INSERT INTO [PersonelCalismaTablosu] ([GirisTarihi], [Personel_ID]) SELECT '2015-09-01', [PERSONEL_ID] FROM [PERSONEL] WHERE [TC_NO] = N'30000000000';
 GO
@@ -48,11 +50,11 @@ GO
 -- into the cash desk, and 300 of overheads paid from it.
 INSERT INTO [MuhasebeFisi2008] ([ID], [IptFlg], [InsUser], [Tarih], [SiraNo], [YevmiyeNo], [FisTipi], [Aciklama], [BorcTutari], [AlacakTutari], [BakiyeTutari], [OtomatikEkleme])
 VALUES (5601, 0, N'admin', '2025-03-10', N'5601', 5601, 0, N'Poliklinik gelirleri', 1200, 1200, 0, 0);
-INSERT INTO [MuhasebeFisiSatiri2008] ([ID], [IptFlg], [InsUser], [HesapPlani_ID], [Aciklama], [BorcTutari], [AlacakTutari], [MuhasebeFisi_ID]) VALUES (5601, 0, N'admin', 2, N'Kasa', 1200, 0, 5601);
-INSERT INTO [MuhasebeFisiSatiri2008] ([ID], [IptFlg], [InsUser], [HesapPlani_ID], [Aciklama], [BorcTutari], [AlacakTutari], [MuhasebeFisi_ID]) VALUES (5602, 0, N'admin', 17, N'Muayene gelirleri', 0, 1000, 5601);
-INSERT INTO [MuhasebeFisiSatiri2008] ([ID], [IptFlg], [InsUser], [HesapPlani_ID], [Aciklama], [BorcTutari], [AlacakTutari], [MuhasebeFisi_ID]) VALUES (5603, 0, N'admin', 15, N'KDV', 0, 200, 5601);
+INSERT INTO [MuhasebeFisiSatiri2008] ([ID], [IptFlg], [InsUser], [HesapPlani_ID], [Aciklama], [BorcTutari], [AlacakTutari], [MuhasebeFisi_ID]) SELECT 5601, 0, N'admin', (SELECT [ID] FROM [HesapPlani2008] WHERE [Kodu] = N'100.01'), N'Kasa', 1200, 0, 5601;
+INSERT INTO [MuhasebeFisiSatiri2008] ([ID], [IptFlg], [InsUser], [HesapPlani_ID], [Aciklama], [BorcTutari], [AlacakTutari], [MuhasebeFisi_ID]) SELECT 5602, 0, N'admin', (SELECT [ID] FROM [HesapPlani2008] WHERE [Kodu] = N'600.01'), N'Muayene gelirleri', 0, 1000, 5601;
+INSERT INTO [MuhasebeFisiSatiri2008] ([ID], [IptFlg], [InsUser], [HesapPlani_ID], [Aciklama], [BorcTutari], [AlacakTutari], [MuhasebeFisi_ID]) SELECT 5603, 0, N'admin', (SELECT [ID] FROM [HesapPlani2008] WHERE [Kodu] = N'391.20'), N'KDV', 0, 200, 5601;
 INSERT INTO [MuhasebeFisi2008] ([ID], [IptFlg], [InsUser], [Tarih], [SiraNo], [YevmiyeNo], [FisTipi], [Aciklama], [BorcTutari], [AlacakTutari], [BakiyeTutari], [OtomatikEkleme])
 VALUES (5602, 0, N'admin', '2025-03-20', N'5602', 5602, 0, N'Genel giderler', 300, 300, 0, 0);
-INSERT INTO [MuhasebeFisiSatiri2008] ([ID], [IptFlg], [InsUser], [HesapPlani_ID], [Aciklama], [BorcTutari], [AlacakTutari], [MuhasebeFisi_ID]) VALUES (5604, 0, N'admin', 18, N'Kırtasiye', 300, 0, 5602);
-INSERT INTO [MuhasebeFisiSatiri2008] ([ID], [IptFlg], [InsUser], [HesapPlani_ID], [Aciklama], [BorcTutari], [AlacakTutari], [MuhasebeFisi_ID]) VALUES (5605, 0, N'admin', 2, N'Kasa', 0, 300, 5602);
+INSERT INTO [MuhasebeFisiSatiri2008] ([ID], [IptFlg], [InsUser], [HesapPlani_ID], [Aciklama], [BorcTutari], [AlacakTutari], [MuhasebeFisi_ID]) SELECT 5604, 0, N'admin', (SELECT [ID] FROM [HesapPlani2008] WHERE [Kodu] = N'770'), N'Kırtasiye', 300, 0, 5602;
+INSERT INTO [MuhasebeFisiSatiri2008] ([ID], [IptFlg], [InsUser], [HesapPlani_ID], [Aciklama], [BorcTutari], [AlacakTutari], [MuhasebeFisi_ID]) SELECT 5605, 0, N'admin', (SELECT [ID] FROM [HesapPlani2008] WHERE [Kodu] = N'100.01'), N'Kasa', 0, 300, 5602;
 GO
