@@ -261,8 +261,9 @@ namespace CoreControls.Controls
         /// <summary>
         /// Does nothing without a DataSource and FieldName, or in design mode. Existing bindings
         /// are cleared first so repeated calls do not stack bindings. Values flow from the source
-        /// to this control, then to MainControl when MainControlBindPropertyName is set. Both
-        /// bindings write back on validation.
+        /// to this control, then to MainControl when MainControlBindPropertyName is set. MainControl
+        /// writes back to this control as it changes, this control to the source on validation
+        /// (which validates this control before the MainControl inside it).
         /// </summary>
         public virtual void BindField()
         {
@@ -280,7 +281,7 @@ namespace CoreControls.Controls
             if (!String.IsNullOrEmpty(MainControlBindPropertyName))
             {
                 this.MainControl.DataBindings.Clear();
-                this.MainControl.DataBindings.Add(MainControlBindPropertyName, this, BindPropertyName, true, DataSourceUpdateMode.OnValidation);
+                this.MainControl.DataBindings.Add(MainControlBindPropertyName, this, BindPropertyName, true, DataSourceUpdateMode.OnPropertyChanged);
             }
             // PrepariedControl checks this flag, so Zorunlu is derived only after BindField has
             // bound.

@@ -56,7 +56,8 @@ namespace CoreControls.Forms
             get { return menuStrip; }
         }
 
-        public Tool Tool
+        /// <summary>The tool that opens the menu's forms; a program may hand its own (one that loads its entities first).</summary>
+        public virtual Tool Tool
         {
             get { return Tools.Tool; }
         }
