@@ -1,0 +1,203 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Core.Model;
+using Core.Model.Exceptions;
+using CoreControls.Forms;
+using NordeZa.Entity.DoktorIslem;
+using NordeZa.Entity.Fenromex;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The hospital host's jobs U19-U27: the forms the hospital program opens through FenromexTools
+    /// (by name, or by its own calls), signed in once through the login form; seed rows of
+    /// db/57-host-hospital-seed.sql.
+    /// </summary>
+    [Collection("ZaltaRio")]
+    public class HostHospitalJobsTests
+    {
+        /// <summary>Runs the action on the next dialog of type T once it is shown (on the modal call's loop).</summary>
+        static void Cevapla<T>(Action<T> cevap) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                T form = Application.OpenForms.OfType<T>().LastOrDefault();
+                if (form == null || !form.Visible) return;
+                timer.Stop();
+                cevap(form);
+            };
+            timer.Start();
+        }
+
+        /// <summary>Signs in; the host's login (FenromexTools.SetLoginSettings) loads the entities and parameters through Araclar.</summary>
+        static void Giris()
+        {
+            ZaltaRioTests.Giris();
+            Assert.NotNull(ZaltaRio.FenromexTools.Araclar);
+        }
+
+        /// <summary>Opens a form by name as the host's FenromexTools.ShowForm does; returns it.</summary>
+        static T Goster<T>(string formAdi) where T : Form
+        {
+            Giris();
+            ZaltaRio.FenromexTools.ShowForm(formAdi);
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last(f => f.GetType().FullName == formAdi);
+        }
+
+        /// <summary>Runs the list form's Ekle command as its toolbar does; returns the edit form it opens.</summary>
+        static T Ekle<T>(ListForm liste) where T : EditForm
+        {
+            liste.Ekle();
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        // U19: the host opens the possible-case form of a diagnosis; without an address it is refused,
+        // with one it is stored and listed again in the case list.
+        [Fact]
+        public void U19_OlasiVaka_AdressizReddedilirKaydedilenListelenir()
+        {
+            Giris();
+            // The doctor enters a contagious diagnosis as a possible case (O) on the patient's form.
+            var tani = Service.CreateEntity<DoktorTani>(false);
+            tani.Teshis = Utility.Service.ReadEntity<Tani>(5701L, false);
+            tani.FormItem = Utility.Service.ReadEntity<HastaFormItem>(5701L, false);
+            tani.Form = tani.FormItem.HastaForm;
+            tani.Tip = "K";
+            tani.VakaTuru = "O";
+            tani.Setting().Update();
+            Exception red = null, hata = null;
+            Cevapla<ZaltaRio.Forms.DoktorFormlari.BulasiciHastalikOlasiVakaEditForm>(form =>
+            {
+                try
+                {
+                    var vaka = form.CurrentEntity;
+                    vaka.KlinikBelirtilerinBasladigiYer = Utility.Service.ReadEntity<SbtAdres>(5701L, false);
+                    vaka.KlinikBelirtilerinBasladigiTarih = new DateTime(2008, 3, 8);
+                    red = Record.Exception(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+                    // A row is added to each grid, then filled in, as the user does.
+                    var adres = Service.CreateEntity<BHOVAdres>(false);
+                    vaka.Adresler.Add(adres);
+                    adres.Adres = vaka.KlinikBelirtilerinBasladigiYer;
+                    adres.AdresTipi = Utility.Service.ReadEntity<SbtAdresTipi>(5701L, false);
+                    adres.AcikAdres = "Kızılay Mah. 3. Sok. No:5";
+                    var kriter = Service.CreateEntity<BHOVTani>(false);
+                    vaka.OlasiVakaTaniKrtilerleri.Add(kriter);
+                    kriter.Tani = Utility.Service.ReadEntity<SbtOlasiTaniKriteri>(5701L, false);
+                    ZaltaRioTests.Calistir(form, "Kaydet");
+                }
+                catch (Exception ex) { hata = ex; }
+                form.DialogResult = DialogResult.OK;
+                form.Close();
+            });
+            ZaltaRio.FenromexTools.BulasiciHastalikFormu(tani.ID.ToString());
+            Assert.Null(hata);
+            Assert.IsType<NullException>(red);
+            Assert.Contains("Adres", red.Source);
+
+            var okunan = Utility.Service.ReadEntity<BulasiciHastalikOlasiVaka>(new Filtre("DoktorTani", FiltreTipleri.Esit, tani), false);
+            Assert.False(okunan.IsNull);
+            Assert.Equal("Kızılay Mah. 3. Sok. No:5", okunan.Adresler.GetEntity<BHOVAdres>(0).AcikAdres);
+            Assert.Equal("A00", okunan.OlasiVakaTaniKrtilerleri.GetEntity<BHOVTani>(0).Tani.Kodu);
+
+            var liste = Goster<ListForm>("ZaltaRio.Forms.DoktorFormlari.BulasiciHastalikVakaListForm");
+            Assert.Contains(liste.zGrid.DataSource.List.Cast<BulasiciHastalikOlasiVaka>(), v => v.ID == okunan.ID && v.DoktorTani.Teshis.Kodu == "A00");
+            liste.Close();
+        }
+
+        // U20: an admission type without a follow-up type is refused; a full one is stored and listed.
+        [Fact]
+        public void U20_HastaKabulSekli_TakipTipsizReddedilirKaydedilenListelenir()
+        {
+            var liste = Goster<ListForm>("ZaltaRio.Forms.Fenromex.Tanimlama.HastaKabul.HastaKabulSekliListForm");
+            var form = Ekle<ZaltaRio.Forms.Fenromex.Tanimlama.HastaKabul.HastaKabulSekliEditForm>(liste);
+            var sekil = form.CurrentEntity;
+            sekil.Adi = "Acil Muayene " + DateTime.Now.Ticks % 100000;
+            sekil.TedaviTipi = Utility.Service.ReadEntity<HastaKabulTedaviTipi>(5701L, false);
+            sekil.AltFormTipi = Utility.Service.ReadEntity<HastaKabulAltFormTipi>(5701L, false);
+            var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+            Assert.Contains("Takip Tipi", ex.Source);
+            sekil.TakipTipi = Utility.Service.ReadEntity<HastaKabulTakipTipi>(5701L, false);
+            form.ValidateChildren();
+            ZaltaRioTests.Calistir(form, "Kaydet");
+            form.Dispose();
+
+            Assert.Contains(liste.zGrid.DataSource.List.Cast<HastaKabulSekli>(), s => s.Adi == sekil.Adi);
+            var okunan = Utility.Service.ReadEntity<HastaKabulSekli>(new Filtre("Adi", FiltreTipleri.Esit, sekil.Adi), false);
+            Assert.Equal("Normal", okunan.TakipTipi.Adi);
+            Assert.Equal("Poliklinik", okunan.AltFormTipi.Adi);
+            Assert.Equal("A", okunan.TedaviTuru);
+            liste.Close();
+        }
+
+        // U21: the SKRS mapping list opens a category's entries; an entry without a code is refused,
+        // a full one is stored with its official code and listed.
+        [Fact]
+        public void U21_SbtCinsiyet_KodsuzReddedilirSkrsKoduylaSaklanir()
+        {
+            var kategoriler = Goster<ListForm>("ZaltaRio.Forms.Fenromex.SbtTanimlamaControlList");
+            kategoriler.zGrid.DataSource.Position = kategoriler.zGrid.DataSource.List.Cast<SbtTanimlama>().ToList().FindIndex(t => t.EntityFullName == "NordeZa.Entity.Fenromex.SbtCinsiyet");
+            string adi = "Kadın " + DateTime.Now.Ticks % 100000;
+            Exception red = null, hata = null;
+            SbtCinsiyet[] listelenen = null;
+            Cevapla<ZaltaRio.Forms.Fenromex.SbtTanimlamaListForm>(liste =>
+            {
+                try
+                {
+                    var form = Ekle<ZaltaRio.Forms.Fenromex.SbtTanimlamaEditForm>(liste);
+                    var kayit = (SbtCinsiyet)form.CurrentEntity;
+                    kayit.Adi = adi;
+                    red = Record.Exception(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+                    kayit.Kodu = "K";
+                    kayit.Skrs = Utility.Service.ReadEntity<NordeZa.Entity.SolriRa.SkrsCinsiyet>(5701L, false);
+                    ZaltaRioTests.Calistir(form, "Kaydet");
+                    form.Dispose();
+                    listelenen = liste.zGrid.DataSource.List.Cast<SbtCinsiyet>().ToArray();
+                }
+                catch (Exception ex) { hata = ex; }
+                liste.Close();
+            });
+            ZaltaRioTests.Calistir(kategoriler, "zGrid_CellMouseDoubleClick", kategoriler.zGrid, null);
+            Assert.Null(hata);
+            Assert.IsType<NullException>(red);
+            Assert.Contains("Kodu", red.Source);
+            Assert.Contains(listelenen, c => c.Adi == adi);
+            var okunan = Utility.Service.ReadEntity<SbtCinsiyet>(new Filtre("Adi", FiltreTipleri.Esit, adi), false);
+            Assert.Equal("2", okunan.Skrs.Kodu);
+            kategoriler.Close();
+        }
+
+        // U22: a Form 57 without its months is refused; "Bilgileri Topla" counts each kind's services
+        // of the months given (every kind of the form, cancelled items left out) and the counts are stored.
+        [Fact]
+        public void U22_FormElliYedi_AysizReddedilirToplananSayilarSaklanir()
+        {
+            var liste = Goster<ListForm>("ZaltaRio.Forms.Fenromex.FormElliYediListForm");
+            var form = Ekle<ZaltaRio.Forms.Fenromex.FormElliYediEditForm>(liste);
+            var rapor = form.CurrentEntity;
+            rapor.Kurum = "Örnek Hastanesi";
+            rapor.Il = "Ankara";
+            rapor.Ilce = "Çankaya";
+            rapor.Yil = 2008;
+            rapor.Donem = "1. Dönem " + DateTime.Now.Ticks % 100000;
+            var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+            Assert.Contains("Aylar", ex.Source);
+            rapor.Aylar = "3,4";
+            ZaltaRioTests.Calistir(form, "zCommandBilgileriTopla_Execute", form, EventArgs.Empty);
+            ZaltaRioTests.Calistir(form, "Kaydet");
+            form.Dispose();
+
+            Assert.Contains(liste.zGrid.DataSource.List.Cast<FormElliYedi>(), f => f.Donem == rapor.Donem);
+            var okunan = Utility.Service.ReadEntity<FormElliYedi>(new Filtre("Donem", FiltreTipleri.Esit, rapor.Donem), false);
+            var satirlar = okunan.Satirlar.Cast<FormElliYediItem>().ToList();
+            Assert.True(satirlar.Count > 100);
+            Assert.Equal(2, satirlar.Single(i => i.Cinsi == "1-Hemogram").Sayi);
+            Assert.Equal("1-Laboratuvar", satirlar.Single(i => i.Cinsi == "1-Hemogram").Grubu);
+            liste.Close();
+        }
+    }
+}
