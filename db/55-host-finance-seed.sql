@@ -23,6 +23,7 @@ INSERT INTO [STOK_FISI] ([FIS_ID], [MUHASEBE_FLG], [FIRMA_ID], [FATURA_TARIH], [
 VALUES (5501, N'H', 5501, '2008-03-12 09:00:00', N'M-5501', N'FA', 2360, 30, N'H');
 GO
 
--- A TL bank account that cheques are drawn on (the host's cheque list pays suppliers by cheque).
-INSERT INTO [Banka2008] ([ID], [IptFlg], [Adi], [SubeAdi], [HesapPlani_ID], [DovizTipi_ID]) VALUES (5501, 0, N'Örnek Bank', N'Merkez', 4, 1);
+-- A bank account in local currency (no DovizTipi, as the cash desk) that cheques are drawn on
+-- (the host's cheque list pays suppliers by cheque).
+INSERT INTO [Banka2008] ([ID], [IptFlg], [Adi], [SubeAdi], [HesapPlani_ID]) VALUES (5501, 0, N'Örnek Bank', N'Merkez', 4);
 GO

@@ -133,6 +133,17 @@ namespace Tests
             }
         }
 
+        /// <summary>The desk's currency, its rate (1) and the amount in it, entered where the desk
+        /// keeps a currency (a local-currency desk has none, and takes none).</summary>
+        static void DovizGir(Form form, VezneKasa kasa, decimal tutar)
+        {
+            if (kasa.ParaTipi.IsNull)
+                return;
+            Gir(form, "ParaTipi", kasa.ParaTipi);
+            Gir(form, "KurTutari", 1);
+            Gir(form, "DovizTutari", tutar);
+        }
+
         /// <summary>The user's own cash desk (the admin's group row).</summary>
         static VezneKasa Bellek()
         {
@@ -166,10 +177,8 @@ namespace Tests
                     Birak(form, "HesapPlani");
                     Assert.Equal("600.01", alindi.HesapPlani.Kodu);
                     Gir(form, "NakitTutar", 125);
-                    // The desk takes only its own currency, given with its rate.
-                    Gir(form, "ParaTipi", alindi.VezneKasa.ParaTipi);
-                    Gir(form, "KurTutari", 1);
-                    Gir(form, "DovizTutari", 125);
+                    // The desk takes only its own currency.
+                    DovizGir(form, alindi.VezneKasa, 125);
                     var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(form, "Kaydet"));
                     Assert.Contains("Açıklama", ex.Source);
                     Gir(form, "Aciklama", aciklama);
@@ -205,9 +214,7 @@ namespace Tests
                     var fis = (TediyeFisi)((EditForm)f).CurrentEntity;
                     Birak(f, "HesapPlani");
                     Gir(f, "NakitTutar", 40);
-                    Gir(f, "ParaTipi", fis.VezneKasa.ParaTipi);
-                    Gir(f, "KurTutari", 1);
-                    Gir(f, "DovizTutari", 40);
+                    DovizGir(f, fis.VezneKasa, 40);
                     Gir(f, "Aciklama", aciklama);
                     var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(f, "Kaydet"));
                     Assert.Contains("Alt Hesap Seçiniz", ex.Source);
@@ -232,9 +239,12 @@ namespace Tests
             fis.HesapPlani = Hesap("770");
             fis.TediyeTipi = Core.Model.Utility.Service.ReadCollection<TediyeTipi>(new Filtre("KasaTransferTipi", FiltreTipleri.EsitDegil, "E"), true, false).GetEntity<TediyeTipi>(0);
             fis.NakitTutar = 60;
-            fis.ParaTipi = fis.VezneKasa.ParaTipi;
-            fis.KurTutari = 1;
-            fis.DovizTutari = 60;
+            if (!fis.VezneKasa.ParaTipi.IsNull)
+            {
+                fis.ParaTipi = fis.VezneKasa.ParaTipi;
+                fis.KurTutari = 1;
+                fis.DovizTutari = 60;
+            }
             fis.Aciklama = Yeni("Fotokopi");
             fis.Setting().Update();
 
@@ -530,9 +540,7 @@ namespace Tests
                     Assert.Equal(NordeZa.MuhasebeTediyeFisiOdemeTipi.Firma_Çeki, fis.OdemeTipi);
                     Gir(f, "CariHesap", Core.Model.Utility.Service.ReadEntity<SaticiFirma>(5501L, true, false, null));
                     Gir(f, "NakitTutar", 500);
-                    Gir(f, "ParaTipi", fis.VezneKasa.ParaTipi);
-                    Gir(f, "KurTutari", 1);
-                    Gir(f, "DovizTutari", 500);
+                    DovizGir(f, fis.VezneKasa, 500);
                     Gir(f, "VadeTarihi", DateTime.Today.AddDays(45));
                     Gir(f, "ReferansNo", referans);
                     var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(f, "Kaydet"));

@@ -50,15 +50,6 @@ namespace CoreControls.Forms
             get { return Utility.Service; }
         }
 
-        /// <summary>
-        /// Writes what the controls show to what they are bound to. Mono's ContainerControl.Validate
-        /// does nothing, so the form's controls are validated here.
-        /// </summary>
-        public new bool Validate(bool checkAutoValidate)
-        {
-            return ValidateChildren();
-        }
-
         [DefaultValue(null)]
         [Category("Fenlaria")]
         public ZCommand AcceptCommand
