@@ -131,12 +131,14 @@ INSERT INTO [KdvSabiti2008] ([ID], [IptFlg], [KdvOrani], [HesapPlani_ID], [Acikl
 INSERT INTO [KdvSabiti2008] ([ID], [IptFlg], [KdvOrani], [HesapPlani_ID], [Aciklama], [GirisTipi]) VALUES (2, 0, 20, 15, N'KDV %20 Satış', 1);
 GO
 
--- Cash desk, payment types (the one with KASA_TRANSFER_TEDIYE_TIPI = 'E' is the transfer type), the admin's group row
-INSERT INTO [VEZNE_KASA] ([HESAP_PLANI_ID], [ADI], [PARA_TESLIM_ALIR], [IPTAL_FLG], [PARA_TIPI_ID]) VALUES (2, N'Merkez Kasa', N'E', N'H', 1);
+-- Cash desk in local currency (no PARA_TIPI: a currency there makes it a foreign-currency desk), payment
+-- types (the one with KASA_TRANSFER_TEDIYE_TIPI = 'E' is the transfer type; TUTAR_TIPI 'B': the account is
+-- debited, the desk credited), the admin's group row
+INSERT INTO [VEZNE_KASA] ([HESAP_PLANI_ID], [ADI], [PARA_TESLIM_ALIR], [IPTAL_FLG], [PARA_TIPI_ID]) VALUES (2, N'Merkez Kasa', N'E', N'H', NULL);
 GO
 
-INSERT INTO [TEDIYE_TIPLERI] ([ADI], [KASA_TRANSFER_TEDIYE_TIPI], [HESAP_PLANI_ID]) VALUES (N'Kasa Transferi', N'E', 19);
-INSERT INTO [TEDIYE_TIPLERI] ([ADI], [KASA_TRANSFER_TEDIYE_TIPI], [HESAP_PLANI_ID]) VALUES (N'Muhtelif Gider', N'H', 18);
+INSERT INTO [TEDIYE_TIPLERI] ([ADI], [TUTAR_TIPI], [KASA_TRANSFER_TEDIYE_TIPI], [HESAP_PLANI_ID]) VALUES (N'Kasa Transferi', N'B', N'E', 19);
+INSERT INTO [TEDIYE_TIPLERI] ([ADI], [TUTAR_TIPI], [KASA_TRANSFER_TEDIYE_TIPI], [HESAP_PLANI_ID]) VALUES (N'Muhtelif Gider', N'B', N'H', 18);
 GO
 
 INSERT INTO [GRUP_USER] ([GRUP_ID], [USERNAME], [VEZNE_KASA_ID], [AKTIF]) VALUES (1, N'admin', 1, 1);

@@ -3,7 +3,8 @@
 # under .run/, the SQL Server stand-in (stubs/sqlserver) in front of it, and the other stand-ins of
 # stubs/ as they come in. On a fresh data folder the database is created through the stand-in by
 # db/create.sh.  Usage: scripts/services.sh start|stop
-# Settings: SQLSERVER_PORT (1433), SQLSERVER_DATABASE (ZALTARIO), MARIADB_PORT (3306), MEDULA_PORT (18093).
+# Settings: SQLSERVER_PORT (1433), SQLSERVER_DATABASE (ZALTARIO), MARIADB_PORT (3306), MEDULA_PORT (18093),
+# SMTP_PORT (2525, the SMTP sink that the program's App.config names; it keeps the mail in .run/smtp).
 set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 run=$root/.run
@@ -41,8 +42,8 @@ start)
     "$root/db/create.sh"
   fi
   # The web-service stand-ins, each built here when it is not yet: SGK Medula (stubs/medula),
-  # Sağlık.NET MSVS (stubs/msvs) and the KPS identity service (stubs/kps).
-  for s in "medula ${MEDULA_PORT:-18093} $run/medula" "msvs ${MSVS_PORT:-18091} $run/msvs" "kps ${KPS_PORT:-18092}"; do
+  # Sağlık.NET MSVS (stubs/msvs), the KPS identity service (stubs/kps) and the SMTP sink (stubs/smtp).
+  for s in "medula ${MEDULA_PORT:-18093} $run/medula" "msvs ${MSVS_PORT:-18091} $run/msvs" "kps ${KPS_PORT:-18092}" "smtp ${SMTP_PORT:-2525} $run/smtp"; do
     set -- $s
     dll=$root/stubs/$1/bin/Debug/net10.0/$1-stub.dll
     [ -f "$dll" ] || dotnet build "$root/stubs/$1/$1.csproj" -v q -nologo >"$run/$1-build.log"
@@ -51,7 +52,7 @@ start)
   done
   ;;
 stop)
-  for f in "$run/medula.pid" "$run/msvs.pid" "$run/kps.pid" "$run/sqlserver.pid" "$run/mysql.pid"; do
+  for f in "$run/smtp.pid" "$run/medula.pid" "$run/msvs.pid" "$run/kps.pid" "$run/sqlserver.pid" "$run/mysql.pid"; do
     [ -f "$f" ] || continue
     pid=$(cat "$f")
     kill "$pid" 2>/dev/null || true

@@ -13,15 +13,16 @@ namespace NordeZa.Entity.Fenromex
     [ClassSetting(false)]
     public class KasaEditFormSingleEntity : Core.Model.Entity
     {
-        public VezneKasa vezneKasa;
-        public VezneKasaKapama kapaliKasa;
+        public VezneKasa vezneKasa; public long vezneKasa_ID;
+        public VezneKasaKapama kapaliKasa; public long kapaliKasa_ID;
         private EntityList<VezneKasaTransfer> kasayaGirisler;
         private EntityList<VezneKasaTransfer> kasadanCikislar;
 
         [FieldSetting(true, true, "", JoinType.LeftJoin, "", true, false)]
         public VezneKasa VezneKasa
         {
-            get { return vezneKasa; }
+            // The screen's entity is created as read (no defaults): it starts on the user's desk.
+            get { if (vezneKasa == null) vezneKasa = Bellek.AktifKasa; return vezneKasa; }
             set
             {
                 Setting().NotifyPropertyChanged("VezneKasa", value, true);

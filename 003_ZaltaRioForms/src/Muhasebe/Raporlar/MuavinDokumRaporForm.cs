@@ -177,8 +177,9 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
 
         private void ResimBilgileriYerlestir(Document document)
         {
-            // email.jpg is read from the application's startup folder.
-            Uri imagePath = new Uri(System.Windows.Forms.Application.StartupPath+"\\email.jpg");
+            // email.jpg is read from the program's folder (its base directory, also when a host or a
+            // test runner loads it).
+            Uri imagePath = new Uri(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "email.jpg"));
             Jpeg img = new Jpeg(imagePath);
             img.ScalePercent(50f); //percentage
             document.Add(img);
