@@ -8,6 +8,7 @@ using Core.Model.Exceptions;
 using CoreControls.Forms;
 using NordeZa.Entity.Muhasebe;
 using NordeZa.Entity.Muhasebe.Raporlama;
+using ZaltaRio;
 using ZaltaRio.Forms.Muhasebe.Raporlar;
 using Xunit;
 
@@ -56,6 +57,22 @@ namespace Tests
             });
         }
 
+        /// <summary>Closes the form; Mono's validation on closing writes the boxes back and asks to save: No.</summary>
+        static void Kapat(Form form)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                box.DialogResult = DialogResult.No;
+                box.Close();
+            };
+            timer.Start();
+            form.Close();
+            timer.Stop();
+        }
+
         /// <summary>Clicks the menu item of that text on the main window; returns the form it opens.</summary>
         static T Menuden<T>(string metin) where T : Form
         {
@@ -96,7 +113,7 @@ namespace Tests
             Yaz(duzenle, "zTextBox3", ad);
             Yaz(duzenle, "zRichTextBox1", "Muavin denemesi");
             ZaltaRioTests.Calistir(duzenle, "Kaydet");
-            duzenle.Close();
+            Kapat(duzenle);
             Assert.Contains(liste.zGrid.DataSource.List.Cast<HesapPlani>(), h => h.Kodu == alt.Kodu);
             Assert.Equal(ad, Hesap(alt.Kodu).Adi);
 
@@ -169,6 +186,91 @@ namespace Tests
             Assert.Contains("Daha Önce Kullanılmıştır", ex.Message + ex.Source);
             Assert.Single(Core.Model.Utility.Service.ReadCollection<HesapPlani>(new Filtre("Kodu", FiltreTipleri.Esit, "100.01"), false, false).Cast<HesapPlani>());
             liste.Close();
+        }
+
+        /// <summary>A cash payment from the user's desk (account 770), as the payment forms store it.</summary>
+        static TediyeFisi Odeme(decimal tutar, string tediyeTipi)
+        {
+            var tediye = Service.CreateEntity<TediyeFisi>();
+            tediye.TediyeFisTipi = NordeZa.MuhasebeTediyeFisiTipi.Diğer;
+            tediye.TediyeTipi = Core.Model.Utility.Service.ReadCollection<TediyeTipi>(new Filtre("Adi", FiltreTipleri.Esit, tediyeTipi), false, false).GetEntity<TediyeTipi>(0);
+            tediye.HesapPlani = Hesap("770");
+            tediye.NakitTutar = tutar;
+            tediye.Aciklama = "Kırtasiye " + DateTime.Now.Ticks % 100000;
+            tediye.SeriNo = "A";
+            tediye.SiraNo = (DateTime.Now.Ticks % 1000000).ToString();
+            tediye.Setting().Update(null);
+            return tediye;
+        }
+
+        /// <summary>Closes the user's desk as the cash-desk screen does; returns the closing listed under Kasalar that holds the payment.</summary>
+        static VezneKasaKapama KasayiKapat(TediyeFisi tediye, out ZaltaRio.Forms.Muhasebe.VezneKasaKapamaListForm liste)
+        {
+            Service.CreateEntity<NordeZa.Entity.Fenromex.KasaEditFormSingleEntity>(true).KasayiKapat();
+            liste = Menuden<ZaltaRio.Forms.Muhasebe.VezneKasaKapamaListForm>("Kasalar");
+            return liste.zGrid.DataSource.List.Cast<VezneKasaKapama>().Single(k => k.TediyeFisleri.Cast<TediyeFisi>().Any(t => t.ID == tediye.ID));
+        }
+
+        /// <summary>Opens the closing from the list (Değiştir) and prepares it for posting.</summary>
+        static ZaltaRio.Forms.Muhasebe.VezneKasaKapamaEditForm Hazirla(ZaltaRio.Forms.Muhasebe.VezneKasaKapamaListForm liste, VezneKasaKapama kapama)
+        {
+            liste.zGrid.DataSource.Position = liste.zGrid.DataSource.IndexOf(kapama);
+            liste.Degistir(liste.EditForm, State.Update);
+            Application.DoEvents();
+            var duzenle = liste.MdiParent.MdiChildren.OfType<ZaltaRio.Forms.Muhasebe.VezneKasaKapamaEditForm>().Last();
+            ZaltaRioTests.Calistir(duzenle, "zCommandMuhasebeyeHazirla_Execute", duzenle, EventArgs.Empty);
+            return duzenle;
+        }
+
+        // M12: a payment from the desk, the desk closed; the closing is listed under Kasalar,
+        // prepared and posted: a voucher with the expense debited and the desk credited is stored
+        // and the closing is marked posted.
+        [Fact]
+        public void Kasa_KapanisMuhasebelestirilir()
+        {
+            ZaltaRioTests.Giris();
+            CoreControls.Tool araclar = FenromexTools.Araclar;
+            TediyeFisi tediye = Odeme(75, "Muhtelif Gider");
+            ZaltaRio.Forms.Muhasebe.VezneKasaKapamaListForm liste;
+            VezneKasaKapama kapama = KasayiKapat(tediye, out liste);
+            Assert.Equal("H", kapama.MuhasebeFlg);
+            var duzenle = Hazirla(liste, kapama);
+            ZaltaRioTests.Calistir(duzenle, "zCommandMuhasebelestir_Execute", duzenle, EventArgs.Empty);
+            Kapat(duzenle);
+            liste.Close();
+
+            var okunan = Core.Model.Utility.Service.ReadEntity<VezneKasaKapama>(kapama.ID, false, false, null);
+            Assert.Equal("E", okunan.MuhasebeFlg);
+            var satirlar = okunan.MuhasebeTediyeFisi.Satirlar.Cast<MuhasebeFisiSatiri>().ToList();
+            Assert.Contains(satirlar, x => x.HesapPlani.Kodu == "770" && x.BorcTutari == 75);
+            Assert.Contains(satirlar, x => x.HesapPlani.Kodu == "100.01" && x.AlacakTutari == 75);
+        }
+
+        // M12: a payment whose payment type has a wrong amount type (not B or A) stops the preparation.
+        [Fact]
+        public void Kasa_TutarTipiYanlisTediyeReddedilir()
+        {
+            ZaltaRioTests.Giris();
+            CoreControls.Tool araclar = FenromexTools.Araclar;
+            var tip = Service.CreateEntity<TediyeTipi>();
+            tip.Adi = "Yanlış Tip " + DateTime.Now.Ticks % 100000;
+            tip.TutarTipi = "X";
+            tip.KasaTransferTipi = "H";
+            tip.HesapPlani = Hesap("770");
+            tip.Setting().Update(null);
+            TediyeFisi tediye = Odeme(20, tip.Adi);
+            ZaltaRio.Forms.Muhasebe.VezneKasaKapamaListForm liste;
+            VezneKasaKapama kapama = KasayiKapat(tediye, out liste);
+            var ex = Assert.Throws<NullException>(() => Hazirla(liste, kapama));
+            Assert.Contains("Tutar Tipi", ex.Message + ex.Source);
+            Assert.Empty(kapama.MuhasebeTediyeMap.Cast<object>());
+            foreach (Form f in liste.MdiParent.MdiChildren.OfType<ZaltaRio.Forms.Muhasebe.VezneKasaKapamaEditForm>())
+                Kapat(f);
+            liste.Close();
+            Assert.Equal("H", Core.Model.Utility.Service.ReadEntity<VezneKasaKapama>(kapama.ID, false, false, null).MuhasebeFlg);
+            // The wrong payment is cancelled, as a user would, so that no later posting meets it.
+            tediye.IptalFlg = "E";
+            tediye.Setting().Update(null);
         }
 
         static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
