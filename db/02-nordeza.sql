@@ -119,7 +119,8 @@ CREATE TABLE [AnketSonuc] (
     [UpdTime] DATETIME NULL,
     [IptFlg] INT NULL,
     [Anket_ID] BIGINT NULL,
-    [Bilgisayar] NVARCHAR(200) NULL
+    [Bilgisayar] NVARCHAR(200) NULL,
+    [Aciklama] NVARCHAR(MAX) NULL
 )
 GO
 
@@ -133,7 +134,8 @@ CREATE TABLE [AnketSonucCevap] (
     [IptFlg] INT NULL,
     [AnketSonuc_ID] BIGINT NULL,
     [AnketSoru_ID] BIGINT NULL,
-    [AnketSoruCevabi_ID] BIGINT NULL
+    [AnketSoruCevabi_ID] BIGINT NULL,
+    [Aciklama] NVARCHAR(MAX) NULL
 )
 GO
 

@@ -5,6 +5,23 @@
 ALTER TABLE [AMELIYAT_FORM_AMELIYAT] ADD [AML_HIZMET_ID] INT NULL;
 GO
 
+-- Columns of entity properties written in the two-flag FieldSetting form (the list form), which
+-- the tables left out: the forms 56, the SKRS institutions and lists, currencies, AKBS transfers,
+-- staff education.
+ALTER TABLE [FormElliAltiItem] ADD [FormElliAlti_ID] BIGINT NULL, [KadroYatakSayisi] DECIMAL(18,4) NULL, [MevcutYatakSayisi] DECIMAL(18,4) NULL,
+    [PoliklinikSayisi] DECIMAL(18,4) NULL, [YatanHastaSayisi] DECIMAL(18,4) NULL, [UcretisizTaburcuSayisi] DECIMAL(18,4) NULL,
+    [UcretsizOlenSayisi] DECIMAL(18,4) NULL, [UcretsizYatilanGunSayisi] DECIMAL(18,4) NULL, [UcretliTaburcuSayisi] DECIMAL(18,4) NULL,
+    [UcretliOlenSayisi] DECIMAL(18,4) NULL, [UcretliYatilanGunSayisi] DECIMAL(18,4) NULL, [BuyukAmeliyatSayisi] DECIMAL(18,4) NULL,
+    [KucukAmeliyatSayisi] DECIMAL(18,4) NULL, [OrtaAmeliyatSayisi] DECIMAL(18,4) NULL, [NormalDogumSayisi] DECIMAL(18,4) NULL,
+    [MudahaleliDogumSayisi] DECIMAL(18,4) NULL;
+ALTER TABLE [FormElliAltiVerIki] ADD [Kurum] NVARCHAR(200) NULL, [Il] NVARCHAR(200) NULL, [Ilce] NVARCHAR(200) NULL, [Donem] NVARCHAR(200) NULL;
+ALTER TABLE [SkrsKurum] ADD [KurumTipi] NVARCHAR(200) NULL, [IlKodu] NVARCHAR(200) NULL, [IlceKodu] NVARCHAR(200) NULL;
+ALTER TABLE [SkrsListesi] ADD [ClassName] NVARCHAR(200) NULL;
+ALTER TABLE [DovizTipi2008] ADD [Kodu] NVARCHAR(200) NULL, [Kisaltmasi] NVARCHAR(200) NULL;
+ALTER TABLE [AkbsAktarim2008] ADD [Dosya] NVARCHAR(MAX) NULL, [TesisKodu] NVARCHAR(200) NULL, [GonProg] NVARCHAR(200) NULL, [GonProgVer] NVARCHAR(200) NULL;
+ALTER TABLE [PersonelEgitimDurumu] ADD [EgitimSeviyesi] INT NULL;
+GO
+
 -- U19: a patient, a form with an item, a diagnosis (contagious) entered on it twice: once as a possible case (O),
 -- once as a confirmed case (K); an address, an address type and a possible-case criterion.
 SET IDENTITY_INSERT [HASTA] ON;
@@ -74,4 +91,13 @@ INSERT INTO [HASTA_FORM_ITEM] ([ITEM_ID], [FORM_ID], [HIZMET_ID], [TARIH], [FRM_
 INSERT INTO [HASTA_FORM_ITEM] ([ITEM_ID], [FORM_ID], [HIZMET_ID], [TARIH], [FRM_TIP], [IPTAL_FLG]) VALUES (5704, 5701, 5701, '2008-05-02', 1, N'H');
 INSERT INTO [HASTA_FORM_ITEM] ([ITEM_ID], [FORM_ID], [HIZMET_ID], [TARIH], [FRM_TIP], [IPTAL_FLG]) VALUES (5705, 5701, 5701, '2008-03-15', 1, N'E');
 SET IDENTITY_INSERT [HASTA_FORM_ITEM] OFF;
+GO
+
+-- U23: a satisfaction survey (type code MEMNUNIYET) running from 2000 to 2099, with one question
+-- answered Evet, or Hayır with an explanation.
+INSERT INTO [AnketTipi] ([ID], [IptFlg], [Adi], [Kodu]) VALUES (5701, 0, N'Hasta Memnuniyeti', N'MEMNUNIYET');
+INSERT INTO [Anket] ([ID], [IptFlg], [Adi], [Aciklama], [BaslamaTarihi], [BitisTarihi], [Tipi_ID]) VALUES (5701, 0, N'Poliklinik Memnuniyet Anketi', N'Muayene sonrası', '2000-01-01', '2099-12-31', 5701);
+INSERT INTO [AnketSoru] ([ID], [IptFlg], [Anket_ID], [Soru], [DisardanSecmeli]) VALUES (5701, 0, 5701, N'Muayeneden memnun kaldınız mı?', 0);
+INSERT INTO [AnketSoruCevabi] ([ID], [IptFlg], [Cevap], [AnketSoru_ID], [AciklamaGirilsin]) VALUES (5701, 0, N'Evet', 5701, 0);
+INSERT INTO [AnketSoruCevabi] ([ID], [IptFlg], [Cevap], [AnketSoru_ID], [AciklamaGirilsin]) VALUES (5702, 0, N'Hayır', 5701, 1);
 GO

@@ -78,7 +78,7 @@ namespace Tests
                     var vaka = form.CurrentEntity;
                     vaka.KlinikBelirtilerinBasladigiYer = Utility.Service.ReadEntity<SbtAdres>(5701L, false);
                     vaka.KlinikBelirtilerinBasladigiTarih = new DateTime(2008, 3, 8);
-                    red = Record.Exception(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+                    red = Record.Exception(() => Komut(form, "Save").Exec());
                     // A row is added to each grid, then filled in, as the user does.
                     var adres = Service.CreateEntity<BHOVAdres>(false);
                     vaka.Adresler.Add(adres);
@@ -88,11 +88,11 @@ namespace Tests
                     var kriter = Service.CreateEntity<BHOVTani>(false);
                     vaka.OlasiVakaTaniKrtilerleri.Add(kriter);
                     kriter.Tani = Utility.Service.ReadEntity<SbtOlasiTaniKriteri>(5701L, false);
-                    ZaltaRioTests.Calistir(form, "Kaydet");
+                    Komut(form, "zCommandSaveClose").Exec();
                 }
                 catch (Exception ex) { hata = ex; }
-                form.DialogResult = DialogResult.OK;
-                form.Close();
+                if (form.Visible)
+                    form.Dispose();
             });
             ZaltaRio.FenromexTools.BulasiciHastalikFormu(tani.ID.ToString());
             Assert.Null(hata);
@@ -119,11 +119,11 @@ namespace Tests
             sekil.Adi = "Acil Muayene " + DateTime.Now.Ticks % 100000;
             sekil.TedaviTipi = Utility.Service.ReadEntity<HastaKabulTedaviTipi>(5701L, false);
             sekil.AltFormTipi = Utility.Service.ReadEntity<HastaKabulAltFormTipi>(5701L, false);
-            var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+            var ex = Assert.Throws<NullException>(() => Komut(form, "Save").Exec());
             Assert.Contains("Takip Tipi", ex.Source);
             sekil.TakipTipi = Utility.Service.ReadEntity<HastaKabulTakipTipi>(5701L, false);
             form.ValidateChildren();
-            ZaltaRioTests.Calistir(form, "Kaydet");
+            Komut(form, "Save").Exec();
             form.Dispose();
 
             Assert.Contains(liste.zGrid.DataSource.List.Cast<HastaKabulSekli>(), s => s.Adi == sekil.Adi);
@@ -151,10 +151,10 @@ namespace Tests
                     var form = Ekle<ZaltaRio.Forms.Fenromex.SbtTanimlamaEditForm>(liste);
                     var kayit = (SbtCinsiyet)form.CurrentEntity;
                     kayit.Adi = adi;
-                    red = Record.Exception(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+                    red = Record.Exception(() => Komut(form, "Save").Exec());
                     kayit.Kodu = "K";
                     kayit.Skrs = Utility.Service.ReadEntity<NordeZa.Entity.SolriRa.SkrsCinsiyet>(5701L, false);
-                    ZaltaRioTests.Calistir(form, "Kaydet");
+                    Komut(form, "Save").Exec();
                     form.Dispose();
                     listelenen = liste.zGrid.DataSource.List.Cast<SbtCinsiyet>().ToArray();
                 }
@@ -184,11 +184,11 @@ namespace Tests
             rapor.Ilce = "Çankaya";
             rapor.Yil = 2008;
             rapor.Donem = "1. Dönem " + DateTime.Now.Ticks % 100000;
-            var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+            var ex = Assert.Throws<NullException>(() => Komut(form, "Save").Exec());
             Assert.Contains("Aylar", ex.Source);
             rapor.Aylar = "3,4";
             ZaltaRioTests.Calistir(form, "zCommandBilgileriTopla_Execute", form, EventArgs.Empty);
-            ZaltaRioTests.Calistir(form, "Kaydet");
+            Komut(form, "Save").Exec();
             form.Dispose();
 
             Assert.Contains(liste.zGrid.DataSource.List.Cast<FormElliYedi>(), f => f.Donem == rapor.Donem);
@@ -198,6 +198,62 @@ namespace Tests
             Assert.Equal(2, satirlar.Single(i => i.Cinsi == "1-Hemogram").Sayi);
             Assert.Equal("1-Laboratuvar", satirlar.Single(i => i.Cinsi == "1-Hemogram").Grubu);
             liste.Close();
+        }
+
+        // U23: the host asks for the survey of a type: its question is answered "Hayır"; without the
+        // explanation that answer asks for, the save is refused (the host gets no id), with it the
+        // survey is saved and closed, and the host gets the result's id.
+        [Fact]
+        public void U23_Anket_AciklamasizReddedilirKaydedileninIdsiDoner()
+        {
+            Giris();
+            Exception red = null, hata = null;
+            Action<ZaltaRio.Forms.Fenromex.Anketor.AnketSonucEditForm, string> cevapla = (form, aciklama) =>
+            {
+                try
+                {
+                    Kontroller(form).OfType<CoreControls.Controls.ZRadioButton>().Single(r => r.Text == "Hayır").Checked = true;
+                    Kontroller(form).OfType<GroupBox>().Single().Controls.OfType<CoreControls.Controls.ZTextBox>().Single().Text = aciklama;
+                    form.ValidateChildren();
+                    if (aciklama == "")
+                        red = Record.Exception(() => Komut(form, "zCommandSaveClose").Exec());
+                    else
+                        Komut(form, "zCommandSaveClose").Exec();
+                }
+                catch (Exception ex) { hata = ex; }
+                if (form.Visible)
+                    form.Dispose();
+            };
+            Cevapla<ZaltaRio.Forms.Fenromex.Anketor.AnketSonucEditForm>(form => cevapla(form, ""));
+            Assert.Equal("", ZaltaRio.FenromexTools.AnketFormuGoster("MEMNUNIYET", "Poliklinik çıkışı"));
+            Assert.IsType<NullException>(red);
+            Assert.Contains("Açıklama", red.Source);
+
+            Cevapla<ZaltaRio.Forms.Fenromex.Anketor.AnketSonucEditForm>(form => cevapla(form, "Çok beklettiler"));
+            string id = ZaltaRio.FenromexTools.AnketFormuGoster("MEMNUNIYET", "Poliklinik çıkışı");
+            Assert.Null(hata);
+            var sonuc = Utility.Service.ReadEntity<NordeZa.Entity.Fenromex.Anket.AnketSonuc>(long.Parse(id), false);
+            Assert.False(sonuc.IsNull, "id " + id);
+            Assert.Equal("Poliklinik çıkışı", sonuc.Aciklama);
+            var cevap = sonuc.Cevaplar.GetEntity<NordeZa.Entity.Fenromex.Anket.AnketSonucCevap>(0);
+            Assert.Equal("Hayır", cevap.AnketSoruCevabi.Cevap);
+            Assert.Equal("Çok beklettiler", cevap.Aciklama);
+        }
+
+        /// <summary>An edit form's toolbar command (Save, zCommandSaveClose ...), to run as its button does.</summary>
+        static CoreControls.Controls.Comm.ZCommand Komut(EditForm form, string ad)
+        {
+            return (CoreControls.Controls.Comm.ZCommand)typeof(EditForm).GetField(ad, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Kontroller(Control ust)
+        {
+            foreach (Control c in ust.Controls)
+            {
+                yield return c;
+                foreach (Control alt in Kontroller(c))
+                    yield return alt;
+            }
         }
     }
 }

@@ -52,8 +52,13 @@ namespace Core.Model
                         fieldTable.IsList = true;
                         fieldTable.IsEntity = false;
                     }
-                    else if (!fieldTable.IsList && typeof(BaseEntity).IsAssignableFrom(item.PropertyType))
-                        fieldTable.IsEntity = true;
+                    else
+                    {
+                        // A reference or a plain value given the two-flag (list) form is a column all the same.
+                        fieldTable.IsList = false;
+                        if (typeof(BaseEntity).IsAssignableFrom(item.PropertyType))
+                            fieldTable.IsEntity = true;
+                    }
                     if (string.IsNullOrEmpty(fieldTable.DField))
                     {
                         // Default column is the property name, with "_ID" added for entity

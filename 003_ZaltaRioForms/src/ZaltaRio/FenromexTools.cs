@@ -59,8 +59,11 @@ namespace ZaltaRio
                     frm.zTextBox1.ReadOnly = true;                    
                     frm.CurrentEntity = Service.CreateEntity<AnketSonuc>();
                     frm.CurrentEntity.Anket = item;
+                    // The survey box is read-only here, so its pick (which prepares the questions) never runs.
+                    frm.CurrentEntity.SorulariHazirla();
                     frm.CurrentEntity.Aciklama = aciklama;
-                    if (Araclar.ShowFormDialog(frm) == DialogResult.OK)
+                    // A new result: the dialog opens for an insert (an edit form's own state is View).
+                    if (Araclar.ShowFormDialog(frm, State.Insert) == DialogResult.OK)
                     {
                         // A comma is added only before the second and later ids, so the string
                         // never starts with a comma.
@@ -326,13 +329,20 @@ namespace ZaltaRio
                 }
                 // "K" opens the confirmed-case form and "O" the possible-case form, each with the
                 // diagnosis; any other value only shows a message.
+                // The form holds the case kept for the diagnosis, or a new one: it opens for a change or an
+                // insert (an edit form's own state is View, which does not save).
+                EditForm frm = null;
                 if (item.VakaTuru == "K")
                 {
-                    Araclar.ShowFormDialog(new ZaltaRio.Forms.DoktorFormlari.BulasiciHastalikKesinVakaEditForm(item));
+                    frm = new ZaltaRio.Forms.DoktorFormlari.BulasiciHastalikKesinVakaEditForm(item);
                 }
                 else if (item.VakaTuru == "O")
                 {
-                    Araclar.ShowFormDialog(new ZaltaRio.Forms.DoktorFormlari.BulasiciHastalikOlasiVakaEditForm(item));
+                    frm = new ZaltaRio.Forms.DoktorFormlari.BulasiciHastalikOlasiVakaEditForm(item);
+                }
+                if (frm != null)
+                {
+                    Araclar.ShowFormDialog(frm, frm.CurrentEntity.IsNull ? State.Insert : State.Update);
                 }
                 else
                 {

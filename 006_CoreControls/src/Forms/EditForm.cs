@@ -157,6 +157,9 @@ namespace CoreControls.Forms
         {
             // Save, Save & Close and Undo start disabled and are enabled only by the entity's
             // DataChangeState event, or at once when the entity is already Changed.
+            // A record handed over through CurrentEntity alone (FenromexTools.AnketFormuGoster) is the form's record.
+            if (zEntitySourceGenel.Count == 0 && CurrentEntity != null)
+                zEntitySourceGenel.Add(CurrentEntity);
             this.CurrentEntity = zEntitySourceGenel.Current as BaseEntity;
             Save.ReadOnly = true;
             zCommandSaveClose.ReadOnly = true;
@@ -325,6 +328,8 @@ namespace CoreControls.Forms
         private void zCommandSaveClose_Execute(object sender, EventArgs e)
         {
             Kaydet();
+            // Saved and closed: a dialog answers OK to its caller (FenromexTools.AnketFormuGoster).
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 

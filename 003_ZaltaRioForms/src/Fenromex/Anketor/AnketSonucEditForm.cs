@@ -272,8 +272,9 @@ namespace ZaltaRio.Forms.Fenromex.Anketor
                     aciklamaTextBox.Focus();
                 }
             }
-            // Refreshes the grid so the answer column shows the new choice.
-            zListGrid1.DataSource.ResetBindings(true);
+            // Refreshes the grid's row so the answer column shows the new choice. (A whole reset
+            // moves the position under Mono, which builds the answers again without this box.)
+            zListGrid1.DataSource.ResetCurrentItem();
         }
 
         /// <summary>
@@ -298,7 +299,7 @@ namespace ZaltaRio.Forms.Fenromex.Anketor
                 zGroupBox1.Controls.Add(aciklamaTextBox);
                 aciklamaTextBox.Focus();
             }
-            zListGrid1.DataSource.ResetBindings(true);
+            zListGrid1.DataSource.ResetCurrentItem();
         }
 
         #region Windows Form Designer generated code
