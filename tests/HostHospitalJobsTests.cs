@@ -32,6 +32,30 @@ namespace Tests
             timer.Start();
         }
 
+        /// <summary>Closes the next message box (Mono's MessageBox form) as its OK button does; its text goes to mesaj.</summary>
+        static void MesajiKapat(Action<string> mesaj)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form kutu = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                if (kutu == null) return;
+                timer.Stop();
+                mesaj(string.Join(" ", Kontroller(kutu).Select(c => c.Text)) + " " + kutu.Text);
+                kutu.Close();
+            };
+            timer.Start();
+        }
+
+        /// <summary>Enters a value into a control as the user does: the control is made the active one,
+        /// takes the value and is left (validated), which writes it to its entity.</summary>
+        static void Yaz(Form form, Control kontrol, Action<Control> gir)
+        {
+            form.ActiveControl = kontrol;
+            gir(kontrol);
+            form.Validate();
+        }
+
         /// <summary>Signs in; the host's login (FenromexTools.SetLoginSettings) loads the entities and parameters through Araclar.</summary>
         static void Giris()
         {
@@ -254,6 +278,29 @@ namespace Tests
                 foreach (Control alt in Kontroller(c))
                     yield return alt;
             }
+        }
+
+        // U24: the general parameters: the hospital's name and the GSS switch entered on the host's
+        // form are stored under their codes and shown again when the form opens anew.
+        [Fact]
+        public void U24_GenelParametre_KaydedilenYenidenGosterilir()
+        {
+            var form = Goster<EditForm>("ZaltaRio.Forms.Fenromex.Yetkilendirme.GenelParametreEditForm");
+            string ad = "Şifa Hastanesi " + DateTime.Now.Ticks % 100000;
+            Yaz(form, form.Controls.Find("HASTANE_ADI", true)[0].Controls.OfType<MaskedTextBox>().Single(), c => c.Text = ad);
+            Yaz(form, form.Controls.Find("GSS_AKTIF", true)[0], c => ((ComboBox)c).SelectedValue = "E");
+            string mesaj = null;
+            MesajiKapat(m => mesaj = m);
+            Komut(form, "Save").Exec();
+            Assert.NotNull(mesaj);
+            form.Close();
+
+            var okunan = Utility.Service.ReadCollection<NordeZa.Entity.Fenromex.Yetki.ParametreGenel>(new Filtre("Kodu", FiltreTipleri.Esit, "HASTANE_ADI"), false, false);
+            Assert.Equal(ad, okunan.GetEntity<NordeZa.Entity.Fenromex.Yetki.ParametreGenel>(0).Deger1);
+            form = Goster<EditForm>("ZaltaRio.Forms.Fenromex.Yetkilendirme.GenelParametreEditForm");
+            Assert.Equal(ad, ((CoreControls.Controls.ZTextBox)form.Controls.Find("HASTANE_ADI", true)[0]).Text);
+            Assert.Equal("E", ((ComboBox)form.Controls.Find("GSS_AKTIF", true)[0]).SelectedValue);
+            form.Close();
         }
     }
 }

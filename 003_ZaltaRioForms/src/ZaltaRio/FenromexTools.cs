@@ -534,6 +534,10 @@ namespace ZaltaRio
             // The form is marked as a dialog before ShowForm, which may use the flag to decide how
             // to show it.
             frmEntryNodeEditForm.IsDialog = true;
+            // An edit form opened by name edits what it loads itself: it opens for a change (an
+            // edit form's own state is View, which neither shows nor runs Kaydet).
+            if (frmEntryNodeEditForm is EditForm)
+                ((EditForm)frmEntryNodeEditForm).FormState = State.Update;
             Araclar.ShowForm(frmEntryNodeEditForm);
         }
         public static void OpenWindowForm(string formTip)
