@@ -302,5 +302,41 @@ namespace Tests
             Assert.Equal("E", ((ComboBox)form.Controls.Find("GSS_AKTIF", true)[0]).SelectedValue);
             form.Close();
         }
+
+        // U25: Medula follow-ups through the host's search form and the SGK stand-in: a follow-up taken
+        // is found by the patient's id number and by its own number; once deleted its number is refused.
+        [Fact]
+        public void U25_TakipNoArama_AlinanTakipBulunurSilinenBilinmez()
+        {
+            // The stand-in's address as the settings give it (MEDULA_PORT where the services run elsewhere).
+            var ayarlar = (System.Configuration.ApplicationSettingsBase)typeof(NordeZa.Entity.Bellek).Assembly.GetType("NordeZa.Properties.Settings").GetProperty("Default").GetValue(null);
+            ayarlar["NordeZa_Medula_ProvizyonIslemleri_ProvizyonIslemleriService"] =
+                "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("MEDULA_PORT") ?? "18093") + "/saglikws/services/ProvizyonIslemleri";
+            var form = Goster<ListForm>("ZaltaRio.Forms.MedulaForm.TakipNoAramaListForm");
+            Func<string, object> alan = ad => form.GetType().GetField(ad, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+            Action<string> calistir = ad => ((CoreControls.Controls.Comm.ZCommand)alan(ad)).Exec();
+            Action<string, string> yaz = (ad, deger) => Yaz(form, ((Control)alan(ad)).Controls.OfType<MaskedTextBox>().Single(), c => c.Text = deger);
+            var grid = (DataGridView)alan("dataGridView1");
+
+            calistir("zCommandTakipAl");
+            yaz("zTextBoxTcNo", "10000000000");
+            calistir("zCommandTakipleriBul");
+            var takipler = (NordeZa.Medula.ProvizyonIslemleri.TakipDVO[])grid.DataSource;
+            string takipNo = takipler.Last().takipNo;
+            Assert.False(string.IsNullOrEmpty(takipNo));
+
+            yaz("zTextBoxTakip", takipNo);
+            calistir("zCommandTakipBul");
+            var takip = (NordeZa.Medula.ProvizyonIslemleri.TakipDVO)((BindingSource)grid.DataSource).Current;
+            Assert.Equal("10000000000", takip.hastaTCKimlikNo);
+            Assert.Equal("N", takip.provizyonTipi);
+
+            yaz("zTextBoxTakipNo", takipNo);
+            calistir("zCommandTakipNoSil");
+            calistir("zCommandTakipBul");
+            takip = (NordeZa.Medula.ProvizyonIslemleri.TakipDVO)((BindingSource)grid.DataSource).Current;
+            Assert.Equal("9002", takip.sonucKodu);
+            form.Close();
+        }
     }
 }

@@ -57,10 +57,11 @@ string Handle(HttpListenerContext ctx, ref int status)
     var doc = XDocument.Parse(body.TrimStart('\uFEFF'));
     var op = doc.Root.Element(soap + "Body")?.Elements().FirstOrDefault() ?? throw new Exception("SOAP gövdesi boş");
 
-    // Who calls: HTTP basic for the e-report service (401 asks the client for it), the UsernameToken
-    // elsewhere, the tesisKodu/password parameters (where given) for the work-incapacity service.
+    // Who calls: HTTP basic for the e-report service and 004's own provision client (401 asks the
+    // client for it), the UsernameToken elsewhere, the tesisKodu/password parameters (where given) for
+    // the work-incapacity service.
     string hata = null;
-    if (servis == "SaglikTesisiRaporIslemleri")
+    if (servis == "SaglikTesisiRaporIslemleri" || servis == "ProvizyonIslemleri")
     {
         var basic = req.Headers["Authorization"];
         string[] kp = basic != null && basic.StartsWith("Basic ")
