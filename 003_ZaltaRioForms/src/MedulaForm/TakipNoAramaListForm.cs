@@ -234,6 +234,8 @@ namespace ZaltaRio.Forms.MedulaForm
             this.Controls.Add(this.dataGridView1);
             this.Controls.Add(this.zLabel1);
             this.Controls.Add(this.zTextBoxTcNo);
+            // A search form: it lists what its commands find, no list of its own on opening.
+            this.IsLoadList = false;
             this.Name = "TakipNoAramaListForm";
             this.Text = "TakipNoAramaListForm";
             this.Controls.SetChildIndex(this.zTextBoxTcNo, 0);
