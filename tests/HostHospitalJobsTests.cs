@@ -32,6 +32,30 @@ namespace Tests
             timer.Start();
         }
 
+        /// <summary>Closes the next message box (Mono's MessageBox form) as its OK button does; its text goes to mesaj.</summary>
+        static void MesajiKapat(Action<string> mesaj)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form kutu = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                if (kutu == null) return;
+                timer.Stop();
+                mesaj(string.Join(" ", Kontroller(kutu).Select(c => c.Text)) + " " + kutu.Text);
+                kutu.Close();
+            };
+            timer.Start();
+        }
+
+        /// <summary>Enters a value into a control as the user does: the control is made the active one,
+        /// takes the value and is left (validated), which writes it to its entity.</summary>
+        static void Yaz(Form form, Control kontrol, Action<Control> gir)
+        {
+            form.ActiveControl = kontrol;
+            gir(kontrol);
+            form.Validate();
+        }
+
         /// <summary>Signs in; the host's login (FenromexTools.SetLoginSettings) loads the entities and parameters through Araclar.</summary>
         static void Giris()
         {
@@ -78,7 +102,7 @@ namespace Tests
                     var vaka = form.CurrentEntity;
                     vaka.KlinikBelirtilerinBasladigiYer = Utility.Service.ReadEntity<SbtAdres>(5701L, false);
                     vaka.KlinikBelirtilerinBasladigiTarih = new DateTime(2008, 3, 8);
-                    red = Record.Exception(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+                    red = Record.Exception(() => Komut(form, "Save").Exec());
                     // A row is added to each grid, then filled in, as the user does.
                     var adres = Service.CreateEntity<BHOVAdres>(false);
                     vaka.Adresler.Add(adres);
@@ -88,11 +112,11 @@ namespace Tests
                     var kriter = Service.CreateEntity<BHOVTani>(false);
                     vaka.OlasiVakaTaniKrtilerleri.Add(kriter);
                     kriter.Tani = Utility.Service.ReadEntity<SbtOlasiTaniKriteri>(5701L, false);
-                    ZaltaRioTests.Calistir(form, "Kaydet");
+                    Komut(form, "zCommandSaveClose").Exec();
                 }
                 catch (Exception ex) { hata = ex; }
-                form.DialogResult = DialogResult.OK;
-                form.Close();
+                if (form.Visible)
+                    form.Dispose();
             });
             ZaltaRio.FenromexTools.BulasiciHastalikFormu(tani.ID.ToString());
             Assert.Null(hata);
@@ -119,11 +143,11 @@ namespace Tests
             sekil.Adi = "Acil Muayene " + DateTime.Now.Ticks % 100000;
             sekil.TedaviTipi = Utility.Service.ReadEntity<HastaKabulTedaviTipi>(5701L, false);
             sekil.AltFormTipi = Utility.Service.ReadEntity<HastaKabulAltFormTipi>(5701L, false);
-            var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+            var ex = Assert.Throws<NullException>(() => Komut(form, "Save").Exec());
             Assert.Contains("Takip Tipi", ex.Source);
             sekil.TakipTipi = Utility.Service.ReadEntity<HastaKabulTakipTipi>(5701L, false);
             form.ValidateChildren();
-            ZaltaRioTests.Calistir(form, "Kaydet");
+            Komut(form, "Save").Exec();
             form.Dispose();
 
             Assert.Contains(liste.zGrid.DataSource.List.Cast<HastaKabulSekli>(), s => s.Adi == sekil.Adi);
@@ -151,10 +175,10 @@ namespace Tests
                     var form = Ekle<ZaltaRio.Forms.Fenromex.SbtTanimlamaEditForm>(liste);
                     var kayit = (SbtCinsiyet)form.CurrentEntity;
                     kayit.Adi = adi;
-                    red = Record.Exception(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+                    red = Record.Exception(() => Komut(form, "Save").Exec());
                     kayit.Kodu = "K";
                     kayit.Skrs = Utility.Service.ReadEntity<NordeZa.Entity.SolriRa.SkrsCinsiyet>(5701L, false);
-                    ZaltaRioTests.Calistir(form, "Kaydet");
+                    Komut(form, "Save").Exec();
                     form.Dispose();
                     listelenen = liste.zGrid.DataSource.List.Cast<SbtCinsiyet>().ToArray();
                 }
@@ -184,11 +208,11 @@ namespace Tests
             rapor.Ilce = "Çankaya";
             rapor.Yil = 2008;
             rapor.Donem = "1. Dönem " + DateTime.Now.Ticks % 100000;
-            var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(form, "Kaydet"));
+            var ex = Assert.Throws<NullException>(() => Komut(form, "Save").Exec());
             Assert.Contains("Aylar", ex.Source);
             rapor.Aylar = "3,4";
             ZaltaRioTests.Calistir(form, "zCommandBilgileriTopla_Execute", form, EventArgs.Empty);
-            ZaltaRioTests.Calistir(form, "Kaydet");
+            Komut(form, "Save").Exec();
             form.Dispose();
 
             Assert.Contains(liste.zGrid.DataSource.List.Cast<FormElliYedi>(), f => f.Donem == rapor.Donem);
@@ -198,6 +222,121 @@ namespace Tests
             Assert.Equal(2, satirlar.Single(i => i.Cinsi == "1-Hemogram").Sayi);
             Assert.Equal("1-Laboratuvar", satirlar.Single(i => i.Cinsi == "1-Hemogram").Grubu);
             liste.Close();
+        }
+
+        // U23: the host asks for the survey of a type: its question is answered "Hayır"; without the
+        // explanation that answer asks for, the save is refused (the host gets no id), with it the
+        // survey is saved and closed, and the host gets the result's id.
+        [Fact]
+        public void U23_Anket_AciklamasizReddedilirKaydedileninIdsiDoner()
+        {
+            Giris();
+            Exception red = null, hata = null;
+            Action<ZaltaRio.Forms.Fenromex.Anketor.AnketSonucEditForm, string> cevapla = (form, aciklama) =>
+            {
+                try
+                {
+                    Kontroller(form).OfType<CoreControls.Controls.ZRadioButton>().Single(r => r.Text == "Hayır").Checked = true;
+                    Kontroller(form).OfType<GroupBox>().Single().Controls.OfType<CoreControls.Controls.ZTextBox>().Single().Text = aciklama;
+                    form.ValidateChildren();
+                    if (aciklama == "")
+                        red = Record.Exception(() => Komut(form, "zCommandSaveClose").Exec());
+                    else
+                        Komut(form, "zCommandSaveClose").Exec();
+                }
+                catch (Exception ex) { hata = ex; }
+                if (form.Visible)
+                    form.Dispose();
+            };
+            Cevapla<ZaltaRio.Forms.Fenromex.Anketor.AnketSonucEditForm>(form => cevapla(form, ""));
+            Assert.Equal("", ZaltaRio.FenromexTools.AnketFormuGoster("MEMNUNIYET", "Poliklinik çıkışı"));
+            Assert.IsType<NullException>(red);
+            Assert.Contains("Açıklama", red.Source);
+
+            Cevapla<ZaltaRio.Forms.Fenromex.Anketor.AnketSonucEditForm>(form => cevapla(form, "Çok beklettiler"));
+            string id = ZaltaRio.FenromexTools.AnketFormuGoster("MEMNUNIYET", "Poliklinik çıkışı");
+            Assert.Null(hata);
+            var sonuc = Utility.Service.ReadEntity<NordeZa.Entity.Fenromex.Anket.AnketSonuc>(long.Parse(id), false);
+            Assert.False(sonuc.IsNull, "id " + id);
+            Assert.Equal("Poliklinik çıkışı", sonuc.Aciklama);
+            var cevap = sonuc.Cevaplar.GetEntity<NordeZa.Entity.Fenromex.Anket.AnketSonucCevap>(0);
+            Assert.Equal("Hayır", cevap.AnketSoruCevabi.Cevap);
+            Assert.Equal("Çok beklettiler", cevap.Aciklama);
+        }
+
+        /// <summary>An edit form's toolbar command (Save, zCommandSaveClose ...), to run as its button does.</summary>
+        static CoreControls.Controls.Comm.ZCommand Komut(EditForm form, string ad)
+        {
+            return (CoreControls.Controls.Comm.ZCommand)typeof(EditForm).GetField(ad, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Kontroller(Control ust)
+        {
+            foreach (Control c in ust.Controls)
+            {
+                yield return c;
+                foreach (Control alt in Kontroller(c))
+                    yield return alt;
+            }
+        }
+
+        // U24: the general parameters: the hospital's name and the GSS switch entered on the host's
+        // form are stored under their codes and shown again when the form opens anew.
+        [Fact]
+        public void U24_GenelParametre_KaydedilenYenidenGosterilir()
+        {
+            var form = Goster<EditForm>("ZaltaRio.Forms.Fenromex.Yetkilendirme.GenelParametreEditForm");
+            string ad = "Şifa Hastanesi " + DateTime.Now.Ticks % 100000;
+            Yaz(form, form.Controls.Find("HASTANE_ADI", true)[0].Controls.OfType<MaskedTextBox>().Single(), c => c.Text = ad);
+            Yaz(form, form.Controls.Find("GSS_AKTIF", true)[0], c => ((ComboBox)c).SelectedValue = "E");
+            string mesaj = null;
+            MesajiKapat(m => mesaj = m);
+            Komut(form, "Save").Exec();
+            Assert.NotNull(mesaj);
+            form.Close();
+
+            var okunan = Utility.Service.ReadCollection<NordeZa.Entity.Fenromex.Yetki.ParametreGenel>(new Filtre("Kodu", FiltreTipleri.Esit, "HASTANE_ADI"), false, false);
+            Assert.Equal(ad, okunan.GetEntity<NordeZa.Entity.Fenromex.Yetki.ParametreGenel>(0).Deger1);
+            form = Goster<EditForm>("ZaltaRio.Forms.Fenromex.Yetkilendirme.GenelParametreEditForm");
+            Assert.Equal(ad, ((CoreControls.Controls.ZTextBox)form.Controls.Find("HASTANE_ADI", true)[0]).Text);
+            Assert.Equal("E", ((ComboBox)form.Controls.Find("GSS_AKTIF", true)[0]).SelectedValue);
+            form.Close();
+        }
+
+        // U25: Medula follow-ups through the host's search form and the SGK stand-in: a follow-up taken
+        // is found by the patient's id number and by its own number; once deleted its number is refused.
+        [Fact]
+        public void U25_TakipNoArama_AlinanTakipBulunurSilinenBilinmez()
+        {
+            // The stand-in's address as the settings give it (MEDULA_PORT where the services run elsewhere).
+            var ayarlar = (System.Configuration.ApplicationSettingsBase)typeof(NordeZa.Entity.Bellek).Assembly.GetType("NordeZa.Properties.Settings").GetProperty("Default").GetValue(null);
+            ayarlar["NordeZa_Medula_ProvizyonIslemleri_ProvizyonIslemleriService"] =
+                "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("MEDULA_PORT") ?? "18093") + "/saglikws/services/ProvizyonIslemleri";
+            var form = Goster<ListForm>("ZaltaRio.Forms.MedulaForm.TakipNoAramaListForm");
+            Func<string, object> alan = ad => form.GetType().GetField(ad, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+            Action<string> calistir = ad => ((CoreControls.Controls.Comm.ZCommand)alan(ad)).Exec();
+            Action<string, string> yaz = (ad, deger) => Yaz(form, ((Control)alan(ad)).Controls.OfType<MaskedTextBox>().Single(), c => c.Text = deger);
+            var grid = (DataGridView)alan("dataGridView1");
+
+            calistir("zCommandTakipAl");
+            yaz("zTextBoxTcNo", "10000000000");
+            calistir("zCommandTakipleriBul");
+            var takipler = (NordeZa.Medula.ProvizyonIslemleri.TakipDVO[])grid.DataSource;
+            string takipNo = takipler.Last().takipNo;
+            Assert.False(string.IsNullOrEmpty(takipNo));
+
+            yaz("zTextBoxTakip", takipNo);
+            calistir("zCommandTakipBul");
+            var takip = (NordeZa.Medula.ProvizyonIslemleri.TakipDVO)((BindingSource)grid.DataSource).Current;
+            Assert.Equal("10000000000", takip.hastaTCKimlikNo);
+            Assert.Equal("N", takip.provizyonTipi);
+
+            yaz("zTextBoxTakipNo", takipNo);
+            calistir("zCommandTakipNoSil");
+            calistir("zCommandTakipBul");
+            takip = (NordeZa.Medula.ProvizyonIslemleri.TakipDVO)((BindingSource)grid.DataSource).Current;
+            Assert.Equal("9002", takip.sonucKodu);
+            form.Close();
         }
     }
 }
