@@ -1,5 +1,5 @@
 -- The hospital's rows that the hospital menu jobs show and pick from (M2 queue, M3 services, M6 newborns,
--- M7 AKBS, M8 ward monitor): two service types and three services, a ward with one bed, a doctor, two
+-- M7 AKBS, M8 ward monitor): two service types and three services, a ward with one bed, a doctor at work, two
 -- patients (one in the ward, one discharged), their forms and stays, an exit reason, one item waiting
 -- today, the official genders and a birth method.
 
@@ -18,6 +18,7 @@ GO
 INSERT INTO [SERVIS] ([SERVIS_ADI], [IPTAL_FLG], [TIP]) VALUES (N'Dahiliye', N'H', N'Y');
 INSERT INTO [YATAKLAR] ([SERVIS_ID], [ODA], [KAT], [ETIKET], [YATAK_ADI], [IPTAL_FLG]) VALUES (1, N'101', N'1', N'101-A', N'Yatak A', N'H');
 INSERT INTO [PERSONEL] ([ADI], [SOYADI], [DOKTOR], [SERVIS_ID]) VALUES (N'Mehmet', N'Öztürk', 1, 1);
+INSERT INTO [PersonelCalismaTablosu] ([GirisTarihi], [Personel_ID]) VALUES ('2020-01-01', 1);
 INSERT INTO [CIKIS_NEDENLERI] ([ACIKLAMA], [KESIN_CIKIS], [EX]) VALUES (N'Taburcu', N'E', N'H');
 GO
 

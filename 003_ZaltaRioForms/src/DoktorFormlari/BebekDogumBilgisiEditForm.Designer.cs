@@ -188,7 +188,8 @@ namespace ZaltaRio.Forms.DoktorFormlari
             this.zSelectedTextBox1.Name = "zSelectedTextBox1";
             this.zSelectedTextBox1.NullText = "<Boş>";
             this.zSelectedTextBox1.SearchProperty = "Adi";
-            this.zSelectedTextBox1.SelectedListForm = "ZaltaRio.Forms.DoktorFormlari.Tanimlar.CinsiyetListForm";
+            this.zSelectedTextBox1.SelectedListForm = "CoreControls.Forms.OrtakSecimEkrani";
+            this.zSelectedTextBox1.SelectBefore += new System.EventHandler<CoreControls.Controls.BeforeSelectEvent>(this.zSelectedTextBox1_SelectBefore);
             this.zSelectedTextBox1.Size = new System.Drawing.Size(195, 20);
             this.zSelectedTextBox1.TabIndex = 2;
             // 

@@ -29,6 +29,12 @@ namespace ZaltaRio.Forms.DoktorFormlari
         }
 
 
+        // The baby's gender is an official gender code (SbtCinsiyet), picked from their list.
+        private void zSelectedTextBox1_SelectBefore(object sender, BeforeSelectEvent e)
+        {
+            e.SelectParameter.DefaultList = Core.Model.Utility.Service.ReadCollection<NordeZa.Entity.Fenromex.SbtCinsiyet>(false, false);
+        }
+
         public override void InitForm()
         {
             base.InitForm();

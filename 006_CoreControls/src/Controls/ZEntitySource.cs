@@ -41,6 +41,7 @@ namespace CoreControls.Controls
             {
                 dataSource = value;
                 base.DataSource = Bindable(value);
+                Izle();
             }
         }
 
@@ -54,6 +55,40 @@ namespace CoreControls.Controls
                     return pi.GetValue(value, null);
             }
             return value;
+        }
+
+        INotifyPropertyChanged izlenen;
+
+        /// <summary>
+        /// Windows' BindingSource shows a change of its current entity in the bound controls; Mono's
+        /// does not, so there the current entity is watched here and the changed field's controls read it.
+        /// </summary>
+        void Izle()
+        {
+            if (izlenen != null)
+                izlenen.PropertyChanged -= izlenen_PropertyChanged;
+            izlenen = Type.GetType("Mono.Runtime") != null && Position >= 0 && Position < Count ? Current as INotifyPropertyChanged : null;
+            if (izlenen != null)
+                izlenen.PropertyChanged += izlenen_PropertyChanged;
+        }
+
+        protected override void OnCurrentChanged(EventArgs e)
+        {
+            Izle();
+            base.OnCurrentChanged(e);
+        }
+
+        protected override void OnPositionChanged(EventArgs e)
+        {
+            Izle();
+            base.OnPositionChanged(e);
+        }
+
+        void izlenen_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            foreach (Binding b in CurrencyManager.Bindings)
+                if (b.BindingMemberInfo.BindingField == e.PropertyName)
+                    b.ReadValue();
         }
 
         /// <summary>The entity list this source holds, if it holds one.</summary>

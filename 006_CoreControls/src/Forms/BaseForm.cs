@@ -125,12 +125,37 @@ namespace CoreControls.Forms
         }
 
         /// <summary>
-        /// Writes what was typed into the bound boxes to the entity. Mono's Validate validates only
-        /// a control that loses the focus, so there the box that still has it is validated with the rest.
+        /// Writes what was typed into the box that has the focus to its entity, as Windows' Validate
+        /// does; Mono's validates only a control that loses the focus, so there its bindings are written.
         /// </summary>
         public new bool Validate(bool checkAutoValidate)
         {
-            return base.Validate(checkAutoValidate) && (Type.GetType("Mono.Runtime") == null || ValidateChildren());
+            bool sonuc = base.Validate(checkAutoValidate);
+            if (sonuc && Type.GetType("Mono.Runtime") != null)
+            {
+                List<Control> zincir = new List<Control>();
+                for (Control c = ActiveControl; c != null; c = c is ContainerControl ? ((ContainerControl)c).ActiveControl : null)
+                    zincir.Insert(0, c);
+                foreach (Control c in zincir)
+                    foreach (Binding b in c.DataBindings)
+                        b.WriteValue();
+            }
+            return sonuc;
+        }
+
+        bool kapaniyor;
+
+        /// <summary>Mono validates every box of a closing form; Windows, as here, the one with the focus.</summary>
+        public override bool ValidateChildren()
+        {
+            return kapaniyor ? Validate(true) : base.ValidateChildren();
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            kapaniyor = m.Msg == 0x0010 && Type.GetType("Mono.Runtime") != null; // WM_CLOSE
+            try { base.WndProc(ref m); }
+            finally { kapaniyor = false; }
         }
 
         public virtual void BeforeInitialize()
