@@ -339,6 +339,9 @@ namespace Core.Model
 
                     // Throws if joinFieldName is empty, because joinFieldName[0] does not exist.
                     Service.SetFieldValue(value, joinFieldName2, parentEntity);
+                    // A new row (a grid's) is written with its link to the parent.
+                    if (entity.IsNull && !entity.Setting().ClassSetting.IsCustomClass && !entity.Setting().degisenEntityAlanlar.ContainsKey(joinFieldName.Replace("_ID", "")))
+                        entity.Setting().degisenEntityAlanlar.Add(joinFieldName.Replace("_ID", ""), null);
                 }
                 entity.Setting().tanimlamaModundaOkundu = tanimlamaModundaOku;
                 entity.Setting().parentList = this;
@@ -823,6 +826,10 @@ namespace Core.Model
             }
             EntityType entity = (EntityType)value;
             entity.Setting().DataChangeState += new EventHandler(EntityList_DataChangeState);
+            // A new row filled in before it is added (as a form fills a grid's) is to be inserted
+            // with the list, as Ekle has it; a row begun empty counts once it changes.
+            if (entity.IsNull && entity.Setting().ChangeState == ChangeState.Changed && !virtulaList)
+                this.ChangeState = ChangeState.Changed;
             // Always returns 0, not the real position of the item.
             return 0;
         }

@@ -372,8 +372,9 @@ namespace Core.Model
         private void PropertyValidate(FieldSettingAttribute field)
         {
             object value = Service.GetPropertyValue(entity, field.Name);
-            // The key is not asked for: the insert itself gives it (identity or counter).
-            if (!field.IsNull && !field.IsIdentity)
+            // The key is not asked for: the insert itself gives it (identity or counter). Nor is the
+            // link to the parent whose list holds the entity: the parent's insert in the same save gives it.
+            if (!field.IsNull && !field.IsIdentity && !(parentList != null && value != null && value == parentList.ParentEntity))
             {
                 // A required field fails when null, DBNull, empty text, an unsaved entity,
                 // DateTime.MinValue or a numeric zero, so 0 is never accepted for required

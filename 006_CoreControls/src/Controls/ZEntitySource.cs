@@ -91,6 +91,39 @@ namespace CoreControls.Controls
                     b.ReadValue();
         }
 
+        /// <summary>A row begun in a grid is a new entity of the list's type (Mono's source cannot tell the type).</summary>
+        protected override void OnAddingNew(AddingNewEventArgs e)
+        {
+            base.OnAddingNew(e);
+            if (e.NewObject == null && Liste != null && !string.IsNullOrEmpty(Liste.EntityFullName))
+                e.NewObject = Service.CreateEntity(Liste.EntityFullName, false);
+            if (kendiliginden != null)
+                kendiliginden.Add(e.NewObject);
+        }
+
+        System.Collections.Generic.List<object> kendiliginden;
+
+        /// <summary>
+        /// The first row added to an empty source: Mono's grid makes it current before it has a row
+        /// for it and begins a row of its own there (AddNew), and fails. There the grid is given no
+        /// row to begin meanwhile, and the rows it begins all the same are taken out.
+        /// </summary>
+        public override int Add(object value)
+        {
+            if (Type.GetType("Mono.Runtime") == null || Count > 0 || !AllowNew)
+                return base.Add(value);
+            kendiliginden = new System.Collections.Generic.List<object>();
+            AllowNew = false;
+            try { return base.Add(value); }
+            finally
+            {
+                AllowNew = true;
+                foreach (object bos in kendiliginden)
+                    Remove(bos);
+                kendiliginden = null;
+            }
+        }
+
         /// <summary>The entity list this source holds, if it holds one.</summary>
         [Browsable(false)]
         public IEntityList Liste
