@@ -127,12 +127,24 @@ namespace NordeZa.Entity
         #region getGrubunDigerYetkileri
         static int kullaniciGrupId = 0;
         /// <summary>
-        /// Must be set to a positive group id before GrubunDigerYetkileri is first read. Changing
-        /// it later does not reload the rights already cached.
+        /// Set by SetLoginSettings, else read at first use; GrubunDigerYetkileri reads the field, so it
+        /// must be positive before that is first read. Changing it later does not reload the rights
+        /// already cached.
         /// </summary>
         public static int KullaniciGrupId
         {
-            get { return Bellek.kullaniciGrupId; }
+            get
+            {
+                // The program's own sign-in sets no group: the signed-in user's group (GRUP_USER) is
+                // read as SetLoginSettings reads it.
+                if (Bellek.kullaniciGrupId == 0 && Service.AktifKullanici != null)
+                {
+                    GrupUser item = Service.ReadEntity<GrupUser>(new Filtre("UserName", FiltreTipleri.Esit, Service.AktifKullanici.UserName), false);
+                    if (item != null && !item.IsNull)
+                        Bellek.kullaniciGrupId = (int)item.Grup_ID;
+                }
+                return Bellek.kullaniciGrupId;
+            }
             set { Bellek.kullaniciGrupId = value; }
         }
 

@@ -58,10 +58,9 @@ namespace ZaltaRio.Forms.Monitorler
       {
         for (int i = 0; i < comboBox1.Items.Count; i++)
         {
-          // Matches on the first 17 characters of the saved device name, so a saved name shorter
-          // than 17 characters makes Substring throw. No break, so if several screens match, the
-          // last match wins.
-          if (((Screen)comboBox1.Items[i]).DeviceName.Contains(CurrentEntity.DeviceName.Substring(0, 17)))
+          // Matches on the first 17 characters of the saved device name (all of a shorter one, as
+          // Mono's names are). No break, so if several screens match, the last match wins.
+          if (((Screen)comboBox1.Items[i]).DeviceName.Contains(CurrentEntity.DeviceName.Substring(0, Math.Min(17, CurrentEntity.DeviceName.Length))))
           {
             comboBox1.SelectedIndex = i;
           }
