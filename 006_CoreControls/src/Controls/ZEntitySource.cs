@@ -102,6 +102,73 @@ namespace CoreControls.Controls
             return value;
         }
 
+        INotifyPropertyChanged izlenen;
+
+        /// <summary>
+        /// Windows' BindingSource shows a change of its current entity in the bound controls; Mono's
+        /// does not, so there the current entity is watched here and the changed field's controls read it.
+        /// </summary>
+        void Izle()
+        {
+            if (izlenen != null)
+                izlenen.PropertyChanged -= izlenen_PropertyChanged;
+            izlenen = Type.GetType("Mono.Runtime") != null && Position >= 0 && Position < Count ? Current as INotifyPropertyChanged : null;
+            if (izlenen != null)
+                izlenen.PropertyChanged += izlenen_PropertyChanged;
+        }
+
+        protected override void OnCurrentChanged(EventArgs e)
+        {
+            Izle();
+            base.OnCurrentChanged(e);
+        }
+
+        protected override void OnPositionChanged(EventArgs e)
+        {
+            Izle();
+            base.OnPositionChanged(e);
+        }
+
+        void izlenen_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            foreach (Binding b in CurrencyManager.Bindings)
+                if (b.BindingMemberInfo.BindingField == e.PropertyName)
+                    b.ReadValue();
+        }
+
+        /// <summary>A row begun in a grid is a new entity of the list's type (Mono's source cannot tell the type).</summary>
+        protected override void OnAddingNew(AddingNewEventArgs e)
+        {
+            base.OnAddingNew(e);
+            if (e.NewObject == null && Liste != null && !string.IsNullOrEmpty(Liste.EntityFullName))
+                e.NewObject = Service.CreateEntity(Liste.EntityFullName, false);
+            if (kendiliginden != null)
+                kendiliginden.Add(e.NewObject);
+        }
+
+        System.Collections.Generic.List<object> kendiliginden;
+
+        /// <summary>
+        /// The first row added to an empty source: Mono's grid makes it current before it has a row
+        /// for it and begins a row of its own there (AddNew), and fails. There the grid is given no
+        /// row to begin meanwhile, and the rows it begins all the same are taken out.
+        /// </summary>
+        public override int Add(object value)
+        {
+            if (Type.GetType("Mono.Runtime") == null || Count > 0 || !AllowNew)
+                return base.Add(value);
+            kendiliginden = new System.Collections.Generic.List<object>();
+            AllowNew = false;
+            try { return base.Add(value); }
+            finally
+            {
+                AllowNew = true;
+                foreach (object bos in kendiliginden)
+                    Remove(bos);
+                kendiliginden = null;
+            }
+        }
+
         /// <summary>The entity list this source holds, if it holds one.</summary>
         [Browsable(false)]
         public IEntityList Liste
