@@ -102,40 +102,6 @@ namespace CoreControls.Controls
             return value;
         }
 
-        INotifyPropertyChanged izlenen;
-
-        /// <summary>
-        /// Windows' BindingSource shows a change of its current entity in the bound controls; Mono's
-        /// does not, so there the current entity is watched here and the changed field's controls read it.
-        /// </summary>
-        void Izle()
-        {
-            if (izlenen != null)
-                izlenen.PropertyChanged -= izlenen_PropertyChanged;
-            izlenen = Type.GetType("Mono.Runtime") != null && Position >= 0 && Position < Count ? Current as INotifyPropertyChanged : null;
-            if (izlenen != null)
-                izlenen.PropertyChanged += izlenen_PropertyChanged;
-        }
-
-        protected override void OnCurrentChanged(EventArgs e)
-        {
-            Izle();
-            base.OnCurrentChanged(e);
-        }
-
-        protected override void OnPositionChanged(EventArgs e)
-        {
-            Izle();
-            base.OnPositionChanged(e);
-        }
-
-        void izlenen_PropertyChanged(object sender, PropertyChangedEventArgs e)
-        {
-            foreach (Binding b in CurrencyManager.Bindings)
-                if (b.BindingMemberInfo.BindingField == e.PropertyName)
-                    b.ReadValue();
-        }
-
         /// <summary>A row begun in a grid is a new entity of the list's type (Mono's source cannot tell the type).</summary>
         protected override void OnAddingNew(AddingNewEventArgs e)
         {
