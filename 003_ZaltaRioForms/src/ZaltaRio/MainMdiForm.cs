@@ -41,6 +41,9 @@ namespace ZaltaRio
         public MainMdiForm()
         {
             InitializeComponent();
+            // The menu's forms read NordeZa's entities and parameters (Bellek), which the first use
+            // of FenromexTools.Araclar loads.
+            FenromexTools.Araclar.GetType();
         }
 
         #region Windows Form Designer generated code

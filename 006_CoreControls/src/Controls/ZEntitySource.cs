@@ -41,19 +41,135 @@ namespace CoreControls.Controls
             {
                 dataSource = value;
                 base.DataSource = Bindable(value);
+                Izle();
             }
+        }
+
+        BaseEntity izlenen;
+
+        protected override void OnCurrentChanged(EventArgs e)
+        {
+            base.OnCurrentChanged(e);
+            Izle();
+        }
+
+        void Izle()
+        {
+            BaseEntity entity = Count > 0 ? Current as BaseEntity : null;
+            if (entity == izlenen)
+                return;
+            if (izlenen != null)
+                izlenen.PropertyChanged -= EntityDegisti;
+            izlenen = entity;
+            if (izlenen != null)
+                izlenen.PropertyChanged += EntityDegisti;
+        }
+
+        /// <summary>
+        /// A change the code makes to the current entity reaches the controls bound to that
+        /// property, so they show it and do not write their old value back (Mono's binding source
+        /// does not follow the entity's PropertyChanged).
+        /// </summary>
+        void EntityDegisti(object sender, PropertyChangedEventArgs e)
+        {
+            foreach (Binding binding in CurrencyManager.Bindings)
+                if (binding.BindingMemberInfo.BindingMember == e.PropertyName)
+                    binding.ReadValue();
         }
 
         /// <summary>An entity list gives its BindingList; anything else is bound as it is.</summary>
         internal static object Bindable(object value)
         {
-            if (value is IEntityList && !(value is IList))
+            if (value is IEntityList)
             {
                 System.Reflection.PropertyInfo pi = value.GetType().GetProperty("BindingList");
                 if (pi != null)
                     return pi.GetValue(value, null);
             }
             return value;
+        }
+
+        /// <summary>
+        /// A bound field of more than two steps ("HesapPlani.AnaHesap.KisaAciklama") asks for the
+        /// manager of a dotted path, and a field of a row of a list that is still empty asks for a
+        /// property Mono cannot see on an untyped list: Mono's BindingSource gives neither. The path
+        /// is followed one step at a time, each step a source holding the value of the step before
+        /// (an empty list of the property's type while there is none).
+        /// </summary>
+        public override CurrencyManager GetRelatedCurrencyManager(string dataMember)
+        {
+            if (string.IsNullOrEmpty(dataMember) || (dataMember.IndexOf('.') < 0 && GetItemProperties(null).Find(dataMember, true) != null))
+                return base.GetRelatedCurrencyManager(dataMember);
+            return Kaynak(dataMember).CurrencyManager;
+        }
+
+        readonly System.Collections.Generic.Dictionary<string, BindingSource> iliskiliKaynaklar = new System.Collections.Generic.Dictionary<string, BindingSource>();
+
+        BindingSource Kaynak(string yol)
+        {
+            BindingSource kaynak;
+            if (iliskiliKaynaklar.TryGetValue(yol, out kaynak))
+                return kaynak;
+            int nokta = yol.LastIndexOf('.');
+            BindingSource ust = nokta < 0 ? this : Kaynak(yol.Substring(0, nokta));
+            string ad = yol.Substring(nokta + 1);
+            PropertyDescriptor alan = ust.GetItemProperties(null).Find(ad, true);
+            if (alan == null && ust.List != null)
+                foreach (Type arayuz in ust.List.GetType().GetInterfaces())
+                    if (arayuz.IsGenericType && arayuz.GetGenericTypeDefinition() == typeof(System.Collections.Generic.IList<>))
+                        alan = TypeDescriptor.GetProperties(arayuz.GetGenericArguments()[0]).Find(ad, true);
+            if (alan == null)
+                throw new ArgumentException("dataMember", yol);
+            kaynak = new BindingSource();
+            EventHandler yenile = delegate
+            {
+                object deger = ust.Current == null ? null : alan.GetValue(ust.Current);
+                kaynak.DataSource = deger ?? Activator.CreateInstance(typeof(BindingList<>).MakeGenericType(alan.PropertyType));
+            };
+            ust.CurrentChanged += yenile;
+            ust.CurrentItemChanged += yenile;
+            yenile(ust, EventArgs.Empty);
+            iliskiliKaynaklar[yol] = kaynak;
+            return kaynak;
+        }
+
+        /// <summary>
+        /// A row added to an entity list (a grid's new row) is an entity of the list's type, made
+        /// as NewEntity makes one; the BindingSource cannot tell that type from the list.
+        /// </summary>
+        protected override void OnAddingNew(AddingNewEventArgs e)
+        {
+            base.OnAddingNew(e);
+            if (e.NewObject == null && Liste != null && !string.IsNullOrEmpty(Liste.EntityFullName))
+                e.NewObject = Service.CreateEntity(Liste.EntityFullName, false);
+            eklenen = e.NewObject;
+        }
+
+        object eklenen;
+        bool ekleniyor;
+
+        /// <summary>
+        /// Mono's grid, told of the row being added, asks for a new row once more before the first
+        /// is in place; that second call gets the row being added instead of a second one.
+        /// </summary>
+        public override object AddNew()
+        {
+            if (ekleniyor)
+                return eklenen;
+            ekleniyor = true;
+            try { return base.AddNew(); }
+            finally { ekleniyor = false; }
+        }
+
+        /// <summary>True while this source tells its grids of a row added to its list.</summary>
+        internal bool SatirEkleniyor { get; private set; }
+
+        protected override void OnListChanged(ListChangedEventArgs e)
+        {
+            bool onceki = SatirEkleniyor;
+            SatirEkleniyor = onceki || e.ListChangedType == ListChangedType.ItemAdded;
+            try { base.OnListChanged(e); }
+            finally { SatirEkleniyor = onceki; }
         }
 
         /// <summary>The entity list this source holds, if it holds one.</summary>

@@ -103,6 +103,9 @@ namespace NordeZa.Entity.Muhasebe.Logo
             XmlWriterSettings xws = new XmlWriterSettings();
             // The file is written in the ISO-8859-9 encoding.
             xws.Encoding = System.Text.Encoding.GetEncoding("iso-8859-9");
+            // One element a line, as in Logo's own files: the reader (LogodanFisAl) steps over the
+            // whitespace between elements and reads a file written without it wrongly.
+            xws.Indent = true;
             XmlWriter xwriter
             = XmlWriter.Create(dosya, xws);
             xwriter.WriteStartElement("GL_VOUCHERS");
@@ -152,6 +155,9 @@ namespace NordeZa.Entity.Muhasebe.Logo
             xwriter.Close();
         }
 
+
+        /// <summary>The comma-decimal numbers the amounts are turned into before they are parsed.</summary>
+        static readonly IFormatProvider TurkceSayi = System.Globalization.CultureInfo.GetCultureInfo("tr-TR");
 
         /// <summary>
         /// Reads Logo voucher files, saves each voucher found as a ledger voucher, and returns one
@@ -247,11 +253,11 @@ namespace NordeZa.Entity.Muhasebe.Logo
                     {
                         // Amounts in the file use a dot as the separator; it is turned into a
                         // comma before parsing.
-                        fis.AlacakTutari = Decimal.Parse(lgmf.ToplamAlacak.Replace('.', ','));
+                        fis.AlacakTutari = Decimal.Parse(lgmf.ToplamAlacak.Replace('.', ','), TurkceSayi);
                     }
                     if (!String.IsNullOrEmpty(lgmf.ToplamBorc))
                     {
-                        fis.BorcTutari = Decimal.Parse(lgmf.ToplamBorc.Replace('.', ','));
+                        fis.BorcTutari = Decimal.Parse(lgmf.ToplamBorc.Replace('.', ','), TurkceSayi);
                     }
                     // Every imported voucher is stored with the Tediye voucher type, whatever its
                     // type in the file.
@@ -269,11 +275,11 @@ namespace NordeZa.Entity.Muhasebe.Logo
                         fisSatiri.Aciklama = satir.Aciklama;
                         if (!String.IsNullOrEmpty(satir.AlacakTutari))
                         {
-                            fisSatiri.AlacakTutari = Decimal.Parse(satir.AlacakTutari.Replace('.', ','));
+                            fisSatiri.AlacakTutari = Decimal.Parse(satir.AlacakTutari.Replace('.', ','), TurkceSayi);
                         }
                         if (!String.IsNullOrEmpty(satir.BorcTutari))
                         {
-                            fisSatiri.BorcTutari = Decimal.Parse(satir.BorcTutari.Replace('.', ','));
+                            fisSatiri.BorcTutari = Decimal.Parse(satir.BorcTutari.Replace('.', ','), TurkceSayi);
                         }
                         fisSatiri.HesapPlani = satir.HesapPlaniBul();
                         fisSatiri.InsTime = Service.CurrentDateTime;
@@ -316,7 +322,7 @@ namespace NordeZa.Entity.Muhasebe.Logo
         private FieldSettingAttribute GetProperty(BaseEntity fis, string attributeName)
         {
             LogoAktarimFieldAttribute logoFieldAttribute = null;
-            foreach (FieldSettingAttribute fieldSettingAttribute in fis.Setting().EntitySetting.ListFieldsTableMap.Values)
+            foreach (FieldSettingAttribute fieldSettingAttribute in fis.Setting().EntitySetting.FieldsTableMap.Values)
             {
                 
                 object[] ozellikler = fis.Setting().EntitySetting.Type.GetProperty(fieldSettingAttribute.Name).GetCustomAttributes(typeof(LogoAktarimFieldAttribute), true);

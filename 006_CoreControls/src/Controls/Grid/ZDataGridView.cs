@@ -6,6 +6,19 @@ namespace CoreControls.Controls.Grid
 {
 	public class ZDataGridView : DataGridView
 	{
+		/// <summary>
+		/// Mono's grid, told of a row added to its list while its new row is the row the list's
+		/// position moves to, takes that move for the user entering the new row and adds one more
+		/// row; only the user's own entering of the new row adds one.
+		/// </summary>
+		protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+		{
+			ZEntitySource kaynak = DataSource as ZEntitySource;
+			if (kaynak != null && kaynak.SatirEkleniyor)
+				return;
+			base.OnUserAddedRow(e);
+		}
+
 		protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
 		{
 			try

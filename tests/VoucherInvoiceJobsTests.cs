@@ -1,0 +1,126 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Core.Model;
+using Core.Model.Exceptions;
+using CoreControls.Controls.Grid;
+using CoreControls.Forms;
+using NordeZa.Entity.Muhasebe;
+using Xunit;
+using static Tests.ZaltaRioTests;
+
+namespace Tests
+{
+    /// <summary>M9 accounting vouchers and M10 invoices, through their menu forms and the database.</summary>
+    [Collection("ZaltaRio")]
+    public class VoucherInvoiceJobsTests
+    {
+        static HesapPlani Hesap(string kodu)
+        {
+            return Core.Model.Utility.Service.ReadEntity<HesapPlani>(new Filtre("Kodu", FiltreTipleri.Esit, kodu), true);
+        }
+
+        /// <summary>A line put into the voucher's grid, then filled in as a user fills its cells.</summary>
+        static MuhasebeFisiSatiri Satir(ZEditGrid grid, string hesap, decimal borc, decimal alacak)
+        {
+            var satir = Service.CreateEntity<MuhasebeFisiSatiri>(false);
+            grid.DataSource.Add(satir);
+            satir.HesapPlani = Hesap(hesap);
+            satir.Aciklama = "Muayene";
+            satir.BorcTutari = borc;
+            satir.AlacakTutari = alacak;
+            return satir;
+        }
+
+        /// <summary>
+        /// Runs the action and answers the dialogs it opens as a user does: a question with Yes, a
+        /// message with OK, the input box with the given text, the file dialog with the given path.
+        /// </summary>
+        static void Yanitla(string girdi, Action eylem)
+        {
+            var zamanlayici = new Timer { Interval = 100 };
+            zamanlayici.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
+                {
+                    if (f is InputBox)
+                    {
+                        f.Controls.OfType<CoreControls.Controls.ZTextBox>().First().Text = girdi;
+                        ((Button)f.Controls.Find("buttonOk", false)[0]).PerformClick();
+                    }
+                    else if (f.GetType().Name == "MessageBoxForm")
+                        f.DialogResult = DialogResult.Yes;
+                    else if (f.GetType().Name == "DialogForm")
+                    {
+                        object dialog = Alan<object>(f, "owner");
+                        Alan<ComboBox>(dialog, "fileNameComboBox", typeof(FileDialog)).Text = girdi;
+                        Alan<Button>(dialog, "openSaveButton", typeof(FileDialog)).PerformClick();
+                    }
+                }
+            };
+            zamanlayici.Start();
+            try { eylem(); }
+            finally { zamanlayici.Stop(); }
+        }
+
+        static T Alan<T>(object nesne, string ad, Type tip = null)
+        {
+            return (T)(tip ?? nesne.GetType()).GetField(ad, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(nesne);
+        }
+
+        static EntityList<MuhasebeFisi> Fisler(string siraNo)
+        {
+            return Core.Model.Utility.Service.ReadCollection<MuhasebeFisi>(new Filtre("SiraNo", FiltreTipleri.Esit, siraNo), false, false);
+        }
+
+        // M9: a voucher typed into the edit form is refused while a line stands on an account with
+        // sub-accounts; saved with its lines, found again, exported for Logo, renumbered, and the
+        // export read back by the import as a voucher of the old number with the same lines.
+        [Fact]
+        public void MuhasebeFisi_KaydedilirBulunurAktarilirNumaralanirGeriAlinir()
+        {
+            var liste = Ac<ListForm>("ZaltaRio.Forms.Muhasebe.MuhasebeFisiListForm");
+            liste.Ekle();
+            Application.DoEvents();
+            var duzenle = Application.OpenForms.OfType<ZaltaRio.Forms.Muhasebe.MuhasebeFisiEditForm>().Last();
+            var fis = duzenle.CurrentEntity;
+            string siraNo = fis.SiraNo;
+            fis.Aciklama = "Test fişi " + siraNo;
+            var grid = Alan<ZEditGrid>(duzenle, "zEditGridMuhasebeFisleri");
+            Satir(grid, "120 02", 150, 0);
+            var alacak = Satir(grid, "600", 0, 150);
+            var ex = Assert.Throws<NullException>(() => Calistir(duzenle, "Kaydet"));
+            Assert.Contains("alt Hesap", ex.Source);
+            alacak.HesapPlani = Hesap("600 02");
+            Calistir(duzenle, "Kaydet");
+            Yanitla(null, () => duzenle.Close());
+            Assert.True(duzenle.IsDisposed || !duzenle.Visible);
+            Assert.Equal(2, Fisler(siraNo).GetEntity<MuhasebeFisi>(0).Satirlar.Count);
+
+            // Found by its number; exported for Logo into the folder the parameters name.
+            Alan<CoreControls.Controls.ZTextBox>(liste, "zTextBox1").Text = siraNo;
+            Calistir(liste, "zCommandAra_Execute", liste, EventArgs.Empty);
+            var bulunan = liste.zGrid.DataSource.List.Cast<MuhasebeFisi>().Single(f => f.SiraNo == siraNo);
+            Assert.Equal(150m, bulunan.BorcTutari);
+            string klasor = Path.Combine(Path.GetTempPath(), "m9-" + siraNo);
+            Directory.CreateDirectory(klasor);
+            NordeZa.Entity.Bellek.Parametre.MuhasebeFisiLogoAktarimYolu = klasor + Path.DirectorySeparatorChar;
+            Yanitla(null, () => Calistir(liste, "zCommandLogoyaAktar_Execute", liste, EventArgs.Empty));
+            string dosya = Directory.GetFiles(klasor).Single();
+
+            // Renumbered from a start the user types; stored under the new number.
+            string yeniNo = (DateTime.Now.Ticks % 100000000 + 100000000).ToString();
+            Yanitla(yeniNo, () => Calistir(liste, "zCommandSiraNumarasiVer_Execute", liste, EventArgs.Empty));
+            Assert.Empty(Fisler(siraNo));
+            Assert.Equal(bulunan.IdValue, Fisler(yeniNo).GetEntity<MuhasebeFisi>(0).IdValue);
+
+            // The import reads the file back: a voucher of the old number with the same lines.
+            Yanitla(dosya, () => Calistir(liste, "zCommandLogodanAl_Execute", liste, EventArgs.Empty));
+            var alinan = Fisler(siraNo).GetEntity<MuhasebeFisi>(0);
+            Assert.Equal(new[] { "120 02:150:0", "600 02:0:150" },
+                alinan.Satirlar.Cast<MuhasebeFisiSatiri>().Select(s => s.HesapPlani.Kodu + ":" + s.BorcTutari.ToString("0.##") + ":" + s.AlacakTutari.ToString("0.##")).OrderBy(s => s));
+            liste.Close();
+        }
+    }
+}
