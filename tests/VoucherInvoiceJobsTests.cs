@@ -37,7 +37,7 @@ namespace Tests
         /// Runs the action and answers the dialogs it opens as a user does: a question with Yes, a
         /// message with OK, the input box with the given text, the file dialog with the given path.
         /// </summary>
-        static void Yanitla(string girdi, Action eylem)
+        static void Yanitla(string girdi, Action eylem, DialogResult cevap = DialogResult.Yes)
         {
             var zamanlayici = new Timer { Interval = 100 };
             zamanlayici.Tick += delegate
@@ -50,7 +50,7 @@ namespace Tests
                         ((Button)f.Controls.Find("buttonOk", false)[0]).PerformClick();
                     }
                     else if (f.GetType().Name == "MessageBoxForm")
-                        f.DialogResult = DialogResult.Yes;
+                        f.DialogResult = cevap;
                     else if (f.GetType().Name == "DialogForm")
                     {
                         object dialog = Alan<object>(f, "owner");
@@ -94,7 +94,9 @@ namespace Tests
             Assert.Contains("alt Hesap", ex.Source);
             alacak.HesapPlani = Hesap("600 02");
             Calistir(duzenle, "Kaydet");
-            Yanitla(null, () => duzenle.Close());
+            // Mono validates every box on closing and the date box gives the date without its time
+            // back, so the form asks to save again: not this time.
+            Yanitla(null, () => duzenle.Close(), DialogResult.No);
             Assert.True(duzenle.IsDisposed || !duzenle.Visible);
             Assert.Equal(2, Fisler(siraNo).GetEntity<MuhasebeFisi>(0).Satirlar.Count);
 
@@ -102,6 +104,8 @@ namespace Tests
             Alan<CoreControls.Controls.ZTextBox>(liste, "zTextBox1").Text = siraNo;
             Calistir(liste, "zCommandAra_Execute", liste, EventArgs.Empty);
             var bulunan = liste.zGrid.DataSource.List.Cast<MuhasebeFisi>().Single(f => f.SiraNo == siraNo);
+            var satirlar = liste.zGrid.DataGridViewControl.Rows.Cast<DataGridViewRow>();
+            liste.zGrid.DataGridViewControl.CurrentCell = satirlar.Single(r => r.DataBoundItem == bulunan).Cells[0];
             Assert.Equal(150m, bulunan.BorcTutari);
             string klasor = Path.Combine(Path.GetTempPath(), "m9-" + siraNo);
             Directory.CreateDirectory(klasor);
@@ -120,6 +124,44 @@ namespace Tests
             var alinan = Fisler(siraNo).GetEntity<MuhasebeFisi>(0);
             Assert.Equal(new[] { "120 02:150:0", "600 02:0:150" },
                 alinan.Satirlar.Cast<MuhasebeFisiSatiri>().Select(s => s.HesapPlani.Kodu + ":" + s.BorcTutari.ToString("0.##") + ":" + s.AlacakTutari.ToString("0.##")).OrderBy(s => s));
+            liste.Close();
+        }
+
+        // M10: the seeded invoice is found by its number, renumbered, opened and posted to a
+        // balanced voucher (institution debit, service and VAT credit); a second posting is
+        // refused; cancelling the posting takes the voucher away again.
+        [Fact]
+        public void Fatura_BulunurNumaralanirMuhasebelesirIkinciKezReddedilir()
+        {
+            // On the main form as the menu puts it, where the list opens its edit form.
+            var liste = ZaltaRio.FenromexTools.Araclar.CreateForm<ListForm>("ZaltaRio.Forms.Muhasebe.Finans.FaturaListFormYeni");
+            Giris().AddPage(liste);
+            long id = Core.Model.Utility.Service.ReadEntity<Fatura>(new Filtre("SeriNo", FiltreTipleri.Esit, "T52"), false).ID;
+            Alan<CoreControls.Controls.ZCurrencyTextBox>(liste, "zCurrencyTextBoxFaturaNo").NumericValue = id;
+            Calistir(liste, "zCommandAra_Execute", liste, EventArgs.Empty);
+            Assert.Equal(id, liste.zGrid.Current<Fatura>().ID);
+
+            string yeniNo = (DateTime.Now.Ticks % 100000000 + 100000000).ToString();
+            Yanitla(yeniNo, () => Calistir(liste, "zCommandTopluSeriNoVer_Execute", liste, EventArgs.Empty));
+            Assert.Equal(yeniNo, Core.Model.Utility.Service.ReadEntity<Fatura>(id, false).SiraNo);
+
+            liste.Degistir(liste.EditForm, State.Update);
+            Application.DoEvents();
+            var duzenle = Application.OpenForms.OfType<ZaltaRio.Forms.Muhasebe.FaturaEditForm>().Last();
+            try { Calistir(duzenle, "zCommandMuhasebelestir_Execute", duzenle, EventArgs.Empty); } catch (NullException e) { throw new Exception("DBG " + e.Source + " " + e.StackTrace); }
+            var fatura = Core.Model.Utility.Service.ReadEntity<Fatura>(id, false);
+            Assert.Equal("E", fatura.MuhasebeFlg);
+            var fis = fatura.MuhasebeFisi;
+            Assert.Equal(0m, fis.BakiyeTutari);
+            Assert.Equal(new[] { "120 02:120:0", "391.20:0:20", "600 02:0:100" },
+                fis.Satirlar.Cast<MuhasebeFisiSatiri>().Select(s => s.HesapPlani.Kodu + ":" + s.BorcTutari.ToString("0.##") + ":" + s.AlacakTutari.ToString("0.##")).OrderBy(s => s));
+            var ex = Assert.Throws<NullException>(() => Calistir(duzenle, "zCommandMuhasebelestir_Execute", duzenle, EventArgs.Empty));
+            Assert.Contains("Zaten Muhasebeleşmiş", ex.Source);
+
+            Calistir(duzenle, "zCommandMuhasebelestirmeIptal_Execute", duzenle, EventArgs.Empty);
+            Assert.NotEqual("E", Core.Model.Utility.Service.ReadEntity<Fatura>(id, false).MuhasebeFlg);
+            Assert.Empty(Fisler(fis.SiraNo));
+            Yanitla(null, () => duzenle.Close(), DialogResult.No);
             liste.Close();
         }
     }

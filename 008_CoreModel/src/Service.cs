@@ -716,7 +716,9 @@ namespace Core.Model
 
                         foreach (FieldSettingAttribute info2 in itemtableSetting.DatabaseFieldsTableMap.Values)
                         {
-                            if (!info2.IsLazy)
+                            // A lazy reference of the joined entity keeps its key (selected with
+                            // the rest), so it is read when first used.
+                            if (!info2.IsLazy || info2.IsEntity)
                                 ReadFieldValue(fieldEntity, reader, joinAliasName, info2);
                         }
                         if (itemtableSetting.ClassTableMap.Cachable)

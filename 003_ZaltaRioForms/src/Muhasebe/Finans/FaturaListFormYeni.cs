@@ -122,7 +122,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                 return;
             object val = "1";
             int fisNo = 0;
-            if (Araclar.InputBoxShow("Lütfen Başlangıç Fiş Numarasını Belirtiniz.", InputType.Number, ref val)
+            if (Araclar.InputBoxShow("Lütfen Başlangıç Fiş Numarasını Belirtiniz.", InputType.Text, ref val)
                 == System.Windows.Forms.DialogResult.Cancel)
                 return;
             try
