@@ -41,9 +41,9 @@ namespace ZaltaRio
         public MainMdiForm()
         {
             InitializeComponent();
-            // The menu's forms read NordeZa's entities and parameters (Bellek), which the first use
-            // of FenromexTools.Araclar loads.
-            FenromexTools.Araclar.GetType();
+            // The main form opens after sign-in: NordeZa's entity definitions and parameters are
+            // loaded here, once, through the program's own loader, before any menu form needs them.
+            CoreControls.Tool araclar = FenromexTools.Araclar;
         }
 
         #region Windows Form Designer generated code

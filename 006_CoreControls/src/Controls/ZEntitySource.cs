@@ -17,16 +17,19 @@ namespace CoreControls.Controls
 
         public ZEntitySource()
         {
+            kuruldu = true;
         }
 
         public ZEntitySource(IContainer container)
             : base(container)
         {
+            kuruldu = true;
         }
 
         /// <summary>A source holding the given entity (or list).</summary>
         public ZEntitySource(object dataSource)
         {
+            kuruldu = true;
             DataSource = dataSource;
         }
 
@@ -45,7 +48,14 @@ namespace CoreControls.Controls
             }
         }
 
-        BaseEntity izlenen;
+        INotifyPropertyChanged izlenen;
+        bool kuruldu;
+
+        /// <summary>
+        /// A property of the current entity changed by code (a calculation, a query): the boxes bound
+        /// to it read it again. .NET's BindingSource passes the current item's changes on; Mono's does not.
+        /// </summary>
+        public event PropertyChangedEventHandler AlanDegisti;
 
         protected override void OnCurrentChanged(EventArgs e)
         {
@@ -53,28 +63,37 @@ namespace CoreControls.Controls
             Izle();
         }
 
-        void Izle()
+        /// <summary>True while this source tells its grids of a row added to its list.</summary>
+        internal bool SatirEkleniyor { get; private set; }
+
+        protected override void OnListChanged(ListChangedEventArgs e)
         {
-            BaseEntity entity = Count > 0 ? Current as BaseEntity : null;
-            if (entity == izlenen)
-                return;
-            if (izlenen != null)
-                izlenen.PropertyChanged -= EntityDegisti;
-            izlenen = entity;
-            if (izlenen != null)
-                izlenen.PropertyChanged += EntityDegisti;
+            bool onceki = SatirEkleniyor;
+            SatirEkleniyor = onceki || e.ListChangedType == ListChangedType.ItemAdded;
+            try { base.OnListChanged(e); }
+            finally { SatirEkleniyor = onceki; }
+            Izle();
         }
 
-        /// <summary>
-        /// A change the code makes to the current entity reaches the controls bound to that
-        /// property, so they show it and do not write their old value back (Mono's binding source
-        /// does not follow the entity's PropertyChanged).
-        /// </summary>
-        void EntityDegisti(object sender, PropertyChangedEventArgs e)
+        void Izle()
         {
-            foreach (Binding binding in CurrencyManager.Bindings)
-                if (binding.BindingMemberInfo.BindingMember == e.PropertyName)
-                    binding.ReadValue();
+            // The base constructor already reports changes, before the source can give its current item.
+            if (!kuruldu)
+                return;
+            object current = Position >= 0 && Position < Count ? List[Position] : null;
+            if (izlenen == current)
+                return;
+            if (izlenen != null)
+                izlenen.PropertyChanged -= izlenen_PropertyChanged;
+            izlenen = current as INotifyPropertyChanged;
+            if (izlenen != null)
+                izlenen.PropertyChanged += izlenen_PropertyChanged;
+        }
+
+        void izlenen_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (AlanDegisti != null)
+                AlanDegisti(sender, e);
         }
 
         /// <summary>An entity list gives its BindingList; anything else is bound as it is.</summary>
@@ -159,17 +178,6 @@ namespace CoreControls.Controls
             ekleniyor = true;
             try { return base.AddNew(); }
             finally { ekleniyor = false; }
-        }
-
-        /// <summary>True while this source tells its grids of a row added to its list.</summary>
-        internal bool SatirEkleniyor { get; private set; }
-
-        protected override void OnListChanged(ListChangedEventArgs e)
-        {
-            bool onceki = SatirEkleniyor;
-            SatirEkleniyor = onceki || e.ListChangedType == ListChangedType.ItemAdded;
-            try { base.OnListChanged(e); }
-            finally { SatirEkleniyor = onceki; }
         }
 
         /// <summary>The entity list this source holds, if it holds one.</summary>
