@@ -63,15 +63,15 @@ namespace CoreControls.Controls
             Izle();
         }
 
-        /// <summary>True while this source tells its grids of a row added to its list.</summary>
-        internal bool SatirEkleniyor { get; private set; }
+        /// <summary>True while this source tells its grids of a change of its list (a row added, a reset).</summary>
+        internal bool ListeBildiriliyor { get; private set; }
 
         protected override void OnListChanged(ListChangedEventArgs e)
         {
-            bool onceki = SatirEkleniyor;
-            SatirEkleniyor = onceki || e.ListChangedType == ListChangedType.ItemAdded;
+            bool onceki = ListeBildiriliyor;
+            ListeBildiriliyor = true;
             try { base.OnListChanged(e); }
-            finally { SatirEkleniyor = onceki; }
+            finally { ListeBildiriliyor = onceki; }
             Izle();
         }
 
@@ -99,7 +99,7 @@ namespace CoreControls.Controls
         /// <summary>An entity list gives its BindingList; anything else is bound as it is.</summary>
         internal static object Bindable(object value)
         {
-            if (value is IEntityList)
+            if (value is IEntityList && !(value is IList))
             {
                 System.Reflection.PropertyInfo pi = value.GetType().GetProperty("BindingList");
                 if (pi != null)
@@ -161,7 +161,33 @@ namespace CoreControls.Controls
             base.OnAddingNew(e);
             if (e.NewObject == null && Liste != null && !string.IsNullOrEmpty(Liste.EntityFullName))
                 e.NewObject = Service.CreateEntity(Liste.EntityFullName, false);
+            UsteBagla(e.NewObject);
             eklenen = e.NewObject;
+        }
+
+        /// <summary>A row added here (the grid's new row, or Add) joins the list's owner.</summary>
+        public override int Add(object value)
+        {
+            UsteBagla(value);
+            return base.Add(value);
+        }
+
+        /// <summary>
+        /// A row reaches an entity list bound here through its untyped Add, which sets the link to
+        /// the list's owner (a voucher line's voucher) without recording it; the link is set here
+        /// through its property, as the list's own Ekle does, so the row is saved with it.
+        /// </summary>
+        void UsteBagla(object value)
+        {
+            BaseEntity entity = value as BaseEntity;
+            IEntityList liste = Liste;
+            if (entity == null || liste == null || liste.ParentEntity == null || string.IsNullOrEmpty(liste.JoinFieldName))
+                return;
+            string alan = liste.JoinFieldName;
+            if (entity.GetType().GetProperty(alan) == null)
+                alan = alan.Replace("_ID", "");
+            if (entity.GetType().GetProperty(alan) != null)
+                Service.SetPropertyValue(entity, alan, liste.ParentEntity);
         }
 
         object eklenen;

@@ -7,14 +7,14 @@ namespace CoreControls.Controls.Grid
 	public class ZDataGridView : DataGridView
 	{
 		/// <summary>
-		/// Mono's grid, told of a row added to its list while its new row is the row the list's
-		/// position moves to, takes that move for the user entering the new row and adds one more
-		/// row; only the user's own entering of the new row adds one.
+		/// Mono's grid, told of a change of its list (a row added, a reset) that moves the list's
+		/// position onto the grid's new row, takes that move for the user entering the new row and
+		/// adds one more row; only the user's own entering of the new row adds one.
 		/// </summary>
 		protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
 		{
 			ZEntitySource kaynak = DataSource as ZEntitySource;
-			if (kaynak != null && kaynak.SatirEkleniyor)
+			if (kaynak != null && kaynak.ListeBildiriliyor)
 				return;
 			base.OnUserAddedRow(e);
 		}
