@@ -63,9 +63,15 @@ namespace CoreControls.Controls
             Izle();
         }
 
+        /// <summary>True while this source tells its grids of a change of its list (a row added, a reset).</summary>
+        internal bool ListeBildiriliyor { get; private set; }
+
         protected override void OnListChanged(ListChangedEventArgs e)
         {
-            base.OnListChanged(e);
+            bool onceki = ListeBildiriliyor;
+            ListeBildiriliyor = true;
+            try { base.OnListChanged(e); }
+            finally { ListeBildiriliyor = onceki; }
             Izle();
         }
 
@@ -102,12 +108,61 @@ namespace CoreControls.Controls
             return value;
         }
 
-        /// <summary>A row begun in a grid is a new entity of the list's type (Mono's source cannot tell the type).</summary>
+        /// <summary>
+        /// A bound field of more than two steps ("HesapPlani.AnaHesap.KisaAciklama") asks for the
+        /// manager of a dotted path, and a field of a row of a list that is still empty asks for a
+        /// property Mono cannot see on an untyped list: Mono's BindingSource gives neither. The path
+        /// is followed one step at a time, each step a source holding the value of the step before
+        /// (an empty list of the property's type while there is none).
+        /// </summary>
+        public override CurrencyManager GetRelatedCurrencyManager(string dataMember)
+        {
+            if (string.IsNullOrEmpty(dataMember) || (dataMember.IndexOf('.') < 0 && GetItemProperties(null).Find(dataMember, true) != null))
+                return base.GetRelatedCurrencyManager(dataMember);
+            return Kaynak(dataMember).CurrencyManager;
+        }
+
+        readonly System.Collections.Generic.Dictionary<string, BindingSource> iliskiliKaynaklar = new System.Collections.Generic.Dictionary<string, BindingSource>();
+
+        BindingSource Kaynak(string yol)
+        {
+            BindingSource kaynak;
+            if (iliskiliKaynaklar.TryGetValue(yol, out kaynak))
+                return kaynak;
+            int nokta = yol.LastIndexOf('.');
+            BindingSource ust = nokta < 0 ? this : Kaynak(yol.Substring(0, nokta));
+            string ad = yol.Substring(nokta + 1);
+            PropertyDescriptor alan = ust.GetItemProperties(null).Find(ad, true);
+            if (alan == null && ust.List != null)
+                foreach (Type arayuz in ust.List.GetType().GetInterfaces())
+                    if (arayuz.IsGenericType && arayuz.GetGenericTypeDefinition() == typeof(System.Collections.Generic.IList<>))
+                        alan = TypeDescriptor.GetProperties(arayuz.GetGenericArguments()[0]).Find(ad, true);
+            if (alan == null)
+                throw new ArgumentException("dataMember", yol);
+            kaynak = new BindingSource();
+            EventHandler yenile = delegate
+            {
+                object deger = ust.Current == null ? null : alan.GetValue(ust.Current);
+                kaynak.DataSource = deger ?? Activator.CreateInstance(typeof(BindingList<>).MakeGenericType(alan.PropertyType));
+            };
+            ust.CurrentChanged += yenile;
+            ust.CurrentItemChanged += yenile;
+            yenile(ust, EventArgs.Empty);
+            iliskiliKaynaklar[yol] = kaynak;
+            return kaynak;
+        }
+
+        /// <summary>
+        /// A row added to an entity list (a grid's new row) is an entity of the list's type, made
+        /// as NewEntity makes one; the BindingSource cannot tell that type from the list.
+        /// </summary>
         protected override void OnAddingNew(AddingNewEventArgs e)
         {
             base.OnAddingNew(e);
             if (e.NewObject == null && Liste != null && !string.IsNullOrEmpty(Liste.EntityFullName))
                 e.NewObject = Service.CreateEntity(Liste.EntityFullName, false);
+            UsteBagla(e.NewObject);
+            eklenen = e.NewObject;
             if (kendiliginden != null)
                 kendiliginden.Add(e.NewObject);
         }
@@ -115,12 +170,14 @@ namespace CoreControls.Controls
         System.Collections.Generic.List<object> kendiliginden;
 
         /// <summary>
+        /// A row added here (the grid's new row, or Add) joins the list's owner.
         /// The first row added to an empty source: Mono's grid makes it current before it has a row
         /// for it and begins a row of its own there (AddNew), and fails. There the grid is given no
         /// row to begin meanwhile, and the rows it begins all the same are taken out.
         /// </summary>
         public override int Add(object value)
         {
+            UsteBagla(value);
             if (Type.GetType("Mono.Runtime") == null || Count > 0 || !AllowNew)
                 return base.Add(value);
             kendiliginden = new System.Collections.Generic.List<object>();
@@ -133,6 +190,40 @@ namespace CoreControls.Controls
                     Remove(bos);
                 kendiliginden = null;
             }
+        }
+
+        /// <summary>
+        /// A row reaches an entity list bound here through its untyped Add, which sets the link to
+        /// the list's owner (a voucher line's voucher) without recording it; the link is set here
+        /// through its property, as the list's own Ekle does, so the row is saved with it.
+        /// </summary>
+        void UsteBagla(object value)
+        {
+            BaseEntity entity = value as BaseEntity;
+            IEntityList liste = Liste;
+            if (entity == null || liste == null || liste.ParentEntity == null || string.IsNullOrEmpty(liste.JoinFieldName))
+                return;
+            string alan = liste.JoinFieldName;
+            if (entity.GetType().GetProperty(alan) == null)
+                alan = alan.Replace("_ID", "");
+            if (entity.GetType().GetProperty(alan) != null)
+                Service.SetPropertyValue(entity, alan, liste.ParentEntity);
+        }
+
+        object eklenen;
+        bool ekleniyor;
+
+        /// <summary>
+        /// Mono's grid, told of the row being added, asks for a new row once more before the first
+        /// is in place; that second call gets the row being added instead of a second one.
+        /// </summary>
+        public override object AddNew()
+        {
+            if (ekleniyor)
+                return eklenen;
+            ekleniyor = true;
+            try { return base.AddNew(); }
+            finally { ekleniyor = false; }
         }
 
         /// <summary>The entity list this source holds, if it holds one.</summary>
