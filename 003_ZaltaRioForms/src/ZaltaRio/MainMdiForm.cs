@@ -43,6 +43,12 @@ namespace ZaltaRio
             InitializeComponent();
         }
 
+        /// <summary>The menu's forms open through FenromexTools.Araclar, which loads the entities and parameters once.</summary>
+        public override CoreControls.Tool Tool
+        {
+            get { return FenromexTools.Araclar; }
+        }
+
         #region Windows Form Designer generated code
 
         protected override void Dispose(bool disposing)

@@ -56,7 +56,8 @@ namespace CoreControls.Forms
             get { return menuStrip; }
         }
 
-        public Tool Tool
+        /// <summary>The tool that opens the menu's forms; a program may hand its own (one that loads its entities first).</summary>
+        public virtual Tool Tool
         {
             get { return Tools.Tool; }
         }
@@ -152,6 +153,9 @@ namespace CoreControls.Forms
             try
             {
                 Form form = Tool.CreateForm<Form>(e.MenuItem.FormFullName);
+                // An edit form the menu opens edits its data (it offers Save); it is no look at a record.
+                if (form is EditForm)
+                    ((EditForm)form).FormState = State.Update;
                 if (string.IsNullOrEmpty(form.Text))
                     form.Text = e.MenuItem.LocalText;
                 AddPage(form);
