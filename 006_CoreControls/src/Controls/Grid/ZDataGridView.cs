@@ -19,5 +19,20 @@ namespace CoreControls.Controls.Grid
                 Invalidate();
 			}
 		}
+
+		bool satirEkleniyor;
+
+		/// <summary>
+		/// Mono's grid moves onto the new-row line again while it adds the first row of an empty
+		/// list, and would add a second, empty row; the row being added is the one.
+		/// </summary>
+		protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+		{
+			if (satirEkleniyor)
+				return;
+			satirEkleniyor = true;
+			try { base.OnUserAddedRow(e); }
+			finally { satirEkleniyor = false; }
+		}
 	}
 }

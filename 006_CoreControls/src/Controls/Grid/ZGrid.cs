@@ -100,6 +100,8 @@ namespace CoreControls.Controls.Grid
                 {
                     value.ListChanged -= dataSource_ListChanged;
                     value.ListChanged += dataSource_ListChanged;
+                    value.DataSourceChanged -= dataSource_DataSourceChanged;
+                    value.DataSourceChanged += dataSource_DataSourceChanged;
                 }
             }
         }
@@ -471,6 +473,16 @@ namespace CoreControls.Controls.Grid
                 ((BindingSource)dataSource).DataSource = new BindingList<BaseEntity>(rows);
             else
                 dataSource.DataSource = dataSource.DataSource;
+        }
+
+        /// <summary>
+        /// Mono's grid binds its columns to the rows' properties only when its own DataSource is
+        /// set, so a new list in the source is handed to it again (else the cells stay empty).
+        /// </summary>
+        void dataSource_DataSourceChanged(object sender, EventArgs e)
+        {
+            dataGridViewControl.DataSource = null;
+            dataGridViewControl.DataSource = dataSource;
         }
 
         void dataSource_ListChanged(object sender, ListChangedEventArgs e)
