@@ -1,0 +1,149 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Core.Model;
+using Core.Model.Exceptions;
+using CoreControls.Controls.Comm;
+using CoreControls.Controls.Grid;
+using CoreControls.Forms;
+using NordeZa.Entity.Muhasebe;
+using Xunit;
+using Hizmet = NordeZa.Entity.Fenromex.Hizmet;
+
+namespace Tests
+{
+    /// <summary>
+    /// M13, the nine definition grids of Muhasebe > Tanımlamalar, opened by their menu items and
+    /// saved by their Save command, against the database (rows of db/54-definitions-seed.sql).
+    /// </summary>
+    [Collection("ZaltaRio")]
+    public class DefinitionJobsTests
+    {
+        /// <summary>Opens a grid as a click on its menu item does.</summary>
+        static EditForm Menu(string oge)
+        {
+            var ana = ZaltaRioTests.Giris();
+            ana.MenuBar.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "Muhasebe")
+                .DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "Tanımlamalar")
+                .DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == oge).PerformClick();
+            Application.DoEvents();
+            return (EditForm)ana.MdiChildren.Last();
+        }
+
+        static ZEditGrid Grid(EditForm form, string ad = "zEditGrid1")
+        {
+            return (ZEditGrid)form.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        /// <summary>The grid's row that matches, as the grid shows it.</summary>
+        static T Satir<T>(EditForm form, Func<T, bool> hangisi, string grid = "zEditGrid1")
+        {
+            return Grid(form, grid).DataSource.List.Cast<T>().Single(hangisi);
+        }
+
+        /// <summary>A new row as the user starts one: the current cell moves onto the grid's new-row line.</summary>
+        static T YeniSatir<T>(EditForm form, string grid = "zEditGrid1")
+        {
+            DataGridView dgv = Grid(form, grid).DataGridViewControl;
+            dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells[dgv.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+            return (T)Grid(form, grid).DataSource.Current;
+        }
+
+        /// <summary>The Save command of the toolbar, which the grid's change turned on.</summary>
+        static void Kaydet(EditForm form)
+        {
+            ZCommand kaydet = (ZCommand)typeof(EditForm).GetField("Save", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            Assert.False(kaydet.ReadOnly);
+            kaydet.Exec();
+            Assert.True(kaydet.ReadOnly);
+        }
+
+        static HesapPlani Hesap(string kodu)
+        {
+            return Utility.Service.ReadEntity<HesapPlani>(new Filtre("Kodu", FiltreTipleri.Esit, kodu));
+        }
+
+        /// <summary>Of the two accounts, the one the row does not hold yet (the test runs again on the same rows).</summary>
+        static HesapPlani Diger(HesapPlani mevcut, HesapPlani a, HesapPlani b)
+        {
+            return mevcut.ID == a.ID ? b : a;
+        }
+
+        /// <summary>Changes a row of a grid, saves, and opens the grid again from the menu.</summary>
+        static EditForm Degistir<T>(string oge, Func<T, bool> hangisi, Action<T> degistir)
+        {
+            EditForm form = Menu(oge);
+            degistir(Satir(form, hangisi));
+            Kaydet(form);
+            form.Close();
+            return Menu(oge);
+        }
+
+        // M13: each of the nine grids takes a change (the group grid and the staff's group-account
+        // grid a new row), saves it with the toolbar's Save, and shows it when opened anew.
+        [Fact]
+        public void Tanimlamalar_DegisiklikSaklanirYenidenAcinincaGorunur()
+        {
+            EditForm f = Menu("Hizmet Türü Üst Grupları");
+            HesapPlani satis = Hesap("600.01"), gider = Hesap("770"), kasa = Hesap("100.01"), kart = Hesap("108.01"), kurum = Hesap("120.01");
+            string grup = "Radyoloji " + DateTime.Now.Ticks % 100000;
+            var yeni = YeniSatir<HizmetTuruUstGrubu>(f);
+            yeni.Adi = grup;
+            yeni.HesapPlani = satis;
+            yeni.AlisHesapPlani = gider;
+            Kaydet(f);
+            f.Close();
+            f = Menu("Hizmet Türü Üst Grupları");
+            var grubu = Satir<HizmetTuruUstGrubu>(f, g => g.Adi == grup);
+            Assert.Equal(satis.ID, grubu.HesapPlani.ID);
+            f.Close();
+
+            HesapPlani hp = null;
+            f = Degistir<HizmetTuru>("Hizmet Türleri", t => t.Adi == "Biyokimya", t => t.AlisHesapPlani = hp = Diger(t.AlisHesapPlani, gider, kasa));
+            Assert.Equal(hp.ID, Satir<HizmetTuru>(f, t => t.Adi == "Biyokimya").AlisHesapPlani.ID);
+            f.Close();
+
+            f = Degistir<Hizmet>("Hizmetler", h => h.Adi == "Glukoz", h => h.HesapPlani = hp = Diger(h.HesapPlani, satis, kart));
+            Assert.Equal(hp.ID, Satir<Hizmet>(f, h => h.Adi == "Glukoz").HesapPlani.ID);
+            f.Close();
+
+            f = Degistir<CariHesap>("Cari Hesaplar", c => c.Adi == "Örnek Sigorta", c => c.HesapPlani = hp = Diger(c.HesapPlani, kurum, kart));
+            Assert.Equal(hp.ID, Satir<CariHesap>(f, c => c.Adi == "Örnek Sigorta").HesapPlani.ID);
+            f.Close();
+
+            f = Degistir<VezneKasa>("Vezne Kasaları", k => k.Adi == "Poliklinik Veznesi", k => k.HesapPlani = hp = Diger(k.HesapPlani, kasa, kart));
+            Assert.Equal(hp.ID, Satir<VezneKasa>(f, k => k.Adi == "Poliklinik Veznesi").HesapPlani.ID);
+            f.Close();
+
+            f = Degistir<PosCihazi>("Pos Cihazları", p => p.Adi == "Vezne POS", p => p.KasaHesapPlani = hp = Diger(p.KasaHesapPlani, kart, kasa));
+            Assert.Equal(hp.ID, Satir<PosCihazi>(f, p => p.Adi == "Vezne POS").KasaHesapPlani.ID);
+            f.Close();
+
+            string tip = null;
+            f = Degistir<TediyeTipi>("Tediye Tipleri", t => t.Adi == "Kırtasiye Gideri", t => t.TutarTipi = tip = t.TutarTipi == "A" ? "B" : "A");
+            Assert.Equal(tip, Satir<TediyeTipi>(f, t => t.Adi == "Kırtasiye Gideri").TutarTipi);
+            f.Close();
+
+            f = Degistir<TediyeFisi>("Tediye Fişleri", t => t.Aciklama == "Kırtasiye alımı", t => t.HesapPlani = hp = Diger(t.HesapPlani, gider, kasa));
+            Assert.Equal(hp.ID, Satir<TediyeFisi>(f, t => t.Aciklama == "Kırtasiye alımı").HesapPlani.ID);
+            f.Close();
+
+            // Staff: the earnings account on the staff row, and a new row in its group-account grid.
+            f = Menu("Personeller");
+            var personel = Satir<Personel>(f, p => p.Adi == "AYŞE");
+            Grid(f).DataSource.Position = Grid(f).DataSource.IndexOf(personel);
+            personel.HakedisHesabi = hp = Diger(personel.HakedisHesabi, Hesap("335"), Hesap("195"));
+            var eslesme = YeniSatir<PersHizTuruUstGrpHesPlani>(f, "zEditGridHizmetTuruUstGrubu");
+            eslesme.HizmetTuruUstGrubu = grubu;
+            eslesme.HesapPlani = gider;
+            Kaydet(f);
+            f.Close();
+            f = Menu("Personeller");
+            personel = Satir<Personel>(f, p => p.Adi == "AYŞE");
+            Assert.Equal(hp.ID, personel.HakedisHesabi.ID);
+            Assert.Contains(personel.HizmetTuruUstGrubuHesapPlanlari.Cast<PersHizTuruUstGrpHesPlani>(), e => e.HizmetTuruUstGrubu.Adi == grup && e.HesapPlani.ID == gider.ID);
+            f.Close();
+        }
+    }
+}
