@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Core.Model;
+using Core.Model.Db;
 using Core.Model.Exceptions;
 using CoreControls.Controls.Comm;
 using CoreControls.Controls.Grid;
@@ -51,9 +52,14 @@ namespace Tests
         }
 
         /// <summary>The Save command of the toolbar, which the grid's change turned on.</summary>
+        static ZCommand SaveKomutu(EditForm form)
+        {
+            return (ZCommand)typeof(EditForm).GetField("Save", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
         static void Kaydet(EditForm form)
         {
-            ZCommand kaydet = (ZCommand)typeof(EditForm).GetField("Save", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            ZCommand kaydet = SaveKomutu(form);
             Assert.False(kaydet.ReadOnly);
             kaydet.Exec();
             Assert.True(kaydet.ReadOnly);
@@ -143,6 +149,63 @@ namespace Tests
             personel = Satir<Personel>(f, p => p.Adi == "AYŞE");
             Assert.Equal(hp.ID, personel.HakedisHesabi.ID);
             Assert.Contains(personel.HizmetTuruUstGrubuHesapPlanlari.Cast<PersHizTuruUstGrpHesPlani>(), e => e.HizmetTuruUstGrubu.Adi == grup && e.HesapPlani.ID == gider.ID);
+            f.Close();
+        }
+
+        // A new group row whose required name is left empty is refused on Save; nothing is
+        // stored and Save stays on for another try.
+        [Fact]
+        public void UstGrup_AdsizSatirReddedilir()
+        {
+            EditForm f = Menu("Hizmet Türü Üst Grupları");
+            int once = Utility.Service.ReadCollection<HizmetTuruUstGrubu>(false, false).Count;
+            var yeni = YeniSatir<HizmetTuruUstGrubu>(f);
+            yeni.HesapPlani = Hesap("600.01");
+            yeni.AlisHesapPlani = Hesap("770");
+            var ex = Assert.Throws<NullException>(() => Kaydet(f));
+            Assert.Equal("Adını Boş Geçemezsiniz", ex.Source);
+            Assert.False(SaveKomutu(f).ReadOnly);
+            Assert.Equal(once, Utility.Service.ReadCollection<HizmetTuruUstGrubu>(false, false).Count);
+            f.Close();
+        }
+
+        // An account that has sub-accounts is refused (the rule of every definition that names an
+        // account): nothing is written and Save stays on.
+        [Fact]
+        public void HizmetTuru_AltHesabiOlanHesapReddedilir()
+        {
+            EditForm f = Menu("Hizmet Türleri");
+            var tur = Satir<HizmetTuru>(f, t => t.Adi == "Biyokimya");
+            long kayitli = tur.HesapPlani.ID;
+            tur.HesapPlani = Hesap("600");
+            try
+            {
+                var ex = Assert.Throws<NullException>(() => Kaydet(f));
+                Assert.Contains("Alt Hesaplat Mevcuttur", ex.Source);
+                Assert.False(SaveKomutu(f).ReadOnly);
+                Assert.Equal(kayitli, Convert.ToInt64(Service.RunCustomQueryScalar("SELECT HesapPlani_ID FROM HIZMET_TURU WHERE ADI = @adi", new DataParameterCollection("adi", "Biyokimya"))));
+            }
+            finally
+            {
+                // The service types are cached: the refused account stays in the shared entity until undone.
+                tur.Setting().GeriAl();
+                f.Close();
+            }
+        }
+
+        // A posted payment voucher takes no change in the grid: nothing turns Save on, and the
+        // grid opened again shows the stored account.
+        [Fact]
+        public void TediyeFisi_MuhasebelesmisDegistirilemez()
+        {
+            EditForm f = Menu("Tediye Fişleri");
+            var fis = Satir<TediyeFisi>(f, t => t.Aciklama == "Temizlik malzemesi");
+            var ex = Assert.Throws<NullException>(() => fis.HesapPlani = Hesap("100.01"));
+            Assert.Contains("Muhasebeleşmiş", ex.Source);
+            Assert.True(SaveKomutu(f).ReadOnly);
+            f.Close();
+            f = Menu("Tediye Fişleri");
+            Assert.Equal("770", Satir<TediyeFisi>(f, t => t.Aciklama == "Temizlik malzemesi").HesapPlani.Kodu);
             f.Close();
         }
     }
