@@ -52,12 +52,6 @@ namespace ZaltaRio
             get { return FenromexTools.Araclar; }
         }
 
-        /// <summary>The menu's forms open through FenromexTools.Araclar, which loads the entities and parameters once.</summary>
-        public override CoreControls.Tool Tool
-        {
-            get { return FenromexTools.Araclar; }
-        }
-
         #region Windows Form Designer generated code
 
         protected override void Dispose(bool disposing)

@@ -99,7 +99,7 @@ namespace CoreControls.Controls
         /// <summary>An entity list gives its BindingList; anything else is bound as it is.</summary>
         internal static object Bindable(object value)
         {
-            if (value is IEntityList)
+            if (value is IEntityList && !(value is IList))
             {
                 System.Reflection.PropertyInfo pi = value.GetType().GetProperty("BindingList");
                 if (pi != null)

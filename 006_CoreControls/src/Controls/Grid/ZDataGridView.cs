@@ -9,15 +9,20 @@ namespace CoreControls.Controls.Grid
 		/// <summary>
 		/// Mono's grid, told of a change of its list (a row added, a reset) that moves the list's
 		/// position onto the grid's new row, takes that move for the user entering the new row and
-		/// adds one more row; only the user's own entering of the new row adds one.
+		/// adds one more row, as it does moving onto the new-row line again while it adds the first row
+		/// of an empty list; only the user's own entering of the new row adds one.
 		/// </summary>
 		protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
 		{
 			ZEntitySource kaynak = DataSource as ZEntitySource;
-			if (kaynak != null && kaynak.ListeBildiriliyor)
+			if (satirEkleniyor || (kaynak != null && kaynak.ListeBildiriliyor))
 				return;
-			base.OnUserAddedRow(e);
+			satirEkleniyor = true;
+			try { base.OnUserAddedRow(e); }
+			finally { satirEkleniyor = false; }
 		}
+
+		bool satirEkleniyor;
 
 		protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
 		{
@@ -31,21 +36,6 @@ namespace CoreControls.Controls.Grid
                 // pass tries drawing again.
                 Invalidate();
 			}
-		}
-
-		bool satirEkleniyor;
-
-		/// <summary>
-		/// Mono's grid moves onto the new-row line again while it adds the first row of an empty
-		/// list, and would add a second, empty row; the row being added is the one.
-		/// </summary>
-		protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
-		{
-			if (satirEkleniyor)
-				return;
-			satirEkleniyor = true;
-			try { base.OnUserAddedRow(e); }
-			finally { satirEkleniyor = false; }
 		}
 	}
 }

@@ -490,16 +490,6 @@ namespace CoreControls.Controls.Grid
                 dataSource.DataSource = dataSource.DataSource;
         }
 
-        /// <summary>
-        /// Mono's grid binds its columns to the rows' properties only when its own DataSource is
-        /// set, so a new list in the source is handed to it again (else the cells stay empty).
-        /// </summary>
-        void dataSource_DataSourceChanged(object sender, EventArgs e)
-        {
-            dataGridViewControl.DataSource = null;
-            dataGridViewControl.DataSource = dataSource;
-        }
-
         void dataSource_ListChanged(object sender, ListChangedEventArgs e)
         {
             SubTotalsHesapla();
