@@ -4,7 +4,7 @@
 -- today, the official genders and a birth method.
 
 -- The AKBS transfer's own fields (AkbsAktarim: the file, the facility code, the sending program).
-ALTER TABLE [AkbsAktarim2008] ADD [Dosya] NVARCHAR(200) NULL, [TesisKodu] NVARCHAR(200) NULL,
+ALTER TABLE [AkbsAktarim2008] ADD [Dosya] NVARCHAR(MAX) NULL, [TesisKodu] NVARCHAR(200) NULL,
     [GonProg] NVARCHAR(200) NULL, [GonProgVer] NVARCHAR(200) NULL
 GO
 

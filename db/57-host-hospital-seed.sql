@@ -6,7 +6,7 @@ ALTER TABLE [AMELIYAT_FORM_AMELIYAT] ADD [AML_HIZMET_ID] INT NULL;
 GO
 
 -- Columns of entity properties written in the two-flag FieldSetting form (the list form), which
--- the tables left out: the forms 56, the SKRS institutions and lists, currencies, AKBS transfers,
+-- the tables left out (51-hospital-seed.sql adds the SKRS institutions' and AKBS transfers'): the forms 56, the SKRS lists, currencies,
 -- staff education.
 ALTER TABLE [FormElliAltiItem] ADD [FormElliAlti_ID] BIGINT NULL, [KadroYatakSayisi] DECIMAL(18,4) NULL, [MevcutYatakSayisi] DECIMAL(18,4) NULL,
     [PoliklinikSayisi] DECIMAL(18,4) NULL, [YatanHastaSayisi] DECIMAL(18,4) NULL, [UcretisizTaburcuSayisi] DECIMAL(18,4) NULL,
@@ -15,10 +15,8 @@ ALTER TABLE [FormElliAltiItem] ADD [FormElliAlti_ID] BIGINT NULL, [KadroYatakSay
     [KucukAmeliyatSayisi] DECIMAL(18,4) NULL, [OrtaAmeliyatSayisi] DECIMAL(18,4) NULL, [NormalDogumSayisi] DECIMAL(18,4) NULL,
     [MudahaleliDogumSayisi] DECIMAL(18,4) NULL;
 ALTER TABLE [FormElliAltiVerIki] ADD [Kurum] NVARCHAR(200) NULL, [Il] NVARCHAR(200) NULL, [Ilce] NVARCHAR(200) NULL, [Donem] NVARCHAR(200) NULL;
-ALTER TABLE [SkrsKurum] ADD [KurumTipi] NVARCHAR(200) NULL, [IlKodu] NVARCHAR(200) NULL, [IlceKodu] NVARCHAR(200) NULL;
 ALTER TABLE [SkrsListesi] ADD [ClassName] NVARCHAR(200) NULL;
 ALTER TABLE [DovizTipi2008] ADD [Kodu] NVARCHAR(200) NULL, [Kisaltmasi] NVARCHAR(200) NULL;
-ALTER TABLE [AkbsAktarim2008] ADD [Dosya] NVARCHAR(MAX) NULL, [TesisKodu] NVARCHAR(200) NULL, [GonProg] NVARCHAR(200) NULL, [GonProgVer] NVARCHAR(200) NULL;
 ALTER TABLE [PersonelEgitimDurumu] ADD [EgitimSeviyesi] INT NULL;
 GO
 
