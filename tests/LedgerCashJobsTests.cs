@@ -27,10 +27,14 @@ namespace Tests
             return (T)form.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
-        /// <summary>Types the text into the box inside the form's control of that name.</summary>
+        /// <summary>Types the text into the box inside the form's control of that name, as a user does:
+        /// the box takes the focus first (leaving it validates it; saving validates the one with the focus).</summary>
         static void Yaz(Form form, string alan, string metin)
         {
-            Controls(Alan<Control>(form, alan)).OfType<TextBoxBase>().First().Text = metin;
+            var kutu = Controls(Alan<Control>(form, alan)).OfType<TextBoxBase>().First();
+            kutu.Focus();
+            Assert.True(kutu.ContainsFocus, alan);
+            kutu.Text = metin;
         }
 
         /// <summary>Runs answer on the first open form that matches, once it is shown.</summary>
