@@ -137,7 +137,7 @@ namespace Tests
 
             // Staff: the earnings account on the staff row, and a new row in its group-account grid.
             f = Menu("Personeller");
-            var personel = Satir<Personel>(f, p => p.Adi == "AYŞE");
+            var personel = Satir<Personel>(f, p => p.Adi == "AYŞE" && p.Soyadi == "YILMAZ");
             Grid(f).DataSource.Position = Grid(f).DataSource.IndexOf(personel);
             personel.HakedisHesabi = hp = Diger(personel.HakedisHesabi, Hesap("335"), Hesap("195"));
             var eslesme = YeniSatir<PersHizTuruUstGrpHesPlani>(f, "zEditGridHizmetTuruUstGrubu");
@@ -146,7 +146,7 @@ namespace Tests
             Kaydet(f);
             f.Close();
             f = Menu("Personeller");
-            personel = Satir<Personel>(f, p => p.Adi == "AYŞE");
+            personel = Satir<Personel>(f, p => p.Adi == "AYŞE" && p.Soyadi == "YILMAZ");
             Assert.Equal(hp.ID, personel.HakedisHesabi.ID);
             Assert.Contains(personel.HizmetTuruUstGrubuHesapPlanlari.Cast<PersHizTuruUstGrpHesPlani>(), e => e.HizmetTuruUstGrubu.Adi == grup && e.HesapPlani.ID == gider.ID);
             f.Close();
