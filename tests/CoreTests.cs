@@ -104,6 +104,23 @@ namespace Tests
             Assert.Equal("770", Utility.Service.ReadEntity<HesapPlani>(id).Kodu);
         }
 
+        // The cache holds its records by weak reference: once those read are collected, the type's
+        // list is read whole again (M13's grids show every service type).
+        [Fact]
+        public void ReadCollection_CacheableListIsWholeAfterItsRecordsAreCollected()
+        {
+            int kayitli = Convert.ToInt32(Service.RunCustomQueryScalar("SELECT COUNT(*) FROM HIZMET_TURU", null));
+            Assert.Equal(kayitli, HizmetTurleri());
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Equal(kayitli, HizmetTurleri());
+        }
+
+        static int HizmetTurleri()
+        {
+            return Utility.Service.ReadCollection<HizmetTuru>(false, true).Count;
+        }
+
         // U17: the dynamic report lays itself out from its sections that have no parent section.
         [Fact]
         public void HPDinamikRapor_RootItemsAreTheSectionsWithoutAParent()

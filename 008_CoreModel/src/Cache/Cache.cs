@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 
 namespace Core.Model.Cache
@@ -66,9 +67,8 @@ namespace Core.Model.Cache
 
 
         /// <summary>
-        /// The first instance cached for an id is kept. A later instance with the same id is
-        /// ignored, even if the earlier one has been collected, until the entry is removed with
-        /// CacheSil or CacheTemizle.
+        /// The first instance cached for an id is kept while it lives. A later instance with the
+        /// same id is ignored, unless the earlier one has been collected.
         /// </summary>
         public static void CacheEkle(BaseEntity entity)
         {
@@ -84,18 +84,20 @@ namespace Core.Model.Cache
             }
             else
             {
-                if (!cacheDictionary[entityType].ContainsKey(entity.IdValue))
-                    cacheDictionary[entityType].Add(entity.IdValue, new WeakReferenceEntity<BaseEntity>(entity));
+                if (!cacheDictionary[entityType].ContainsKey(entity.IdValue) || !cacheDictionary[entityType][entity.IdValue].IsAlive)
+                    cacheDictionary[entityType][entity.IdValue] = new WeakReferenceEntity<BaseEntity>(entity);
             }
         }
 
 
         /// <summary>
-        /// A type counts as fully cached only when it has an entry explicitly set to true.
+        /// A type counts as fully cached only when it has an entry explicitly set to true and none
+        /// of its records has been collected since (the cached set is then no longer complete).
         /// </summary>
         internal static bool IsAllCached(Type entityType)
         {
-            return (allCachedList.ContainsKey(entityType.FullName) && allCachedList[entityType.FullName] == true);
+            return (allCachedList.ContainsKey(entityType.FullName) && allCachedList[entityType.FullName] == true)
+                && (!cacheDictionary.ContainsKey(entityType.FullName) || cacheDictionary[entityType.FullName].Values.All(e => e.IsAlive));
         }
 
         internal static void SetAllCached(Type entityType, bool allCached)
