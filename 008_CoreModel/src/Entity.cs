@@ -255,7 +255,8 @@ namespace Core.Model
 
         /// <summary>
         /// Emits "alias.DField as aliasName" for every registered alias. For example, alias T1 with
-        /// field ID on column ID gives "T1.ID as T1ID". Only custom classes skip lazy fields here.
+        /// field ID on column ID gives "T1.ID as T1ID". Only custom classes skip lazy fields here, except
+        /// lazy references, whose keys the reader keeps.
         /// </summary>
         internal override string GetSelectFieldScript(Dictionary<string, DataOku> tableAlias)
         {
@@ -279,7 +280,7 @@ namespace Core.Model
                 {
                     foreach (FieldSettingAttribute tableFieldSetting in tableField.Value.Entity.Setting().EntitySetting.DatabaseFieldsTableMap.Values)
                     {
-                        if (!tableFieldSetting.IsLazy)
+                        if (!tableFieldSetting.IsLazy || tableFieldSetting.IsEntity)
                         {
                             string tableColumnName = tableField.Key + "." + tableFieldSetting.DField;
                             ScriptString.Append(tableColumnName + " as " + tableField.Key + tableFieldSetting.Name);
