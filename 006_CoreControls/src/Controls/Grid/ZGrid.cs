@@ -52,12 +52,20 @@ namespace CoreControls.Controls.Grid
             dataGridViewControl.ColumnDisplayIndexChanged += delegate { LayoutColumnPanels(); };
             dataGridViewControl.Scroll += delegate { LayoutColumnPanels(); };
             dataGridViewControl.DataError += delegate(object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
-            // A column bound to a path through a reference ("AnaHesap.Adi") shows the value at its end.
+            // A column bound to a path through a reference ("AnaHesap.Adi") shows the value at its end;
+            // a path through an empty reference, or one the row lacks, an empty cell.
             dataGridViewControl.CellFormatting += delegate(object s, DataGridViewCellFormattingEventArgs e)
             {
                 string path = e.ColumnIndex < 0 ? null : dataGridViewControl.Columns[e.ColumnIndex].DataPropertyName;
-                if (e.RowIndex >= 0 && path != null && path.Contains(".") && dataGridViewControl.Rows[e.RowIndex].DataBoundItem != null)
-                    e.Value = Service.GetPropertyValue(dataGridViewControl.Rows[e.RowIndex].DataBoundItem, path);
+                if (e.RowIndex < 0 || path == null || !path.Contains(".") || dataGridViewControl.Rows[e.RowIndex].DataBoundItem == null)
+                    return;
+                object value = dataGridViewControl.Rows[e.RowIndex].DataBoundItem;
+                foreach (string ad in path.Split('.'))
+                {
+                    System.Reflection.PropertyInfo property = value == null ? null : value.GetType().GetProperty(ad);
+                    value = property == null ? null : property.GetValue(value, null);
+                }
+                e.Value = value;
             };
             Controls.Add(dataGridViewControl);
 
