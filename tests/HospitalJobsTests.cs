@@ -17,7 +17,7 @@ namespace Tests
     /// as the seed user; the hospital rows they show come from db/51-hospital-seed.sql.
     /// </summary>
     [Collection("ZaltaRio")]
-    public class HospitalJobsTests
+    public class HospitalJobsTests : IDisposable
     {
         static readonly string ek = (DateTime.Now.Ticks % 100000).ToString();
         static readonly System.Collections.Generic.List<string> mesajlar = new System.Collections.Generic.List<string>();
@@ -29,7 +29,7 @@ namespace Tests
         {
             Giris();
             mesajlar.Clear();
-            if (bekci != null) return;
+            if (bekci != null) { bekci.Start(); return; }
             bekci = new Timer { Interval = 200 };
             bekci.Tick += delegate
             {
@@ -42,6 +42,12 @@ namespace Tests
                 }
             };
             bekci.Start();
+        }
+
+        // The watch ends with each test: the other classes answer their own message boxes.
+        public void Dispose()
+        {
+            bekci.Stop();
         }
 
         static T AcikForm<T>() where T : Form
