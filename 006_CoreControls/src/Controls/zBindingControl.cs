@@ -272,21 +272,9 @@ namespace CoreControls.Controls
             
 
             this.DataBindings.Clear();
-            // Mono's binding context follows a path of one dot at most: a deeper path binds through
-            // a source for each part, that holds the part's value, renewed when the record moves.
-            BindingSource kaynak = DataSource;
-            string alan = FieldName;
-            while (alan.Contains(".") && FieldName.IndexOf('.') != FieldName.LastIndexOf('.'))
-            {
-                BindingSource ust = kaynak, alt = new BindingSource();
-                string ad = alan.Substring(0, alan.IndexOf('.'));
-                EventHandler yenile = delegate { alt.DataSource = ust.Current == null ? null : TypeDescriptor.GetProperties(ust.Current)[ad].GetValue(ust.Current); };
-                yenile(null, EventArgs.Empty);
-                ust.CurrentChanged += yenile;
-                kaynak = alt;
-                alan = alan.Substring(ad.Length + 1);
-            }
-            Binding dta=this.DataBindings.Add(BindPropertyName, kaynak, alan, true, DataSourceUpdateMode.OnValidation);
+            // A deeper path (DoktorTani.Teshis.Adi) binds through the source's own related
+            // sources, which Mono's binding context asks ZEntitySource for.
+            Binding dta=this.DataBindings.Add(BindPropertyName, DataSource, FieldName, true, DataSourceUpdateMode.OnValidation);
             // Parse and Format are relayed to BindParser and BindFormated subscribers, with this
             // control as sender.
             dta.Parse += new ConvertEventHandler(bind_Parse);
