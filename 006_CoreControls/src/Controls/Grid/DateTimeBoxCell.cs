@@ -19,8 +19,10 @@ namespace CoreControls.Controls.Grid
             int rowIndex, object initialFormattedValue,
             DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue,
-                dataGridViewCellStyle);
+            // Mono's text box cell puts a text box of its own in place of the editing control of this cell's EditType.
+            if (Type.GetType("Mono.Runtime") == null)
+                base.InitializeEditingControl(rowIndex, initialFormattedValue,
+                    dataGridViewCellStyle);
             // The owning column must be a ZDateTimeColumn. EditType makes the editing control a
             // DateTimeEditingControl. Without either, the next lines throw a
             // NullReferenceException.

@@ -119,7 +119,9 @@ namespace CoreControls.Controls.Grid
             EnumComboboxEditingControl ctrl = DataGridView.EditingControl as EnumComboboxEditingControl;
             try
             {
-                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                // Mono's text box cell puts a text box of its own in place of the editing control of this cell's EditType.
+                if (Type.GetType("Mono.Runtime") == null)
+                    base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
                 ctrl.FieldName = OwningColumn.DataPropertyName;
                 ctrl.EnumName = (OwningColumn as ZEnumComboBoxColumn).EnumName;
                 // The field and enum names are set before EndInit, and the cell value is selected

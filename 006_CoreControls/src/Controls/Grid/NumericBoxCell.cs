@@ -25,7 +25,9 @@ namespace CoreControls.Controls.Grid
             NumericBoxEditingControl editingControl = DataGridView.EditingControl as NumericBoxEditingControl;
             try
             {
-                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                // Mono's text box cell puts a text box of its own in place of the editing control of this cell's EditType.
+                if (Type.GetType("Mono.Runtime") == null)
+                    base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
                 if (this.Value != null)
                 {
                     editingControl.Text = this.Value.ToString();

@@ -55,7 +55,9 @@ namespace CoreControls.Controls.Grid
 
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // Mono's text box cell puts a text box of its own in place of the editing control of this cell's EditType.
+            if (Type.GetType("Mono.Runtime") == null)
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             // Cast relies on EditType returning SelectTextEditingControl.
             SelectTextEditingControl ctl = DataGridView.EditingControl as SelectTextEditingControl;
 

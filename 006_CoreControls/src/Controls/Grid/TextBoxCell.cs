@@ -30,7 +30,9 @@ namespace CoreControls.Controls.Grid
             
             try
             {
-                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                // Mono's text box cell puts a text box of its own in place of the editing control of this cell's EditType.
+                if (Type.GetType("Mono.Runtime") == null)
+                    base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
                 TextBoxEditingControl edit = this.DataGridView.EditingControl as TextBoxEditingControl;
                 ZTextBoxColumn col = this.OwningColumn as ZTextBoxColumn;
 

@@ -141,7 +141,9 @@ namespace CoreControls.Controls.Grid
             CurrencyBoxEditingControl cbe = this.DataGridView.EditingControl as CurrencyBoxEditingControl;
             try
             {
-                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                // Mono's text box cell puts a text box of its own in place of the editing control of this cell's EditType.
+                if (Type.GetType("Mono.Runtime") == null)
+                    base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
 
                 
                 cbe.NumericPrecision = 20;
