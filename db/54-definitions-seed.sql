@@ -19,7 +19,8 @@ INSERT INTO [ANLASMALI_KURUM] ([KURUM_ADI], [IPTAL_FLG], [HESAP_PLANI_ID])
 SELECT N'Örnek Sigorta', N'H', h.[ID] FROM [HesapPlani2008] h WHERE h.[Kodu] = N'120.01';
 GO
 
-INSERT INTO [PERSONEL] ([ADI], [SOYADI], [TC_NO], [GOREV_DISINDA], [MAAS_TUTARI]) VALUES (N'AYŞE', N'YILMAZ', N'10000000146', N'H', 30000);
+-- A number that the identity register of stubs/kps does not hold (U12 takes that person's number for a new card).
+INSERT INTO [PERSONEL] ([ADI], [SOYADI], [TC_NO], [GOREV_DISINDA], [MAAS_TUTARI]) VALUES (N'AYŞE', N'YILMAZ', N'10000000214', N'H', 30000);
 GO
 
 INSERT INTO [VEZNE_KASA] ([ADI], [PARA_TESLIM_ALIR], [IPTAL_FLG]) VALUES (N'Poliklinik Veznesi', N'H', N'H');
