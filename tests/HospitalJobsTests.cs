@@ -17,19 +17,20 @@ namespace Tests
     /// as the seed user; the hospital rows they show come from db/51-hospital-seed.sql.
     /// </summary>
     [Collection("ZaltaRio")]
-    public class HospitalJobsTests
+    public class HospitalJobsTests : IDisposable
     {
         static readonly string ek = (DateTime.Now.Ticks % 100000).ToString();
         static readonly System.Collections.Generic.List<string> mesajlar = new System.Collections.Generic.List<string>();
         static Timer bekci;
 
         // A message box (or the error dialog) would wait for an answer: it is closed (Cancel) and its
-        // text kept, so the test that did not expect it fails instead of waiting.
+        // text kept, so the test that did not expect it fails instead of waiting. Only while this
+        // class's tests run: the other classes answer their dialogs themselves.
         public HospitalJobsTests()
         {
             Giris();
             mesajlar.Clear();
-            if (bekci != null) return;
+            if (bekci != null) { bekci.Start(); return; }
             bekci = new Timer { Interval = 200 };
             bekci.Tick += delegate
             {
@@ -42,6 +43,11 @@ namespace Tests
                 }
             };
             bekci.Start();
+        }
+
+        public void Dispose()
+        {
+            bekci.Stop();
         }
 
         static T AcikForm<T>() where T : Form
