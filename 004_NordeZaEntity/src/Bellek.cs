@@ -127,9 +127,8 @@ namespace NordeZa.Entity
         #region getGrubunDigerYetkileri
         static int kullaniciGrupId = 0;
         /// <summary>
-        /// Set by SetLoginSettings, else read at first use; GrubunDigerYetkileri reads the field, so it
-        /// must be positive before that is first read. Changing it later does not reload the rights
-        /// already cached.
+        /// Set by SetLoginSettings, else read at first use. Changing it later does not reload the
+        /// rights already cached.
         /// </summary>
         public static int KullaniciGrupId
         {
@@ -157,7 +156,7 @@ namespace NordeZa.Entity
                 {
                     // Zero or a negative id means the id was never set; reading rights without it
                     // would match no group.
-                    if (kullaniciGrupId <= 0)
+                    if (KullaniciGrupId <= 0)
                         throw new NullException("Kullanıcı'nın Grup ID si Set Edilmemiş. ");
 
                     grubunDigerYetkileri = Service.ReadEntity<GrupDigerYetki>(new Filtre("GrupId", FiltreTipleri.Esit, kullaniciGrupId), false);

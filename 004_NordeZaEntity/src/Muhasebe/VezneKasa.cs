@@ -175,6 +175,15 @@ namespace NordeZa.Entity.Muhasebe
             }
 	    }
         /// <summary>
+        /// A new desk starts not cancelled, as the desk list (IptalFlg "H") reads them.
+        /// </summary>
+        public override void SetDefaultValues()
+        {
+            base.SetDefaultValues();
+            IptalFlg = "H";
+        }
+
+        /// <summary>
         /// Cash desks can never be deleted; every delete is stopped here with an exception.
         /// </summary>
         public override void DeleteBefore()
