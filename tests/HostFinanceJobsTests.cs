@@ -38,7 +38,9 @@ namespace Tests
             timer.Tick += delegate
             {
                 Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !acik.Contains(f));
-                if (form == null) return;
+                // A dialog closed but still modal has not handed its answer back yet (its ShowDialog
+                // has not returned): the next one waits for the code that takes the answer.
+                if (form == null || acik.Any(f => f.Modal && !f.Visible)) return;
                 acik.Add(form);
                 if (sira >= cevaplar.Length)
                 {
