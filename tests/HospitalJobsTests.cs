@@ -24,7 +24,8 @@ namespace Tests
         static Timer bekci;
 
         // A message box (or the error dialog) would wait for an answer: it is closed (Cancel) and its
-        // text kept, so the test that did not expect it fails instead of waiting.
+        // text kept, so the test that did not expect it fails instead of waiting. Only while this
+        // class's tests run: the other classes answer their dialogs themselves.
         public HospitalJobsTests()
         {
             Giris();
@@ -44,7 +45,6 @@ namespace Tests
             bekci.Start();
         }
 
-        // The watch ends with each test: the other classes answer their own message boxes.
         public void Dispose()
         {
             bekci.Stop();
