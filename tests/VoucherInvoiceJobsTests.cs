@@ -37,7 +37,7 @@ namespace Tests
         /// Runs the action and answers the dialogs it opens as a user does: a question with Yes, a
         /// message with OK, the input box with the given text, the file dialog with the given path.
         /// </summary>
-        static void Yanitla(string girdi, Action eylem, DialogResult cevap = DialogResult.Yes)
+        internal static void Yanitla(string girdi, Action eylem, DialogResult cevap = DialogResult.Yes)
         {
             var zamanlayici = new Timer { Interval = 100 };
             zamanlayici.Tick += delegate
@@ -64,7 +64,7 @@ namespace Tests
             finally { zamanlayici.Stop(); }
         }
 
-        static T Alan<T>(object nesne, string ad, Type tip = null)
+        internal static T Alan<T>(object nesne, string ad, Type tip = null)
         {
             return (T)(tip ?? nesne.GetType()).GetField(ad, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(nesne);
         }

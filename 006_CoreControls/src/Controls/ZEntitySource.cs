@@ -117,7 +117,7 @@ namespace CoreControls.Controls
         /// </summary>
         public override CurrencyManager GetRelatedCurrencyManager(string dataMember)
         {
-            if (string.IsNullOrEmpty(dataMember) || (dataMember.IndexOf('.') < 0 && GetItemProperties(null).Find(dataMember, true) != null))
+            if (string.IsNullOrEmpty(dataMember) || (dataMember.IndexOf('.') < 0 && base.GetItemProperties(null).Find(dataMember, true) != null))
                 return base.GetRelatedCurrencyManager(dataMember);
             return Kaynak(dataMember).CurrencyManager;
         }
@@ -133,10 +133,8 @@ namespace CoreControls.Controls
             BindingSource ust = nokta < 0 ? this : Kaynak(yol.Substring(0, nokta));
             string ad = yol.Substring(nokta + 1);
             PropertyDescriptor alan = ust.GetItemProperties(null).Find(ad, true);
-            if (alan == null && ust.List != null)
-                foreach (Type arayuz in ust.List.GetType().GetInterfaces())
-                    if (arayuz.IsGenericType && arayuz.GetGenericTypeDefinition() == typeof(System.Collections.Generic.IList<>))
-                        alan = TypeDescriptor.GetProperties(arayuz.GetGenericArguments()[0]).Find(ad, true);
+            if (alan == null && OgeTipi(ust.List) != null)
+                alan = TypeDescriptor.GetProperties(OgeTipi(ust.List)).Find(ad, true);
             if (alan == null)
                 throw new ArgumentException("dataMember", yol);
             kaynak = new BindingSource();
@@ -150,6 +148,28 @@ namespace CoreControls.Controls
             yenile(ust, EventArgs.Empty);
             iliskiliKaynaklar[yol] = kaynak;
             return kaynak;
+        }
+
+        /// <summary>
+        /// Mono sees no item properties on an empty list that is not a typed list (an entity list):
+        /// a grid's columns were bound to no field, and what was typed into the first row's cells
+        /// reached no entity. They are the properties of the list's item type.
+        /// </summary>
+        public override PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+        {
+            PropertyDescriptorCollection alanlar = base.GetItemProperties(listAccessors);
+            if (alanlar.Count > 0 || (listAccessors != null && listAccessors.Length > 0) || OgeTipi(List) == null)
+                return alanlar;
+            return TypeDescriptor.GetProperties(OgeTipi(List));
+        }
+
+        static Type OgeTipi(IList liste)
+        {
+            if (liste != null)
+                foreach (Type arayuz in liste.GetType().GetInterfaces())
+                    if (arayuz.IsGenericType && arayuz.GetGenericTypeDefinition() == typeof(System.Collections.Generic.IList<>))
+                        return arayuz.GetGenericArguments()[0];
+            return null;
         }
 
         /// <summary>

@@ -24,6 +24,34 @@ namespace CoreControls.Controls.Grid
 
 		bool satirEkleniyor;
 
+		static readonly bool mono = Type.GetType("Mono.Runtime") != null;
+		bool yeniSatirBitti;
+
+		/// <summary>
+		/// Mono, ending an edit in the row begun last, moves on to a new-row line and begins one more
+		/// row there, and in doing so takes the row just edited out again, as it was not ended in the
+		/// list: the row is ended in the list and the current cell stays in it.
+		/// </summary>
+		protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+		{
+			base.OnCellEndEdit(e);
+			ZEntitySource kaynak = DataSource as ZEntitySource;
+			if (mono && kaynak != null && e.RowIndex == NewRowIndex)
+			{
+				kaynak.EndEdit();
+				yeniSatirBitti = true;
+			}
+		}
+
+		protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+		{
+			bool bitti = yeniSatirBitti;
+			yeniSatirBitti = false;
+			if (bitti && rowIndex == NewRowIndex)
+				return false;
+			return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+		}
+
 		protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
 		{
 			try
