@@ -228,6 +228,10 @@ namespace Tests
             Assert.Equal(40m, bulunan.NakitTutar);
             Assert.Equal("770", bulunan.HesapPlani.Kodu);
             liste.Close();
+            // The desk's closing refuses a payment without a payment type (this form has no box for
+            // one): the voucher is cancelled, so that the desk's later closings (M12) can be posted.
+            bulunan.IptalFlg = "E";
+            bulunan.Setting().Update();
         }
 
         // U3: the day screen closes the user's open desk: the closing takes the desk's open

@@ -341,7 +341,7 @@ namespace NordeZa.Entity.Muhasebe
                     {
                         // For a transfer-type payment, the slip's account is forced to the target
                         // till's account. The transfer is found by its source payment slip.
-                        if (tediye.TediyeTipi.KasaTransferTipi.Trim() == "E")
+                        if ((tediye.TediyeTipi.KasaTransferTipi ?? "").Trim() == "E")
                         {
                             Filtre filtre = new Filtre("KaynakTediyeFisi", FiltreTipleri.Esit, tediye);
                             VezneKasaTransfer transfer = Utility.Service.ReadEntity<VezneKasaTransfer>(filtre);
