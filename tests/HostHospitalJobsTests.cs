@@ -22,11 +22,15 @@ namespace Tests
         static void Cevapla<T>(Action<T> cevap) where T : Form
         {
             var timer = new Timer { Interval = 100 };
+            bool cevaplandi = false;
             timer.Tick += delegate
             {
                 T form = Application.OpenForms.OfType<T>().LastOrDefault();
+                // The timer ticks on until the answered dialog is gone: Mono's modal loop notices a
+                // dialog disposed under it only when a message comes.
+                if (cevaplandi) { if (form == null) timer.Stop(); return; }
                 if (form == null || !form.Visible) return;
-                timer.Stop();
+                cevaplandi = true;
                 cevap(form);
             };
             timer.Start();
