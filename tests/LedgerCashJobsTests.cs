@@ -195,6 +195,9 @@ namespace Tests
         /// <summary>A cash payment from the user's desk (account 770), as the payment forms store it.</summary>
         static TediyeFisi Odeme(decimal tutar, string tediyeTipi)
         {
+            // The desk is closed first, so that the closing made after this payment holds it alone,
+            // not the payments the other jobs left open on the same desk.
+            Service.CreateEntity<NordeZa.Entity.Fenromex.KasaEditFormSingleEntity>(true).KasayiKapat();
             var tediye = Service.CreateEntity<TediyeFisi>();
             tediye.TediyeFisTipi = NordeZa.MuhasebeTediyeFisiTipi.Diğer;
             tediye.TediyeTipi = Core.Model.Utility.Service.ReadCollection<TediyeTipi>(new Filtre("Adi", FiltreTipleri.Esit, tediyeTipi), false, false).GetEntity<TediyeTipi>(0);
