@@ -34,14 +34,16 @@ namespace Tests
             int sira = 0;
             var beklenmeyen = new System.Collections.Generic.List<string>();
             var acik = Application.OpenForms.Cast<Form>().ToList();
+            var cevaplanan = new System.Collections.Generic.List<Form>();
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += delegate
             {
                 Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !acik.Contains(f));
                 // A dialog closed but still modal has not handed its answer back yet (its ShowDialog
                 // has not returned): the next one waits for the code that takes the answer.
-                if (form == null || acik.Any(f => f.Modal && !f.Visible)) return;
+                if (form == null || cevaplanan.Any(f => f.Modal && !f.Visible)) return;
                 acik.Add(form);
+                cevaplanan.Add(form);
                 if (sira >= cevaplar.Length)
                 {
                     // A dialog no answer was given for is answered No; it is an error unless it is
