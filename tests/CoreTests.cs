@@ -109,6 +109,8 @@ namespace Tests
         [Fact]
         public void ReadCollection_CacheableListIsWholeAfterItsRecordsAreCollected()
         {
+            // Rows other parts wrote past this cache (the hospital's own data layer) are read afresh.
+            Core.Model.Cache.Cache.CleareCache<HizmetTuru>();
             int kayitli = Convert.ToInt32(Service.RunCustomQueryScalar("SELECT COUNT(*) FROM HIZMET_TURU", null));
             Assert.Equal(kayitli, HizmetTurleri());
             GC.Collect();
