@@ -94,7 +94,8 @@ namespace Tests
             item.PerformClick();
         }
 
-        static IEnumerable<T> Controls<T>(Control parent) where T : Control
+        /// <summary>Every control under parent (at any depth) of type T; the test classes find boxes, grids and reports with it.</summary>
+        internal static IEnumerable<T> Controls<T>(Control parent) where T : Control
         {
             foreach (Control c in parent.Controls)
             {

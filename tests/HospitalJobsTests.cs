@@ -112,7 +112,7 @@ namespace Tests
         // Types into the edit form's box bound to the field, as a user does.
         static void Yaz(Control form, string alan, object deger)
         {
-            var kutu = Kontroller(form).OfType<CoreControls.Controls.zBindingControl>().Single(k => k.FieldName == alan);
+            var kutu = CoreControlsTests.Controls<Control>(form).OfType<CoreControls.Controls.zBindingControl>().Single(k => k.FieldName == alan);
             kutu.Focus();
             Assert.True(kutu.ContainsFocus, alan);
             if (kutu is CoreControls.Controls.ZNumericTextBox)
@@ -126,7 +126,7 @@ namespace Tests
         // Opens the box's picker as its button does and picks the row that the test names.
         static void Sec(Control form, string alan, Func<BaseEntity, bool> satir)
         {
-            var kutu = Kontroller(form).OfType<CoreControls.Controls.ZSelectedTextBox>().Single(k => k.FieldName == alan);
+            var kutu = CoreControlsTests.Controls<Control>(form).OfType<CoreControls.Controls.ZSelectedTextBox>().Single(k => k.FieldName == alan);
             var zaman = new Timer { Interval = 200 };
             zaman.Tick += delegate
             {
@@ -152,16 +152,6 @@ namespace Tests
             kutu.Focus();
             Assert.True(kutu.ContainsFocus, alan);
             kutu.RunSelectAction();
-        }
-
-        static System.Collections.Generic.IEnumerable<Control> Kontroller(Control ust)
-        {
-            foreach (Control c in ust.Controls)
-            {
-                yield return c;
-                foreach (Control alt in Kontroller(c))
-                    yield return alt;
-            }
         }
 
         // M5: an institution without its web-service user is refused; a full one is stored and listed.
@@ -203,7 +193,7 @@ namespace Tests
             Sec(duzenle, "DogumuYaptiranDr", e => Service.GetPropertyValue(e, "Adi").ToString() == "Mehmet");
             var ex = Assert.Throws<NullException>(() => Calistir(duzenle, "Kaydet"));
             Assert.Contains("Annesini", ex.Source);
-            var anne = Kontroller(duzenle).OfType<CoreControls.Controls.ZSelectedTextBox>().Single(k => k.FieldName == "Anne");
+            var anne = CoreControlsTests.Controls<Control>(duzenle).OfType<CoreControls.Controls.ZSelectedTextBox>().Single(k => k.FieldName == "Anne");
             anne.Focus();
             anne.SelectedValue = Core.Model.Utility.Service.ReadEntity<Hasta>(new Filtre("TCKimlikNo", FiltreTipleri.Esit, "10000000146"));
             Calistir(duzenle, "Kaydet");
@@ -226,7 +216,7 @@ namespace Tests
         {
             var form = Ac<EditForm>("ZaltaRio.Forms.Akbs.AkbsEditForm");
             var aktarim = (AkbsAktarim)form.CurrentEntity;
-            var izgara = Kontroller(form).OfType<CoreControls.Controls.Grid.ZEditGrid>().Single().DataGridViewControl;
+            var izgara = CoreControlsTests.Controls<Control>(form).OfType<CoreControls.Controls.Grid.ZEditGrid>().Single().DataGridViewControl;
             izgara.CurrentCell = izgara.Rows[izgara.NewRowIndex].Cells[0]; // a line begun in the grid
             var akbs = aktarim.Aktarilacaklar.Cast<Akbs>().Last();
             var hasta = Core.Model.Utility.Service.ReadEntity<Hasta>(new Filtre("TCKimlikNo", FiltreTipleri.Esit, "10000000146"));

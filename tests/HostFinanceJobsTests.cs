@@ -123,18 +123,7 @@ namespace Tests
 
         static System.Collections.Generic.IEnumerable<CoreControls.Controls.zBindingControl> Kutular(Control ust)
         {
-            return Kutular<CoreControls.Controls.zBindingControl>(ust);
-        }
-
-        static System.Collections.Generic.IEnumerable<T> Kutular<T>(Control ust) where T : Control
-        {
-            foreach (Control c in ust.Controls)
-            {
-                if (c is T)
-                    yield return (T)c;
-                foreach (var k in Kutular<T>(c))
-                    yield return k;
-            }
+            return CoreControlsTests.Controls<CoreControls.Controls.zBindingControl>(ust);
         }
 
         /// <summary>The desk's currency, its rate (1) and the amount in it, entered where the desk
@@ -315,7 +304,7 @@ namespace Tests
             var foy = Application.OpenForms.OfType<ZaltaRio.Forms.Muhasebe.Tanimlama.Kasa.KasaExtreViewForm>().Last();
             Application.DoEvents();
             ZaltaRioTests.Calistir(foy, "zCommandGoster_Execute", foy, EventArgs.Empty);
-            var rapor = Kutular<Microsoft.Reporting.WinForms.ReportViewer>(foy).Single();
+            var rapor = CoreControlsTests.Controls<Microsoft.Reporting.WinForms.ReportViewer>(foy).Single();
             var satirlar = ((BindingSource)rapor.LocalReport.DataSources.Cast<Microsoft.Reporting.WinForms.ReportDataSource>().Single().Value).List.Cast<BankaCariHesapViewItem>();
             Assert.Contains(satirlar, r => r.Aciklama == "Açılış" && r.Tutar == 300m && r.BakiyeTutari == 300m);
             foy.Close();
@@ -359,7 +348,7 @@ namespace Tests
                 f =>
                 {
                     ZaltaRioTests.Calistir(f, "zCommandGoster_Execute", f, EventArgs.Empty);
-                    var rapor = Kutular<Microsoft.Reporting.WinForms.ReportViewer>(f).Single();
+                    var rapor = CoreControlsTests.Controls<Microsoft.Reporting.WinForms.ReportViewer>(f).Single();
                     var satirlar = ((BindingSource)rapor.LocalReport.DataSources.Cast<Microsoft.Reporting.WinForms.ReportDataSource>().Single().Value).List.Cast<BankaCariHesapViewItem>();
                     Assert.Contains(satirlar, r => r.Aciklama == "Havale girişi" && r.Tutar == 1500m && r.BakiyeTutari == 1500m);
                 });
@@ -430,7 +419,7 @@ namespace Tests
                 f =>
                 {
                     ZaltaRioTests.Calistir(f, "zCommandGoster_Execute", f, EventArgs.Empty);
-                    var rapor = Kutular<Microsoft.Reporting.WinForms.ReportViewer>(f).Single();
+                    var rapor = CoreControlsTests.Controls<Microsoft.Reporting.WinForms.ReportViewer>(f).Single();
                     var satirlar = ((BindingSource)rapor.LocalReport.DataSources.Cast<Microsoft.Reporting.WinForms.ReportDataSource>().Single().Value).List.Cast<BankaCariHesapViewItem>();
                     Assert.Contains(satirlar, r => r.Aciklama == "Devir" && r.Tutar == 800m && r.BakiyeTutari == 800m);
                 });
@@ -439,7 +428,7 @@ namespace Tests
 
         static void Sec(ListForm liste, BaseEntity kayit)
         {
-            var grid = Kutular<DataGridView>(liste.zGrid).First();
+            var grid = CoreControlsTests.Controls<DataGridView>(liste.zGrid).First();
             grid.ClearSelection();
             foreach (DataGridViewRow satir in grid.Rows)
                 if (satir.DataBoundItem == kayit)
@@ -463,7 +452,7 @@ namespace Tests
                 Yanit(DialogResult.Yes),
                 f =>
                 {
-                    Kutular<CoreControls.Controls.ZTextBox>(f).Single().Text = no;
+                    CoreControlsTests.Controls<CoreControls.Controls.ZTextBox>(f).Single().Text = no;
                     ZaltaRioTests.Calistir(f, "buttonOk_Click", f, EventArgs.Empty);
                 },
                 Yanit(DialogResult.OK));
@@ -488,7 +477,7 @@ namespace Tests
             Dialoglarla(() => ZaltaRioTests.Calistir(liste, "zCommandTopluVadeDegistir_Execute", liste, EventArgs.Empty),
                 f =>
                 {
-                    Kutular<CoreControls.Controls.ZTextBox>(f).Single().Text = gun.ToString();
+                    CoreControlsTests.Controls<CoreControls.Controls.ZTextBox>(f).Single().Text = gun.ToString();
                     ZaltaRioTests.Calistir(f, "buttonOk_Click", f, EventArgs.Empty);
                 });
             Assert.Equal(gun, Core.Model.Utility.Service.ReadEntity<AlisFatura>(5501L, true, false, null).VadeGun);

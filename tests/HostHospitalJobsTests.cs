@@ -45,7 +45,7 @@ namespace Tests
                 Form kutu = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
                 if (kutu == null) return;
                 timer.Stop();
-                mesaj(string.Join(" ", Kontroller(kutu).Select(c => c.Text)) + " " + kutu.Text);
+                mesaj(string.Join(" ", CoreControlsTests.Controls<Control>(kutu).Select(c => c.Text)) + " " + kutu.Text);
                 kutu.Close();
             };
             timer.Start();
@@ -240,8 +240,8 @@ namespace Tests
             {
                 try
                 {
-                    Kontroller(form).OfType<CoreControls.Controls.ZRadioButton>().Single(r => r.Text == "Hayır").Checked = true;
-                    Kontroller(form).OfType<GroupBox>().Single().Controls.OfType<CoreControls.Controls.ZTextBox>().Single().Text = aciklama;
+                    CoreControlsTests.Controls<Control>(form).OfType<CoreControls.Controls.ZRadioButton>().Single(r => r.Text == "Hayır").Checked = true;
+                    CoreControlsTests.Controls<Control>(form).OfType<GroupBox>().Single().Controls.OfType<CoreControls.Controls.ZTextBox>().Single().Text = aciklama;
                     form.ValidateChildren();
                     if (aciklama == "")
                         red = Record.Exception(() => Komut(form, "zCommandSaveClose").Exec());
@@ -272,16 +272,6 @@ namespace Tests
         static CoreControls.Controls.Comm.ZCommand Komut(EditForm form, string ad)
         {
             return (CoreControls.Controls.Comm.ZCommand)typeof(EditForm).GetField(ad, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
-        }
-
-        static System.Collections.Generic.IEnumerable<Control> Kontroller(Control ust)
-        {
-            foreach (Control c in ust.Controls)
-            {
-                yield return c;
-                foreach (Control alt in Kontroller(c))
-                    yield return alt;
-            }
         }
 
         // U24: the general parameters: the hospital's name and the GSS switch entered on the host's

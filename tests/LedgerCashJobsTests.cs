@@ -31,7 +31,7 @@ namespace Tests
         /// the box takes the focus first (leaving it validates it; saving validates the one with the focus).</summary>
         static void Yaz(Form form, string alan, string metin)
         {
-            var kutu = Controls(Alan<Control>(form, alan)).OfType<TextBoxBase>().First();
+            var kutu = CoreControlsTests.Controls<Control>(Alan<Control>(form, alan)).OfType<TextBoxBase>().First();
             kutu.Focus();
             Assert.True(kutu.ContainsFocus, alan);
             kutu.Text = metin;
@@ -143,7 +143,7 @@ namespace Tests
             DataGridView raporSatirlari = null;
             Gosterilince(f => f is CoreControls.Forms.ReportViewer.ZReportViewer, rapor =>
             {
-                raporSatirlari = Controls(rapor).OfType<DataGridView>().Single(g => g.Name == "NordeZa_Entity_Muhasebe_Raporlama_RaporYevmiye");
+                raporSatirlari = CoreControlsTests.Controls<Control>(rapor).OfType<DataGridView>().Single(g => g.Name == "NordeZa_Entity_Muhasebe_Raporlama_RaporYevmiye");
                 Assert.Equal(fis.Aciklama, raporSatirlari.Rows[0].Cells["Aciklama"].Value);
                 Assert.Equal(1, raporSatirlari.Rows.Count);
                 rapor.Close();
@@ -280,14 +280,5 @@ namespace Tests
             tediye.Setting().Update(null);
         }
 
-        static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control alt in Controls(c))
-                    yield return alt;
-            }
-        }
     }
 }
