@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CoreControls.Controls.Grid;
 using CoreControls.Forms;
@@ -13,24 +15,62 @@ namespace Tests
     [Collection("ZaltaRio")]
     public class VoucherEntryTests
     {
-        // The first line of a new voucher: its account picked in the new line's account cell.
+        // The first line of a new voucher typed into its cells, keys handed on as Mono does: key-down,
+        // its character and key-up to the control with the focus. The account code keeps the key that
+        // began the edit and its pick makes the line, the text and the amount keep all their keys, and
+        // validating the form, as saving does, takes what is typed.
         [Fact]
-        public void MuhasebeFisi_IlkSatirinHesabiHucredeGirilir()
+        public void MuhasebeFisi_SatirHucrelerineYazilanTuslarKalir()
         {
             var liste = Ac<ListForm>("ZaltaRio.Forms.Muhasebe.MuhasebeFisiListForm");
             liste.Ekle();
             Application.DoEvents();
             var duzenle = Application.OpenForms.OfType<ZaltaRio.Forms.Muhasebe.MuhasebeFisiEditForm>().Last();
-            var dgv = Alan<ZEditGrid>(duzenle, "zEditGridMuhasebeFisleri").DataGridViewControl;
+            var grid = Alan<ZEditGrid>(duzenle, "zEditGridMuhasebeFisleri");
+            var dgv = grid.DataGridViewControl;
+            dgv.Focus();
             dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells["HesapPlaniClm"];
-            Assert.True(dgv.BeginEdit(true));
+            Yaz(dgv, "120");
+            Assert.Equal("120", dgv.EditingControl.Text);
             ((SelectTextEditingControl)dgv.EditingControl).SelectedValue =
                 Core.Model.Utility.Service.ReadEntity<HesapPlani>(new Core.Model.Filtre("Kodu", Core.Model.FiltreTipleri.Esit, "120 02"), true);
             Assert.True(dgv.EndEdit());
             var satir = Assert.Single(duzenle.CurrentEntity.Satirlar.Cast<MuhasebeFisiSatiri>());
             Assert.Equal("120 02", satir.HesapPlani.Kodu);
+            dgv.Focus();
+            dgv.CurrentCell = dgv.Rows[0].Cells["AciklamaClm"];
+            Yaz(dgv, "deneme");
+            dgv.Focus();
+            dgv.CurrentCell = dgv.Rows[0].Cells["BorcTutariClm"];
+            Yaz(dgv, "150");
+            Assert.True(duzenle.Validate(true));
+            Assert.Equal("Deneme", satir.Aciklama);
+            Assert.Equal(150m, satir.BorcTutari);
+            // Enter moves onto the new-row line; a click within that line adds no second line, and
+            // cancelling the line begun there takes that line out, not the one before it.
+            Yaz(dgv, "\r");
+            dgv.CurrentCell = dgv.Rows[1].Cells["HesapPlaniClm"];
+            Assert.Equal(2, grid.DataSource.Count);
+            grid.DataSource.CancelEdit();
+            Assert.Same(satir, Assert.Single(duzenle.CurrentEntity.Satirlar.Cast<MuhasebeFisiSatiri>()));
             Yanitla(null, () => duzenle.Close(), DialogResult.No);
             liste.Close();
+        }
+
+        static void Yaz(Control grid, string tuslar)
+        {
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (char c in tuslar)
+            {
+                Control odak = CoreControlsTests.Controls<Control>(grid).FirstOrDefault(k => k.Focused) ?? grid;
+                foreach (int mesaj in new[] { 0x0100, 0x0102, 0x0101 }) // WM_KEYDOWN, WM_CHAR, WM_KEYUP
+                {
+                    var m = Message.Create(odak.Handle, mesaj, (IntPtr)(mesaj == 0x0102 ? c : char.ToUpperInvariant(c)), IntPtr.Zero);
+                    if (!odak.PreProcessMessage(ref m))
+                        wndProc.Invoke(odak, new object[] { m });
+                }
+                Application.DoEvents();
+            }
         }
     }
 }

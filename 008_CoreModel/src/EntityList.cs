@@ -830,8 +830,7 @@ namespace Core.Model
             // with the list, as Ekle has it; a row begun empty counts once it changes.
             if (entity.IsNull && entity.Setting().ChangeState == ChangeState.Changed && !virtulaList)
                 this.ChangeState = ChangeState.Changed;
-            // Always returns 0, not the real position of the item.
-            return 0;
+            return mainList.Count - 1;
         }
 
         void EntityList_DataChangeState(object sender, EventArgs e)

@@ -126,7 +126,8 @@ namespace CoreControls.Forms
 
         /// <summary>
         /// Writes what was typed into the box that has the focus to its entity, as Windows' Validate
-        /// does; Mono's validates only a control that loses the focus, so there its bindings are written.
+        /// does; Mono's validates only a control that loses the focus, so there its bindings are written
+        /// and a grid's cell being edited is ended.
         /// </summary>
         public new bool Validate(bool checkAutoValidate)
         {
@@ -136,6 +137,9 @@ namespace CoreControls.Forms
                 List<Control> zincir = new List<Control>();
                 for (Control c = ActiveControl; c != null; c = c is ContainerControl ? ((ContainerControl)c).ActiveControl : null)
                     zincir.Insert(0, c);
+                for (Control c = zincir.Count > 0 ? zincir[0] : null; c != null; c = c.Parent)
+                    if (c is DataGridView)
+                        ((DataGridView)c).EndEdit();
                 foreach (Control c in zincir)
                     foreach (Binding b in c.DataBindings)
                         b.WriteValue();

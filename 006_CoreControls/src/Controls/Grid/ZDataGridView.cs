@@ -10,12 +10,13 @@ namespace CoreControls.Controls.Grid
 		/// Mono's grid, told of a change of its list (a row added, a reset) that moves the list's
 		/// position onto the grid's new row, takes that move for the user entering the new row and
 		/// adds one more row, as it does moving onto the new-row line again while it adds the first row
-		/// of an empty list; only the user's own entering of the new row adds one.
+		/// of an empty list, and as it does moving within the new-row line that already stands for the
+		/// row added there; only the user's own entering of the new row adds one.
 		/// </summary>
 		protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
 		{
 			ZEntitySource kaynak = DataSource as ZEntitySource;
-			if (satirEkleniyor || (kaynak != null && kaynak.ListeBildiriliyor))
+			if (satirEkleniyor || (kaynak != null && (kaynak.ListeBildiriliyor || kaynak.Count > e.Row.Index)))
 				return;
 			satirEkleniyor = true;
 			try { base.OnUserAddedRow(e); }
@@ -50,6 +51,22 @@ namespace CoreControls.Controls.Grid
 			if (bitti && rowIndex == NewRowIndex)
 				return false;
 			return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+		}
+
+		/// <summary>
+		/// Mono's grid keeps the focus while a cell is edited and gives the editor its value once more
+		/// after the cell has placed the caret: the editor takes the focus and places its caret again.
+		/// </summary>
+		public override bool BeginEdit(bool selectAll)
+		{
+			bool basladi = base.BeginEdit(selectAll);
+			IDataGridViewEditingControl editor = EditingControl as IDataGridViewEditingControl;
+			if (mono && basladi && Focused && editor != null)
+			{
+				EditingControl.Focus();
+				editor.PrepareEditingControlForEdit(selectAll);
+			}
+			return basladi;
 		}
 
 		protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
