@@ -17,8 +17,9 @@ namespace Tests
     {
         // The first line of a new voucher typed into its cells, keys handed on as Mono does: key-down,
         // its character and key-up to the control with the focus. The account code keeps the key that
-        // began the edit and its pick makes the line, the text and the amount keep all their keys, and
-        // validating the form, as saving does, takes what is typed.
+        // began the edit and its pick makes the line, Tab passes the account's read-only name on to the
+        // text, the text and the amount keep all their keys, and validating the form, as saving does,
+        // takes what is typed.
         [Fact]
         public void MuhasebeFisi_SatirHucrelerineYazilanTuslarKalir()
         {
@@ -38,7 +39,8 @@ namespace Tests
             var satir = Assert.Single(duzenle.CurrentEntity.Satirlar.Cast<MuhasebeFisiSatiri>());
             Assert.Equal("120 02", satir.HesapPlani.Kodu);
             dgv.Focus();
-            dgv.CurrentCell = dgv.Rows[0].Cells["AciklamaClm"];
+            Yaz(dgv, "\t");
+            Assert.Equal("AciklamaClm", dgv.CurrentCell.OwningColumn.Name);
             Yaz(dgv, "deneme");
             dgv.Focus();
             dgv.CurrentCell = dgv.Rows[0].Cells["BorcTutariClm"];

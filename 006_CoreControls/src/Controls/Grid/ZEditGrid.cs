@@ -46,7 +46,25 @@ namespace CoreControls.Controls.Grid
             {
                 DataGridViewControl.EditingControlShowing += DataGridViewControl_EditingControlShowing;
                 CellMouseDoubleClick += ZEditGrid_CellMouseDoubleClick;
+                DataGridViewControl.CellEnter += DataGridViewControl_CellEnter;
             }
+        }
+
+        /// <summary>
+        /// With ReadonlyCellSelectNextCell a read-only cell, once entered, passes the current cell on
+        /// to the next writable column of its row.
+        /// </summary>
+        void DataGridViewControl_CellEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            if (!readonlyCellSelectNextCell || e.RowIndex < 0 || !DataGridViewControl[e.ColumnIndex, e.RowIndex].ReadOnly)
+                return;
+            DataGridViewColumn kolon = DataGridViewControl.Columns[e.ColumnIndex], sonraki = null;
+            foreach (DataGridViewColumn c in DataGridViewControl.Columns)
+                if (c.Visible && !c.ReadOnly && c.DisplayIndex > kolon.DisplayIndex && (sonraki == null || c.DisplayIndex < sonraki.DisplayIndex))
+                    sonraki = c;
+            DataGridViewRow satir = DataGridViewControl.Rows[e.RowIndex];
+            if (sonraki != null)
+                BeginInvoke((MethodInvoker)delegate { DataGridViewControl.CurrentCell = satir.Cells[sonraki.Index]; });
         }
 
         /// <summary>
