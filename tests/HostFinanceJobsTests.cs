@@ -152,6 +152,15 @@ namespace Tests
             }
         }
 
+        /// <summary>Runs the list's Yenile and gives the rows it has read again.</summary>
+        static System.Collections.Generic.List<T> Yenile<T>(ListForm liste)
+        {
+            var onceki = liste.zGrid.DataSource.List;
+            ZaltaRioTests.Calistir(liste, "Yenile");
+            Bekle(() => liste.zGrid.DataSource.List != onceki);
+            return liste.zGrid.DataSource.List.Cast<T>().ToList();
+        }
+
         static string Yeni(string ad) { return ad + " " + DateTime.Now.Ticks % 1000000; }
 
         // U1: a receipt of the "other" kind entered on its own screen is stored and found by the search;
@@ -294,10 +303,7 @@ namespace Tests
             hareket.BorcTutari = 300;
             hareket.Setting().Update();
 
-            var onceki = liste.zGrid.DataSource.List;
-            ZaltaRioTests.Calistir(liste, "Yenile");
-            Bekle(() => liste.zGrid.DataSource.List != onceki);
-            var kayitlar = liste.zGrid.DataSource.List.Cast<VezneKasa>().ToList();
+            var kayitlar = Yenile<VezneKasa>(liste);
             Assert.Equal(300m, kayitlar.Single(k => k.ID == kasa.ID).BakiyeTutari);
             liste.zGrid.DataSource.Position = kayitlar.FindIndex(k => k.ID == kasa.ID);
             ZaltaRioTests.Calistir(liste, "zCommandHareketFoyu_Execute", liste, EventArgs.Empty);
@@ -338,10 +344,7 @@ namespace Tests
             hareket.BorcTutari = 1500;
             hareket.Setting().Update();
 
-            var onceki = liste.zGrid.DataSource.List;
-            ZaltaRioTests.Calistir(liste, "Yenile");
-            Bekle(() => liste.zGrid.DataSource.List != onceki);
-            var kayitlar = liste.zGrid.DataSource.List.Cast<NordeZa.Entity.Muhasebe.Banka>().ToList();
+            var kayitlar = Yenile<NordeZa.Entity.Muhasebe.Banka>(liste);
             Assert.Equal(1500m, kayitlar.Single(b => b.ID == banka.ID).BakiyeTutari);
             liste.zGrid.DataSource.Position = kayitlar.FindIndex(b => b.ID == banka.ID);
             Dialoglarla(() => ZaltaRioTests.Calistir(liste, "zCommandHesapExtresi_Execute", liste, EventArgs.Empty),
@@ -375,10 +378,7 @@ namespace Tests
             Dialoglarla(form.Close);
             Assert.True(kurum.ID > 0);
 
-            var onceki = liste.zGrid.DataSource.List;
-            ZaltaRioTests.Calistir(liste, "Yenile");
-            Bekle(() => liste.zGrid.DataSource.List != onceki);
-            var bulunan = liste.zGrid.DataSource.List.Cast<CariHesap>().Single(k => k.ID == kurum.ID);
+            var bulunan = Yenile<CariHesap>(liste).Single(k => k.ID == kurum.ID);
             Assert.Equal(ad, bulunan.Adi);
             Assert.Equal("120.01", bulunan.HesapPlani.Kodu);
             liste.Close();
@@ -409,10 +409,7 @@ namespace Tests
             hareket.AlacakTutari = 800;
             hareket.Setting().Update();
 
-            var onceki = liste.zGrid.DataSource.List;
-            ZaltaRioTests.Calistir(liste, "Yenile");
-            Bekle(() => liste.zGrid.DataSource.List != onceki);
-            var kayitlar = liste.zGrid.DataSource.List.Cast<SaticiFirma>().ToList();
+            var kayitlar = Yenile<SaticiFirma>(liste);
             Assert.Equal(800m, kayitlar.Single(k => k.ID == firma.ID).BakiyeTutari);
             liste.zGrid.DataSource.Position = kayitlar.FindIndex(k => k.ID == firma.ID);
             Dialoglarla(() => ZaltaRioTests.Calistir(liste, "zCommandExtre_Execute", liste, EventArgs.Empty),

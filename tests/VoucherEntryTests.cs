@@ -7,7 +7,6 @@ using CoreControls.Forms;
 using NordeZa.Entity.Muhasebe;
 using Xunit;
 using static Tests.VoucherInvoiceJobsTests;
-using static Tests.ZaltaRioTests;
 
 namespace Tests
 {
@@ -23,10 +22,8 @@ namespace Tests
         [Fact]
         public void MuhasebeFisi_SatirHucrelerineYazilanTuslarKalir()
         {
-            var liste = Ac<ListForm>("ZaltaRio.Forms.Muhasebe.MuhasebeFisiListForm");
-            liste.Ekle();
-            Application.DoEvents();
-            var duzenle = Application.OpenForms.OfType<ZaltaRio.Forms.Muhasebe.MuhasebeFisiEditForm>().Last();
+            ListForm liste;
+            var duzenle = FisEkle(out liste);
             var grid = Alan<ZEditGrid>(duzenle, "zEditGridMuhasebeFisleri");
             var dgv = grid.DataGridViewControl;
             dgv.Focus();

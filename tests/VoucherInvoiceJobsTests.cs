@@ -69,6 +69,15 @@ namespace Tests
             return (T)(tip ?? nesne.GetType()).GetField(ad, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(nesne);
         }
 
+        /// <summary>The voucher list opened as its menu item opens it, and the edit form its Ekle shows.</summary>
+        internal static ZaltaRio.Forms.Muhasebe.MuhasebeFisiEditForm FisEkle(out ListForm liste)
+        {
+            liste = Ac<ListForm>("ZaltaRio.Forms.Muhasebe.MuhasebeFisiListForm");
+            liste.Ekle();
+            Application.DoEvents();
+            return Application.OpenForms.OfType<ZaltaRio.Forms.Muhasebe.MuhasebeFisiEditForm>().Last();
+        }
+
         static EntityList<MuhasebeFisi> Fisler(string siraNo)
         {
             return Core.Model.Utility.Service.ReadCollection<MuhasebeFisi>(new Filtre("SiraNo", FiltreTipleri.Esit, siraNo), false, false);
@@ -80,10 +89,8 @@ namespace Tests
         [Fact]
         public void MuhasebeFisi_KaydedilirBulunurAktarilirNumaralanirGeriAlinir()
         {
-            var liste = Ac<ListForm>("ZaltaRio.Forms.Muhasebe.MuhasebeFisiListForm");
-            liste.Ekle();
-            Application.DoEvents();
-            var duzenle = Application.OpenForms.OfType<ZaltaRio.Forms.Muhasebe.MuhasebeFisiEditForm>().Last();
+            ListForm liste;
+            var duzenle = FisEkle(out liste);
             var fis = duzenle.CurrentEntity;
             string siraNo = fis.SiraNo;
             fis.Aciklama = "Test fişi " + siraNo;
