@@ -73,11 +73,11 @@ namespace Tests
         }
 
         // The form with an examination (520030, 45.50 in the stand-in's SUT list), a blood count
-        // (900210, 12.40) and a diagnosis, its follow-up taken and the form closed.
-        HastaForm TakipliKapaliForm()
+        // (900210, 12.40) or the item given, and a diagnosis, its follow-up taken and the form closed.
+        HastaForm TakipliKapaliForm(string sutKodu = "900210", MedulaİşlemTipi islemTipi = MedulaİşlemTipi.tahlilBilgileri)
         {
             var form = SgkFormu();
-            Kalem(form, "900210", MedulaİşlemTipi.tahlilBilgileri);
+            Kalem(form, sutKodu, islemTipi);
             var teshis = Ekle(new Teshisler { Kod = "J06.9", TeshisAdi = "Akut üst solunum yolu enfeksiyonu " + ek });
             Ekle(new DoktorTani { FormID = form.FormID, TeshisID = teshis.TeshisId, TanıTipi = TanıTipi.Kesin_Tanı, BirincilTani = EvetHayir.Evet, IptalFlg = EvetHayirInt.Hayir });
             new HastaKabulIslemleri(form.FormID, userInfo).hastaKabul(false);
@@ -149,6 +149,19 @@ namespace Tests
             Assert.Contains(Kalemler(form.FormID), k => k.GssTutar == 12.40m);
             var hata = Assert.Throws<UyariException>(() => servis.FaturaKayit(form.FormID, DateTime.Today));
             Assert.Contains("Zaten Kesilmiş", hata.Message);
+        }
+
+        [Fact]
+        public void F4_F5_Kapali_formun_radyoloji_kalemi_gonderilir_ve_faturalanir()
+        {
+            // A chest X-ray (801010, 21.00): its kind is longer than 20 characters.
+            var form = TakipliKapaliForm("801010", MedulaİşlemTipi.tetkikveRadyolojiBilgileri);
+            new HizmetKayit(form.FormID, 0, userInfo).MedulayaGonder();
+
+            var fatura = new ServFaturaKayitIslemleri(userInfo).FaturaKayit(form.FormID, DateTime.Today);
+
+            Assert.Equal(66.50, fatura.faturaDetaylari[0].takipToplamTutar, 2);
+            Assert.Contains(Kalemler(form.FormID), k => k.GssTutar == 21.00m && !string.IsNullOrEmpty(k.GssIslemSiraNo));
         }
     
         [Fact]
