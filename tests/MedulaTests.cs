@@ -256,6 +256,14 @@ namespace Tests
         }
     
         [Fact]
+        public void F9_Sevk_bolumu_eklenince_anahtarini_alir()
+        {
+            var bolum = Ekle(new SevkBolum { GssKodu = 1600, BolumAdi = "Kardiyoloji " + ek });
+
+            Assert.Contains(ServHizmet.GetSevkBolumleri(), b => b.BolumID == bolum.BolumID && b.BolumAdi == bolum.BolumAdi);
+        }
+    
+        [Fact]
         public void F10_Takip_aramasi_hastanin_formunu_bulur_teshisler_hizmetten_gelir()
         {
             var form = TakipliForm();
