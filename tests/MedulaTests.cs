@@ -210,7 +210,7 @@ namespace Tests
         }
     
         [Fact]
-        public void F8_Is_goremezlik_raporu_kaydedilir_takip_numarasi_ve_kisiyle_okunur()
+        public void F8_Is_goremezlik_raporu_kaydedilir_takip_numarasi_ve_kisiyle_okunur_ikinci_kez_gonderilmez()
         {
             var form = TakipliForm();
             var rapor = Ekle(new RaporBilgisi
@@ -233,6 +233,8 @@ namespace Tests
             var servis = new ServIsGoremezlik(userInfo);
             Assert.Equal(raporTakipNo, servis.RaporGetir(raporTakipNo, "0").isgoremezlikRaporArr[0].raporBilgisi.raporTakipNo);
             Assert.Contains(servis.MevcutRaporGetir("10000000146").isgoremezlikRaporArr, r => r.raporBilgisi.raporTakipNo == raporTakipNo);
+            var hata = Assert.Throws<UyariException>(() => new RaporIslemleri(form.FormID, rapor.RaporID, userInfo).MedulayaGonder());
+            Assert.Contains("Zaten Medulaya Kaydedilmiş", hata.Message);
         }
     
         [Fact]

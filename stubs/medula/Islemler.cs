@@ -228,6 +228,11 @@ public class Islemler
             if ((a.Sabit ?? Deger(istek, a.Istek)) is string deger) Yaz(kayit, a.Kayit, deger);
         if (islem.Secenek.TryGetValue("ic", out var ic))
             foreach (var d in kayit.Descendants(ic).ToList()) d.SetElementValue(numara, no);
+        if (islem.Secenek.TryGetValue("sira", out var sira))
+        {
+            var s = sira.Split('>');
+            Yaz(kayit, s[0], depo.Kayitlar(islem.Koleksiyon).Count(r => Deger(r, s[1]) == Deger(kayit, s[1])).ToString());
+        }
         if (islem.Secenek.TryGetValue("cikti", out var liste))
             kayit.Add(new XElement(islem.Koleksiyon + "Cikti", islem.Koleksiyon + " " + no + ": " + string.Join(" ",
                 kayit.Elements(liste).Select(e => string.Join("/", e.Elements().Select(d => d.Value))))));
