@@ -297,6 +297,19 @@ namespace Tests
             Assert.Equal("CALRAREX Mesajı: Hasta Bilgisi Bulunamadı", ex.Message);
         }
 
+        // S4: the özlük message of form 9101 goes under the form's own protocol number, also as the first
+        // message of a process (the header's protocol number still empty).
+        [Fact]
+        public void HastaOzlukMsvsGonderim_SendsUnderTheFormsProtocolNumber()
+        {
+            Veritabani();
+            string protokolNo = YeniProtokolNo(9101, 1);
+            Header.ProtokolNo = "";
+            var result = MsvsGonderim.HastaOzlukMsvsGonderim(9101, "");
+            Assert.True(result.isSuccess, result.errorMessage);
+            Assert.Equal(protokolNo, XDocument.Parse(result.GidenXml).Descendants(Hl7 + "ClinicalDocument").Single().Element(Hl7 + "id").Attribute("extension").Value);
+        }
+
         static string SolriRaUrl(string name)
         {
             return "http://127.0.0.1:18091/" + name;

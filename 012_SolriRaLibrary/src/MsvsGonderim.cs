@@ -706,6 +706,7 @@ namespace SolriRa.Library
                 tumMsvsHiv.FormID = FormID;
 
                 SolriRaMsvs.GenelBilgiler(tumMsvsHiv);
+                Header.ProtokolNo = SolriRaMsvs.ProtokolNoGetirMSVS(FormID, 1);
 
                 Guid secondguid = Guid.NewGuid();
                 string mesaj_id = secondguid.ToString();
@@ -883,6 +884,7 @@ namespace SolriRa.Library
             tumOlumMsvs.FormID = FormID;
 
             SolriRaMsvs.GenelBilgiler(tumOlumMsvs);
+            Header.ProtokolNo = SolriRaMsvs.ProtokolNoGetirMSVS(FormID, 1);
             Guid secondguid = Guid.NewGuid();
 
             string mesaj_id = secondguid.ToString();
@@ -999,6 +1001,7 @@ namespace SolriRa.Library
             tumHastaOzlukMsvs.FormID = FormID;
 
             SolriRaMsvs.GenelBilgiler(tumHastaOzlukMsvs);
+            Header.ProtokolNo = SolriRaMsvs.ProtokolNoGetirMSVS(FormID, 1);
             Guid secondguid = Guid.NewGuid();
 
             string mesaj_id = secondguid.ToString();
