@@ -310,6 +310,17 @@ namespace Tests
             Assert.Equal(protokolNo, XDocument.Parse(result.GidenXml).Descendants(Hl7 + "ClinicalDocument").Single().Element(Hl7 + "id").Attribute("extension").Value);
         }
 
+        // S6 on a visit without a prescription, an invoice or a lab result (the inpatient stay 9102): the
+        // packages are built without those parts.
+        [Fact]
+        public void Paketler_LeaveOutWhatTheVisitDoesNotHave()
+        {
+            Veritabani();
+            Assert.Empty(XDocument.Parse(MuayeneKayit.PaketOlustur("SYS-9102", 9102)).Descendants("HASTA_RECETE_BILGILERI"));
+            Assert.Empty(XDocument.Parse(FaturaKayit.PaketOlustur("SYS-9102", 9102)).Descendants("HASTA_FATURA_BILGILERI"));
+            Assert.Empty(XDocument.Parse(LabSonucKayit.PaketOlustur("SYS-9102", 9102)).Descendants("TETKIK_BILGISI"));
+        }
+
         static string SolriRaUrl(string name)
         {
             return "http://127.0.0.1:18091/" + name;

@@ -400,13 +400,12 @@ namespace SolriRa.Library
 
             faturaKayitBilgisi faturainfo = new faturaKayitBilgisi();
 
-            // With no rows, the object keeps its defaults: DateTime.MinValue for the date, null
-            // strings, and a null IslemBilgileri.
-            if (dt != null && dt.Rows.Count > 0)
+            // With no rows, or no invoice header row (TARIH NULL), the object keeps its defaults:
+            // DateTime.MinValue for the date, null strings, and a null IslemBilgileri.
+            if (dt != null && dt.Rows.Count > 0 && dt.Rows[0]["TARIH"] != DBNull.Value)
             {
                 // Header values are taken from the first row only, since the join gives every row
-                // the same header when there is one. A NULL TARIH turns into an empty string here,
-                // and Convert.ToDateTime throws FormatException on it.
+                // the same header when there is one.
                 faturainfo.FaturaTarihi = Convert.ToDateTime(dt.Rows[0]["TARIH"].ToString());
                 faturainfo.faturaTeslimNo = dt.Rows[0]["GSS_TESLIM_NO"].ToString();
                 faturainfo.faturaTutari = dt.Rows[0]["GSS_TOPLAM_TUTAR"].ToString();

@@ -86,6 +86,15 @@ namespace SolriRa.Library.Paketler
             //fatura bilgisi çekiliyor
             faturaKayitBilgisi FaturaKayit = SolriRaMsvs.SysFaturaKayitBilgisiDoldur(FormID);
 
+            // A form without an invoice (no IslemBilgileri) gets the package without its invoice
+            // block: WriteEndDocument closes recordData and SYSMessage.
+            if (FaturaKayit.IslemBilgileri == null)
+            {
+                writer.WriteEndDocument();
+                writer.Close();
+                return w.ToString();
+            }
+
             writer.WriteStartElement("HASTA_FATURA_BILGILERI");
 
             writer.WriteStartElement("FATURA_TARIHI");

@@ -12,8 +12,8 @@ namespace SolriRa.Library.Paketler
 
         /// <summary>
         /// Builds one lab-result message for a follow-up number and form, returned as indented XML
-        /// text. Every sample-level field comes from the first result row, so the form must yield
-        /// at least one row or indexing throws.
+        /// text. Every sample-level field comes from the first result row; a form without one gets
+        /// no TETKIK_BILGISI.
         /// </summary>
         public static string PaketOlustur(string SYSTakipNo, int FormID)
         {
@@ -76,6 +76,15 @@ namespace SolriRa.Library.Paketler
 
             writer.WriteStartElement("TETKIK_SONUC_BILGILERI");
             SolriRa.Entity.TetkikSonuc ts = SolriRaMsvs.msvsTetkikSonucDoldur(FormID);
+
+            // A form without a lab result (ts is null) gets the package without TETKIK_BILGISI:
+            // WriteEndDocument closes TETKIK_SONUC_BILGILERI, recordData and SYSMessage.
+            if (ts == null)
+            {
+                writer.WriteEndDocument();
+                writer.Close();
+                return strWriter.ToString();
+            }
 
             writer.WriteStartElement("TETKIK_BILGISI");
             // The sample ID fills both the reference number and the sample number.

@@ -111,9 +111,9 @@ namespace SolriRa.Library.Paketler
 
             SolriRa.Entity.Recete rct = SolriRaMsvs.msvsReceteDoldur(FormID);
 
-            // The prescription block is left out entirely when the form has no prescriptions,
-            // rather than sent empty.
-            if (rct.ReceteBilgiler.Count() > 0)
+            // The prescription block is left out entirely when the form has no prescriptions
+            // (rct is null then), rather than sent empty.
+            if (rct != null && rct.ReceteBilgiler.Count() > 0)
             {
                 writer.WriteStartElement("HASTA_RECETE_BILGILERI");
 
