@@ -2,13 +2,17 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using Fenromex.DBLayer;
 using Fenromex.DBLayer.Queries;
 using Fenromex.Hastane.Entities;
 using Fenromex.Helper;
+using SolriRa.Entity.MuayeneMsvs;
+using SolriRa.Library;
 
 namespace Fenromex.Example
 {
@@ -18,11 +22,16 @@ namespace Fenromex.Example
     ///                                                 (HastaKabulIslemleri:FormID, HizmetKayit:FormID:ItemID, ...)
     /// Fenromex.Example Ekle Entity Özellik=Değer ...  a new row (Hasta, HastaForm, HastaFormItem, ...); prints it with its key
     /// Fenromex.Example Liste Entity [KOLON=Değer ...] the rows of an entity
-    /// The user is FENROMEX_USER (default "ornek"); the database is the "Fenromex" connection string.
+    /// Fenromex.Example MuayeneSorgula FormID         the Sağlık.NET query of the form's sent exam (S5)
+    /// Servis is also a class of the KPS client (009, K1) or of the Sağlık.NET library (012 with its
+    /// entities, S4 and S6: MsvsGonderim, HastaKayit, MuayeneKayit, ...).
+    /// The user is FENROMEX_USER (default "ornek"); the database is the "Fenromex" connection string,
+    /// for the Sağlık.NET library too (DbConnect, as 005's LoginService sets it).
     /// </summary>
     public static class Program
     {
         static readonly Assembly Hastane = typeof(HastaForm).Assembly;
+        static readonly Assembly[] Kutuphaneler = { Hastane, Assembly.Load("MernisKamu"), Assembly.Load("SolriRaLibrary"), Assembly.Load("SolriRa.Entity") };
 
         public static int Main(string[] args)
         {
@@ -32,6 +41,8 @@ namespace Fenromex.Example
                 return 2;
             }
             Database.SetDefaultConnectionString(ConfigurationManager.ConnectionStrings["Fenromex"].ConnectionString);
+            var baglanti = new SqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["Fenromex"].ConnectionString);
+            DbConnect.Connet(baglanti.DataSource, baglanti.InitialCatalog, baglanti.UserID, baglanti.Password);
             var userInfo = new UserInfo(Environment.GetEnvironmentVariable("FENROMEX_USER") ?? "ornek", "");
             try
             {
@@ -39,6 +50,8 @@ namespace Fenromex.Example
                     Yaz(Ekle(args[1], args.Skip(2).ToArray()));
                 else if (args[0] == "Liste")
                     Yaz(Liste(args[1], args.Skip(2).ToArray()));
+                else if (args[0] == "MuayeneSorgula")
+                    Yaz(MuayeneSorgula(int.Parse(args[1])));
                 else
                     Yaz(Cagir(userInfo, args[0], args[1], args.Skip(2).ToArray()));
                 return 0;
@@ -58,7 +71,7 @@ namespace Fenromex.Example
         public static object Cagir(UserInfo userInfo, string servis, string metot, string[] degerler)
         {
             string[] sinif = servis.Split(':');
-            Type type = Hastane.GetTypes().First(t => t.Name == sinif[0] && t.IsClass);
+            Type type = Kutuphaneler.SelectMany(a => a.GetTypes()).First(t => t.Name == sinif[0] && t.IsClass);
             MethodInfo method;
             object[] parametreler;
             // A single object parameter (Hizmet, TarifeSorguGiris, ...) is written as Alan=Değer ...
@@ -80,11 +93,25 @@ namespace Fenromex.Example
             object servisNesnesi = null;
             if (!method.IsStatic)
             {
-                ConstructorInfo ctor = type.GetConstructors().First(c => c.GetParameters().Length == sinif.Length);
+                // The user goes last; a class without one (the KPS client) is made without values.
+                ConstructorInfo ctor = type.GetConstructors().FirstOrDefault(c => c.GetParameters().Length == sinif.Length
+                    && c.GetParameters().Last().ParameterType == typeof(UserInfo)) ?? type.GetConstructor(Type.EmptyTypes);
                 servisNesnesi = ctor.Invoke(ctor.GetParameters().Select((p, i) => i < sinif.Length - 1 ? Cevir(sinif[i + 1], p.ParameterType) : userInfo).ToArray());
             }
             object sonuc = method.Invoke(servisNesnesi, parametreler);
             return method.ReturnType == typeof(void) ? "Tamam" : sonuc;
+        }
+
+        /// <summary>
+        /// The query of the exam the form was sent as, filled from the form as MsvsGonderim.MuayeneMsvsSil
+        /// fills its withdrawal: the patient, the doctor, the clinic and the outpatient protocol number.
+        /// </summary>
+        public static object MuayeneSorgula(int formID)
+        {
+            SolriRaMsvs.HeaderDoldur();
+            var sorgu = new MuayeneSorgula { hasta = SolriRaMsvs.msvsHastaDoldur(formID), hekimKimlikNo = SolriRaMsvs.doktorTcNoGonder(formID),
+                poliklinik = SolriRaMsvs.msvsMuayeneDoldur(formID).Poliklinik, protokolNo = SolriRaMsvs.ProtokolNoGetirMSVS(formID, 1) };
+            return sorgu.SendToWebService();
         }
 
         public static object Ekle(string entity, string[] ozellikler)
@@ -151,6 +178,9 @@ namespace Fenromex.Example
                 .Concat(sonuc.GetType().GetFields().Where(f => basit(f.FieldType))
                 .Select(f => f.Name + "=" + Convert.ToString(f.GetValue(sonuc), CultureInfo.InvariantCulture)));
             Console.WriteLine(sonuc.GetType().Name + " " + string.Join(" ", degerler));
+            // A service's result of a data contract (the KPS answer's Sonuc) is printed below it.
+            foreach (PropertyInfo p in sonuc.GetType().GetProperties().Where(p => p.PropertyType.IsDefined(typeof(DataContractAttribute), false)))
+                Yaz(p.GetValue(sonuc, null));
         }
     }
 }
