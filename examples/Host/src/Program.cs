@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Security;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using IxdeRio;
 using IxdeRio.Genel;
@@ -15,7 +16,8 @@ namespace Host
 {
     /// <summary>
     /// Does the hospital program's part: logs in through LoginService with the database of App.config,
-    /// then makes the facade call named on the command line and prints what it returns.
+    /// then makes the facade call named on the command line and prints what it returns. The MSVS
+    /// messages the facades build it sends, as the hospital program does, and prints the answer.
     ///   Host ShowForm|OpenWindowForm FormAdı
     ///   Host MuayeneMsvsGonderim|YatanHastaGonderim FormID [GitmeyecekMsvler] [Update]
     ///   Host MuayeneMsvsSil|YatanmMsvsSil FormID
@@ -51,16 +53,16 @@ namespace Host
                     new FenromexAppliationService().OpenWindowForm(degerler[0]);
                     break;
                 case "MuayeneMsvsGonderim":
-                    Yaz(new SolriRaService().MuayeneMsvsGonderim(int.Parse(degerler[0]), degerler.Length > 1 ? degerler[1] : ""));
+                    Gonder(new SolriRaService().MuayeneMsvsGonderim(int.Parse(degerler[0]), degerler.Length > 1 ? degerler[1] : ""), "SolriRa.Entity", "WSMuayene");
                     break;
                 case "YatanHastaGonderim":
-                    Yaz(new SolriRaService().YatanHastaGonderim(int.Parse(degerler[0]), degerler.Length > 1 ? degerler[1] : "", degerler.Length > 2 ? int.Parse(degerler[2]) : 0));
+                    Gonder(new SolriRaService().YatanHastaGonderim(int.Parse(degerler[0]), degerler.Length > 1 ? degerler[1] : "", degerler.Length > 2 ? int.Parse(degerler[2]) : 0), "SolriRa.Library", "WSYatanHasta");
                     break;
                 case "MuayeneMsvsSil":
-                    Yaz(new SolriRaService().MuayeneMsvsSil(int.Parse(degerler[0])));
+                    Gonder(new SolriRaService().MuayeneMsvsSil(int.Parse(degerler[0])), "SolriRa.Entity", "WSMuayene");
                     break;
                 case "YatanmMsvsSil":
-                    Yaz(new SolriRaService().YatanmMsvsSil(int.Parse(degerler[0])));
+                    Gonder(new SolriRaService().YatanmMsvsSil(int.Parse(degerler[0])), "SolriRa.Library", "WSYatanHasta");
                     break;
                 case "UnZip":
                     Yaz(new ZipService().UnZip(degerler[0], degerler[1]));
@@ -109,6 +111,24 @@ namespace Host
             object[] parametreler = method.GetParameters().Select((p, i) => Convert.ChangeType(degerler[i], p.ParameterType)).ToArray();
             object sonuc = method.Invoke(null, parametreler);
             return method.ReturnType == typeof(void) ? "Tamam" : sonuc;
+        }
+
+        /// <summary>
+        /// Prints what the facade built and sends the message it hands back (GidenXml, when the library
+        /// has not sent it itself: no DonenXml) to the Sağlık.NET address of the library's setting
+        /// (applicationSettings of App.config), then prints the service's answer.
+        /// </summary>
+        static void Gonder(SolriRaResult sonuc, string kutuphane, string servis)
+        {
+            Yaz(sonuc);
+            if (string.IsNullOrEmpty(sonuc.GidenXml) || !string.IsNullOrEmpty(sonuc.DonenXml))
+                return;
+            var ayarlar = (ClientSettingsSection)ConfigurationManager.GetSection("applicationSettings/" + kutuphane + ".Properties.Settings");
+            using (var wc = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                wc.Headers.Add("Content-Type", "text/xml; charset=utf-8");
+                Console.WriteLine(wc.UploadString(ayarlar.Settings.Get(servis).Value.ValueXml.InnerText, sonuc.GidenXml));
+            }
         }
 
         /// <summary>
