@@ -297,6 +297,30 @@ namespace Tests
             Assert.Equal("CALRAREX Mesajı: Hasta Bilgisi Bulunamadı", ex.Message);
         }
 
+        // S4: the özlük message of form 9101 goes under the form's own protocol number, also as the first
+        // message of a process (the header's protocol number still empty).
+        [Fact]
+        public void HastaOzlukMsvsGonderim_SendsUnderTheFormsProtocolNumber()
+        {
+            Veritabani();
+            string protokolNo = YeniProtokolNo(9101, 1);
+            Header.ProtokolNo = "";
+            var result = MsvsGonderim.HastaOzlukMsvsGonderim(9101, "");
+            Assert.True(result.isSuccess, result.errorMessage);
+            Assert.Equal(protokolNo, XDocument.Parse(result.GidenXml).Descendants(Hl7 + "ClinicalDocument").Single().Element(Hl7 + "id").Attribute("extension").Value);
+        }
+
+        // S6 on a visit without a prescription, an invoice or a lab result (the inpatient stay 9102): the
+        // packages are built without those parts.
+        [Fact]
+        public void Paketler_LeaveOutWhatTheVisitDoesNotHave()
+        {
+            Veritabani();
+            Assert.Empty(XDocument.Parse(MuayeneKayit.PaketOlustur("SYS-9102", 9102)).Descendants("HASTA_RECETE_BILGILERI"));
+            Assert.Empty(XDocument.Parse(FaturaKayit.PaketOlustur("SYS-9102", 9102)).Descendants("HASTA_FATURA_BILGILERI"));
+            Assert.Empty(XDocument.Parse(LabSonucKayit.PaketOlustur("SYS-9102", 9102)).Descendants("TETKIK_BILGISI"));
+        }
+
         static string SolriRaUrl(string name)
         {
             return "http://127.0.0.1:18091/" + name;
