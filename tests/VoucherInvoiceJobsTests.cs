@@ -85,7 +85,8 @@ namespace Tests
 
         // M9: a voucher typed into the edit form is refused while a line stands on an account with
         // sub-accounts; saved with its lines, found again, exported for Logo, renumbered, and the
-        // export read back by the import as a voucher of the old number with the same lines.
+        // export, made a file of three vouchers, read back by the import: each a voucher of its
+        // number with the same lines, and the import's result window says what became of each.
         [Fact]
         public void MuhasebeFisi_KaydedilirBulunurAktarilirNumaralanirGeriAlinir()
         {
@@ -126,11 +127,30 @@ namespace Tests
             Assert.Empty(Fisler(siraNo));
             Assert.Equal(bulunan.IdValue, Fisler(yeniNo).GetEntity<MuhasebeFisi>(0).IdValue);
 
-            // The import reads the file back: a voucher of the old number with the same lines.
+            // The exported voucher copied twice under two more numbers: the file holds three.
+            string[] numaralar = { siraNo, "2" + yeniNo.Substring(1), "3" + yeniNo.Substring(1) };
+            var belge = System.Xml.Linq.XDocument.Load(dosya);
+            var ilk = belge.Root.Element("GL_VOUCHER");
+            foreach (string no in numaralar.Skip(1).Reverse())
+            {
+                var kopya = new System.Xml.Linq.XElement(ilk);
+                kopya.Element("NUMBER").Value = no;
+                ilk.AddAfterSelf(kopya);
+            }
+            belge.Save(dosya);
+
+            // The import reads the file back: a voucher of each number with the same lines.
             Yanitla(dosya, () => Calistir(liste, "zCommandLogodanAl_Execute", liste, EventArgs.Empty));
-            var alinan = Fisler(siraNo).GetEntity<MuhasebeFisi>(0);
-            Assert.Equal(new[] { "120 02:150:0", "600 02:0:150" },
-                alinan.Satirlar.Cast<MuhasebeFisiSatiri>().Select(s => s.HesapPlani.Kodu + ":" + s.BorcTutari.ToString("0.##") + ":" + s.AlacakTutari.ToString("0.##")).OrderBy(s => s));
+            foreach (string no in numaralar)
+            {
+                var alinan = Fisler(no).GetEntity<MuhasebeFisi>(0);
+                Assert.Equal(new[] { "120 02:150:0", "600 02:0:150" },
+                    alinan.Satirlar.Cast<MuhasebeFisiSatiri>().Select(s => s.HesapPlani.Kodu + ":" + s.BorcTutari.ToString("0.##") + ":" + s.AlacakTutari.ToString("0.##")).OrderBy(s => s));
+            }
+            var sonuc = Application.OpenForms.OfType<ZaltaRio.Forms.Muhasebe.MuhasebelestirmeBilgiListForm>().Last();
+            Assert.Equal(numaralar.Select(no => no + " Numaralı Fiş Aktarımı.:Başarılı.").Concat(new[] { "Özet:Aktarılan:3 Hatalı :0" }),
+                sonuc.zGrid.DataGridViewControl.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["BilgiClm"].FormattedValue + ":" + r.Cells["AktarimBilgisiClm"].FormattedValue));
+            sonuc.Close();
             liste.Close();
         }
 

@@ -103,8 +103,7 @@ namespace NordeZa.Entity.Muhasebe.Logo
             XmlWriterSettings xws = new XmlWriterSettings();
             // The file is written in the ISO-8859-9 encoding.
             xws.Encoding = System.Text.Encoding.GetEncoding("iso-8859-9");
-            // One element a line, as in Logo's own files: the reader (LogodanFisAl) steps over the
-            // whitespace between elements and reads a file written without it wrongly.
+            // One element a line, as in Logo's own files.
             xws.Indent = true;
             XmlWriter xwriter
             = XmlWriter.Create(dosya, xws);
@@ -163,9 +162,9 @@ namespace NordeZa.Entity.Muhasebe.Logo
         /// Reads Logo voucher files, saves each voucher found as a ledger voucher, and returns one
         /// result per voucher followed by a summary entry with the totals over all files.
         /// </summary>
-        public EntityList<BaseMuhasebelestirme> LogodanFisAl(string[] dosyaYollari)
+        public EntityList<SonucBilgi> LogodanFisAl(string[] dosyaYollari)
         {
-            EntityList<BaseMuhasebelestirme> muhasebelestirmeSonuclari = new EntityList<BaseMuhasebelestirme>();
+            EntityList<SonucBilgi> muhasebelestirmeSonuclari = new EntityList<SonucBilgi>();
             int hataliSayisi = 0;
             int toplamAktarilan = 0;
             foreach (string dosyaYolu in dosyaYollari)
@@ -179,13 +178,15 @@ namespace NordeZa.Entity.Muhasebe.Logo
             LogoMuhasebeFisi lmf = null;
             LogoMuhasebeFisiSatiri lmfs = null;
             BaseEntity baseEntity = null;
-            // The three nested loops step down through root, voucher and field levels, and each
-            // loop ends at the first end element it reaches.
+            // The two outer loops step over the declaration and the whitespace before the root; the
+            // innermost one reads every node to the end of the file, so the end elements of
+            // TRANSACTION, TRANSACTIONS and GL_VOUCHER (one level more than there are loops) pass by
+            // without ending it and each following voucher is read too.
             while (xreader.Read() && xreader.NodeType != XmlNodeType.EndElement)
             {
                 while (xreader.Read() && xreader.NodeType != XmlNodeType.EndElement)
                 {
-                    while (xreader.Read() && xreader.NodeType != XmlNodeType.EndElement)
+                    while (xreader.Read())
                     {
                         // Empty elements carry no value and are skipped.
                         if(xreader.IsEmptyElement)
@@ -243,8 +244,8 @@ namespace NordeZa.Entity.Muhasebe.Logo
             foreach (LogoMuhasebeFisi lgmf in fisler)
             {
                 toplamAktarilan++;
-                BaseMuhasebelestirme bMuhasebelestirme = new BaseMuhasebelestirme();
-                bMuhasebelestirme.bilgi = lgmf.FisNo + " Numaralı Fiş Aktarımı.";
+                SonucBilgi bMuhasebelestirme = Service.CreateEntity<SonucBilgi>(false);
+                bMuhasebelestirme.Bilgi = lgmf.FisNo + " Numaralı Fiş Aktarımı.";
                 try
                 {
                     MuhasebeFisi fis = Service.CreateEntity<MuhasebeFisi>(false);
@@ -295,22 +296,22 @@ namespace NordeZa.Entity.Muhasebe.Logo
                     fis.Setting().Update(session);
                     session.Commit(111);
 
-                    bMuhasebelestirme.AktarimSonucu = "Başalı.";
+                    bMuhasebelestirme.Aciklama = "Başarılı.";
 
                 }
                 catch (Exception ex)
                 {
-                    bMuhasebelestirme.AktarimSonucu = ex.Source + " - " + ex.Message;
+                    bMuhasebelestirme.Aciklama = ex.Source + " - " + ex.Message;
                     hataliSayisi++;
                 }
                 muhasebelestirmeSonuclari.Add(bMuhasebelestirme);
 
             }
             }
-            BaseMuhasebelestirme ozet = new BaseMuhasebelestirme();
-            ozet.bilgi = "Özet";
+            SonucBilgi ozet = Service.CreateEntity<SonucBilgi>(false);
+            ozet.Bilgi = "Özet";
             // The summary reports the number of vouchers processed and how many of them failed.
-            ozet.AktarimSonucu = "Aktarılan:" + toplamAktarilan.ToString() + " Hatalı :" + hataliSayisi.ToString();
+            ozet.Aciklama = "Aktarılan:" + toplamAktarilan.ToString() + " Hatalı :" + hataliSayisi.ToString();
             muhasebelestirmeSonuclari.Add(ozet);
             return muhasebelestirmeSonuclari;
         }
