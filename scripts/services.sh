@@ -4,7 +4,8 @@
 # stubs/ as they come in. On a fresh data folder the database is created through the stand-in by
 # db/create.sh.  Usage: scripts/services.sh start|stop
 # Settings: SQLSERVER_PORT (1433), SQLSERVER_DATABASE (ZALTARIO), MARIADB_PORT (3306), MEDULA_PORT (18093),
-# SMTP_PORT (2525, the SMTP sink that the program's App.config names; it keeps the mail in .run/smtp).
+# SMTP_PORT (2525, the SMTP sink that the program's App.config names; it keeps the mail in .run/smtp),
+# MESAJ_PORT (18094, the message-server stand-in of FenromexTools' message checks; its data in .run/mesaj).
 set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 run=$root/.run
@@ -42,8 +43,9 @@ start)
     "$root/db/create.sh"
   fi
   # The web-service stand-ins, each built here when it is not yet: SGK Medula (stubs/medula),
-  # Sağlık.NET MSVS (stubs/msvs), the KPS identity service (stubs/kps) and the SMTP sink (stubs/smtp).
-  for s in "medula ${MEDULA_PORT:-18093} $run/medula" "msvs ${MSVS_PORT:-18091} $run/msvs" "kps ${KPS_PORT:-18092}" "smtp ${SMTP_PORT:-2525} $run/smtp"; do
+  # Sağlık.NET MSVS (stubs/msvs), the KPS identity service (stubs/kps), the SMTP sink (stubs/smtp) and
+  # the message server (stubs/mesaj).
+  for s in "medula ${MEDULA_PORT:-18093} $run/medula" "msvs ${MSVS_PORT:-18091} $run/msvs" "kps ${KPS_PORT:-18092}" "smtp ${SMTP_PORT:-2525} $run/smtp" "mesaj ${MESAJ_PORT:-18094} $run/mesaj"; do
     set -- $s
     dll=$root/stubs/$1/bin/Debug/net10.0/$1-stub.dll
     [ -f "$dll" ] || dotnet build "$root/stubs/$1/$1.csproj" -v q -nologo >"$run/$1-build.log"
@@ -52,7 +54,7 @@ start)
   done
   ;;
 stop)
-  for f in "$run/smtp.pid" "$run/medula.pid" "$run/msvs.pid" "$run/kps.pid" "$run/sqlserver.pid" "$run/mysql.pid"; do
+  for f in "$run/mesaj.pid" "$run/smtp.pid" "$run/medula.pid" "$run/msvs.pid" "$run/kps.pid" "$run/sqlserver.pid" "$run/mysql.pid"; do
     [ -f "$f" ] || continue
     pid=$(cat "$f")
     kill "$pid" 2>/dev/null || true

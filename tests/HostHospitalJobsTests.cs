@@ -332,5 +332,20 @@ namespace Tests
             Assert.Equal("9002", takip.sonucKodu);
             form.Close();
         }
+
+        // U27: the message check through the message-server stand-in (its address the setting, on
+        // MESAJ_PORT where the services run elsewhere): a hospital with a waiting message gets 1,
+        // one without gets 0.
+        [Fact]
+        public void U27_FenromexMesajVarmi_BekleyenMesajBirYoksaSifir()
+        {
+            var ayarlar = (System.Configuration.ApplicationSettingsBase)typeof(ZaltaRio.FenromexTools).Assembly.GetType("ZaltaRio.Properties.Settings").GetProperty("Default").GetValue(null);
+            string adres = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("MESAJ_PORT") ?? "18094") + "/user/Kontrol.aspx";
+            ayarlar["FenromexMesajAdresi"] = adres;
+            string hastane = "Hastane" + DateTime.Now.Ticks;
+            new System.Net.WebClient().UploadString(adres + "?hastane=" + hastane + "&user=admin&tip=1", "Yeni sürüm hazır");
+            Assert.Equal("1", ZaltaRio.FenromexTools.FenromexMesajVarmi(hastane, "admin", "1"));
+            Assert.Equal("0", ZaltaRio.FenromexTools.FenromexMesajVarmi(hastane + "B", "admin", "1"));
+        }
     }
 }

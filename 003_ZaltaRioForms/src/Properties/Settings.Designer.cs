@@ -3,7 +3,8 @@ namespace ZaltaRio.Properties {
     
     /// <summary>
     /// The program's settings (App.config, applicationSettings/ZaltaRio.Properties.Settings): the
-    /// SMTP server the ledger report is mailed through and the TrueType font its PDF is written in.
+    /// SMTP server the ledger report is mailed through, the TrueType font its PDF is written in and
+    /// the page of the message server that FenromexTools' message checks ask.
     /// </summary>
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "12.0.0.0")]
@@ -50,6 +51,15 @@ namespace ZaltaRio.Properties {
         public string PdfYaziTipiDosyasi {
             get {
                 return ((string)(this["PdfYaziTipiDosyasi"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18094/user/Kontrol.aspx")]
+        public string FenromexMesajAdresi {
+            get {
+                return ((string)(this["FenromexMesajAdresi"]));
             }
         }
     }

@@ -450,9 +450,10 @@ namespace ZaltaRio
         public static string FenromexMesajVarmi(string HastaneAdi,string UserName,string Tip)
         {
             // The parameters are placed into the query string without encoding. The reply counts
-            // as a message only if its body contains "mesajvar", giving "1", otherwise "0".
+            // as a message only if its body contains "mesajvar", giving "1", otherwise "0". The
+            // server's page is the setting FenromexMesajAdresi.
             // Network errors are not caught and go to the caller. This call sends deger=0.
-            string link = "http://message.vendor.example/user/Kontrol.aspx?hastane=" + HastaneAdi + "&user=" + UserName + "&tip=" + Tip + "&deger=0";
+            string link = Properties.Settings.Default.FenromexMesajAdresi + "?hastane=" + HastaneAdi + "&user=" + UserName + "&tip=" + Tip + "&deger=0";
             System.Net.WebClient webClient = new System.Net.WebClient();
             string srcString = new System.IO.StreamReader(webClient.OpenRead(link)).ReadToEnd();
             if (srcString.Contains("mesajvar"))
@@ -467,7 +468,7 @@ namespace ZaltaRio
         public static string BugunFenromexMesajVarmi(string HastaneAdi, string UserName, string Tip)
         {
             // Same check as FenromexMesajVarmi, but it sends deger=1.
-            string link = "http://message.vendor.example/user/Kontrol.aspx?hastane=" + HastaneAdi + "&user=" + UserName + "&tip=" + Tip + "&deger=1";
+            string link = Properties.Settings.Default.FenromexMesajAdresi + "?hastane=" + HastaneAdi + "&user=" + UserName + "&tip=" + Tip + "&deger=1";
             System.Net.WebClient webClient = new System.Net.WebClient();
             string srcString = new System.IO.StreamReader(webClient.OpenRead(link)).ReadToEnd();
             if (srcString.Contains("mesajvar"))
