@@ -343,7 +343,7 @@ namespace Tests
             string adres = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("MESAJ_PORT") ?? "18094") + "/user/Kontrol.aspx";
             ayarlar["FenromexMesajAdresi"] = adres;
             string hastane = "Hastane" + DateTime.Now.Ticks;
-            new System.Net.WebClient().UploadString(adres + "?hastane=" + hastane + "&user=admin&tip=1", "Yeni sürüm hazır");
+            new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 }.UploadString(adres + "?hastane=" + hastane + "&user=admin&tip=1", "Yeni sürüm hazır");
             Assert.Equal("1", ZaltaRio.FenromexTools.FenromexMesajVarmi(hastane, "admin", "1"));
             Assert.Equal("0", ZaltaRio.FenromexTools.FenromexMesajVarmi(hastane + "B", "admin", "1"));
         }

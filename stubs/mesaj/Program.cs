@@ -40,7 +40,7 @@ string Handle(HttpListenerRequest req, ref int status)
         string metin;
         using (var reader = new StreamReader(req.InputStream, Encoding.UTF8)) metin = reader.ReadToEnd();
         string satir = string.Join("\t", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), hastane, user, tip, metin.Replace('\t', ' ').Replace('\r', ' ').Replace('\n', ' '));
-        File.AppendAllText(dosya, satir + "\n", Encoding.UTF8);
+        File.AppendAllText(dosya, satir + "\n");
         return "kaydedildi";
     }
     // deger=1 asks for today's messages only; any other value for every kept one.
