@@ -4,7 +4,7 @@
 set -euo pipefail
 root=$(cd "$(dirname "$0")" && pwd)
 cd "$root"
-export MONO_IOMAP=all
+export MONO_IOMAP=all LANG=tr_TR.UTF-8
 [ -f 003_ZaltaRioForms/bin/Debug/ZaltaRio.exe ] || dotnet build ZaltaRio.slnx
 scripts/services.sh start
 xvfb=""

@@ -6,6 +6,9 @@
 # Settings: SQLSERVER_PORT (1433), SQLSERVER_DATABASE (ZALTARIO), MARIADB_PORT (3306), MEDULA_PORT (18093),
 # SMTP_PORT (2525, the SMTP sink that the program's App.config names; it keeps the mail in .run/smtp).
 set -euo pipefail
+# The stand-ins (dotnet) and db/create.sh run under a neutral culture, as they were written, whatever
+# culture the program runs under (LANG=tr_TR.UTF-8: Turkish casing of i/I, comma decimals).
+export LC_ALL=C.UTF-8
 root=$(cd "$(dirname "$0")/.." && pwd)
 run=$root/.run
 data=$run/mariadb

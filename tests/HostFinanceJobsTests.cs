@@ -193,7 +193,7 @@ namespace Tests
             // Opened again from the list, on its own screen.
             liste.zGrid.DataSource.Position = kayitlar.IndexOf(bulunan);
             Dialoglarla(() => liste.Degistir(null, State.Update),
-                f => Assert.Equal("125.00", Kutular(f).First(k => k.FieldName == "NakitTutar").Text));
+                f => Assert.Equal("125,00", Kutular(f).First(k => k.FieldName == "NakitTutar").Text));
             liste.Close();
         }
 
