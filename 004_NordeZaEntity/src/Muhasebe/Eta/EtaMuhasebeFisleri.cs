@@ -23,15 +23,16 @@ namespace NordeZa.Entity.Muhasebe.Eta
         }
 
         /// <summary>
-        /// The line date is rebuilt as yyyyMMdd from the short date string, so that string must be
-        /// in dd?MM?yyyy form, e.g. "31.12.2009" becomes "20091231".
+        /// The line date is rebuilt as yyyyMMdd from the voucher date, written dd.MM.yyyy as a Turkish
+        /// machine writes its short date, e.g. "31.12.2009" becomes "20091231" (Mono's Turkish short date
+        /// is d.MM.yyyy, "1.03.2025", which the rebuild cut short).
         /// </summary>
         void FisleriOlustur(MuhasebeFisi fis)
         {
             EtaMuhasebeFisi etaFis = new EtaMuhasebeFisi();
 
             etaFis.FisNo = fis.SiraNo.ToString();
-            etaFis.Tarih = fis.Tarih.ToShortDateString();
+            etaFis.Tarih = fis.Tarih.ToString("dd.MM.yyyy");
 
             // ToString uses the current culture; replacing "." only turns a dot separator into a
             // comma.
