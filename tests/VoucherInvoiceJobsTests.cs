@@ -134,6 +134,25 @@ namespace Tests
             liste.Close();
         }
 
+        // M9, ETA export: a voucher dated before the 10th (the seeded one, found by its number) is
+        // written for ETA with its line dates as yyyyMMdd, under the Turkish culture.
+        [Fact]
+        public void MuhasebeFisi_EtayaAktarilirSatirTarihleri()
+        {
+            var liste = Ac<ListForm>("ZaltaRio.Forms.Muhasebe.MuhasebeFisiListForm");
+            Alan<CoreControls.Controls.ZTextBox>(liste, "zTextBox1").Text = "5601";
+            Calistir(liste, "zCommandAra_Execute", liste, EventArgs.Empty);
+            var fis = liste.zGrid.DataSource.List.Cast<MuhasebeFisi>().Single(f => f.SiraNo == "5601");
+            liste.zGrid.DataGridViewControl.CurrentCell = liste.zGrid.DataGridViewControl.Rows.Cast<DataGridViewRow>().Single(r => r.DataBoundItem == fis).Cells[0];
+            fis.Tarih = new DateTime(2025, 3, 1);
+            string klasor = Path.Combine(Path.GetTempPath(), "eta-" + DateTime.Now.Ticks);
+            Directory.CreateDirectory(klasor);
+            NordeZa.Entity.Bellek.Parametre.MuhasebeFisiLogoAktarimYolu = klasor + Path.DirectorySeparatorChar;
+            Yanitla(null, () => Calistir(liste, "zCommandEtaya_Execute", liste, EventArgs.Empty));
+            Assert.Contains("<MUHHAR><_0>20250301</_0>", File.ReadAllText(Directory.GetFiles(klasor).Single()));
+            liste.Close();
+        }
+
         // M10: the seeded invoice is found by its number, renumbered, opened and posted to a
         // balanced voucher (institution debit, service and VAT credit); a second posting is
         // refused; cancelling the posting takes the voucher away again.
