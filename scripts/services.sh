@@ -7,6 +7,9 @@
 # SMTP_PORT (2525, the SMTP sink that the program's App.config names; it keeps the mail in .run/smtp),
 # MESAJ_PORT (18094, the message-server stand-in of FenromexTools' message checks; its data in .run/mesaj).
 set -euo pipefail
+# The stand-ins (dotnet) and db/create.sh run under a neutral culture, as they were written, whatever
+# culture the program runs under (LANG=tr_TR.UTF-8: Turkish casing of i/I, comma decimals).
+export LC_ALL=C.UTF-8
 root=$(cd "$(dirname "$0")/.." && pwd)
 run=$root/.run
 data=$run/mariadb
