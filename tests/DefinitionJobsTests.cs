@@ -152,6 +152,26 @@ namespace Tests
             f.Close();
         }
 
+        // A key typed into an account cell that isn't being edited begins its edit (Mono's grid also
+        // asks the cell about the key's character and key-up); the cell's next edit, as F2 begins it,
+        // shows its account again, not that key.
+        [Fact]
+        public void UstGrup_HucreyeYazilanTusSonrakiDuzenlemedeKalmaz()
+        {
+            EditForm f = Menu("Hizmet Türü Üst Grupları");
+            DataGridView dgv = Grid(f).DataGridViewControl;
+            dgv.Focus();
+            dgv.CurrentCell = dgv.Rows[0].Cells["HesapPlaniClm"];
+            VoucherEntryTests.Yaz(dgv, "6");
+            Assert.Equal("6", dgv.EditingControl.Text);
+            dgv.CancelEdit();
+            dgv.EndEdit();
+            Assert.True(dgv.BeginEdit(true));
+            Assert.Equal(dgv.CurrentCell.FormattedValue, dgv.EditingControl.Text);
+            dgv.CancelEdit();
+            f.Close();
+        }
+
         // A new group row whose required name is left empty is refused on Save; nothing is
         // stored and Save stays on for another try.
         [Fact]

@@ -56,7 +56,7 @@ namespace Tests
             liste.Close();
         }
 
-        static void Yaz(Control grid, string tuslar)
+        internal static void Yaz(Control grid, string tuslar)
         {
             var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
             foreach (char c in tuslar)

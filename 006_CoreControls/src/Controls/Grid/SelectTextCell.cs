@@ -120,9 +120,10 @@ namespace CoreControls.Controls.Grid
         public override bool KeyEntersEditMode(KeyEventArgs e)
         {
             // Only when the base accepts the key as starting an edit is its text remembered for
-            // InitializeEditingControl.
+            // InitializeEditingControl; Mono's grid also asks about the key's character and key-up
+            // once the edit has begun, which would leave the key for the cell's next edit.
             bool isHarf = base.KeyEntersEditMode(e);
-            if (isHarf)
+            if (isHarf && !DataGridView.IsCurrentCellInEditMode)
             {
                 System.Windows.Forms.KeysConverter kc = new System.Windows.Forms.KeysConverter(); 
                 // Keys found in Tools.Tool.harfler use that table's text; any other key falls back
