@@ -10,6 +10,7 @@ using CoreControls.Controls.Grid;
 using CoreControls.Forms;
 using NordeZa.Entity.Muhasebe;
 using Xunit;
+using static Tests.HostFinanceJobsTests;
 using Hizmet = NordeZa.Entity.Fenromex.Hizmet;
 
 namespace Tests
@@ -149,6 +150,35 @@ namespace Tests
             personel = Satir<Personel>(f, p => p.Adi == "AYŞE" && p.Soyadi == "YILMAZ");
             Assert.Equal(hp.ID, personel.HakedisHesabi.ID);
             Assert.Contains(personel.HizmetTuruUstGrubuHesapPlanlari.Cast<PersHizTuruUstGrpHesPlani>(), e => e.HizmetTuruUstGrubu.Adi == grup && e.HesapPlani.ID == gider.ID);
+            f.Close();
+        }
+
+        // A new group row's two accounts picked as the user picks them, through the Seç button of
+        // the cell being edited, its name typed, and the row saved.
+        [Fact]
+        public void UstGrup_YeniSatirinHesaplariHucredenSecilir()
+        {
+            EditForm f = Menu("Hizmet Türü Üst Grupları");
+            DataGridView dgv = Grid(f).DataGridViewControl;
+            int satir = dgv.NewRowIndex;
+            string grup = "Nükleer Tıp " + DateTime.Now.Ticks % 100000;
+            foreach (var hucre in new[] { "HesapPlaniClm", "AlisHesapPlaniClm" })
+            {
+                dgv.Focus();
+                dgv.CurrentCell = dgv.Rows[satir].Cells[hucre];
+                Assert.True(dgv.BeginEdit(true));
+                Dialoglarla(() => CoreControlsTests.Controls<Button>(dgv.EditingControl).Single(b => b.Name == "SelectButton").PerformClick(),
+                    Sec<HesapPlani>(h => h.Kodu == (hucre == "HesapPlaniClm" ? "600.01" : "770")));
+            }
+            dgv.Focus();
+            dgv.CurrentCell = dgv.Rows[satir].Cells["AdiClm"];
+            VoucherEntryTests.Yaz(dgv, grup);
+            Kaydet(f);
+            f.Close();
+            f = Menu("Hizmet Türü Üst Grupları");
+            var grubu = Satir<HizmetTuruUstGrubu>(f, g => g.Adi == grup);
+            Assert.Equal("600.01", grubu.HesapPlani.Kodu);
+            Assert.Equal("770", grubu.AlisHesapPlani.Kodu);
             f.Close();
         }
 

@@ -28,7 +28,7 @@ namespace Tests
         /// <summary>Runs the command, answering the dialogs it opens, in order, once each is shown
         /// (a dialog's answer closes it unless it closed itself); what an answer throws is thrown
         /// again after the command has returned.</summary>
-        static void Dialoglarla(Action komut, params Action<Form>[] cevaplar)
+        internal static void Dialoglarla(Action komut, params Action<Form>[] cevaplar)
         {
             Exception hata = null;
             int sira = 0;
@@ -77,7 +77,7 @@ namespace Tests
         }
 
         /// <summary>The answer to a picker list: the row that matches is chosen (Seç).</summary>
-        static Action<Form> Sec<T>(Func<T, bool> uygun) where T : BaseEntity
+        internal static Action<Form> Sec<T>(Func<T, bool> uygun) where T : BaseEntity
         {
             return f =>
             {
