@@ -10,6 +10,7 @@ using CoreControls.Controls.Grid;
 using CoreControls.Forms;
 using NordeZa.Entity.Muhasebe;
 using Xunit;
+using static Tests.HostFinanceJobsTests;
 using Hizmet = NordeZa.Entity.Fenromex.Hizmet;
 
 namespace Tests
@@ -149,6 +150,55 @@ namespace Tests
             personel = Satir<Personel>(f, p => p.Adi == "AYŞE" && p.Soyadi == "YILMAZ");
             Assert.Equal(hp.ID, personel.HakedisHesabi.ID);
             Assert.Contains(personel.HizmetTuruUstGrubuHesapPlanlari.Cast<PersHizTuruUstGrpHesPlani>(), e => e.HizmetTuruUstGrubu.Adi == grup && e.HesapPlani.ID == gider.ID);
+            f.Close();
+        }
+
+        // A new group row's two accounts picked as the user picks them, through the Seç button of
+        // the cell being edited, its name typed, and the row saved.
+        [Fact]
+        public void UstGrup_YeniSatirinHesaplariHucredenSecilir()
+        {
+            EditForm f = Menu("Hizmet Türü Üst Grupları");
+            DataGridView dgv = Grid(f).DataGridViewControl;
+            int satir = dgv.NewRowIndex;
+            string grup = "Nükleer Tıp " + DateTime.Now.Ticks % 100000;
+            foreach (var hucre in new[] { "HesapPlaniClm", "AlisHesapPlaniClm" })
+            {
+                dgv.Focus();
+                dgv.CurrentCell = dgv.Rows[satir].Cells[hucre];
+                Assert.True(dgv.BeginEdit(true));
+                Dialoglarla(() => CoreControlsTests.Controls<Button>(dgv.EditingControl).Single(b => b.Name == "SelectButton").PerformClick(),
+                    Sec<HesapPlani>(h => h.Kodu == (hucre == "HesapPlaniClm" ? "600.01" : "770")));
+            }
+            dgv.Focus();
+            dgv.CurrentCell = dgv.Rows[satir].Cells["AdiClm"];
+            VoucherEntryTests.Yaz(dgv, grup);
+            Kaydet(f);
+            f.Close();
+            f = Menu("Hizmet Türü Üst Grupları");
+            var grubu = Satir<HizmetTuruUstGrubu>(f, g => g.Adi == grup);
+            Assert.Equal("600.01", grubu.HesapPlani.Kodu);
+            Assert.Equal("770", grubu.AlisHesapPlani.Kodu);
+            f.Close();
+        }
+
+        // A key typed into an account cell that isn't being edited begins its edit (Mono's grid also
+        // asks the cell about the key's character and key-up); the cell's next edit, as F2 begins it,
+        // shows its account again, not that key.
+        [Fact]
+        public void UstGrup_HucreyeYazilanTusSonrakiDuzenlemedeKalmaz()
+        {
+            EditForm f = Menu("Hizmet Türü Üst Grupları");
+            DataGridView dgv = Grid(f).DataGridViewControl;
+            dgv.Focus();
+            dgv.CurrentCell = dgv.Rows[0].Cells["HesapPlaniClm"];
+            VoucherEntryTests.Yaz(dgv, "6");
+            Assert.Equal("6", dgv.EditingControl.Text);
+            dgv.CancelEdit();
+            dgv.EndEdit();
+            Assert.True(dgv.BeginEdit(true));
+            Assert.Equal(dgv.CurrentCell.FormattedValue, dgv.EditingControl.Text);
+            dgv.CancelEdit();
             f.Close();
         }
 
