@@ -137,17 +137,28 @@ namespace Tests
             liste.Close();
         }
 
-        // M15: the parameter form edits the one PARAMETRELER row; a change is stored.
+        // M15: the parameter form (from its menu item) edits the one PARAMETRELER row; a path typed into its box and
+        // left (a click on the form validates the box, as leaving it does) enables Kaydet, which stores it.
         [Fact]
         public void Parametre_DegisiklikSaklanir()
         {
-            var form = Ac<EditForm>("ZaltaRio.Forms.ParametreEditForm");
-            var parametre = (Parametre)form.CurrentEntity;
-            Assert.Equal("Örnek Hastanesi", parametre.HastaneAdi);
-            parametre.MonitorKayanYazi = "Acil şifalar " + DateTime.Now.Ticks % 1000;
-            Calistir(form, "Kaydet");
+            var ana = Giris();
+            ana.MenuBar.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "Muhasebe")
+                .DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "Tanımlamalar")
+                .DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "Parametreler").PerformClick();
+            Application.DoEvents();
+            var form = (EditForm)ana.MdiChildren.Last();
+            Assert.Equal("Örnek Hastanesi", ((Parametre)form.CurrentEntity).HastaneAdi);
+            var kutu = CoreControlsTests.Controls<CoreControls.Controls.ZTextBox>(form).Single(k => k.FieldName == "MuhasebeFisiLogoAktarimYolu").Controls[0];
+            string yol = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Logo" + DateTime.Now.Ticks % 100000) + System.IO.Path.DirectorySeparatorChar;
+            kutu.Focus();
+            kutu.Text = yol;
+            form.Validate(true);
+            var kaydet = form.komutlar.Single(k => k.Name == "Save");
+            Assert.False(kaydet.ReadOnly);
+            kaydet.Exec();
             var okunan = Core.Model.Utility.Service.ReadCollection<Parametre>(true, true).GetEntity<Parametre>(0);
-            Assert.Equal(parametre.MonitorKayanYazi, okunan.MonitorKayanYazi);
+            Assert.Equal(yol, okunan.MuhasebeFisiLogoAktarimYolu);
             form.Close();
         }
 

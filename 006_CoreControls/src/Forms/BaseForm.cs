@@ -137,6 +137,9 @@ namespace CoreControls.Forms
                 List<Control> zincir = new List<Control>();
                 for (Control c = ActiveControl; c != null; c = c is ContainerControl ? ((ContainerControl)c).ActiveControl : null)
                     zincir.Insert(0, c);
+                // Mono's active control is the box inside a bound control: the bound control is written too.
+                for (Control c = zincir.Count > 0 ? zincir[zincir.Count - 1].Parent : null; c != null && c != this; c = c.Parent)
+                    zincir.Add(c);
                 for (Control c = zincir.Count > 0 ? zincir[0] : null; c != null; c = c.Parent)
                     if (c is DataGridView)
                         ((DataGridView)c).EndEdit();

@@ -134,7 +134,11 @@ namespace CoreControls.Forms
             {
                 zbind.BindField();
             }
+            BaseEntity verilen = CurrentEntity;
             base.OnShown(e);
+            // A form that takes its record in BeforeInitialize (the parameter form) is set up with it.
+            if (CurrentEntity != verilen)
+                this.InitForm();
 
             // Initial boundary state: with one record, Position 0 equals Count - 1, so Back and
             // Next are both disabled.
