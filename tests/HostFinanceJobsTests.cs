@@ -309,7 +309,9 @@ namespace Tests
             ZaltaRioTests.Calistir(liste, "zCommandHareketFoyu_Execute", liste, EventArgs.Empty);
             var foy = Application.OpenForms.OfType<ZaltaRio.Forms.Muhasebe.Tanimlama.Kasa.KasaExtreViewForm>().Last();
             Application.DoEvents();
-            ZaltaRioTests.Calistir(foy, "zCommandGoster_Execute", foy, EventArgs.Empty);
+            // Göster shows its wait window; its work fills the form on the UI thread, done when Exec returns.
+            foy.komutlar.Single(k => k.Name == "zCommandGoster").Exec();
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is WaitForm && f.Visible);
             var rapor = CoreControlsTests.Controls<Microsoft.Reporting.WinForms.ReportViewer>(foy).Single();
             var satirlar = ((BindingSource)rapor.LocalReport.DataSources.Cast<Microsoft.Reporting.WinForms.ReportDataSource>().Single().Value).List.Cast<BankaCariHesapViewItem>();
             Assert.Contains(satirlar, r => r.Aciklama == "Açılış" && r.Tutar == 300m && r.BakiyeTutari == 300m);

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace CoreControls.Forms
 {
     /// <summary>
-    /// The small "please wait" window a command shows while its work runs on a background thread
-    /// (ZCommand.ShowSplash). Close may be called from that thread.
+    /// The small "please wait" window a command shows while its work runs (ZCommand.ShowSplash).
+    /// Close may be called from another thread.
     /// </summary>
     public class WaitForm : Form
     {

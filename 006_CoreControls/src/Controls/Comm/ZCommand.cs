@@ -148,18 +148,14 @@ namespace CoreControls.Controls.Comm
             if (ShowSplash)
             {
                 // ReadOnly stays true until Bsl's finally block, which blocks a second Exec while
-                // the background run is active.
+                // the run is active.
                 ReadOnly = true;
                 waitForm = new WaitForm();
                 waitForm.Show(ParentForm);
-                // With ShowSplash the Execute handlers run on a background thread rather than the
-                // UI thread. IsBackground means the thread does not keep the process alive.
-                ThreadStart threadStart = new ThreadStart(Bsl);
-                th = new Thread(threadStart);
-                th.Name = "MultiThread";
-                waitForm.Tag = th;
-                th.IsBackground = true;
-                th.Start();
+                // With ShowSplash the wait window is painted first; the Execute handlers fill the
+                // form's controls, so they run on the UI thread while it is shown.
+                waitForm.Refresh();
+                Bsl();
             }
             else
             {
@@ -176,10 +172,9 @@ namespace CoreControls.Controls.Comm
         }
 
         WaitForm waitForm;
-        Thread th;
 
         /// <summary>
-        /// Errors from the background run are not passed to the caller. FormatException is dropped
+        /// Errors from the run with the wait window are not passed to the caller. FormatException is dropped
         /// silently and any other error is shown through Tool.HataMesajiVer.
         /// </summary>
         private void Bsl()
