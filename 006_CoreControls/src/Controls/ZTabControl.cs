@@ -71,8 +71,13 @@ namespace CoreControls.Controls
             set { zorunlu = value; }
         }
 
+        /// <summary>The bound controls on its pages are bound, as a group box binds its own.</summary>
         public void PrepariedControl()
         {
+            foreach (TabPage page in TabPages)
+                foreach (Control c in page.Controls)
+                    if (c is zBindingControl)
+                        ((zBindingControl)c).BindField();
         }
 
         protected override void OnDrawItem(DrawItemEventArgs e)
