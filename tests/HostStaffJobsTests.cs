@@ -121,6 +121,8 @@ namespace Tests
                 finally { System.Threading.Thread.CurrentThread.CurrentCulture = kultur; }
                 Assert.Equal("ALİ", personel.Adi);
                 Assert.Equal(new DateTime(1980, 5, 4), personel.DogumTarihi);
+                Assert.Equal("04-05-1980", ((CoreControls.Controls.ZDateTimeBox)kart.Controls.Find("zDateTimeBox4", true)[0]).Text);
+                Assert.Equal(NordeZa.Cinsiyet.Erkek, personel.Cinsiyeti);
 
                 personel.Unvan = Core.Model.Utility.Service.ReadCollection<Unvan>(false, false).Cast<Unvan>().First();
                 personel.Adres = "Kızılay, Ankara";

@@ -30,6 +30,17 @@ namespace CoreControls.Controls
             // pop-up opens and stopped when the pop-up is disposed.
             timer = new System.Windows.Forms.Timer();
             timer.Tick += new EventHandler(timer_Tick);
+            // The bound date is shown as Value writes it, day and month in two digits.
+            BindFormated += delegate(object sender, ConvertEventArgs e) { if (e.Value is DateTime) e.Value = ((DateTime)e.Value).ToString(Bicim); };
+        }
+
+        /// <summary>
+        /// Day and month take two digits each, as the mask's places do (Mono's Turkish pattern
+        /// writes 1.03.2025 where Windows writes 01.03.2025).
+        /// </summary>
+        static string Bicim
+        {
+            get { return System.Text.RegularExpressions.Regex.Replace(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern, "d+|M+", m => m.Value.Substring(0, 1) + m.Value.Substring(0, 1)) + " HH:mm:ss"; }
         }
 
         protected override void ReSize() 
@@ -121,9 +132,7 @@ namespace CoreControls.Controls
                 if (value == DateTime.MinValue)
                     TextBoxControl.Text = "";
                 else
-                    // Day and month take two digits each, as the mask's places do (Mono's Turkish
-                    // pattern writes 1.03.2025 where Windows writes 01.03.2025).
-                    TextBoxControl.Text = value.ToString(System.Text.RegularExpressions.Regex.Replace(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern, "d+|M+", m => m.Value.Substring(0, 1) + m.Value.Substring(0, 1)) + " HH:mm:ss");
+                    TextBoxControl.Text = value.ToString(Bicim);
             }
         }
 
