@@ -265,5 +265,34 @@ namespace Tests
                 Assert.DoesNotContain("Kopyala & Ekle", commands);
             });
         }
+
+        // P2: a period (a database of its own) made in Sistem → Dönemler through the list's Ekle is stored.
+        [Fact]
+        public void P2_APeriodMadeThroughTheListsEkleIsStored()
+        {
+            string ad = "Dönem " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Ui(() =>
+            {
+                MainForm main = SignIn(LoginWindow(), "admin", "admin");
+                Menu(main, "Sistem", "Dönemler");
+                DiffDatabaseListForm periods = null;
+                Pump(() => (periods = Open<DiffDatabaseListForm>()) != null && periods.zGrid.DataGridViewControl.Rows.Count > 0);
+                Click(main, "&Ekle");
+                DiffDatabaseEditForm period = null;
+                Pump(() => (period = Open<DiffDatabaseEditForm>()) != null && period.Visible);
+                Type(period, "zTextBox1", ad);
+                Type(period, "zTextBox2", "127.0.0.1");
+                Type(period, "zTextBox3", "ZALTARIO2009");
+                period.ValidateChildren();
+                Click(period, "&Kaydet");
+                Assert.False(period.CurrentEntity.IsNull);
+                DiffDatabase stored = Utility.Service.ReadCollection<DiffDatabase>(false, false).Cast<DiffDatabase>().Single(d => d.Name == ad);
+                Assert.Equal("ZALTARIO2009", stored.DatabaseName);
+                // Removed again: with a second period every later sign-in asks which one to open (the
+                // saved entity still holds the edit form's session, which would never commit the delete).
+                stored.Setting().CurrentSession = null;
+                stored.Setting().Delete();
+            });
+        }
     }
 }

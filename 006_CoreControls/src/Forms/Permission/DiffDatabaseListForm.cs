@@ -25,6 +25,11 @@ namespace CoreControls.Forms.Permission
 			InitializeComponent();
 		}
 
+		public override string EntityFullName
+		{
+			get { return "Core.Model.DiffDatabase"; }
+		}
+
 		public override IEntityList Listele()
 		{
 			// The second flag is true here but false in DatabaseSelectForm, so the two screens can
