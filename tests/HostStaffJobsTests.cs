@@ -145,7 +145,8 @@ namespace Tests
             finally { Kapat(); }
         }
         // U13: an entry on the doctor's current account through the entry dialog (an entry with
-        // no amount refused), saved with the card, and listed by the account movements' search.
+        // no amount refused), saved with the card, shown in the staff accounts after their Yenile,
+        // and listed by the account movements' search.
         [Fact]
         public void U13_PersonelCariHareketiKaydedilirListelenir()
         {
@@ -173,6 +174,12 @@ namespace Tests
 
                 var okunan = Core.Model.Utility.Service.ReadCollection<PersonelCariHareket>(new Filtre("Personel", FiltreTipleri.Esit, doktor), false, false);
                 Assert.Contains(okunan.Cast<PersonelCariHareket>(), h => h.Aciklama == aciklama && h.AlacakTutari == 1500);
+
+                var onceki = liste.zGrid.DataSource.List;
+                Alan<CoreControls.Controls.Comm.ZCommand>(liste, "ZCommandYenile").Exec();
+                for (int i = 0; i < 250 && liste.zGrid.DataSource.List == onceki; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Assert.Equal(okunan.Cast<PersonelCariHareket>().Sum(h => h.AlacakTutari),
+                    liste.zGrid.DataSource.List.Cast<Personel>().Single(p => p.ID == doktor.ID).AlacakTutari);
 
                 var hareketler = Goster<ZaltaRio.Forms.Muhasebe.Finans.PersonelCariHareketListForm>("ZaltaRio.Forms.Muhasebe.Finans.PersonelCariHareketListForm");
                 hareketler.zSelectedTextBoxPersonel.SelectedValue = doktor;

@@ -253,6 +253,22 @@ namespace Tests
             Assert.Contains(satirlar, x => x.HesapPlani.Kodu == "100.01" && x.AlacakTutari == 75);
         }
 
+        // M12: Kasalar open while the desk is closed; its Yenile, as its button runs it, lists the new closing.
+        [Fact]
+        public void Kasa_YenileYeniKapanisiListeler()
+        {
+            ZaltaRioTests.Giris();
+            CoreControls.Tool araclar = FenromexTools.Araclar;
+            var liste = Menuden<ZaltaRio.Forms.Muhasebe.VezneKasaKapamaListForm>("Kasalar");
+            TediyeFisi tediye = Odeme(30, "Muhtelif Gider");
+            Service.CreateEntity<NordeZa.Entity.Fenromex.KasaEditFormSingleEntity>(true).KasayiKapat();
+            var onceki = liste.zGrid.DataSource.List;
+            Alan<CoreControls.Controls.Comm.ZCommand>(liste, "ZCommandYenile").Exec();
+            for (int i = 0; i < 250 && liste.zGrid.DataSource.List == onceki; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Assert.Contains(liste.zGrid.DataSource.List.Cast<VezneKasaKapama>(), k => k.TediyeFisleri.Cast<TediyeFisi>().Any(t => t.ID == tediye.ID));
+            liste.Close();
+        }
+
         // M12: a payment whose payment type has a wrong amount type (not B or A) stops the preparation.
         [Fact]
         public void Kasa_TutarTipiYanlisTediyeReddedilir()

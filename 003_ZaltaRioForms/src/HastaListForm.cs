@@ -22,6 +22,11 @@ namespace ZaltaRio.Forms
             InitializeComponent();
         }
 
+        public override string EntityFullName
+        {
+            get { return "NordeZa.Entity.Fenromex.Hasta"; }
+        }
+
         public override IEntityList Listele()
         {
             return hastalar;

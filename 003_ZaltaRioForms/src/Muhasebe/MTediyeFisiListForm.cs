@@ -691,6 +691,10 @@ namespace ZaltaRio.Forms.Muhasebe {
             }
         }
 
+        public override string EntityFullName {
+            get { return "NordeZa.Entity.Muhasebe.TediyeFisi"; }
+        }
+
         /// <summary>
         /// Returns the list cached by the last Göster. Since IsLoadList is false, this is the empty
         /// initial list until the user runs a query.

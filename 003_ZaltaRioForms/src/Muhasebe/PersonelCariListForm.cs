@@ -21,6 +21,11 @@ namespace ZaltaRio.Forms.Muhasebe
             return Core.Model.Utility.Service.ReadCollection<Personel>(true, true, null);
         }
 
+        public override string EntityFullName
+        {
+            get { return "NordeZa.Entity.Muhasebe.Personel"; }
+        }
+
         /// <summary>
         /// Each read builds a new form instance.
         /// </summary>

@@ -17,6 +17,11 @@ namespace ZaltaRio.Forms.Muhasebe
 		{
 			InitializeComponent();
 		}
+		public override string EntityFullName
+		{
+			get { return "NordeZa.Entity.Muhasebe.VezneKasaAlindisi"; }
+		}
+
 		public override IEntityList Listele()
 		{
 			return fisler;

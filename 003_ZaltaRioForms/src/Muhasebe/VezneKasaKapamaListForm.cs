@@ -19,16 +19,10 @@ namespace ZaltaRio.Forms.Muhasebe
             InitializeComponent();
         }
 
-        public override void BeforeInitialize()
-        {
-            // Loaded before base.BeforeInitialize so that Listele already has a list to return
-            // when the base form initializes.
-            liste = Service.ReadCollection<KasaMuhasebelestirmeList<VezneKasaKapama>, VezneKasaKapama>(null, null, false, false, null);
-            base.BeforeInitialize();
-        }
-
         public override IEntityList Listele()
         {
+            // Read on every load, so Yenile lists the closings made since the form opened.
+            liste = Service.ReadCollection<KasaMuhasebelestirmeList<VezneKasaKapama>, VezneKasaKapama>(null, null, false, false, null);
             return liste;
         }
 
@@ -69,6 +63,11 @@ namespace ZaltaRio.Forms.Muhasebe
             Araclar.ShowForm(form);
         }
 
+
+        public override string EntityFullName
+        {
+            get { return "NordeZa.Entity.Muhasebe.VezneKasaKapama"; }
+        }
 
         public override EditForm EditForm
         {

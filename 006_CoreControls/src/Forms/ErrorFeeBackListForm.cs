@@ -29,6 +29,11 @@ namespace CoreControls.Forms
             InitializeComponent();
         }
 
+        public override string EntityFullName
+        {
+            get { return "Core.Model.FeedBack.ErrorFeedBack"; }
+        }
+
         public override IEntityList Listele()
         {
             IEntityList list = Service.ReadCollection<ErrorFeedBack>(false, true);

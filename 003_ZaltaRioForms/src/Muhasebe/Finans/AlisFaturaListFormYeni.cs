@@ -33,6 +33,11 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             return liste;
         }
 
+        public override string EntityFullName
+        {
+            get { return "NordeZa.Entity.Muhasebe.AlisFatura"; }
+        }
+
         public override EditForm EditForm
         {
             get

@@ -70,6 +70,11 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             Listele();
         }
 
+        public override string EntityFullName
+        {
+            get { return "NordeZa.Entity.Muhasebe.BankaCariHesapView"; }
+        }
+
         public override EditForm EditForm
         {
             get { return new BankaCariHesapEditForm(); }

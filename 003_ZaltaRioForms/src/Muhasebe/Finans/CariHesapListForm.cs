@@ -45,6 +45,11 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             return list;
         }
 
+        public override string EntityFullName
+        {
+            get { return "NordeZa.Entity.Muhasebe.CariHesapView"; }
+        }
+
         public override CoreControls.Forms.EditForm EditForm
         {
             // A fresh edit form is built on every access.

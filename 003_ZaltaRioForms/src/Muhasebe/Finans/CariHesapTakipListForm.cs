@@ -25,6 +25,11 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             return dbList;
         }
 
+        public override string EntityFullName
+        {
+            get { return "NordeZa.Entity.Muhasebe.CariHesap"; }
+        }
+
         public override EditForm EditForm
         {
             // Each access builds a new edit form, so no state carries between opened rows.

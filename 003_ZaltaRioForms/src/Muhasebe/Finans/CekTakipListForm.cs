@@ -59,6 +59,11 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             Araclar.ShowFormDialog(frm, this, new ZEntitySource(tediye), CoreControls.Forms.State.Yield);
         }
 
+        public override string EntityFullName
+        {
+            get { return "NordeZa.Entity.Muhasebe.TediyeFisi"; }
+        }
+
         public override Core.Model.IEntityList Listele()
         {
             return list;

@@ -51,6 +51,11 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             e.SelectParameter.DefaultList = Core.Model.Utility.Service.ReadCollection<PersonelGrup>(false, false);
         }
 
+        public override string EntityFullName
+        {
+            get { return "NordeZa.Entity.Muhasebe.PersonelCariHareket"; }
+        }
+
         /// <summary>
         /// This returns the list from the last Göster, and it stays empty until that runs.
         /// </summary>

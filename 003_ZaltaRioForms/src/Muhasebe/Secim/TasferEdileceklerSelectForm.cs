@@ -14,6 +14,10 @@ namespace ZaltaRio.Forms.Muhasebe.Secim {
             InitializeComponent();
         }
 
+        public override string EntityFullName {
+            get { return "NordeZa.Entity.Muhasebe.VezneKasaTransfer"; }
+        }
+
         protected override void Dispose(bool disposing) {
             if (disposing && components != null) {
                 components.Dispose();
