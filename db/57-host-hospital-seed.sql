@@ -20,8 +20,9 @@ ALTER TABLE [DovizTipi2008] ADD [Kodu] NVARCHAR(200) NULL, [Kisaltmasi] NVARCHAR
 ALTER TABLE [PersonelEgitimDurumu] ADD [EgitimSeviyesi] INT NULL;
 GO
 
--- U19: a patient, a form with an item, a diagnosis (contagious) entered on it twice: once as a possible case (O),
--- once as a confirmed case (K); an address, an address type and a possible-case criterion.
+-- U19: a patient, a form with an item (in the service and by the doctor of 51-hospital-seed.sql), a diagnosis
+-- (contagious) entered on it twice: once as a possible case (O), once as a confirmed case (K); an address, an
+-- address type and a possible-case criterion.
 SET IDENTITY_INSERT [HASTA] ON;
 INSERT INTO [HASTA] ([HASTA_ID], [ADI], [SOYADI], [TC_NO], [CINSIYET], [DOGUM_TARIHI]) VALUES (5701, N'Ayşe', N'Yılmaz', N'10000000146', N'K', '1980-05-04');
 SET IDENTITY_INSERT [HASTA] OFF;
@@ -31,7 +32,7 @@ INSERT INTO [HASTA_FORM] ([FORM_ID], [HASTA_ID], [TARIH], [FRM_TIP], [IPTAL_FLG]
 SET IDENTITY_INSERT [HASTA_FORM] OFF;
 GO
 SET IDENTITY_INSERT [HASTA_FORM_ITEM] ON;
-INSERT INTO [HASTA_FORM_ITEM] ([ITEM_ID], [FORM_ID], [TARIH], [FRM_TIP], [IPTAL_FLG]) VALUES (5701, 5701, '2008-03-10', 1, N'H');
+INSERT INTO [HASTA_FORM_ITEM] ([ITEM_ID], [FORM_ID], [SERVIS_ID], [ISTEYEN_DOKTOR_ID], [TARIH], [FRM_TIP], [IPTAL_FLG]) VALUES (5701, 5701, 1, 1, '2008-03-10', 1, N'H');
 SET IDENTITY_INSERT [HASTA_FORM_ITEM] OFF;
 GO
 SET IDENTITY_INSERT [TESHISLER] ON;
@@ -39,8 +40,8 @@ INSERT INTO [TESHISLER] ([TESHIS_ID], [TESHIS_ADI], [KOD], [BULASICI_HASTALIK]) 
 SET IDENTITY_INSERT [TESHISLER] OFF;
 GO
 SET IDENTITY_INSERT [DOKTOR_TANI] ON;
-INSERT INTO [DOKTOR_TANI] ([IDENTYID], [TESHIS_ID], [FORM_ID], [TIP], [BULASICI_HASTALIK_VAKA_TURU], [IPTAL_FLG]) VALUES (5701, 5701, 5701, N'K', N'O', 0);
-INSERT INTO [DOKTOR_TANI] ([IDENTYID], [TESHIS_ID], [FORM_ID], [TIP], [BULASICI_HASTALIK_VAKA_TURU], [IPTAL_FLG]) VALUES (5702, 5701, 5701, N'K', N'K', 0);
+INSERT INTO [DOKTOR_TANI] ([IDENTYID], [TESHIS_ID], [FORM_ID], [ITEM_ID], [TIP], [BULASICI_HASTALIK_VAKA_TURU], [IPTAL_FLG]) VALUES (5701, 5701, 5701, 5701, N'K', N'O', 0);
+INSERT INTO [DOKTOR_TANI] ([IDENTYID], [TESHIS_ID], [FORM_ID], [ITEM_ID], [TIP], [BULASICI_HASTALIK_VAKA_TURU], [IPTAL_FLG]) VALUES (5702, 5701, 5701, 5701, N'K', N'K', 0);
 SET IDENTITY_INSERT [DOKTOR_TANI] OFF;
 GO
 INSERT INTO [SbtAdres] ([ID], [IptFlg], [Kodu], [Adi], [SeviyeNo]) VALUES (5701, 0, N'06', N'Ankara', 1);

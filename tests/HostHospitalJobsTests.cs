@@ -84,8 +84,9 @@ namespace Tests
             return Application.OpenForms.OfType<T>().Last();
         }
 
-        // U19: the host opens the possible-case form of a diagnosis; without an address it is refused,
-        // with one it is stored and listed again in the case list.
+        // U19: the host opens the possible-case form of a diagnosis; its place is picked through the
+        // address picker; without an address it is refused, with one it is stored and listed again in
+        // the case list with its form, service and doctor.
         [Fact]
         public void U19_OlasiVaka_AdressizReddedilirKaydedilenListelenir()
         {
@@ -104,7 +105,31 @@ namespace Tests
                 try
                 {
                     var vaka = form.CurrentEntity;
-                    vaka.KlinikBelirtilerinBasladigiYer = Utility.Service.ReadEntity<SbtAdres>(5701L, false);
+                    // The place is picked through its box's address picker: the province in the picker's
+                    // first box, then its Seç, as the user clicks them; leaving the box writes it to the case.
+                    Exception secimHatasi = null;
+                    Cevapla<ZaltaRio.Forms.AdresSelectForm>(secici =>
+                    {
+                        try
+                        {
+                            Cevapla<OrtakSecimEkrani>(il =>
+                            {
+                                il.zEntitySource.Position = il.zEntitySource.IndexOf(il.zEntitySource.List.Cast<SbtAdres>().Single(a => a.ID == 5701));
+                                il.SelectAction();
+                            });
+                            ((CoreControls.Controls.ZSelectedTextBox)secici.Controls.Find("zSelectedTextBox1", true)[0]).RunSelectAction();
+                            for (int i = 0; i < 250 && secici.zGrid.DataSource.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                            CoreControlsTests.Controls<ToolStrip>(secici).SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == "Seç").PerformClick();
+                        }
+                        catch (Exception ex) { secimHatasi = ex; }
+                    });
+                    var yer = (CoreControls.Controls.ZSelectedTextBox)form.Controls.Find("zSelectedTextBox2", true)[0];
+                    yer.Focus();
+                    yer.RunSelectAction();
+                    if (secimHatasi != null)
+                        throw secimHatasi;
+                    form.Controls.Find("zSelectedTextBox1", true)[0].Focus();
+                    Assert.Equal("Ankara", vaka.KlinikBelirtilerinBasladigiYer.Adi);
                     vaka.KlinikBelirtilerinBasladigiTarih = new DateTime(2008, 3, 8);
                     red = Record.Exception(() => Komut(form, "Save").Exec());
                     // A row is added to each grid, then filled in, as the user does.
@@ -134,6 +159,10 @@ namespace Tests
 
             var liste = Goster<ListForm>("ZaltaRio.Forms.DoktorFormlari.BulasiciHastalikVakaListForm");
             Assert.Contains(liste.zGrid.DataSource.List.Cast<BulasiciHastalikOlasiVaka>(), v => v.ID == okunan.ID && v.DoktorTani.Teshis.Kodu == "A00");
+            // Its row shows the patient's form, the service and the doctor of the form item.
+            var satir = liste.zGrid.DataGridViewControl.Rows.Cast<DataGridViewRow>().Single(r => ((BulasiciHastalikOlasiVaka)r.DataBoundItem).ID == okunan.ID);
+            Assert.Equal(new[] { "5701", "Dahiliye", "Mehmet Öztürk", "Olası Vaka" },
+                new[] { "FormNoClm", "HastaFormItemClm", "DoktoruClm", "VakaTuruClm" }.Select(k => Convert.ToString(satir.Cells[k].FormattedValue)));
             liste.Close();
         }
 

@@ -14,6 +14,11 @@ namespace ZaltaRio.Forms
             InitializeComponent();
         }
 
+        public override string EntityFullName
+        {
+            get { return "NordeZa.Entity.Fenromex.SbtAdres"; }
+        }
+
         /// <summary>
         /// Province list is read fresh each time the picker opens, limited to level 1 entries;
         /// level 1 records are the top of the address tree.

@@ -14,7 +14,7 @@ namespace ZaltaRio.Forms.DoktorFormlari
 {
     /// <summary>
     /// List screen for BulasiciHastalikOlasiVaka records. Columns bind by DataPropertyName, and
-    /// dotted paths such as "HastaFormItem.Servis.Adi" read through related entities.
+    /// dotted paths such as "DoktorTani.FormItem.Servis.Adi" read through related entities.
     /// </summary>
     public class BulasiciHastalikVakaListForm : ListForm
     {
@@ -33,6 +33,11 @@ namespace ZaltaRio.Forms.DoktorFormlari
             InitializeComponent();
         }
 
+
+        public override string EntityFullName
+        {
+            get { return "NordeZa.Entity.DoktorIslem.BulasiciHastalikOlasiVaka"; }
+        }
 
         /// <summary>
         /// Supplies the grid rows. Both flags go to ReadCollection unchanged.
@@ -88,26 +93,26 @@ namespace ZaltaRio.Forms.DoktorFormlari
             // 
             // FormNoClm
             // 
-            this.FormNoClm.DataPropertyName = "HastaForm.FORM_ID";
+            this.FormNoClm.DataPropertyName = "DoktorTani.Form.FORM_ID";
             this.FormNoClm.HeaderText = "Form ID";
             this.FormNoClm.Name = "FormNoClm";
             // 
             // HastaFormItemClm
             // 
-            this.HastaFormItemClm.DataPropertyName = "HastaFormItem.Servis.Adi";
+            this.HastaFormItemClm.DataPropertyName = "DoktorTani.FormItem.Servis.Adi";
             this.HastaFormItemClm.HeaderText = "Servisi";
             this.HastaFormItemClm.Name = "HastaFormItemClm";
             // 
             // DoktoruClm
             // 
-            this.DoktoruClm.DataPropertyName = "HastaFormItem.Personel.TamAdi";
+            this.DoktoruClm.DataPropertyName = "DoktorTani.FormItem.Personel.TamAdi";
             this.DoktoruClm.HeaderText = "Doktoru";
             this.DoktoruClm.Name = "DoktoruClm";
             this.DoktoruClm.Width = 150;
             // 
             // VakaTuruClm
             // 
-            this.VakaTuruClm.DataPropertyName = "VakaTuruClm";
+            this.VakaTuruClm.DataPropertyName = "VakaTuru";
             this.VakaTuruClm.HeaderText = "Vaka Türü";
             this.VakaTuruClm.Name = "VakaTuruClm";
             // 
