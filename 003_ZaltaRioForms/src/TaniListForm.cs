@@ -13,6 +13,11 @@ namespace ZaltaRio.Forms
             InitializeComponent();
         }
 
+        public override string EntityFullName
+        {
+            get { return "NordeZa.Entity.Fenromex.Tani"; }
+        }
+
         public override void AfterInitialize()
         {
             base.AfterInitialize();
