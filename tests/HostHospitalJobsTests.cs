@@ -22,15 +22,11 @@ namespace Tests
         static void Cevapla<T>(Action<T> cevap) where T : Form
         {
             var timer = new Timer { Interval = 100 };
-            bool cevaplandi = false;
             timer.Tick += delegate
             {
                 T form = Application.OpenForms.OfType<T>().LastOrDefault();
-                // The timer ticks on until the answered dialog is gone: Mono's modal loop notices a
-                // dialog disposed under it only when a message comes.
-                if (cevaplandi) { if (form == null) timer.Stop(); return; }
                 if (form == null || !form.Visible) return;
-                cevaplandi = true;
+                timer.Stop();
                 cevap(form);
             };
             timer.Start();
@@ -119,8 +115,10 @@ namespace Tests
                     Komut(form, "zCommandSaveClose").Exec();
                 }
                 catch (Exception ex) { hata = ex; }
+                // A dialog left open is closed as its window's close button does; a question
+                // whether to save what is on it is answered No.
                 if (form.Visible)
-                    form.Dispose();
+                    VoucherInvoiceJobsTests.Yanitla(null, form.Close, DialogResult.No);
             });
             ZaltaRio.FenromexTools.BulasiciHastalikFormu(tani.ID.ToString());
             Assert.Null(hata);
@@ -249,8 +247,10 @@ namespace Tests
                         Komut(form, "zCommandSaveClose").Exec();
                 }
                 catch (Exception ex) { hata = ex; }
+                // A dialog left open is closed as its window's close button does; a question
+                // whether to save what is on it is answered No.
                 if (form.Visible)
-                    form.Dispose();
+                    VoucherInvoiceJobsTests.Yanitla(null, form.Close, DialogResult.No);
             };
             Cevapla<ZaltaRio.Forms.Fenromex.Anketor.AnketSonucEditForm>(form => cevapla(form, ""));
             Assert.Equal("", ZaltaRio.FenromexTools.AnketFormuGoster("MEMNUNIYET", "Poliklinik çıkışı"));
