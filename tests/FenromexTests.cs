@@ -24,7 +24,7 @@ namespace Tests
 
         public FenromexTests()
         {
-            Database.SetDefaultConnectionString("Server=127.0.0.1;Database=ZaltaRio;User Id=APP_USER;Password=zaltario");
+            Database.SetDefaultConnectionString("Server=127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433") + ";Database=ZaltaRio;User Id=APP_USER;Password=zaltario");
             userInfo = new UserInfo("test", "");
         }
 
