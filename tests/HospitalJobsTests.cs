@@ -57,7 +57,7 @@ namespace Tests
         }
 
         // A list loads in the background (its command shows a wait window); this waits for the load.
-        static ListForm Yuklendi(ListForm liste)
+        internal static ListForm Yuklendi(ListForm liste)
         {
             var komut = (CoreControls.Controls.Comm.ZCommand)typeof(ListForm).GetField("zCommandRaporla", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(liste);
             for (int i = 0; i < 200 && komut.ReadOnly; i++)

@@ -165,7 +165,8 @@ namespace Tests
         [Fact]
         public void U21_SbtCinsiyet_KodsuzReddedilirSkrsKoduylaSaklanir()
         {
-            var kategoriler = Goster<ListForm>("ZaltaRio.Forms.Fenromex.SbtTanimlamaControlList");
+            // The categories load in the background: one is picked once they are there.
+            var kategoriler = HospitalJobsTests.Yuklendi(Goster<ListForm>("ZaltaRio.Forms.Fenromex.SbtTanimlamaControlList"));
             kategoriler.zGrid.DataSource.Position = kategoriler.zGrid.DataSource.List.Cast<SbtTanimlama>().ToList().FindIndex(t => t.EntityFullName == "NordeZa.Entity.Fenromex.SbtCinsiyet");
             string adi = "Kadın " + DateTime.Now.Ticks % 100000;
             Exception red = null, hata = null;
