@@ -63,13 +63,17 @@ namespace Tests
             Assert.NotNull(ZaltaRio.FenromexTools.Araclar);
         }
 
-        /// <summary>Opens a form by name as the host's FenromexTools.ShowForm does; returns it.</summary>
+        /// <summary>Opens a form by name as the host's FenromexTools.ShowForm does; returns it, a list once
+        /// its background load is done.</summary>
         static T Goster<T>(string formAdi) where T : Form
         {
             Giris();
             ZaltaRio.FenromexTools.ShowForm(formAdi);
             Application.DoEvents();
-            return Application.OpenForms.OfType<T>().Last(f => f.GetType().FullName == formAdi);
+            T form = Application.OpenForms.OfType<T>().Last(f => f.GetType().FullName == formAdi);
+            if (form is ListForm)
+                HospitalJobsTests.Yuklendi(form as ListForm);
+            return form;
         }
 
         /// <summary>Runs the list form's Ekle command as its toolbar does; returns the edit form it opens.</summary>
@@ -165,8 +169,7 @@ namespace Tests
         [Fact]
         public void U21_SbtCinsiyet_KodsuzReddedilirSkrsKoduylaSaklanir()
         {
-            // The categories load in the background: one is picked once they are there.
-            var kategoriler = HospitalJobsTests.Yuklendi(Goster<ListForm>("ZaltaRio.Forms.Fenromex.SbtTanimlamaControlList"));
+            var kategoriler = Goster<ListForm>("ZaltaRio.Forms.Fenromex.SbtTanimlamaControlList");
             kategoriler.zGrid.DataSource.Position = kategoriler.zGrid.DataSource.List.Cast<SbtTanimlama>().ToList().FindIndex(t => t.EntityFullName == "NordeZa.Entity.Fenromex.SbtCinsiyet");
             string adi = "Kadın " + DateTime.Now.Ticks % 100000;
             Exception red = null, hata = null;
