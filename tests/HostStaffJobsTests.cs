@@ -270,6 +270,12 @@ namespace Tests
                 PersonelIzin izin = kart.CurrentEntity;
                 Personel doktor = Doktor();
                 var yillik = Core.Model.Utility.Service.ReadEntity<PersonelIzinTipi>(new Filtre("Adi", FiltreTipleri.Esit, "Yıllık İzin"), true, null);
+                // Earlier runs' leaves use up the doctor's 20 days (the leave search then warns in a
+                // message box): they are given up first.
+                var oncekiler = new Filtre("Personel", FiltreTipleri.Esit, doktor);
+                oncekiler.Ve("Tipi", FiltreTipleri.Esit, yillik);
+                foreach (PersonelIzin onceki in Core.Model.Utility.Service.ReadCollection<PersonelIzin>(oncekiler, false, false))
+                    onceki.Setting().Delete();
                 izin.Personel = doktor;
                 izin.Tipi = yillik;
                 izin.BaslangicTarihi = new DateTime(2025, 4, 22);
