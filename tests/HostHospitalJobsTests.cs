@@ -22,15 +22,11 @@ namespace Tests
         static void Cevapla<T>(Action<T> cevap) where T : Form
         {
             var timer = new Timer { Interval = 100 };
-            bool cevaplandi = false;
             timer.Tick += delegate
             {
                 T form = Application.OpenForms.OfType<T>().LastOrDefault();
-                // The timer ticks on until the answered dialog is gone: Mono's modal loop notices a
-                // dialog disposed under it only when a message comes.
-                if (cevaplandi) { if (form == null) timer.Stop(); return; }
                 if (form == null || !form.Visible) return;
-                cevaplandi = true;
+                timer.Stop();
                 cevap(form);
             };
             timer.Start();
@@ -67,13 +63,17 @@ namespace Tests
             Assert.NotNull(ZaltaRio.FenromexTools.Araclar);
         }
 
-        /// <summary>Opens a form by name as the host's FenromexTools.ShowForm does; returns it.</summary>
+        /// <summary>Opens a form by name as the host's FenromexTools.ShowForm does; returns it, a list once
+        /// its background load is done.</summary>
         static T Goster<T>(string formAdi) where T : Form
         {
             Giris();
             ZaltaRio.FenromexTools.ShowForm(formAdi);
             Application.DoEvents();
-            return Application.OpenForms.OfType<T>().Last(f => f.GetType().FullName == formAdi);
+            T form = Application.OpenForms.OfType<T>().Last(f => f.GetType().FullName == formAdi);
+            if (form is ListForm)
+                HospitalJobsTests.Yuklendi(form as ListForm);
+            return form;
         }
 
         /// <summary>Runs the list form's Ekle command as its toolbar does; returns the edit form it opens.</summary>
@@ -144,8 +144,10 @@ namespace Tests
                     Komut(form, "zCommandSaveClose").Exec();
                 }
                 catch (Exception ex) { hata = ex; }
+                // A dialog left open is closed as its window's close button does; a question
+                // whether to save what is on it is answered No.
                 if (form.Visible)
-                    form.Dispose();
+                    VoucherInvoiceJobsTests.Yanitla(null, form.Close, DialogResult.No);
             });
             ZaltaRio.FenromexTools.BulasiciHastalikFormu(tani.ID.ToString());
             Assert.Null(hata);
@@ -278,8 +280,10 @@ namespace Tests
                         Komut(form, "zCommandSaveClose").Exec();
                 }
                 catch (Exception ex) { hata = ex; }
+                // A dialog left open is closed as its window's close button does; a question
+                // whether to save what is on it is answered No.
                 if (form.Visible)
-                    form.Dispose();
+                    VoucherInvoiceJobsTests.Yanitla(null, form.Close, DialogResult.No);
             };
             Cevapla<ZaltaRio.Forms.Fenromex.Anketor.AnketSonucEditForm>(form => cevapla(form, ""));
             Assert.Equal("", ZaltaRio.FenromexTools.AnketFormuGoster("MEMNUNIYET", "Poliklinik çıkışı"));
