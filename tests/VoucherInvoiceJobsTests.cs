@@ -115,7 +115,7 @@ namespace Tests
             var satirlar = liste.zGrid.DataGridViewControl.Rows.Cast<DataGridViewRow>();
             liste.zGrid.DataGridViewControl.CurrentCell = satirlar.Single(r => r.DataBoundItem == bulunan).Cells[0];
             Assert.Equal(150m, bulunan.BorcTutari);
-            string klasor = Path.Combine(Path.GetTempPath(), "m9-" + siraNo);
+            string klasor = Path.Combine(Path.GetTempPath(), "m9-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(klasor);
             NordeZa.Entity.Bellek.Parametre.MuhasebeFisiLogoAktarimYolu = klasor + Path.DirectorySeparatorChar;
             Yanitla(null, () => Calistir(liste, "zCommandLogoyaAktar_Execute", liste, EventArgs.Empty));
