@@ -88,6 +88,12 @@ namespace Tests
             return (T)form.GetType().GetField(ad, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(form);
         }
 
+        /// <summary>The rows of a result window (MuhasebelestirmeBilgiListForm) as its user reads them: "Bilgi:Aktarım Bilgisi".</summary>
+        static string[] Satirlar(ZaltaRio.Forms.Muhasebe.MuhasebelestirmeBilgiListForm sonuc)
+        {
+            return sonuc.zGrid.DataGridViewControl.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["BilgiClm"].FormattedValue + ":" + r.Cells["AktarimBilgisiClm"].FormattedValue).ToArray();
+        }
+
         /// <summary>The seeded doctor (db/56-host-staff-seed.sql).</summary>
         static Personel Doktor()
         {
@@ -187,6 +193,26 @@ namespace Tests
                 hareketler.zSelectedTextBoxPersonel.SelectedValue = doktor;
                 ZaltaRioTests.Calistir(hareketler, "zCommandGoster_Execute", null, EventArgs.Empty);
                 Assert.Contains(hareketler.zGrid.DataSource.List.Cast<PersonelCariHareket>(), h => h.Aciklama == aciklama);
+
+                // The salary add for February 2025 (dated in it: a second run posts nothing) says
+                // in its result window what it found for the doctor picked.
+                var maas = Alan<CoreControls.Controls.ZDateTimeGroupBox>(hareketler, "zDateTimeGroupBoxMaasTarihi");
+                maas.Tarih1 = new DateTime(2025, 2, 1);
+                maas.Tarih2 = new DateTime(2025, 2, 28);
+                Gosterilince<CoreControls.Forms.InputBox>(soru =>
+                {
+                    soru.Controls.OfType<CoreControls.Controls.ZDateTimeBox>().Single().Value = new DateTime(2025, 2, 28);
+                    ZaltaRioTests.Calistir(soru, "buttonOk_Click", null, EventArgs.Empty);
+                });
+                Gosterilince<ZaltaRio.Forms.Muhasebe.Tanimlama.PersonelTanimlamaListForm>(secim =>
+                {
+                    secim.zGrid.DataSource.Position = secim.zGrid.DataSource.IndexOf(secim.zGrid.DataSource.List.Cast<Personel>().First(p => p.ID == doktor.ID));
+                    secim.Sec();
+                }, secim => secim.zGrid.DataSource != null);
+                Alan<CoreControls.Controls.Comm.ZCommand>(hareketler, "zCommandMaaslariEkle").Exec();
+                var sonuc = Acik<ZaltaRio.Forms.Muhasebe.MuhasebelestirmeBilgiListForm>();
+                Assert.StartsWith(doktor.TamAdi + ":Maaş Tutarı :" + doktor.Maas.ToString("C") + " Ödenmiş Toplam :", Satirlar(sonuc).Single());
+                sonuc.Close();
             }
             finally { Kapat(); }
         }
@@ -258,6 +284,9 @@ namespace Tests
                 var kayitli = Core.Model.Utility.Service.ReadCollection<PersonelHakedisi>(new Filtre("Tarih", FiltreTipleri.Esit, yansima), false, false).Cast<PersonelHakedisi>().Single();
                 Assert.Equal(1750m, kayitli.HakedisTutari);
                 Assert.Equal(doktor.ID, kayitli.Personel.ID);
+                var sonuc = Acik<ZaltaRio.Forms.Muhasebe.MuhasebelestirmeBilgiListForm>();
+                Assert.Equal(new[] { doktor.TamAdi + ":Hakediş Tutarı:" + 1750m.ToString("C") }, Satirlar(sonuc));
+                sonuc.Close();
 
                 liste.zSelectedTextBoxPersonel.SelectedValue = doktor;
                 ZaltaRioTests.Calistir(liste, "zCommandGoster_Execute", null, EventArgs.Empty);

@@ -109,7 +109,7 @@ namespace ZaltaRio.Forms.PersonelForms
                 return; 
             }
      
-            EntityList<BaseMuhasebelestirme> bilgiList = new EntityList<BaseMuhasebelestirme>();
+            EntityList<SonucBilgi> bilgiList = new EntityList<SonucBilgi>();
             // Every selection is cast to Personel; any other object type in the selection throws
             // here.
             foreach (NordeZa.Entity.Muhasebe.Personel hekim in personelf.SelectParameters.Selections)
@@ -119,9 +119,9 @@ namespace ZaltaRio.Forms.PersonelForms
                 // A result line is added for each chosen person whatever the amount, so the report
                 // also explains why no record was saved.
                 string sonuc=ent.HakedisiniSetEt(zDateTimeGroupBoxHakedisTarihi.Tarih1,zDateTimeGroupBoxHakedisTarihi.Tarih2);
-                BaseMuhasebelestirme bm=new BaseMuhasebelestirme();
-                bm.bilgi=hekim.TamAdi;
-                bm.AktarimSonucu=sonuc;
+                SonucBilgi bm=Core.Model.Service.CreateEntity<SonucBilgi>(false);
+                bm.Bilgi=hekim.TamAdi;
+                bm.Aciklama=sonuc;
                 bilgiList.Ekle(bm);
                 // Zero or negative amounts are not saved; only positive ones are written.
                 if(ent.HakedisTutari<=0m)

@@ -88,7 +88,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             // The entry is saved only after the dialog is confirmed. Cancelling discards the new
             // entity without saving it.
             _personelCariHareket.Setting().Update();
-            this.Liste.Ekle(_personelCariHareket);
+            this.list.Ekle(_personelCariHareket);
         }
 
 
@@ -193,7 +193,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             {
                 throw new NullException("Lütfen Doktor Seçimi Yapınız.", (Core.Model.BaseEntity)null);
             }
-            var muhasebeMesajlari = new EntityList<BaseMuhasebelestirme>();
+            var muhasebeMesajlari = new EntityList<SonucBilgi>();
             foreach (NordeZa.Entity.Muhasebe.Personel personel in _selectedList.SelectParameters.Selections)
             {  
                 // Staff with no positive salary get neither an entry nor a summary line.
@@ -223,9 +223,9 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                     _cariHareket.AlacakTutari -= item.AlacakTutari;
                     _odenmis += item.AlacakTutari;
                 }
-                BaseMuhasebelestirme mesaj = new BaseMuhasebelestirme();
-                mesaj.bilgi = personel.TamAdi;
-                mesaj.AktarimSonucu = "Maaş Tutarı :" + personel.Maas.ToString("C") + " Ödenmiş Toplam :" +
+                SonucBilgi mesaj = Core.Model.Service.CreateEntity<SonucBilgi>(false);
+                mesaj.Bilgi = personel.TamAdi;
+                mesaj.Aciklama = "Maaş Tutarı :" + personel.Maas.ToString("C") + " Ödenmiş Toplam :" +
                                       _odenmis.ToString("C");
                 muhasebeMesajlari.Ekle(mesaj);
                 // A net of zero or below means the period is already covered, so nothing is
@@ -240,7 +240,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                 try
                 {
                 _cariHareket.Setting().Update(dbs);
-                this.Liste.Ekle(_cariHareket);
+                this.list.Ekle(_cariHareket);
                 }
                 finally
                 {
@@ -298,7 +298,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                 throw new NullException("Lütfen Doktor Seçimi Yapınız", (Core.Model.BaseEntity)null);
             }
 
-            var muhasebeMesajlari = new EntityList<BaseMuhasebelestirme>();
+            var muhasebeMesajlari = new EntityList<SonucBilgi>();
             foreach (NordeZa.Entity.Muhasebe.Personel personel in _selectedList.SelectParameters.Selections)
             {
              
@@ -342,9 +342,9 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                         _cariHareket.AlacakTutari -= item.AlacakTutari;
                         _odenmis += item.AlacakTutari;
                     }
-                    BaseMuhasebelestirme mesaj = new BaseMuhasebelestirme();
-                    mesaj.bilgi = personel.TamAdi;
-                    mesaj.AktarimSonucu = "Hakediş Tutarı :" + _hakedis.ToString("C") + " Ödenmişler :" +
+                    SonucBilgi mesaj = Core.Model.Service.CreateEntity<SonucBilgi>(false);
+                    mesaj.Bilgi = personel.TamAdi;
+                    mesaj.Aciklama = "Hakediş Tutarı :" + _hakedis.ToString("C") + " Ödenmişler :" +
                                           _odenmis.ToString("C");
                     muhasebeMesajlari.Ekle(mesaj);
 
@@ -356,7 +356,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
 	                }
 
                     _cariHareket.Setting().Update();
-                    this.Liste.Ekle(_cariHareket);
+                    this.list.Ekle(_cariHareket);
                 }
             }
 
