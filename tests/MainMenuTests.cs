@@ -41,5 +41,20 @@ namespace Tests
             Assert.Equal("Hesaplanan KDV", satir.Cells["AnaHesapClm"].FormattedValue);
             form.Close();
         }
+
+        // A menu form's commands leave the main form's toolbar when the form is closed.
+        [Fact]
+        public void MenuFormu_KapanincaAraCubugundanKomutlariKalkar()
+        {
+            ZaltaRio.MainMdiForm ana = ZaltaRioTests.Giris();
+            Item(ana.MenuBar.Items, "Muhasebe Hesap Planı").PerformClick();
+            Form form = ana.MdiChildren.Last(f => f.GetType().FullName == "ZaltaRio.Forms.Muhasebe.HesapPlaniListForm");
+            ToolStrip arac = (ToolStrip)ana.Controls.Find("toolStrip", false)[0];
+            var komutlari = arac.Items.Cast<ToolStripItem>().ToList();
+            Assert.NotEmpty(komutlari);
+            form.Close();
+            Application.DoEvents();
+            Assert.DoesNotContain(arac.Items.Cast<ToolStripItem>(), komutlari.Contains);
+        }
     }
 }

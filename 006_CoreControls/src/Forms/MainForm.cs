@@ -170,6 +170,8 @@ namespace CoreControls.Forms
         public void AddPage(Form form)
         {
             form.MdiParent = this;
+            // Mono raises no MdiChildActivate when a child closes: the toolbar then shows the child now active.
+            form.FormClosed += delegate { MainForm_MdiChildActivate(this, EventArgs.Empty); };
             BaseForm baseForm = form as BaseForm;
             if (baseForm == null || !baseForm.UseCustomSize)
                 form.WindowState = FormWindowState.Maximized;
