@@ -130,7 +130,21 @@ namespace Tests
                         throw secimHatasi;
                     form.Controls.Find("zSelectedTextBox1", true)[0].Focus();
                     Assert.Equal("Ankara", vaka.KlinikBelirtilerinBasladigiYer.Adi);
-                    vaka.KlinikBelirtilerinBasladigiTarih = new DateTime(2008, 3, 8);
+                    // The date is picked through its box's calendar button (the box shows the empty date
+                    // the calendar opens on today for); leaving the box writes it to the case.
+                    var tarih = form.Controls.Find("zDateTimeBox2", true)[0];
+                    Cevapla<Form>(takvim =>
+                    {
+                        var ay = CoreControlsTests.Controls<MonthCalendar>(takvim).SingleOrDefault();
+                        if (ay == null) return;
+                        ay.SetDate(new DateTime(2008, 3, 8));
+                        takvim.DialogResult = DialogResult.OK;
+                        takvim.Close();
+                    });
+                    tarih.Focus();
+                    CoreControlsTests.Controls<Button>(tarih).Single().PerformClick();
+                    form.Controls.Find("zSelectedTextBox1", true)[0].Focus();
+                    Assert.Equal(new DateTime(2008, 3, 8), vaka.KlinikBelirtilerinBasladigiTarih);
                     red = Record.Exception(() => Komut(form, "Save").Exec());
                     // A row is added to each grid, then filled in, as the user does.
                     var adres = Service.CreateEntity<BHOVAdres>(false);
