@@ -124,10 +124,15 @@ namespace Tests
                         catch (Exception ex) { secimHatasi = ex; }
                     });
                     var yer = (CoreControls.Controls.ZSelectedTextBox)form.Controls.Find("zSelectedTextBox2", true)[0];
+                    // The case form has the X focus, as when the user has clicked in it.
+                    System.Diagnostics.Process.Start("xdotool", "windowfocus " + form.Handle).WaitForExit();
+                    Application.DoEvents();
                     yer.Focus();
                     yer.RunSelectAction();
                     if (secimHatasi != null)
                         throw secimHatasi;
+                    // The wait window of the picker's first load went away with it.
+                    Assert.Empty(Application.OpenForms.OfType<CoreControls.Forms.WaitForm>());
                     form.Controls.Find("zSelectedTextBox1", true)[0].Focus();
                     Assert.Equal("Ankara", vaka.KlinikBelirtilerinBasladigiYer.Adi);
                     // The date is picked through its box's calendar button (the box shows the empty date

@@ -25,12 +25,13 @@ namespace CoreControls.Forms
             Controls.Add(label);
         }
 
+        /// <summary>Disposes the window: Mono's Form.Close leaves it open while another modal form is the active one.</summary>
         public new void Close()
         {
             if (InvokeRequired)
-                BeginInvoke(new MethodInvoker(base.Close));
+                BeginInvoke(new MethodInvoker(Dispose));
             else
-                base.Close();
+                Dispose();
         }
     }
 }
