@@ -6,7 +6,6 @@ namespace CoreControls.Forms
 {
     /// <summary>
     /// The small "please wait" window a command shows while its work runs (ZCommand.ShowSplash).
-    /// Close may be called from another thread.
     /// </summary>
     public class WaitForm : Form
     {
@@ -28,10 +27,7 @@ namespace CoreControls.Forms
         /// <summary>Disposes the window: Mono's Form.Close leaves it open while another modal form is the active one.</summary>
         public new void Close()
         {
-            if (InvokeRequired)
-                BeginInvoke(new MethodInvoker(Dispose));
-            else
-                Dispose();
+            Dispose();
         }
     }
 }
