@@ -43,6 +43,17 @@ namespace CoreControls.Controls
             get { return System.Text.RegularExpressions.Regex.Replace(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern, "d+|M+", m => m.Value.Substring(0, 1) + m.Value.Substring(0, 1)) + " HH:mm:ss"; }
         }
 
+        /// <summary>
+        /// The binding shows its first value before BindFormated is joined to it (Mono's Turkish
+        /// pattern then wrote an empty date 1.01.0001, which the mask made 10-10-001): it is read again.
+        /// </summary>
+        public override void BindField()
+        {
+            base.BindField();
+            if (DataBindings.Count > 0)
+                DataBindings[0].ReadValue();
+        }
+
         protected override void ReSize() 
         {
             // Height is fixed at 19. The width fits the text box plus the button plus 1, e.g. 96 +

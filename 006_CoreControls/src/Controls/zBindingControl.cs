@@ -274,12 +274,11 @@ namespace CoreControls.Controls
             this.DataBindings.Clear();
             // A deeper path (DoktorTani.Teshis.Adi) binds through the source's own related
             // sources, which Mono's binding context asks ZEntitySource for.
-            Binding dta=new Binding(BindPropertyName, DataSource, FieldName, true, DataSourceUpdateMode.OnValidation);
+            Binding dta=this.DataBindings.Add(BindPropertyName, DataSource, FieldName, true, DataSourceUpdateMode.OnValidation);
             // Parse and Format are relayed to BindParser and BindFormated subscribers, with this
-            // control as sender; joined before the binding is added, which shows its first value.
+            // control as sender.
             dta.Parse += new ConvertEventHandler(bind_Parse);
             dta.Format += new ConvertEventHandler(bind_Format);
-            this.DataBindings.Add(dta);
             DataSource.AlanDegisti -= DataSource_AlanDegisti;
             DataSource.AlanDegisti += DataSource_AlanDegisti;
             
