@@ -151,6 +151,7 @@ namespace Tests
             Assert.Equal("Örnek Hastanesi", ((Parametre)form.CurrentEntity).HastaneAdi);
             var kutu = CoreControlsTests.Controls<CoreControls.Controls.ZTextBox>(form).Single(k => k.FieldName == "MuhasebeFisiLogoAktarimYolu").Controls[0];
             string yol = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Logo" + DateTime.Now.Ticks % 100000) + System.IO.Path.DirectorySeparatorChar;
+            string onceki = kutu.Text;
             kutu.Focus();
             kutu.Text = yol;
             form.Validate(true);
@@ -159,6 +160,10 @@ namespace Tests
             kaydet.Exec();
             var okunan = Core.Model.Utility.Service.ReadCollection<Parametre>(true, true).GetEntity<Parametre>(0);
             Assert.Equal(yol, okunan.MuhasebeFisiLogoAktarimYolu);
+            // The program's own Logo export (M9) writes into this folder: the old one is put back.
+            kutu.Text = onceki;
+            form.Validate(true);
+            kaydet.Exec();
             form.Close();
         }
 

@@ -113,7 +113,8 @@ namespace CoreControls.Controls
         public override string Text
         {
             get { return TextBoxControl.Text; }
-            set { TextBoxControl.Text = value; }
+            // null clears the box, as .NET's MaskedTextBox takes it (Mono's throws).
+            set { TextBoxControl.Text = value ?? ""; }
         }
 
         [Browsable(false)]
