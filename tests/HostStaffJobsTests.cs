@@ -152,6 +152,24 @@ namespace Tests
             }
             finally { Kapat(); }
         }
+        // U12: a start date typed into a new line of the card's work table, its first key beginning
+        // the cell's edit, ends in the line as typed.
+        [Fact]
+        public void U12_CalismaTablosunaYazilanTarihIlkTusuylaKalir()
+        {
+            try
+            {
+                Goster<ZaltaRio.Forms.Muhasebe.Tanimlama.PersonelTanimlamaListForm>("ZaltaRio.Forms.Muhasebe.Tanimlama.PersonelTanimlamaListForm").Ekle();
+                var kart = Acik<ZaltaRio.Forms.Muhasebe.Tanimlama.PersonelTanimlamaEditForm>();
+                var dgv = Alan<CoreControls.Controls.Grid.ZEditGrid>(kart, "zEditGrid1").DataGridViewControl;
+                dgv.Focus();
+                dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells["GirisTarihi"];
+                VoucherEntryTests.Yaz(dgv, "01122025");
+                Assert.True(dgv.EndEdit());
+                Assert.Equal(new DateTime(2025, 12, 1), Assert.Single(kart.CurrentEntity.Listeler.Cast<PersonelCalismaTablosu>()).GirisTarihi);
+            }
+            finally { Kapat(); }
+        }
         // U13: an entry on the doctor's current account through the entry dialog (an entry with
         // no amount refused), saved with the card, shown in the staff accounts after their Yenile,
         // and listed by the account movements' search.

@@ -134,6 +134,17 @@ namespace CoreControls.Controls.Grid
         public bool EditingControlWantsInputKey(Keys keyData, bool dataGridViewWantsInputKey) { return EditingControlState.WantsInputKey(keyData, dataGridViewWantsInputKey); }
         public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context) { return Value; }
         public void PrepareEditingControlForEdit(bool selectAll) { }
+
+        /// <summary>
+        /// The key that begins the edit is handed on by the grid to this box, not to its text box:
+        /// it is typed there, as the keys after it are.
+        /// </summary>
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            Text = e.KeyChar.ToString();
+            ((MaskedTextBox)MainControl).Select(1, 0);
+        }
     }
 
     /// <summary>Entity cell editor: a ZSelectedTextBox in the grid; the cell gets the picked entity.</summary>
