@@ -18,7 +18,7 @@ namespace Tests
         // its character and key-up to the control with the focus. The account code keeps the key that
         // began the edit and its pick makes the line, Tab passes the account's read-only name on to the
         // text, the text and the amount keep all their keys, and validating the form, as saving does,
-        // takes what is typed.
+        // takes what is typed (an amount of 1000 or more too, shown with its thousands separator).
         [Fact]
         public void MuhasebeFisi_SatirHucrelerineYazilanTuslarKalir()
         {
@@ -41,10 +41,10 @@ namespace Tests
             Yaz(dgv, "deneme");
             dgv.Focus();
             dgv.CurrentCell = dgv.Rows[0].Cells["BorcTutariClm"];
-            Yaz(dgv, "150");
+            Yaz(dgv, "1200");
             Assert.True(duzenle.Validate(true));
             Assert.Equal("Deneme", satir.Aciklama);
-            Assert.Equal(150m, satir.BorcTutari);
+            Assert.Equal(1200m, satir.BorcTutari);
             // Enter moves onto the new-row line; a click within that line adds no second line, and
             // cancelling the line begun there takes that line out, not the one before it.
             Yaz(dgv, "\r");

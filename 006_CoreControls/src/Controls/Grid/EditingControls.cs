@@ -108,7 +108,9 @@ namespace CoreControls.Controls.Grid
         public bool RepositionEditingControlOnValueChange { get { return false; } }
         public void ApplyCellStyleToEditingControl(DataGridViewCellStyle dataGridViewCellStyle) { Font = dataGridViewCellStyle.Font; }
         public bool EditingControlWantsInputKey(Keys keyData, bool dataGridViewWantsInputKey) { return EditingControlState.WantsInputKey(keyData, dataGridViewWantsInputKey); }
-        public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context) { return Text; }
+        // Without its group separators: Mono's cell parses the text with the decimal converter,
+        // which refuses them ("1.200,00"); the bare number parses the same on .NET.
+        public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context) { return Text.Replace(System.Globalization.NumberFormatInfo.CurrentInfo.NumberGroupSeparator, ""); }
         public void PrepareEditingControlForEdit(bool selectAll) { SetSelectedCursor(); }
     }
 
