@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Core.Model;
 using Core.Model.Permission;
 using CoreControls.Controls;
+using CoreControls.Controls.Grid;
 using CoreControls.Forms;
 using CoreControls.Forms.Permission;
 using Xunit;
@@ -292,6 +293,33 @@ namespace Tests
                 // saved entity still holds the edit form's session, which would never commit the delete).
                 stored.Setting().CurrentSession = null;
                 stored.Setting().Delete();
+            });
+        }
+
+        // A grid whose current cell is on its last row is narrowed through its search box, then
+        // given an empty list (as a report's new heading's accounts are when the heading is added).
+        [Fact]
+        public void AGridWithItsCurrentCellOnTheLastRowIsNarrowedAndGivenAnEmptyList()
+        {
+            Ui(() =>
+            {
+                SignIn(LoginWindow(), "admin", "admin");
+                ZGrid grid = new ZGrid { Dock = DockStyle.Fill, AramaYapilsin = true };
+                grid.Columns.Add(new ZTextBoxColumn { DataPropertyName = "UserName" });
+                new Form { Controls = { grid } }.Show();
+                grid.PrepariedControl();
+                EntityList<PKullanici> list = new EntityList<PKullanici>();
+                foreach (string ad in new[] { "V1", "V2", "V3", "X4" })
+                    list.Add(new PKullanici { UserName = ad });
+                grid.SetBingingList(list);
+                DataGridView view = grid.DataGridViewControl;
+                view.CurrentCell = view.Rows[3].Cells[0];
+                Controls<TextBox>(grid).First().Text = "V3";
+                Assert.Equal("V3", ((PKullanici)view.CurrentRow.DataBoundItem).UserName);
+                Controls<TextBox>(grid).First().Text = "";
+                view.CurrentCell = view.Rows[3].Cells[0];
+                grid.SetBingingList(new EntityList<PKullanici>());
+                Assert.Null(grid.Current<PKullanici>());
             });
         }
     }
