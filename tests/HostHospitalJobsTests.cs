@@ -250,7 +250,8 @@ namespace Tests
         }
 
         // U22: a Form 57 without its months is refused; "Bilgileri Topla" counts each kind's services
-        // of the months given (every kind of the form, cancelled items left out) and the counts are stored.
+        // of the months given (every kind of the form, cancelled items left out), the grid shows them at
+        // once, and the counts are stored.
         [Fact]
         public void U22_FormElliYedi_AysizReddedilirToplananSayilarSaklanir()
         {
@@ -266,6 +267,8 @@ namespace Tests
             Assert.Contains("Aylar", ex.Source);
             rapor.Aylar = "3,4";
             ZaltaRioTests.Calistir(form, "zCommandBilgileriTopla_Execute", form, EventArgs.Empty);
+            var grid = (CoreControls.Controls.Grid.ZGrid)form.Controls.Find("zEditGrid1", true)[0];
+            Assert.Equal(rapor.Satirlar.Count, grid.DataGridViewControl.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
             Komut(form, "Save").Exec();
             form.Dispose();
 

@@ -147,9 +147,10 @@ namespace Core.Model
 
         void IList<EntityType>.Insert(int index, EntityType item)
         {
-            // The index is ignored; the item is always appended through Add so the join field and
-            // change handler are set.
-            Add(item);
+            // The index is ignored; the item is always appended through the untyped Add, so the join
+            // field and change handler are set and a row filled in before it is added (a grid's, through
+            // the BindingList) is inserted with the list.
+            Add((object)item);
         }
 
         void IList<EntityType>.RemoveAt(int index)

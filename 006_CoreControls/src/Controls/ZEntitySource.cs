@@ -68,6 +68,11 @@ namespace CoreControls.Controls
 
         protected override void OnListChanged(ListChangedEventArgs e)
         {
+            // A new list (DataSource): Mono's CurrencyManager passes its new properties on to the grid
+            // before it brings its position within the list, and the grid fails on a position past
+            // the end; a reset brings it there first, as .NET's does.
+            if (kuruldu && e.ListChangedType == ListChangedType.PropertyDescriptorChanged && Position >= Count)
+                CurrencyManager.Refresh();
             bool onceki = ListeBildiriliyor;
             ListeBildiriliyor = true;
             try { base.OnListChanged(e); }
@@ -99,7 +104,7 @@ namespace CoreControls.Controls
         /// <summary>An entity list gives its BindingList; anything else is bound as it is.</summary>
         internal static object Bindable(object value)
         {
-            if (value is IEntityList && !(value is IList))
+            if (value is IEntityList)
             {
                 System.Reflection.PropertyInfo pi = value.GetType().GetProperty("BindingList");
                 if (pi != null)
