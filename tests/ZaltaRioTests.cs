@@ -161,6 +161,7 @@ namespace Tests
             var okunan = Core.Model.Utility.Service.ReadCollection<Parametre>(true, true).GetEntity<Parametre>(0);
             Assert.Equal(yol, okunan.MuhasebeFisiLogoAktarimYolu);
             // The program's own Logo export (M9) writes into this folder: the old one is put back.
+            kutu.Focus();
             kutu.Text = onceki;
             form.Validate(true);
             kaydet.Exec();
