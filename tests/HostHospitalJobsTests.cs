@@ -251,7 +251,7 @@ namespace Tests
 
         // U22: a Form 57 without its months is refused; "Bilgileri Topla" counts each kind's services
         // of the months given (every kind of the form, cancelled items left out), the grid shows them at
-        // once, and the counts are stored.
+        // once, a count typed into its grid is kept, and the counts are stored.
         [Fact]
         public void U22_FormElliYedi_AysizReddedilirToplananSayilarSaklanir()
         {
@@ -269,6 +269,11 @@ namespace Tests
             ZaltaRioTests.Calistir(form, "zCommandBilgileriTopla_Execute", form, EventArgs.Empty);
             var grid = (CoreControls.Controls.Grid.ZGrid)form.Controls.Find("zEditGrid1", true)[0];
             Assert.Equal(rapor.Satirlar.Count, grid.DataGridViewControl.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            var dgv = grid.DataGridViewControl;
+            dgv.Focus();
+            dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Single(r => (r.DataBoundItem as FormElliYediItem)?.Cinsi == "2-Biyokimya").Cells["SayiClm"];
+            VoucherEntryTests.Yaz(dgv, "75");
+            Assert.True(form.Validate(true));
             Komut(form, "Save").Exec();
             form.Dispose();
 
@@ -278,6 +283,7 @@ namespace Tests
             Assert.True(satirlar.Count > 100);
             Assert.Equal(2, satirlar.Single(i => i.Cinsi == "1-Hemogram").Sayi);
             Assert.Equal("1-Laboratuvar", satirlar.Single(i => i.Cinsi == "1-Hemogram").Grubu);
+            Assert.Equal(75, satirlar.Single(i => i.Cinsi == "2-Biyokimya").Sayi);
             liste.Close();
         }
 

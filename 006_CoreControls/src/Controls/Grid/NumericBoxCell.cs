@@ -58,6 +58,19 @@ namespace CoreControls.Controls.Grid
 
         }
         /// <summary>
+        /// The bound property gets the value in its own type, as .NET's grid converts it there; Mono's
+        /// hands the decimal over as it is, which a whole-number property refused (a digit typed into
+        /// Form 57's count ended the program).
+        /// </summary>
+        protected override bool SetValue(int rowIndex, object value)
+        {
+            object kayit = DataGridView != null && rowIndex >= 0 ? DataGridView.Rows[rowIndex].DataBoundItem : null;
+            System.ComponentModel.PropertyDescriptor alan = kayit == null ? null : System.ComponentModel.TypeDescriptor.GetProperties(kayit)[OwningColumn.DataPropertyName];
+            if (alan != null && value is IConvertible && !alan.PropertyType.IsInstanceOfType(value))
+                value = Convert.ChangeType(value, Nullable.GetUnderlyingType(alan.PropertyType) ?? alan.PropertyType);
+            return base.SetValue(rowIndex, value);
+        }
+        /// <summary>
         /// Every value is converted to decimal before base formatting, so a null value shows as 0.
         /// The style is forced to right alignment on each call.
         /// </summary>
