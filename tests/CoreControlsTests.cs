@@ -322,5 +322,37 @@ namespace Tests
                 Assert.Null(grid.Current<PKullanici>());
             });
         }
+
+        // An edit grid's new-row line entered and left with nothing typed leaves no blank row in the
+        // list (Kaydet refused it); a row typed there and left is kept.
+        [Fact]
+        public void AnEditGridsNewRowLineLeftEmptyAddsNoRow()
+        {
+            Ui(() =>
+            {
+                SignIn(LoginWindow(), "admin", "admin");
+                ZEditGrid grid = new ZEditGrid { Dock = DockStyle.Fill };
+                grid.Columns.Add(new ZTextBoxColumn { DataPropertyName = "UserName" });
+                new Form { Controls = { grid } }.Show();
+                grid.PrepariedControl();
+                EntityList<PKullanici> list = new EntityList<PKullanici>();
+                list.Add(new PKullanici { UserName = "V1" });
+                grid.SetBingingList(list);
+                DataGridView view = grid.DataGridViewControl;
+                Application.DoEvents();
+                view.Focus();
+                view.CurrentCell = view.Rows[1].Cells[0];
+                Application.DoEvents();
+                view.CurrentCell = view.Rows[0].Cells[0];
+                Application.DoEvents();
+                Assert.Equal(1, list.Count);
+                view.CurrentCell = view.Rows[1].Cells[0];
+                Application.DoEvents();
+                VoucherEntryTests.Yaz(view, "V2");
+                view.CurrentCell = view.Rows[0].Cells[0];
+                Application.DoEvents();
+                Assert.Equal(2, list.Count);
+            });
+        }
     }
 }

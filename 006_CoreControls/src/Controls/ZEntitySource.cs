@@ -236,6 +236,8 @@ namespace CoreControls.Controls
         }
 
         object eklenen;
+        /// <summary>The row the grid's new-row line added last (AddNew).</summary>
+        internal object Eklenen { get { return eklenen; } }
         bool ekleniyor;
 
         /// <summary>

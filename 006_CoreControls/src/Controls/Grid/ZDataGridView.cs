@@ -50,7 +50,20 @@ namespace CoreControls.Controls.Grid
 			yeniSatirBitti = false;
 			if (bitti && rowIndex == NewRowIndex)
 				return false;
-			return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+			// Mono's grid, left from a new-row line where nothing was typed, keeps the row it added to
+			// the list there (.NET's takes it back), and the grid no longer shows it: it is taken out of
+			// the list, unseen by the grid, which already stands as without it.
+			ZEntitySource kaynak = DataSource as ZEntitySource;
+			int yeni = NewRowIndex;
+			bool bos = mono && kaynak != null && rowIndex >= 0 && rowIndex < yeni && CurrentCellAddress.Y == yeni && kaynak.Count > yeni && kaynak[yeni] == kaynak.Eklenen;
+			bool sonuc = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+			if (sonuc && bos && NewRowIndex == yeni && kaynak.Count > yeni)
+			{
+				kaynak.RaiseListChangedEvents = false;
+				kaynak.RemoveAt(yeni);
+				kaynak.RaiseListChangedEvents = true;
+			}
+			return sonuc;
 		}
 
 		/// <summary>
