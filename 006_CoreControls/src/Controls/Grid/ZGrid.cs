@@ -307,12 +307,7 @@ namespace CoreControls.Controls.Grid
             }
             if (dataSource == null)
                 DataSource = new ZEntitySource();
-            // Mono's grid, told of the new list, moves its current cell to the source's position
-            // while that is still the old list's (past the end of a shorter list) and fails: the
-            // grid lets go of the source while the list is swapped.
-            dataGridViewControl.DataSource = null;
             dataSource.DataSource = list;
-            dataGridViewControl.DataSource = dataSource;
             IptalColumnEkle(list);
             if (searchPanel != null)
                 foreach (Control c in searchPanel.Controls)
@@ -497,12 +492,10 @@ namespace CoreControls.Controls.Grid
                 if (matches)
                     rows.Add((BaseEntity)row);
             }
-            dataGridViewControl.DataSource = null;   // as in SetBingingList
             if (filtered)
                 ((BindingSource)dataSource).DataSource = new BindingList<BaseEntity>(rows);
             else
                 dataSource.DataSource = dataSource.DataSource;
-            dataGridViewControl.DataSource = dataSource;
         }
 
         void dataSource_ListChanged(object sender, ListChangedEventArgs e)
