@@ -212,6 +212,23 @@ namespace Tests
             liste.Close();
         }
 
+        // U20: a key pressed on the list's number column (the ID) leaves the list working: a digit is
+        // taken in the column's type, as .NET's grid converts it; a letter leaves the value as it was.
+        [Fact]
+        public void U20_HastaKabulSekliListesi_SayiSutunundaBasilanTusProgramiBitirmez()
+        {
+            var liste = Goster<ListForm>("ZaltaRio.Forms.Fenromex.Tanimlama.HastaKabul.HastaKabulSekliListForm");
+            var dgv = liste.zGrid.DataGridViewControl;
+            dgv.Focus();
+            dgv.CurrentCell = dgv.Rows[0].Cells["IDClm"];
+            var sekil = (HastaKabulSekli)dgv.Rows[0].DataBoundItem;
+            VoucherEntryTests.Yaz(dgv, "5");
+            Assert.Equal(5L, sekil.ID);
+            VoucherEntryTests.Yaz(dgv, "k");
+            Assert.Equal(5L, sekil.ID);
+            liste.Close();
+        }
+
         // U21: the SKRS mapping list opens a category's entries; an entry without a code is refused,
         // a full one is stored with its official code and listed.
         [Fact]

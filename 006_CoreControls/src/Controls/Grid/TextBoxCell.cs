@@ -13,8 +13,19 @@ namespace CoreControls.Controls.Grid
         {
         }
 
+        /// <summary>
+        /// The bound property gets the value in its own type, as .NET's grid converts it there; a value
+        /// that doesn't convert (a letter on a number or date column) is .NET's data error, which ZGrid
+        /// drops, and the row keeps its value. Mono's hands the key's text over as it is, which a number
+        /// or date property refused (a key on a list's Yıl, ID or Başlama Tarihi ended the program).
+        /// </summary>
         protected override bool SetValue(int rowIndex, object value)
         {
+            object kayit = DataGridView != null && rowIndex >= 0 ? DataGridView.Rows[rowIndex].DataBoundItem : null;
+            PropertyDescriptor alan = kayit == null ? null : TypeDescriptor.GetProperties(kayit)[OwningColumn.DataPropertyName];
+            if (alan != null && value != null && !alan.PropertyType.IsInstanceOfType(value))
+                try { value = alan.Converter.ConvertFrom(value); }
+                catch { return false; }
             return base.SetValue(rowIndex, value);
         }
 
