@@ -287,6 +287,42 @@ namespace Tests
             liste.Close();
         }
 
+        // U22: Form 56 (version 2) of May counts a service group's final discharges of May and their days
+        // (SQL Server answers SUM(DATEDIFF(…)) as int).
+        [Fact]
+        public void U22_FormElliAltiVerIki_TaburcuVeYatilanGunlerToplanir()
+        {
+            var liste = Goster<ListForm>("ZaltaRio.Forms.Fenromex.FormElliAltiVIkiListForm");
+            var form = Ekle<ZaltaRio.Forms.Fenromex.FormElliAltiVIkiEditForm>(liste);
+            // A new group with a ward: two patients' stays of 10 and 3 days left in May 2009 (9101: a final exit), one in April.
+            Func<string, object[], long> ekle = (sql, degerler) =>
+            {
+                using (var oturum = new DbSession(false, "U22"))
+                {
+                    oturum.Command.CommandText = sql + "; SELECT @@IDENTITY";
+                    for (int i = 0; i < degerler.Length; i++)
+                        oturum.Command.Parameters.Add(new System.Data.SqlClient.SqlParameter("@p" + i, degerler[i]));
+                    return Convert.ToInt64(oturum.Command.ExecuteScalar());
+                }
+            };
+            long grup = ekle("INSERT INTO SERVIS_GRUP (GRUP_ADI) VALUES (@p0)", new object[] { "Cerrahi " + DateTime.Now.Ticks % 100000 });
+            long servis = ekle("INSERT INTO SERVIS (SERVIS_ADI, SERVIS_GRUP_ID, IPTAL_FLG, TIP) VALUES (@p0, @p1, 'H', 'Y')", new object[] { "Genel Cerrahi", grup });
+            foreach (var kalis in new[] { new[] { 1, 1, 11 }, new[] { 2, 20, 23 }, new[] { 9102, -30, -25 } })
+                ekle("INSERT INTO SERVIS_HASTA (FORM_ID, SERVIS_ID, YATIS_TARIHI, CIKIS_TARIHI, CIKIS_NEDENI_ID) VALUES (@p0, @p1, @p2, @p3, 9101)",
+                    new object[] { kalis[0], servis, new DateTime(2009, 5, 1).AddDays(kalis[1] - 1).AddHours(9), new DateTime(2009, 5, 1).AddDays(kalis[2] - 1).AddHours(8) });
+            var rapor = form.CurrentEntity;
+            rapor.Yil = 2009;
+            rapor.Aylar = "5";
+            var satir = Service.CreateEntity<FormElliAltiVerIkiItem>(false);
+            rapor.Satirlar.Add(satir);
+            satir.Servis = Utility.Service.ReadEntity<ServisGrup>(grup, false);
+            ZaltaRioTests.Calistir(form, "zCommandBilgileriTopla_Execute", form, EventArgs.Empty);
+            Assert.Equal(13, satir.YatilanGun);
+            Assert.Equal(2, satir.Taburcu);
+            form.Dispose();
+            liste.Close();
+        }
+
         // U23: the host asks for the survey of a type: its question is answered "Hayır"; without the
         // explanation that answer asks for, the save is refused (the host gets no id), with it the
         // survey is saved and closed, and the host gets the result's id.

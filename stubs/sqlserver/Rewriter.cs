@@ -195,8 +195,8 @@ sealed partial class Rewriter
         return One(st);
     }
 
-    /// <summary>The select-list positions that SQL Server answers as int: COUNT, DATEDIFF, DATEPART, LEN,
-    /// CHARINDEX, and SUM/MIN/MAX/AVG of integer literals (SUM(CASE … THEN 1 ELSE 0 END)).</summary>
+    /// <summary>The select-list positions that SQL Server answers as int: an int expression (IntExpr) and
+    /// SUM/MIN/MAX/AVG of one (SUM(CASE … THEN 1 ELSE 0 END), SUM(DATEDIFF(DAY, …))).</summary>
     static HashSet<int> IntColumns(List<Tok> s)
     {
         var r = new HashSet<int>();
@@ -218,13 +218,32 @@ sealed partial class Rewriter
             if (it.Count < 3 || it[0].Kind != K.Word || !it[1].IsOp("(")) continue;
             int c = Lexer.Match(it, 1);
             if (!(c == it.Count - 1 || (c == it.Count - 2 && it[^1].IsName) || (c == it.Count - 3 && it[^2].Is("AS")))) continue;
-            var name = it[0].Upper;
-            var arg = it.GetRange(2, c - 2);
-            bool intLiterals = arg.Count > 0 && arg.All(t => t.Kind != K.Num || !t.Text.Contains('.')) &&
-                (arg.Count == 1 && arg[0].Kind == K.Num || arg[0].Is("CASE") && arg.Where((t, i) => i > 0 && arg[i - 1].IsAny("THEN", "ELSE")).All(t => t.Kind == K.Num));
-            if (name is "COUNT" or "DATEDIFF" or "DATEPART" or "LEN" or "CHARINDEX" || (name is "SUM" or "MIN" or "MAX" or "AVG" && intLiterals)) r.Add(k);
+            if (IntExpr(it.GetRange(0, c + 1)) || it[0].IsAny("SUM", "MIN", "MAX", "AVG") && IntExpr(it.GetRange(2, c - 2))) r.Add(k);
         }
         return r;
+    }
+
+    /// <summary>An int on SQL Server: an integer literal, COUNT, DATEDIFF, DATEPART, LEN or CHARINDEX, or a
+    /// CASE whose THEN and ELSE branches are such (nested CASE too), in parentheses or not.</summary>
+    static bool IntExpr(List<Tok> e)
+    {
+        if (e.Count == 0) return false;
+        if (e[0].IsOp("(") && Lexer.Match(e, 0) == e.Count - 1) return IntExpr(e.GetRange(1, e.Count - 2));
+        if (e.Count == 1) return e[0].Kind == K.Num && !e[0].Text.Contains('.');
+        if (e[0].IsAny("COUNT", "DATEDIFF", "DATEPART", "LEN", "CHARINDEX")) return e[1].IsOp("(") && Lexer.Match(e, 1) == e.Count - 1;
+        if (!e[0].Is("CASE") || !e[^1].Is("END")) return false;
+        for (int i = 1, d = 0, from = -1; i < e.Count; i++)
+        {
+            if (e[i].IsOp("(") || e[i].Is("CASE")) d++;
+            else if (d > 0 && (e[i].IsOp(")") || e[i].Is("END"))) d--;
+            else if (d == 0 && e[i].IsAny("WHEN", "ELSE", "END"))
+            {
+                if (from > 0 && !IntExpr(e.GetRange(from, i - from))) return false;
+                from = e[i].Is("ELSE") ? i + 1 : -1;
+            }
+            else if (d == 0 && e[i].Is("THEN")) from = i + 1;
+        }
+        return true;
     }
 
     static IEnumerable<Stmt> One(Stmt s) { yield return s; }
