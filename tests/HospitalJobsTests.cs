@@ -256,6 +256,8 @@ namespace Tests
             var form = Ac<EditForm>("ZaltaRio.Forms.Monitorler.ServisMonitorEditForm");
             Calistir(form, "zCommandYatısdanHastaAl_Execute", form, EventArgs.Empty);
             var kullanici = (MonitorUser)form.CurrentEntity;
+            var izgara = CoreControlsTests.Controls<CoreControls.Controls.Grid.ZEditGrid>(form).Single().DataGridViewControl;
+            Assert.Equal(kullanici.Listeler.Count + (izgara.AllowUserToAddRows ? 1 : 0), izgara.RowCount); // no ghost line
             Assert.Contains(kullanici.Listeler.Cast<ServisMonitor>(), s => s.Hasta.Contains("Ayşe Yılmaz") && s.Oda == "101-A");
             Calistir(form, "zCommandMonitoreYolla_Execute", form, EventArgs.Empty);
             Assert.NotNull(ZaltaRio.FenromexTools.Monitor);

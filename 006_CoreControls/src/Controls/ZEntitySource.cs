@@ -188,32 +188,26 @@ namespace CoreControls.Controls
                 e.NewObject = Service.CreateEntity(Liste.EntityFullName, false);
             UsteBagla(e.NewObject);
             eklenen = e.NewObject;
-            if (kendiliginden != null)
-                kendiliginden.Add(e.NewObject);
         }
-
-        System.Collections.Generic.List<object> kendiliginden;
 
         /// <summary>
         /// A row added here (the grid's new row, or Add) joins the list's owner.
         /// The first row added to an empty source: Mono's grid makes it current before it has a row
-        /// for it and begins a row of its own there (AddNew), and fails. There the grid is given no
-        /// row to begin meanwhile, and the rows it begins all the same are taken out.
+        /// for it (its new-row line) and begins a row of its own there. There the row is added unseen
+        /// and the grid then given the list anew. (Taking the grid's new-row line away meanwhile, through
+        /// AllowNew, left a ghost line: Mono's grid, given it back, keeps its last row as that line.)
         /// </summary>
         public override int Add(object value)
         {
             UsteBagla(value);
             if (Type.GetType("Mono.Runtime") == null || Count > 0 || !AllowNew)
                 return base.Add(value);
-            kendiliginden = new System.Collections.Generic.List<object>();
-            AllowNew = false;
+            RaiseListChangedEvents = false;
             try { return base.Add(value); }
             finally
             {
-                AllowNew = true;
-                foreach (object bos in kendiliginden)
-                    Remove(bos);
-                kendiliginden = null;
+                RaiseListChangedEvents = true;
+                ResetBindings(false);
             }
         }
 
