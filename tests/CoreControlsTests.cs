@@ -323,8 +323,9 @@ namespace Tests
             });
         }
 
-        // An edit grid's new-row line entered and left with nothing typed leaves no blank row in the
-        // list (Kaydet refused it); a row typed there and left is kept.
+        // An edit grid's new-row line entered and left with nothing typed, again and again, with an edit
+        // begun there and with the list swapped while it is current, adds no row (Kaydet refused the
+        // blank one) and takes out no other; a row typed there stays.
         [Fact]
         public void AnEditGridsNewRowLineLeftEmptyAddsNoRow()
         {
@@ -335,23 +336,31 @@ namespace Tests
                 grid.Columns.Add(new ZTextBoxColumn { DataPropertyName = "UserName" });
                 new Form { Controls = { grid } }.Show();
                 grid.PrepariedControl();
-                EntityList<PKullanici> list = new EntityList<PKullanici>();
+                EntityList<PKullanici> list = new EntityList<PKullanici>(), diger = new EntityList<PKullanici>();
                 list.Add(new PKullanici { UserName = "V1" });
+                diger.Add(new PKullanici { UserName = "D1" });
                 grid.SetBingingList(list);
                 DataGridView view = grid.DataGridViewControl;
                 Application.DoEvents();
                 view.Focus();
-                view.CurrentCell = view.Rows[1].Cells[0];
+                Action<int> git = satir => { view.CurrentCell = view.Rows[satir].Cells[0]; Application.DoEvents(); };
+                Func<EntityList<PKullanici>, string> adlar = l => string.Join(",", l.Cast<PKullanici>().Select(k => k.UserName));
+                for (int i = 0; i < 7; i++)
+                {
+                    git(view.NewRowIndex);
+                    if (i == 3)
+                        VoucherEntryTests.Yaz(view, "V2");
+                    else if (i % 2 == 1)
+                        view.BeginEdit(true);
+                    git(0);
+                    Assert.Equal(i < 3 ? "V1" : "V1,V2", adlar(list));
+                    Assert.Equal(list.Count + 1, view.Rows.Count);
+                }
+                git(view.NewRowIndex);
+                grid.SetBingingList(diger);
                 Application.DoEvents();
-                view.CurrentCell = view.Rows[0].Cells[0];
-                Application.DoEvents();
-                Assert.Equal(1, list.Count);
-                view.CurrentCell = view.Rows[1].Cells[0];
-                Application.DoEvents();
-                VoucherEntryTests.Yaz(view, "V2");
-                view.CurrentCell = view.Rows[0].Cells[0];
-                Application.DoEvents();
-                Assert.Equal(2, list.Count);
+                Assert.Equal("V1,V2", adlar(list));
+                Assert.Equal("D1", adlar(diger));
             });
         }
     }

@@ -16,9 +16,10 @@ namespace CoreControls.Controls.Grid
 		protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
 		{
 			ZEntitySource kaynak = DataSource as ZEntitySource;
-			if (satirEkleniyor || (kaynak != null && (kaynak.ListeBildiriliyor || kaynak.Count > e.Row.Index)))
+			if (satirEkleniyor || birakiliyor || (kaynak != null && (kaynak.ListeBildiriliyor || kaynak.Count > e.Row.Index)))
 				return;
 			satirEkleniyor = true;
+			yeniSatirDegisti = false;
 			try { base.OnUserAddedRow(e); }
 			finally { satirEkleniyor = false; }
 		}
@@ -26,44 +27,67 @@ namespace CoreControls.Controls.Grid
 		bool satirEkleniyor;
 
 		static readonly bool mono = Type.GetType("Mono.Runtime") != null;
-		bool yeniSatirBitti;
+		bool yeniSatirBitti, yeniSatirDegisti, birakiliyor;
+		string duzenlenen;
+
+		/// <summary>
+		/// The row begun on the new-row line is changed by a value set outside an edit (the key that
+		/// began it) or by an edit that ends otherwise than it began (typed, picked); Mono sets the
+		/// cell's value at the end of every edit, typed or not.
+		/// </summary>
+		protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+		{
+			base.OnCellValueChanged(e);
+			if (!IsCurrentCellInEditMode || Convert.ToString(CurrentCell.EditedFormattedValue) != duzenlenen)
+				yeniSatirDegisti = true;
+		}
 
 		/// <summary>
 		/// Mono, ending an edit in the row begun last, moves on to a new-row line and begins one more
 		/// row there, and in doing so takes the row just edited out again, as it was not ended in the
-		/// list: the row is ended in the list and the current cell stays in it.
+		/// list: a row with anything typed or picked is ended in the list and the current cell stays in
+		/// it; a row left as it was is taken back as the current cell moves on.
 		/// </summary>
 		protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
 		{
 			base.OnCellEndEdit(e);
 			ZEntitySource kaynak = DataSource as ZEntitySource;
-			if (mono && kaynak != null && e.RowIndex == NewRowIndex)
+			if (mono && kaynak != null && e.RowIndex == NewRowIndex && yeniSatirDegisti)
 			{
 				kaynak.EndEdit();
 				yeniSatirBitti = true;
 			}
 		}
 
+		/// <summary>
+		/// Mono's grid, entering the new-row line, takes that line out before the source adds the new
+		/// row, and moving off it meanwhile cancels its own new row: the row added then stands as a
+		/// plain row, which leaving ends in the list (a blank row kept), and its CancelEdit, moving back
+		/// onto the new-row line, would begin one more. A row the new-row line added and left as it was
+		/// is taken back through the source (CancelNew), with the grid told, as .NET's grid cancels it;
+		/// no row is begun meanwhile.
+		/// </summary>
 		protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
 		{
 			bool bitti = yeniSatirBitti;
 			yeniSatirBitti = false;
 			if (bitti && rowIndex == NewRowIndex)
 				return false;
-			// Mono's grid, left from a new-row line where nothing was typed, keeps the row it added to
-			// the list there (.NET's takes it back), and the grid no longer shows it: it is taken out of
-			// the list, unseen by the grid, which already stands as without it.
 			ZEntitySource kaynak = DataSource as ZEntitySource;
-			int yeni = NewRowIndex;
-			bool bos = mono && kaynak != null && rowIndex >= 0 && rowIndex < yeni && CurrentCellAddress.Y == yeni && kaynak.Count > yeni && kaynak[yeni] == kaynak.Eklenen;
-			bool sonuc = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
-			if (sonuc && bos && NewRowIndex == yeni && kaynak.Count > yeni)
+			int satir = CurrentCellAddress.Y;
+			if (mono && kaynak != null && !birakiliyor && !yeniSatirDegisti && !IsCurrentCellInEditMode && rowIndex >= 0 && rowIndex != satir && satir >= 0 && satir < kaynak.Count && kaynak[satir] == kaynak.Eklenen)
 			{
-				kaynak.RaiseListChangedEvents = false;
-				kaynak.RemoveAt(yeni);
-				kaynak.RaiseListChangedEvents = true;
+				birakiliyor = true;
+				try
+				{
+					CancelEdit();
+					kaynak.CancelEdit();
+				}
+				finally { birakiliyor = false; }
+				if (rowIndex >= Rows.Count)
+					return false;
 			}
-			return sonuc;
+			return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
 		}
 
 		/// <summary>
@@ -73,6 +97,8 @@ namespace CoreControls.Controls.Grid
 		public override bool BeginEdit(bool selectAll)
 		{
 			bool basladi = base.BeginEdit(selectAll);
+			if (basladi)
+				duzenlenen = Convert.ToString(CurrentCell.EditedFormattedValue);
 			IDataGridViewEditingControl editor = EditingControl as IDataGridViewEditingControl;
 			if (mono && basladi && Focused && editor != null)
 			{
