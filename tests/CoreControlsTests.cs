@@ -324,8 +324,8 @@ namespace Tests
         }
 
         // An edit grid's new-row line entered and left with nothing typed, again and again, with an edit
-        // begun there and with the list swapped while it is current, adds no row (Kaydet refused the
-        // blank one) and takes out no other; a row typed there stays.
+        // begun there, with the list swapped while it is current and with the focus leaving it, adds no row
+        // (Kaydet refused the blank one) and takes out no other; a row typed there stays.
         [Fact]
         public void AnEditGridsNewRowLineLeftEmptyAddsNoRow()
         {
@@ -334,9 +334,10 @@ namespace Tests
                 SignIn(LoginWindow(), "admin", "admin");
                 ZEditGrid grid = new ZEditGrid { Dock = DockStyle.Fill };
                 grid.Columns.Add(new ZTextBoxColumn { DataPropertyName = "UserName" });
-                new Form { Controls = { grid } }.Show();
+                TextBox kutu = new TextBox();
+                new Form { Controls = { grid, kutu } }.Show();
                 grid.PrepariedControl();
-                EntityList<PKullanici> list = new EntityList<PKullanici>(), diger = new EntityList<PKullanici>();
+                EntityList<PKullanici> list = new EntityList<PKullanici>(), diger = new EntityList<PKullanici>(), bos = new EntityList<PKullanici>();
                 list.Add(new PKullanici { UserName = "V1" });
                 diger.Add(new PKullanici { UserName = "D1" });
                 grid.SetBingingList(list);
@@ -361,6 +362,12 @@ namespace Tests
                 Application.DoEvents();
                 Assert.Equal("V1,V2", adlar(list));
                 Assert.Equal("D1", adlar(diger));
+                // The focus leaving the new-row line of an empty list (ZEditGrid.OnValidated).
+                grid.SetBingingList(bos);
+                git(0);
+                kutu.Select();
+                Application.DoEvents();
+                Assert.Empty(bos);
             });
         }
     }

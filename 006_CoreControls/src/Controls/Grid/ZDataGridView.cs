@@ -91,6 +91,18 @@ namespace CoreControls.Controls.Grid
 		}
 
 		/// <summary>
+		/// Mono's CancelEdit, on the row the new-row line added to an empty list, takes that row back
+		/// through the source, which moves the current cell away with the list's position, and then
+		/// reads that cell: the focus leaving an edit grid from its new-row line (ZEditGrid.OnValidated,
+		/// M13's staff grids, U17's accounts) threw. The row is taken back all the same.
+		/// </summary>
+		public new bool CancelEdit()
+		{
+			try { return base.CancelEdit(); }
+			catch (NullReferenceException) when (mono && CurrentCell == null) { return true; }
+		}
+
+		/// <summary>
 		/// Mono's grid keeps the focus while a cell is edited and gives the editor its value once more
 		/// after the cell has placed the caret: the editor takes the focus and places its caret again.
 		/// </summary>
