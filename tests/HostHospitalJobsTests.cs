@@ -315,12 +315,7 @@ namespace Tests
             Func<string, object[], long> ekle = (sql, degerler) =>
             {
                 using (var oturum = new DbSession(false, "U22"))
-                {
-                    oturum.Command.CommandText = sql + "; SELECT @@IDENTITY";
-                    for (int i = 0; i < degerler.Length; i++)
-                        oturum.Command.Parameters.Add(new System.Data.SqlClient.SqlParameter("@p" + i, degerler[i]));
-                    return Convert.ToInt64(oturum.Command.ExecuteScalar());
-                }
+                    return Convert.ToInt64(IxdeRioDbTests.Ekle((System.Data.SqlClient.SqlConnection)oturum.Connection, sql, degerler));
             };
             long grup = ekle("INSERT INTO SERVIS_GRUP (GRUP_ADI) VALUES (@p0)", new object[] { "Cerrahi " + DateTime.Now.Ticks % 100000 });
             long servis = ekle("INSERT INTO SERVIS (SERVIS_ADI, SERVIS_GRUP_ID, IPTAL_FLG, TIP) VALUES (@p0, @p1, 'H', 'Y')", new object[] { "Genel Cerrahi", grup });

@@ -176,7 +176,7 @@ namespace Tests
         static string Veritabani { get { return Environment.GetEnvironmentVariable("SQLSERVER_DATABASE") ?? "ZALTARIO"; } }
 
         /// <summary>Inserts a row; returns its identity (DBNull for a table without one).</summary>
-        static object Ekle(System.Data.SqlClient.SqlConnection baglanti, string sql, params object[] degerler)
+        internal static object Ekle(System.Data.SqlClient.SqlConnection baglanti, string sql, params object[] degerler)
         {
             using (var komut = new System.Data.SqlClient.SqlCommand(sql + "; SELECT @@IDENTITY", baglanti))
             {
