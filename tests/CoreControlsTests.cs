@@ -362,6 +362,13 @@ namespace Tests
                 Application.DoEvents();
                 Assert.Equal("V1,V2", adlar(list));
                 Assert.Equal("D1", adlar(diger));
+                // The focus leaving the new-row line of a list that has rows (ZEditGrid.OnValidated).
+                git(view.NewRowIndex);
+                kutu.Select();
+                Application.DoEvents();
+                Assert.Equal("D1", adlar(diger));
+                Assert.Equal(2, view.Rows.Count);
+                view.Focus();
                 // The focus leaving the new-row line of an empty list (ZEditGrid.OnValidated).
                 grid.SetBingingList(bos);
                 git(0);

@@ -259,6 +259,7 @@ namespace Tests
             var izgara = CoreControlsTests.Controls<CoreControls.Controls.Grid.ZEditGrid>(form).Single().DataGridViewControl;
             Assert.Equal(kullanici.Listeler.Count + (izgara.AllowUserToAddRows ? 1 : 0), izgara.RowCount); // no ghost line
             Assert.Contains(kullanici.Listeler.Cast<ServisMonitor>(), s => s.Hasta.Contains("Ayşe Yılmaz") && s.Oda == "101-A");
+            Assert.Contains("Ayşe Yılmaz", Convert.ToString(izgara.Rows[0].Cells["HastaClm"].Value)); // the first row shows its patient
             Calistir(form, "zCommandMonitoreYolla_Execute", form, EventArgs.Empty);
             Assert.NotNull(ZaltaRio.FenromexTools.Monitor);
             Calistir(form, "zCommandMoniorKapa_Execute", form, EventArgs.Empty);

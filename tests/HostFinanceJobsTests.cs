@@ -186,6 +186,8 @@ namespace Tests
                     Gir(form, "Aciklama", aciklama);
                     ZaltaRioTests.Calistir(form, "Kaydet");
                 });
+            // The list, shown before any search, shows the receipt it was given.
+            Assert.Equal(aciklama, liste.zGrid.DataGridViewControl.Rows[0].Cells["AciklamaClm"].Value);
             ZaltaRioTests.Calistir(liste, "zCommandAra_Execute", liste, EventArgs.Empty);
             var kayitlar = liste.zGrid.DataSource.List.Cast<VezneKasaAlindisi>().ToList();
             var bulunan = kayitlar.Single(a => a.Aciklama == aciklama);

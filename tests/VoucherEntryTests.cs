@@ -46,12 +46,14 @@ namespace Tests
             Assert.Equal("Deneme", satir.Aciklama);
             Assert.Equal(1200m, satir.BorcTutari);
             // Enter moves onto the new-row line; a click within that line adds no second line, and
-            // cancelling the line begun there takes that line out, not the one before it.
+            // Kaydet with that line current takes the line begun there out, not the one before it,
+            // as the grid validated does, and saves the voucher with its line.
             Yaz(dgv, "\r");
             dgv.CurrentCell = dgv.Rows[1].Cells["HesapPlaniClm"];
             Assert.Equal(2, grid.DataSource.Count);
-            grid.DataSource.CancelEdit();
+            ZaltaRioTests.Calistir(duzenle, "Kaydet");
             Assert.Same(satir, Assert.Single(duzenle.CurrentEntity.Satirlar.Cast<MuhasebeFisiSatiri>()));
+            Assert.False(duzenle.CurrentEntity.IsNull);
             Yanitla(null, () => duzenle.Close(), DialogResult.No);
             liste.Close();
         }

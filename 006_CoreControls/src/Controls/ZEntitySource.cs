@@ -200,6 +200,8 @@ namespace CoreControls.Controls
         /// for it (its new-row line) and begins a row of its own there. There the row is added unseen
         /// and the grid then given the list anew. (Taking the grid's new-row line away meanwhile, through
         /// AllowNew, left a ghost line: Mono's grid, given it back, keeps its last row as that line.)
+        /// A source with no list makes one of the row's type, and Mono's grid binds its columns only
+        /// when it is given its source (ZGrid, on DataSourceChanged): the first row showed blank cells.
         /// </summary>
         public override int Add(object value)
         {
@@ -212,6 +214,7 @@ namespace CoreControls.Controls
             {
                 RaiseListChangedEvents = true;
                 ResetBindings(false);
+                OnDataSourceChanged(EventArgs.Empty);
             }
         }
 

@@ -6,6 +6,7 @@ using Core.Model;
 using Core.Model.Permission;
 using CoreControls.Controls;
 using CoreControls.Controls.Comm;
+using CoreControls.Controls.Grid;
 
 namespace CoreControls.Forms
 {
@@ -126,8 +127,8 @@ namespace CoreControls.Forms
 
         /// <summary>
         /// Writes what was typed into the box that has the focus to its entity, as Windows' Validate
-        /// does; Mono's validates only a control that loses the focus, so there its bindings are written
-        /// and a grid's cell being edited is ended.
+        /// does; Mono's validates only a control that loses the focus, so there its bindings are written,
+        /// a grid's cell being edited is ended and an edit grid cancels what is pending, as it does validated.
         /// </summary>
         public new bool Validate(bool checkAutoValidate)
         {
@@ -143,6 +144,8 @@ namespace CoreControls.Forms
                 for (Control c = zincir.Count > 0 ? zincir[0] : null; c != null; c = c.Parent)
                     if (c is DataGridView)
                         ((DataGridView)c).EndEdit();
+                    else if (c is ZEditGrid)
+                        ((ZEditGrid)c).DataGridViewControl.CancelEdit(); // as its OnValidated on Windows
                 foreach (Control c in zincir)
                     foreach (Binding b in c.DataBindings)
                         b.WriteValue();

@@ -43,6 +43,28 @@ namespace CoreControls.Controls.Grid
 		}
 
 		/// <summary>
+		/// A value set outside an edit on the entity of the row begun on the new-row line (by code, not
+		/// through a cell) changes that row too; the source tells of its current entity's changes.
+		/// </summary>
+		protected override void OnDataSourceChanged(EventArgs e)
+		{
+			base.OnDataSourceChanged(e);
+			ZEntitySource kaynak = DataSource as ZEntitySource;
+			if (kaynak != null)
+			{
+				kaynak.AlanDegisti -= kaynak_AlanDegisti;
+				kaynak.AlanDegisti += kaynak_AlanDegisti;
+			}
+		}
+
+		void kaynak_AlanDegisti(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+		{
+			ZEntitySource kaynak = DataSource as ZEntitySource;
+			if (!IsCurrentCellInEditMode && kaynak != null && (sender == kaynak.Eklenen || (CurrentCellAddress.Y == NewRowIndex && sender == kaynak.Current)))
+				yeniSatirDegisti = true;
+		}
+
+		/// <summary>
 		/// Mono, ending an edit in the row begun last, moves on to a new-row line and begins one more
 		/// row there, and in doing so takes the row just edited out again, as it was not ended in the
 		/// list: a row with anything typed or picked is ended in the list and the current cell stays in
@@ -73,31 +95,44 @@ namespace CoreControls.Controls.Grid
 			yeniSatirBitti = false;
 			if (bitti && rowIndex == NewRowIndex)
 				return false;
+			if (!IsCurrentCellInEditMode && rowIndex >= 0 && rowIndex != CurrentCellAddress.Y && EklenenGeriAlindi() && rowIndex >= Rows.Count)
+				return false;
+			return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+		}
+
+		/// <summary>
+		/// The current row, the one the new-row line added and left as it was, is taken back through
+		/// the source (CancelNew), with the grid told (its CancelEdit); no row is begun meanwhile.
+		/// </summary>
+		bool EklenenGeriAlindi()
+		{
 			ZEntitySource kaynak = DataSource as ZEntitySource;
 			int satir = CurrentCellAddress.Y;
-			if (mono && kaynak != null && !birakiliyor && !yeniSatirDegisti && !IsCurrentCellInEditMode && rowIndex >= 0 && rowIndex != satir && satir >= 0 && satir < kaynak.Count && kaynak[satir] == kaynak.Eklenen)
+			if (!mono || kaynak == null || birakiliyor || yeniSatirDegisti || satir < 0 || satir >= kaynak.Count || kaynak[satir] != kaynak.Eklenen)
+				return false;
+			birakiliyor = true;
+			try
 			{
-				birakiliyor = true;
-				try
-				{
-					CancelEdit();
-					kaynak.CancelEdit();
-				}
-				finally { birakiliyor = false; }
-				if (rowIndex >= Rows.Count)
-					return false;
+				CancelEdit();
+				kaynak.CancelEdit();
 			}
-			return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+			finally { birakiliyor = false; }
+			return true;
 		}
 
 		/// <summary>
 		/// Mono's CancelEdit, on the row the new-row line added to an empty list, takes that row back
 		/// through the source, which moves the current cell away with the list's position, and then
 		/// reads that cell: the focus leaving an edit grid from its new-row line (ZEditGrid.OnValidated,
-		/// M13's staff grids, U17's accounts) threw. The row is taken back all the same.
+		/// M13's staff grids, U17's accounts) threw. The row is taken back all the same. On a list that
+		/// has rows, where that row stands as a plain row, Mono's leaves it; it is taken back as .NET's
+		/// grid cancels it (the focus leaving the grid, Kaydet: M9's voucher lines, U5's movements). A row
+		/// of the new-row line changed outside an edit stays, as .NET's grid, validated, ends a changed row.
 		/// </summary>
 		public new bool CancelEdit()
 		{
+			if (EklenenGeriAlindi() || (mono && yeniSatirDegisti && !IsCurrentCellInEditMode && CurrentCellAddress.Y == NewRowIndex))
+				return true;
 			try { return base.CancelEdit(); }
 			catch (NullReferenceException) when (mono && CurrentCell == null) { return true; }
 		}
