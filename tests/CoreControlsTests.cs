@@ -377,5 +377,24 @@ namespace Tests
                 Assert.Empty(bos);
             });
         }
+
+        // The first row added to an empty list of BaseEntity (a picker's list, U12's exit reasons)
+        // shows its values: Mono's grid had bound its columns to BaseEntity, which has none of them.
+        [Fact]
+        public void AGridsFirstRowAddedToAnEmptyListShowsItsValues()
+        {
+            Ui(() =>
+            {
+                SignIn(LoginWindow(), "admin", "admin");
+                ZGrid grid = new ZGrid { Dock = DockStyle.Fill };
+                grid.Columns.Add(new ZTextBoxColumn { DataPropertyName = "UserName" });
+                new Form { Controls = { grid } }.Show();
+                grid.PrepariedControl();
+                grid.SetBingingList(new EntityList<BaseEntity>());
+                grid.DataSource.Add(new PKullanici { UserName = "K1" });
+                Application.DoEvents();
+                Assert.Equal("K1", grid.DataGridViewControl.Rows[0].Cells[0].Value);
+            });
+        }
     }
 }

@@ -200,13 +200,15 @@ namespace CoreControls.Controls
         /// for it (its new-row line) and begins a row of its own there. There the row is added unseen
         /// and the grid then given the list anew. (Taking the grid's new-row line away meanwhile, through
         /// AllowNew, left a ghost line: Mono's grid, given it back, keeps its last row as that line.)
-        /// A source with no list makes one of the row's type, and Mono's grid binds its columns only
-        /// when it is given its source (ZGrid, on DataSourceChanged): the first row showed blank cells.
+        /// Mono's grid binds its columns only when it is given its source (ZGrid, on DataSourceChanged),
+        /// to the properties of the list's first row, or of its item type while it is empty: a source
+        /// with no list (which makes one of the row's type) or a list of BaseEntity (a picker's) showed
+        /// its first row with blank cells.
         /// </summary>
         public override int Add(object value)
         {
             UsteBagla(value);
-            if (Type.GetType("Mono.Runtime") == null || Count > 0 || !AllowNew)
+            if (Type.GetType("Mono.Runtime") == null || Count > 0)
                 return base.Add(value);
             RaiseListChangedEvents = false;
             try { return base.Add(value); }
