@@ -194,7 +194,7 @@ namespace Tests
             liste.Degistir(liste.EditForm, State.Update);
             Application.DoEvents();
             var duzenle = Application.OpenForms.OfType<ZaltaRio.Forms.Muhasebe.FaturaEditForm>().Last();
-            try { Calistir(duzenle, "zCommandMuhasebelestir_Execute", duzenle, EventArgs.Empty); } catch (NullException e) { throw new Exception("DBG " + e.Source + " " + e.StackTrace); }
+            Calistir(duzenle, "zCommandMuhasebelestir_Execute", duzenle, EventArgs.Empty);
             var fatura = Core.Model.Utility.Service.ReadEntity<Fatura>(id, false);
             Assert.Equal("E", fatura.MuhasebeFlg);
             var fis = fatura.MuhasebeFisi;
