@@ -199,6 +199,27 @@ namespace Tests
             liste.Close();
         }
 
+        // The account picker of the vouchers and receipts: a double-click on an account that has
+        // sub-accounts opens them instead of returning it, and one of them is picked.
+        [Fact]
+        public void HesapSecici_AltHesabiOlanCiftTiklanincaAltHesaplariAcilir()
+        {
+            ZaltaRioTests.Giris();
+            var parametre = new SelectParameter { Tag = true };
+            Dialoglarla(() => CoreControls.Tools.Tool.ShowFormDialog("ZaltaRio.Forms.Muhasebe.HesapPlaniListForm", parametre),
+                f =>
+                {
+                    var grid = ((ListForm)f).zGrid.DataGridViewControl;
+                    Bekle(() => grid.Rows.Cast<DataGridViewRow>().Any(r => ((HesapPlani)r.DataBoundItem).Kodu == "600"));
+                    int satir = grid.Rows.Cast<DataGridViewRow>().First(r => ((HesapPlani)r.DataBoundItem).Kodu == "600").Index;
+                    grid.CurrentCell = grid.Rows[satir].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    ZaltaRioTests.Calistir(grid, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(grid.CurrentCell.ColumnIndex, satir, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+                    Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("600", ((HesapPlani)r.DataBoundItem).AnaHesap.Kodu));
+                    Sec<HesapPlani>(h => h.Kodu == "600.01")(f);
+                });
+            Assert.Equal("600.01", ((HesapPlani)parametre.Selection).Kodu);
+        }
+
         static HesapPlani Hesap(string kodu)
         {
             return Core.Model.Utility.Service.ReadCollection<HesapPlani>(new Filtre("Kodu", FiltreTipleri.Esit, kodu), true, false).GetEntity<HesapPlani>(0);

@@ -61,8 +61,9 @@ namespace CoreControls.Controls.Grid
 
         void ZListGrid_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            // Header-row double-clicks give a negative row index and are skipped.
-            if (e.RowIndex < 0) return;
+            // Header-row double-clicks give a negative row index and are skipped, as is a row the
+            // list no longer holds (the double-click opened another list: an account's sub-accounts).
+            if (e.RowIndex < 0 || e.RowIndex >= DataGridViewControl.Rows.Count) return;
             SearcherMultiSelectSec(DataGridViewControl.Rows[e.RowIndex]);
         }
 
