@@ -115,6 +115,13 @@ namespace Tests
                 liste.Ekle();
                 var kart = Acik<ZaltaRio.Forms.Muhasebe.Tanimlama.PersonelTanimlamaEditForm>();
                 Personel personel = kart.CurrentEntity;
+                // Ctrl+S with the address typed and the name empty is refused with the message Kaydet's button shows; the card stays.
+                personel.Adres = "Kızılay, Ankara";
+                var mesaj = MesajiKapat();
+                var ctrlS = typeof(CoreControls.Forms.BaseForm).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                Assert.True((bool)ctrlS.Invoke(kart, new object[] { Message.Create(kart.Handle, 0x0100, (IntPtr)Keys.S, IntPtr.Zero), Keys.Control | Keys.S }));
+                Assert.True(mesaj());
+                Assert.True(personel.IsNull);
 
                 personel.TcKimlikNo = "10000000147";
                 var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(kart, "zCommandTcNoSorgula_Execute", null, EventArgs.Empty));
@@ -131,7 +138,6 @@ namespace Tests
                 Assert.Equal(NordeZa.Cinsiyet.Erkek, personel.Cinsiyeti);
 
                 personel.Unvan = Core.Model.Utility.Service.ReadCollection<Unvan>(false, false).Cast<Unvan>().First();
-                personel.Adres = "Kızılay, Ankara";
                 var calisma = Service.CreateEntity<PersonelCalismaTablosu>(false);
                 calisma.GirisTarihi = DateTime.Today;
                 personel.Listeler.Ekle(calisma);
@@ -143,7 +149,7 @@ namespace Tests
                 Assert.Contains(liste.zGrid.DataSource.List.Cast<Personel>(), p => p.ID == personel.ID && p.TcKimlikNo == "10000000146");
 
                 ZaltaRioTests.Calistir(kart, "zCommandUygunKullaniciBul_Execute", null, EventArgs.Empty);
-                var mesaj = MesajiKapat();
+                mesaj = MesajiKapat();
                 ZaltaRioTests.Calistir(kart, "zCommandKullaniciOlustur_Execute", null, EventArgs.Empty);
                 Assert.True(mesaj());
                 Assert.StartsWith("AVELİ", personel.UserName);

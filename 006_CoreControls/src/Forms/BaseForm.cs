@@ -209,22 +209,28 @@ namespace CoreControls.Forms
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (keyData == Keys.Escape && cancelCommand != null)
-            {
-                cancelCommand.Exec();
-                return true;
-            }
+                return Calistir(cancelCommand);
             if (keyData != Keys.None)
             {
                 foreach (ZCommand komut in komutlar)
                 {
                     if (komut.ShortcutKey == keyData)
-                    {
-                        komut.Exec();
-                        return true;
-                    }
+                        return Calistir(komut);
                 }
             }
             return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        /// <summary>
+        /// A command run by its key reports a refusal as its button does (Application.ThreadException,
+        /// Tool's message): Mono's message loop runs a key's ProcessCmdKey where nothing catches it,
+        /// and the program ended (Ctrl+S on a card with a required field empty).
+        /// </summary>
+        static bool Calistir(ZCommand komut)
+        {
+            try { komut.Exec(); }
+            catch (Exception ex) when (Type.GetType("Mono.Runtime") != null) { Application.OnThreadException(ex); }
+            return true;
         }
 
         protected override void OnLoad(EventArgs e)
