@@ -209,6 +209,20 @@ namespace Tests
             Assert.Equal("Normal", okunan.TakipTipi.Adi);
             Assert.Equal("Poliklinik", okunan.AltFormTipi.Adi);
             Assert.Equal("A", okunan.TedaviTuru);
+            // Değiştir on the same record: the closed form's grid no longer follows its lines, and Kaydet
+            // with the lines' new-row line entered and left takes that row back and saves.
+            liste.Degistir(liste.EditForm, CoreControls.Forms.State.Update);
+            Application.DoEvents();
+            form = Application.OpenForms.OfType<ZaltaRio.Forms.Fenromex.Tanimlama.HastaKabul.HastaKabulSekliEditForm>().Last();
+            Assert.Same(sekil, form.CurrentEntity);
+            var dgv = VoucherInvoiceJobsTests.Alan<CoreControls.Controls.Grid.ZEditGrid>(form, "zEditGridServisGruplari").DataGridViewControl;
+            dgv.Focus();
+            dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells["ServisGrubuClm"];
+            sekil.Adi += " D";
+            Komut(form, "Save").Exec();
+            Assert.Empty(sekil.ServisGruplari);
+            Assert.NotNull(Utility.Service.ReadEntity<HastaKabulSekli>(new Filtre("Adi", FiltreTipleri.Esit, sekil.Adi), false));
+            form.Dispose();
             liste.Close();
         }
 

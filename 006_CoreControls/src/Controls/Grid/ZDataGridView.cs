@@ -87,10 +87,16 @@ namespace CoreControls.Controls.Grid
 		/// plain row, which leaving ends in the list (a blank row kept), and its CancelEdit, moving back
 		/// onto the new-row line, would begin one more. A row the new-row line added and left as it was
 		/// is taken back through the source (CancelNew), with the grid told, as .NET's grid cancels it;
-		/// no row is begun meanwhile.
+		/// no row is begun meanwhile. A row taken back with the current cell in it (CancelEdit) leaves that
+		/// cell on the new-row line: clicked again, it begins a row as entering it from another cell does;
+		/// Mono began an edit there on a row the list does not hold.
 		/// </summary>
 		protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
 		{
+			ZEntitySource kaynak = DataSource as ZEntitySource;
+			if (mono && kaynak != null && throughMouseClick && !IsCurrentCellInEditMode && rowIndex == NewRowIndex && rowIndex >= kaynak.Count
+				&& rowIndex == CurrentCellAddress.Y && columnIndex == CurrentCellAddress.X)
+				base.SetCurrentCellAddressCore(-1, -1, false, false, false);
 			bool bitti = yeniSatirBitti;
 			yeniSatirBitti = false;
 			if (bitti && rowIndex == NewRowIndex)
@@ -153,6 +159,21 @@ namespace CoreControls.Controls.Grid
 				editor.PrepareEditingControlForEdit(selectAll);
 			}
 			return basladi;
+		}
+
+		/// <summary>
+		/// Mono's grid, disposed with its closed form, still follows its list, as .NET's does not: an edit
+		/// form opened again on the same record binds its lines anew, and the closed form's grid, told of
+		/// a row the open one took back, failed at a row it does not have. It lets go of its list first.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && mono)
+			{
+				birakiliyor = true;
+				DataSource = null;
+			}
+			base.Dispose(disposing);
 		}
 
 		protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
