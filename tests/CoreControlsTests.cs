@@ -325,7 +325,8 @@ namespace Tests
 
         // An edit grid's new-row line entered and left with nothing typed, again and again, with an edit
         // begun there, with the list swapped while it is current and with the focus leaving it, adds no row
-        // (Kaydet refused the blank one) and takes out no other; a row typed there stays.
+        // (Kaydet refused the blank one) and takes out no other; a row typed there stays, the first one of an
+        // empty list in the cell it was begun on.
         [Fact]
         public void AnEditGridsNewRowLineLeftEmptyAddsNoRow()
         {
@@ -334,6 +335,7 @@ namespace Tests
                 SignIn(LoginWindow(), "admin", "admin");
                 ZEditGrid grid = new ZEditGrid { Dock = DockStyle.Fill };
                 grid.Columns.Add(new ZTextBoxColumn { DataPropertyName = "UserName" });
+                grid.Columns.Add(new ZTextBoxColumn { DataPropertyName = "Password" });
                 TextBox kutu = new TextBox();
                 new Form { Controls = { grid, kutu } }.Show();
                 grid.PrepariedControl();
@@ -375,6 +377,12 @@ namespace Tests
                 kutu.Select();
                 Application.DoEvents();
                 Assert.Empty(bos);
+                // The first row of an empty list begun on its second cell takes what is typed there.
+                view.Focus();
+                view.CurrentCell = view.Rows[0].Cells[1];
+                VoucherEntryTests.Yaz(view, "P1");
+                Assert.True(view.EndEdit());
+                Assert.Equal("P1", ((PKullanici)Assert.Single(bos)).Password);
             });
         }
 

@@ -11,16 +11,24 @@ namespace CoreControls.Controls.Grid
 		/// position onto the grid's new row, takes that move for the user entering the new row and
 		/// adds one more row, as it does moving onto the new-row line again while it adds the first row
 		/// of an empty list, and as it does moving within the new-row line that already stands for the
-		/// row added there; only the user's own entering of the new row adds one.
+		/// row added there; only the user's own entering of the new row adds one. The first row of an
+		/// empty list is added with the grid given its list anew (ZEntitySource.Add), which puts the
+		/// current cell on the first column: it goes back to the cell entered, which takes the keys typed.
 		/// </summary>
 		protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
 		{
 			ZEntitySource kaynak = DataSource as ZEntitySource;
 			if (satirEkleniyor || birakiliyor || (kaynak != null && (kaynak.ListeBildiriliyor || kaynak.Count > e.Row.Index)))
 				return;
+			int sutun = CurrentCellAddress.X;
 			satirEkleniyor = true;
 			yeniSatirDegisti = false;
-			try { base.OnUserAddedRow(e); }
+			try
+			{
+				base.OnUserAddedRow(e);
+				if (mono && sutun >= 0 && CurrentCellAddress.Y >= 0 && CurrentCellAddress.X != sutun)
+					CurrentCell = Rows[CurrentCellAddress.Y].Cells[sutun];
+			}
 			finally { satirEkleniyor = false; }
 		}
 
