@@ -60,6 +60,12 @@ namespace Tests
             foreach (int mesaj in new[] { 0x0201, 0x0202 }) // WM_LBUTTONDOWN, WM_LBUTTONUP
                 wndProc.Invoke(dgv, new object[] { Message.Create(dgv.Handle, mesaj, (IntPtr)(mesaj == 0x0201 ? 1 : 0), (IntPtr)((hucre.Y + 5) << 16 | (hucre.X + 5))) });
             Assert.Equal(2, grid.DataSource.Count);
+            // An account code typed there and not picked, then Tab: the line stays, and the text is current.
+            Yaz(dgv, "100");
+            dgv.Focus();
+            Yaz(dgv, "\t");
+            Assert.Equal("AciklamaClm", dgv.CurrentCell.OwningColumn.Name);
+            Assert.Equal(2, grid.DataSource.Count);
             Yanitla(null, () => duzenle.Close(), DialogResult.No);
             liste.Close();
         }

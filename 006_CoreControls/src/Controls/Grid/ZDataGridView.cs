@@ -35,7 +35,7 @@ namespace CoreControls.Controls.Grid
 		bool satirEkleniyor;
 
 		static readonly bool mono = Type.GetType("Mono.Runtime") != null;
-		bool yeniSatirBitti, yeniSatirDegisti, birakiliyor;
+		bool yeniSatirBitti, yeniSatirDegisti, birakiliyor, satirIcinde;
 		string duzenlenen;
 
 		/// <summary>
@@ -76,15 +76,18 @@ namespace CoreControls.Controls.Grid
 		/// Mono, ending an edit in the row begun last, moves on to a new-row line and begins one more
 		/// row there, and in doing so takes the row just edited out again, as it was not ended in the
 		/// list: a row with anything typed or picked is ended in the list and the current cell stays in
-		/// it; a row left as it was is taken back as the current cell moves on.
+		/// it; a row left as it was is taken back as the current cell moves on, unless it moves within
+		/// that row (Tab from an account typed and not picked): there the row stays until it is left, and
+		/// the move went on from a cell of a row taken back (the program ended).
 		/// </summary>
 		protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
 		{
 			base.OnCellEndEdit(e);
 			ZEntitySource kaynak = DataSource as ZEntitySource;
-			if (mono && kaynak != null && e.RowIndex == NewRowIndex && yeniSatirDegisti)
+			if (mono && kaynak != null && e.RowIndex == NewRowIndex && (yeniSatirDegisti || satirIcinde))
 			{
-				kaynak.EndEdit();
+				if (yeniSatirDegisti)
+					kaynak.EndEdit();
 				yeniSatirBitti = true;
 			}
 		}
@@ -111,7 +114,10 @@ namespace CoreControls.Controls.Grid
 				return false;
 			if (!IsCurrentCellInEditMode && rowIndex >= 0 && rowIndex != CurrentCellAddress.Y && EklenenGeriAlindi() && rowIndex >= Rows.Count)
 				return false;
-			return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+			bool onceki = satirIcinde;
+			satirIcinde = IsCurrentCellInEditMode && rowIndex == CurrentCellAddress.Y;
+			try { return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick); }
+			finally { satirIcinde = onceki; }
 		}
 
 		/// <summary>
