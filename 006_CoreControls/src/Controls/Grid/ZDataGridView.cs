@@ -77,8 +77,8 @@ namespace CoreControls.Controls.Grid
 		/// row there, and in doing so takes the row just edited out again, as it was not ended in the
 		/// list: a row with anything typed or picked is ended in the list and the current cell stays in
 		/// it; a row left as it was is taken back as the current cell moves on, unless it moves within
-		/// that row (Tab from an account typed and not picked): there the row stays until it is left, and
-		/// the move went on from a cell of a row taken back (the program ended).
+		/// that row (Tab from an account typed and not picked): there the row stays until it is left; taken
+		/// back there, the move went on from a cell of a row no longer held, and the program ended.
 		/// </summary>
 		protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
 		{
