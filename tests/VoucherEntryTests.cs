@@ -56,7 +56,6 @@ namespace Tests
             Assert.False(duzenle.CurrentEntity.IsNull);
             // The same cell of the new-row line clicked again begins a line there, as the first click did.
             var hucre = dgv.GetCellDisplayRectangle(dgv.CurrentCell.ColumnIndex, dgv.NewRowIndex, false);
-            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
             foreach (int mesaj in new[] { 0x0201, 0x0202 }) // WM_LBUTTONDOWN, WM_LBUTTONUP
                 wndProc.Invoke(dgv, new object[] { Message.Create(dgv.Handle, mesaj, (IntPtr)(mesaj == 0x0201 ? 1 : 0), (IntPtr)((hucre.Y + 5) << 16 | (hucre.X + 5))) });
             Assert.Equal(2, grid.DataSource.Count);
@@ -70,9 +69,10 @@ namespace Tests
             liste.Close();
         }
 
+        static readonly MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+
         internal static void Yaz(Control grid, string tuslar)
         {
-            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
             foreach (char c in tuslar)
             {
                 Control odak = CoreControlsTests.Controls<Control>(grid).FirstOrDefault(k => k.Focused) ?? grid;
