@@ -69,6 +69,25 @@ namespace Tests
             liste.Close();
         }
 
+        // An amount typed first into the new-row line's amount cell keeps its first digit: 1200 shows
+        // as 1.200,00 and reaches the line.
+        [Fact]
+        public void MuhasebeFisi_YeniSatiraYazilanTutarinIlkRakamiKalir()
+        {
+            ListForm liste;
+            var duzenle = FisEkle(out liste);
+            var grid = Alan<ZEditGrid>(duzenle, "zEditGridMuhasebeFisleri");
+            var dgv = grid.DataGridViewControl;
+            dgv.Focus();
+            dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells["BorcTutariClm"];
+            Yaz(dgv, "1200");
+            Assert.Equal("1.200,00", dgv.EditingControl.Text);
+            Assert.True(duzenle.Validate(true));
+            Assert.Equal(1200m, Assert.Single(duzenle.CurrentEntity.Satirlar.Cast<MuhasebeFisiSatiri>()).BorcTutari);
+            Yanitla(null, () => duzenle.Close(), DialogResult.No);
+            liste.Close();
+        }
+
         static readonly MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
 
         internal static void Yaz(Control grid, string tuslar)

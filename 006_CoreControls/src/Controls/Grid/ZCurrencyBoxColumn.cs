@@ -157,6 +157,11 @@ namespace CoreControls.Controls.Grid
                     cbe.Text = this.Value.ToString();
                 else
                     cbe.Text = "0";
+                // Mono's cell gives its DefaultNewRowValue (0) for every cell of the new-row line, also for
+                // the row begun there, whose entity holds the digit that began the edit (KeyEntersEditMode):
+                // the editor takes it from the entity, as TextBoxCell's does (1200 typed first became 200).
+                if (Type.GetType("Mono.Runtime") != null && rowIndex == DataGridView.NewRowIndex && DataGridView.Rows[rowIndex].DataBoundItem != null)
+                    cbe.Text = Convert.ToString(Core.Model.Service.GetPropertyValue(DataGridView.Rows[rowIndex].DataBoundItem, OwningColumn.DataPropertyName));
 
                 cbe.SetSelectedCursor();
                 
