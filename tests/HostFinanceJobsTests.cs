@@ -343,11 +343,15 @@ namespace Tests
         }
 
         // U5: a new bank account through the host's list is refused without its branch and stored
-        // with it; its movement is in its statement (Hesap Extresi) and balance.
+        // with it; its movement is in its statement (Hesap Extresi) and balance. Added while the
+        // list's search box holds text, it stays in the list when the search is cleared.
         [Fact]
         public void Banka_YeniHesapExtresiVeBakiyesi()
         {
             var liste = Goster<ListForm>("ZaltaRio.Forms.Muhasebe.Tanimlama.BankaListForm");
+            Bekle(() => liste.zGrid.DataSource.Liste != null);
+            var arama = ((CoreControls.Controls.Grid.ZTextBoxColumn)liste.zGrid.Columns["AdiClm"]).SearchControl;
+            arama.Text = "Örnek Bankası";
             liste.Ekle();
             var form = Application.OpenForms.OfType<ZaltaRio.Forms.Muhasebe.Tanimlama.BankaEditForm>().Last();
             Application.DoEvents();
@@ -361,6 +365,9 @@ namespace Tests
             ZaltaRioTests.Calistir(form, "Kaydet");
             Dialoglarla(form.Close);
             Assert.True(banka.ID > 0);
+            Assert.Single(liste.zGrid.DataSource.List.Cast<object>(), b => b == banka);
+            arama.Text = "";
+            Assert.Contains(banka, liste.zGrid.DataSource.List.Cast<object>());
 
             var hareket = Service.CreateEntity<BankaHareketi>(false);
             hareket.Banka = banka;

@@ -204,10 +204,14 @@ namespace CoreControls.Controls
         /// to the properties of the list's first row, or of its item type while it is empty: a source
         /// with no list (which makes one of the row's type) or a list of BaseEntity (a picker's) showed
         /// its first row with blank cells.
+        /// A list narrowed by the grid's search box is a copy of the matching rows (ZGrid): the row
+        /// joins the entity list too, which the search reads again when its text changes.
         /// </summary>
         public override int Add(object value)
         {
             UsteBagla(value);
+            if (AramaDisi != null)
+                AramaDisi.Add(value);
             if (Type.GetType("Mono.Runtime") == null || Count > 0)
                 return base.Add(value);
             RaiseListChangedEvents = false;
@@ -218,6 +222,20 @@ namespace CoreControls.Controls
                 ResetBindings(false);
                 OnDataSourceChanged(EventArgs.Empty);
             }
+        }
+
+        /// <summary>A row removed from a list the search box narrowed leaves the entity list too (see Add).</summary>
+        public override void Remove(object value)
+        {
+            if (AramaDisi != null)
+                AramaDisi.Remove(value);
+            base.Remove(value);
+        }
+
+        /// <summary>The entity list's BindingList while the grid shows another list (its search box's copy).</summary>
+        IList AramaDisi
+        {
+            get { IList liste = Bindable(dataSource) as IList; return liste == List ? null : liste; }
         }
 
         /// <summary>
