@@ -176,6 +176,34 @@ namespace Tests
             }
             finally { Kapat(); }
         }
+        // U12: a box of the card clicked with a work-table date's edit still open, and one clicked after
+        // Ctrl+S refused with its message, each takes the keys typed.
+        [Fact]
+        public void U12_TarihtenVeMesajdanSonraTiklananKutuyaYazilir()
+        {
+            try
+            {
+                Goster<ZaltaRio.Forms.Muhasebe.Tanimlama.PersonelTanimlamaListForm>("ZaltaRio.Forms.Muhasebe.Tanimlama.PersonelTanimlamaListForm").Ekle();
+                var kart = Acik<ZaltaRio.Forms.Muhasebe.Tanimlama.PersonelTanimlamaEditForm>();
+                var dgv = Alan<CoreControls.Controls.Grid.ZEditGrid>(kart, "zEditGrid1").DataGridViewControl;
+                dgv.Focus();
+                dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells["GirisTarihi"];
+                VoucherEntryTests.Yaz(dgv, "01122025");
+                var soyadi = Alan<CoreControls.Controls.ZTextBox>(kart, "zTextBox2");
+                VoucherEntryTests.Tikla(soyadi.Controls.OfType<TextBoxBase>().Single());
+                VoucherEntryTests.Yaz(kart, "veli");
+                Assert.Equal("veli", soyadi.Text);
+                var mesaj = MesajiKapat();
+                var ctrlS = typeof(CoreControls.Forms.BaseForm).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                ctrlS.Invoke(kart, new object[] { Message.Create(kart.Handle, 0x0100, (IntPtr)Keys.S, IntPtr.Zero), Keys.Control | Keys.S });
+                Assert.True(mesaj());
+                var adi = Alan<CoreControls.Controls.ZTextBox>(kart, "zTextBox1");
+                VoucherEntryTests.Tikla(adi.Controls.OfType<TextBoxBase>().Single());
+                VoucherEntryTests.Yaz(kart, "ali");
+                Assert.Equal("ali", adi.Text);
+            }
+            finally { Kapat(); }
+        }
         // U13: an entry on the doctor's current account through the entry dialog (an entry with
         // no amount refused), saved with the card, shown in the staff accounts after their Yenile,
         // and listed by the account movements' search.

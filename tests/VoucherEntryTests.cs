@@ -90,6 +90,14 @@ namespace Tests
 
         static readonly MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
 
+        /// <summary>A click on the box as Mono's message loop hands it on, the loop then run on.</summary>
+        internal static void Tikla(Control kutu)
+        {
+            foreach (int mesaj in new[] { 0x0201, 0x0202 }) // WM_LBUTTONDOWN, WM_LBUTTONUP
+                wndProc.Invoke(kutu, new object[] { Message.Create(kutu.Handle, mesaj, (IntPtr)(mesaj == 0x0201 ? 1 : 0), (IntPtr)(5 << 16 | 5)) });
+            Application.DoEvents();
+        }
+
         internal static void Yaz(Control grid, string tuslar)
         {
             foreach (char c in tuslar)

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace CoreControls
@@ -20,7 +21,11 @@ namespace CoreControls
             MessageBoxIcon i = icon == CYIcon.Error ? MessageBoxIcon.Error
                 : icon == CYIcon.Warning ? MessageBoxIcon.Warning
                 : icon == CYIcon.Question ? MessageBoxIcon.Question : MessageBoxIcon.Information;
-            return MessageBox.Show(message, caption, b, i);
+            Form form = Form.ActiveForm ?? Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.ContainsFocus);
+            DialogResult sonuc = MessageBox.Show(message, caption, b, i);
+            if (Type.GetType("Mono.Runtime") != null)
+                Forms.BaseForm.OdagiGeriVer(form); // Mono's focus window went with the box
+            return sonuc;
         }
 
         public void Dispose()

@@ -153,6 +153,23 @@ namespace CoreControls.Forms
             return sonuc;
         }
 
+        /// <summary>
+        /// Mono forgets its focus window with the window that held it (a cell's editor disposed as its
+        /// grid is left, a message box closed) while the form stays active, and gives a box clicked
+        /// then the focus only while the form holds it: no box took a key again. The form's active
+        /// control takes the focus back, as on Windows.
+        /// </summary>
+        internal static void OdagiGeriVer(Form form)
+        {
+            if (form != null && form.ActiveMdiChild != null)
+                form = form.ActiveMdiChild;
+            Control kutu = form;
+            while (kutu is ContainerControl && ((ContainerControl)kutu).ActiveControl != null)
+                kutu = ((ContainerControl)kutu).ActiveControl;
+            if (kutu != form && !form.ContainsFocus)
+                kutu.Focus();
+        }
+
         bool kapaniyor;
 
         /// <summary>Mono validates every box of a closing form; Windows, as here, the one with the focus.</summary>

@@ -176,6 +176,18 @@ namespace CoreControls.Controls.Grid
 		}
 
 		/// <summary>
+		/// The grid left with a cell's editor open (a box clicked) ends the edit, and Mono disposes the
+		/// editor that had the focus (BeginEdit): the box clicked takes the focus once the click is done.
+		/// </summary>
+		protected override void OnLeave(EventArgs e)
+		{
+			base.OnLeave(e);
+			Form form = FindForm();
+			if (mono && form != null && !form.ContainsFocus)
+				BeginInvoke((MethodInvoker)delegate { CoreControls.Forms.BaseForm.OdagiGeriVer(form); });
+		}
+
+		/// <summary>
 		/// Mono's grid, disposed with its closed form, still follows its list, as .NET's does not: an edit
 		/// form opened again on the same record binds its lines anew, and the closed form's grid, told of
 		/// a row the open one took back, failed at a row it does not have. It lets go of its list first.
