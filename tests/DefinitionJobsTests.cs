@@ -93,6 +93,10 @@ namespace Tests
         public void Tanimlamalar_DegisiklikSaklanirYenidenAcinincaGorunur()
         {
             EditForm f = Menu("Hizmet Türü Üst Grupları");
+            // Two cells of the new-row line clicked in turn begin one row there (the list makes its rows itself).
+            var view = Grid(f).DataGridViewControl;
+            foreach (int sutun in new[] { 1, 0 })
+                VoucherEntryTests.Tikla(view, view.GetCellDisplayRectangle(sutun, view.NewRowIndex, false));
             HesapPlani satis = Hesap("600.01"), gider = Hesap("770"), kasa = Hesap("100.01"), kart = Hesap("108.01"), kurum = Hesap("120.01");
             string grup = "Radyoloji " + DateTime.Now.Ticks % 100000;
             var yeni = YeniSatir<HizmetTuruUstGrubu>(f);

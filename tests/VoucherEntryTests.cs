@@ -55,9 +55,7 @@ namespace Tests
             Assert.Same(satir, Assert.Single(duzenle.CurrentEntity.Satirlar.Cast<MuhasebeFisiSatiri>()));
             Assert.False(duzenle.CurrentEntity.IsNull);
             // The same cell of the new-row line clicked again begins a line there, as the first click did.
-            var hucre = dgv.GetCellDisplayRectangle(dgv.CurrentCell.ColumnIndex, dgv.NewRowIndex, false);
-            foreach (int mesaj in new[] { 0x0201, 0x0202 }) // WM_LBUTTONDOWN, WM_LBUTTONUP
-                wndProc.Invoke(dgv, new object[] { Message.Create(dgv.Handle, mesaj, (IntPtr)(mesaj == 0x0201 ? 1 : 0), (IntPtr)((hucre.Y + 5) << 16 | (hucre.X + 5))) });
+            Tikla(dgv, dgv.GetCellDisplayRectangle(dgv.CurrentCell.ColumnIndex, dgv.NewRowIndex, false));
             Assert.Equal(2, grid.DataSource.Count);
             // An account code typed there and not picked, then Tab: the line stays, and the text is current.
             Yaz(dgv, "100");
@@ -90,11 +88,12 @@ namespace Tests
 
         static readonly MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
 
-        /// <summary>A click on the box as Mono's message loop hands it on, the loop then run on.</summary>
-        internal static void Tikla(Control kutu)
+        /// <summary>A click on the box (at the given area of it, a grid's cell), as Mono's message loop hands it
+        /// on, the loop then run on.</summary>
+        internal static void Tikla(Control kutu, System.Drawing.Rectangle alan = default(System.Drawing.Rectangle))
         {
             foreach (int mesaj in new[] { 0x0201, 0x0202 }) // WM_LBUTTONDOWN, WM_LBUTTONUP
-                wndProc.Invoke(kutu, new object[] { Message.Create(kutu.Handle, mesaj, (IntPtr)(mesaj == 0x0201 ? 1 : 0), (IntPtr)(5 << 16 | 5)) });
+                wndProc.Invoke(kutu, new object[] { Message.Create(kutu.Handle, mesaj, (IntPtr)(mesaj == 0x0201 ? 1 : 0), (IntPtr)((alan.Y + 5) << 16 | (alan.X + 5))) });
             Application.DoEvents();
         }
 

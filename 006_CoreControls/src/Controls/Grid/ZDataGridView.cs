@@ -35,7 +35,7 @@ namespace CoreControls.Controls.Grid
 		bool satirEkleniyor;
 
 		static readonly bool mono = Type.GetType("Mono.Runtime") != null;
-		bool yeniSatirBitti, yeniSatirDegisti, birakiliyor, satirIcinde;
+		bool yeniSatirBitti, yeniSatirDegisti, birakiliyor;
 		string duzenlenen;
 
 		/// <summary>
@@ -75,16 +75,17 @@ namespace CoreControls.Controls.Grid
 		/// <summary>
 		/// Mono, ending an edit in the row begun last, moves on to a new-row line and begins one more
 		/// row there, and in doing so takes the row just edited out again, as it was not ended in the
-		/// list: a row with anything typed or picked is ended in the list and the current cell stays in
-		/// it; a row left as it was is taken back as the current cell moves on, unless it moves within
-		/// that row (Tab from an account typed and not picked): there the row stays until it is left; taken
-		/// back there, the move went on from a cell of a row no longer held, and the program ended.
+		/// list: that move is refused and the current cell stays in the row. A row with anything typed or
+		/// picked is ended in the list; a row left as it was is taken back once the current cell leaves it
+		/// (another row clicked, Kaydet, the focus leaving), as .NET's grid cancels it. Left as it was and
+		/// ended by a click on another row, Mono's grid took its new-row line out from under its current
+		/// cell (Index was out of range, and the form stuck).
 		/// </summary>
 		protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
 		{
 			base.OnCellEndEdit(e);
 			ZEntitySource kaynak = DataSource as ZEntitySource;
-			if (mono && kaynak != null && e.RowIndex == NewRowIndex && (yeniSatirDegisti || satirIcinde))
+			if (mono && kaynak != null && e.RowIndex == NewRowIndex)
 			{
 				if (yeniSatirDegisti)
 					kaynak.EndEdit();
@@ -98,9 +99,14 @@ namespace CoreControls.Controls.Grid
 		/// plain row, which leaving ends in the list (a blank row kept), and its CancelEdit, moving back
 		/// onto the new-row line, would begin one more. A row the new-row line added and left as it was
 		/// is taken back through the source (CancelNew), with the grid told, as .NET's grid cancels it;
-		/// no row is begun meanwhile. A row taken back with the current cell in it (CancelEdit) leaves that
-		/// cell on the new-row line: clicked again, it begins a row as entering it from another cell does;
-		/// Mono began an edit there on a row the list does not hold.
+		/// no row is begun meanwhile. Moving to another cell of that row, Mono's grid cancels its row and
+		/// begins one more while it removes it, and its current cell was left on a row no longer held (two
+		/// cells of the new-row line clicked in turn ended the program): the row is taken back and begun
+		/// again on the cell entered. Left for another row from an edit with nothing typed, it is taken back
+		/// first too (Mono ends the edit within the move, and the move ends the row in the list). A row
+		/// taken back with the current cell in it (CancelEdit) leaves that cell on the new-row line: clicked
+		/// again, it begins a row as entering it from another cell does; Mono began an edit there on a row
+		/// the list does not hold.
 		/// </summary>
 		protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
 		{
@@ -112,17 +118,17 @@ namespace CoreControls.Controls.Grid
 			yeniSatirBitti = false;
 			if (bitti && rowIndex == NewRowIndex)
 				return false;
-			if (!IsCurrentCellInEditMode && rowIndex >= 0 && rowIndex != CurrentCellAddress.Y && EklenenGeriAlindi() && rowIndex >= Rows.Count)
+			if (rowIndex >= 0 && (IsCurrentCellInEditMode ? rowIndex != CurrentCellAddress.Y && Convert.ToString(CurrentCell.EditedFormattedValue) == duzenlenen
+				: rowIndex != CurrentCellAddress.Y || (!satirEkleniyor && rowIndex == NewRowIndex && columnIndex != CurrentCellAddress.X))
+				&& EklenenGeriAlindi() && rowIndex >= Rows.Count)
 				return false;
-			bool onceki = satirIcinde;
-			satirIcinde = IsCurrentCellInEditMode && rowIndex == CurrentCellAddress.Y;
-			try { return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick); }
-			finally { satirIcinde = onceki; }
+			return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
 		}
 
 		/// <summary>
 		/// The current row, the one the new-row line added and left as it was, is taken back through
-		/// the source (CancelNew), with the grid told (its CancelEdit); no row is begun meanwhile.
+		/// the source (CancelNew), with the grid told (its CancelEdit); no row is begun meanwhile. Taken
+		/// back from an edit, the grid keeps the focus its editor had, as it does when an edit ends.
 		/// </summary>
 		bool EklenenGeriAlindi()
 		{
@@ -130,6 +136,7 @@ namespace CoreControls.Controls.Grid
 			int satir = CurrentCellAddress.Y;
 			if (!mono || kaynak == null || birakiliyor || yeniSatirDegisti || satir < 0 || satir >= kaynak.Count || kaynak[satir] != kaynak.Eklenen)
 				return false;
+			bool odakta = IsCurrentCellInEditMode && ContainsFocus;
 			birakiliyor = true;
 			try
 			{
@@ -137,6 +144,8 @@ namespace CoreControls.Controls.Grid
 				kaynak.CancelEdit();
 			}
 			finally { birakiliyor = false; }
+			if (odakta)
+				Focus();
 			return true;
 		}
 
