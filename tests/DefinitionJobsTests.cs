@@ -93,10 +93,17 @@ namespace Tests
         public void Tanimlamalar_DegisiklikSaklanirYenidenAcinincaGorunur()
         {
             EditForm f = Menu("Hizmet Türü Üst Grupları");
-            // Two cells of the new-row line clicked in turn begin one row there (the list makes its rows itself).
+            // Two cells of the new-row line clicked in turn begin one row there (the list makes its rows
+            // itself); its Adı clicked twice opens the editor, and the grid left for its search box with
+            // nothing typed takes that row back; the same cell clicked after Kaydet's validation begins one.
             var view = Grid(f).DataGridViewControl;
-            foreach (int sutun in new[] { 1, 0 })
+            int satirlar = view.Rows.Count;
+            foreach (int sutun in new[] { 1, 0, 1, 1 })
                 VoucherEntryTests.Tikla(view, view.GetCellDisplayRectangle(sutun, view.NewRowIndex, false));
+            VoucherEntryTests.Tikla(((IBaseColumn)view.Columns[1]).SearchControl);
+            Assert.Equal(satirlar, view.Rows.Count);
+            Assert.True(f.Validate(true));
+            VoucherEntryTests.Tikla(view, view.GetCellDisplayRectangle(1, view.NewRowIndex, false));
             HesapPlani satis = Hesap("600.01"), gider = Hesap("770"), kasa = Hesap("100.01"), kart = Hesap("108.01"), kurum = Hesap("120.01");
             string grup = "Radyoloji " + DateTime.Now.Ticks % 100000;
             var yeni = YeniSatir<HizmetTuruUstGrubu>(f);

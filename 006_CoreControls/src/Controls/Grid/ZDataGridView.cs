@@ -111,18 +111,29 @@ namespace CoreControls.Controls.Grid
 		protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
 		{
 			ZEntitySource kaynak = DataSource as ZEntitySource;
+			System.Drawing.Point adres = Adres;
 			if (mono && kaynak != null && throughMouseClick && !IsCurrentCellInEditMode && rowIndex == NewRowIndex && rowIndex >= kaynak.Count
-				&& rowIndex == CurrentCellAddress.Y && columnIndex == CurrentCellAddress.X)
+				&& rowIndex == adres.Y && columnIndex == adres.X)
 				base.SetCurrentCellAddressCore(-1, -1, false, false, false);
 			bool bitti = yeniSatirBitti;
 			yeniSatirBitti = false;
 			if (bitti && rowIndex == NewRowIndex)
 				return false;
-			if (rowIndex >= 0 && (IsCurrentCellInEditMode ? rowIndex != CurrentCellAddress.Y && Convert.ToString(CurrentCell.EditedFormattedValue) == duzenlenen
-				: rowIndex != CurrentCellAddress.Y || (!satirEkleniyor && rowIndex == NewRowIndex && columnIndex != CurrentCellAddress.X))
+			if (rowIndex >= 0 && (IsCurrentCellInEditMode ? rowIndex != adres.Y && Convert.ToString(CurrentCell.EditedFormattedValue) == duzenlenen
+				: rowIndex != adres.Y || (!satirEkleniyor && rowIndex == NewRowIndex && columnIndex != adres.X))
 				&& EklenenGeriAlindi() && rowIndex >= Rows.Count)
 				return false;
 			return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+		}
+
+		/// <summary>
+		/// The current cell's address as it stands: Mono brings its CurrentCellAddress up to date only on
+		/// the next move, and after a row taken back it named the row below the cell (clicked again, the
+		/// new-row line's cell began an edit on a row the list does not hold).
+		/// </summary>
+		System.Drawing.Point Adres
+		{
+			get { return CurrentCell == null ? new System.Drawing.Point(-1, -1) : new System.Drawing.Point(CurrentCell.ColumnIndex, CurrentCell.RowIndex); }
 		}
 
 		/// <summary>
@@ -133,7 +144,7 @@ namespace CoreControls.Controls.Grid
 		bool EklenenGeriAlindi()
 		{
 			ZEntitySource kaynak = DataSource as ZEntitySource;
-			int satir = CurrentCellAddress.Y;
+			int satir = Adres.Y;
 			if (!mono || kaynak == null || birakiliyor || yeniSatirDegisti || satir < 0 || satir >= kaynak.Count || kaynak[satir] != kaynak.Eklenen)
 				return false;
 			bool odakta = IsCurrentCellInEditMode && ContainsFocus;
@@ -191,6 +202,10 @@ namespace CoreControls.Controls.Grid
 		protected override void OnLeave(EventArgs e)
 		{
 			base.OnLeave(e);
+			// A row the new-row line began, its edit ended with nothing typed as the grid is left for a box
+			// of its own (ZEditGrid's search box), is taken back as the focus leaving the edit grid does.
+			if (mono && !IsCurrentCellInEditMode && CurrentCell != null && CurrentCell.RowIndex != NewRowIndex)
+				EklenenGeriAlindi();
 			Form form = FindForm();
 			if (mono && form != null && !form.ContainsFocus)
 				BeginInvoke((MethodInvoker)delegate { CoreControls.Forms.BaseForm.OdagiGeriVer(form); });
