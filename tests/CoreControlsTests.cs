@@ -386,63 +386,6 @@ namespace Tests
             });
         }
 
-        // U4's movements, two of them saved: the new-row line entered and left with nothing typed, by each
-        // gesture, leaves no row and the program running (two of its cells clicked in turn, then the form
-        // clicked, which validates it; its cell clicked twice, an edit begun, then another row; an edit
-        // begun as F2 does, left for another row); a row typed there is the one more that Kaydet stores.
-        [Fact]
-        public void AnEditFormsNewRowLineLeftEmptyByEachGestureAddsNoRow()
-        {
-            ZaltaRioTests.Giris();
-            var kasa = Service.CreateEntity<NordeZa.Entity.Muhasebe.VezneKasa>(false);
-            kasa.Adi = "Yeni satır kasası " + DateTime.Now.Ticks % 1000000;
-            kasa.ParaTipi = NordeZa.Entity.Bellek.AktifKasa.ParaTipi;
-            kasa.HesapPlani = Core.Model.Utility.Service.ReadCollection<NordeZa.Entity.Muhasebe.HesapPlani>(new Filtre("Kodu", FiltreTipleri.Esit, "100.01"), true, false).GetEntity<NordeZa.Entity.Muhasebe.HesapPlani>(0);
-            kasa.Setting().Update();
-            foreach (string aciklama in new[] { "Yeni satır 1", "Yeni satır 2" })
-            {
-                var hareket = Service.CreateEntity<NordeZa.Entity.Muhasebe.VezneKasaHareket>(false);
-                hareket.Kasa = kasa;
-                hareket.Tarih = DateTime.Now;
-                hareket.Aciklama = aciklama;
-                hareket.BorcTutari = 5;
-                hareket.Setting().Update();
-            }
-            kasa = Core.Model.Utility.Service.ReadEntity<NordeZa.Entity.Muhasebe.VezneKasa>(kasa.ID, true, false, null);
-            Assert.Equal(2, kasa.Hareketler.Count);
-            var form = new ZaltaRio.Forms.Muhasebe.Tanimlama.Kasa.VezneKasaHareketEditForm();
-            ZaltaRio.FenromexTools.Araclar.ShowForm(form, new ZEntitySource(kasa), State.Insert);
-            Application.DoEvents();
-            DataGridView view = Controls<ZEditGrid>(form).Single().DataGridViewControl;
-            // A dialog shown meanwhile (an error) fails the test.
-            HostFinanceJobsTests.Dialoglarla(() =>
-            {
-                Action<int, int> tikla = (sutun, satir) => VoucherEntryTests.Tikla(view, view.GetCellDisplayRectangle(sutun, satir, false));
-                tikla(1, view.NewRowIndex);
-                tikla(0, view.NewRowIndex);
-                Assert.True(form.Validate(true));
-                tikla(1, view.NewRowIndex);
-                tikla(1, view.NewRowIndex);
-                Assert.True(view.IsCurrentCellInEditMode);
-                tikla(1, 0);
-                view.CurrentCell = view.Rows[view.NewRowIndex].Cells[1];
-                view.BeginEdit(true);
-                view.CurrentCell = view.Rows[1].Cells[1];
-                Assert.Equal(2, kasa.Hareketler.Count);
-                Assert.Equal(3, view.Rows.Count);
-                int satir = view.NewRowIndex;
-                tikla(1, satir);
-                VoucherEntryTests.Yaz(view, "Yeni satır 3");
-                view.Focus();
-                view.CurrentCell = view.Rows[satir].Cells[2];
-                VoucherEntryTests.Yaz(view, "5");
-                ZaltaRioTests.Calistir(form, "Kaydet");
-                Assert.Equal(3, kasa.Hareketler.Count);
-                Assert.All(kasa.Hareketler.Cast<NordeZa.Entity.Muhasebe.VezneKasaHareket>(), h => Assert.True(h.ID > 0));
-            });
-            HostFinanceJobsTests.Dialoglarla(form.Close);
-        }
-
         // The first row added to an empty list of BaseEntity (a picker's list, U12's exit reasons)
         // shows its values: Mono's grid had bound its columns to BaseEntity, which has none of them.
         [Fact]

@@ -342,6 +342,66 @@ namespace Tests
             liste.Close();
         }
 
+        // U4's movements, two of them saved: the new-row line entered and left with nothing typed, by each
+        // gesture, leaves no row and the program running (two of its cells clicked in turn, then the form
+        // clicked, which validates it; its cell clicked twice, an edit begun, then another of its cells, the
+        // new-row line below and another row; an edit begun as F2 does, left for another row); a row typed
+        // there is the one more that Kaydet stores.
+        [Fact]
+        public void Kasa_HareketlerinYeniSatiriBosBirakilincaSatirEklenmez()
+        {
+            ZaltaRioTests.Giris();
+            var kasa = Service.CreateEntity<VezneKasa>(false);
+            kasa.Adi = "Yeni satır kasası " + DateTime.Now.Ticks % 1000000;
+            kasa.ParaTipi = Bellek().ParaTipi;
+            kasa.HesapPlani = Hesap("100.01");
+            kasa.Setting().Update();
+            foreach (string aciklama in new[] { "Yeni satır 1", "Yeni satır 2" })
+            {
+                var hareket = Service.CreateEntity<VezneKasaHareket>(false);
+                hareket.Kasa = kasa;
+                hareket.Tarih = DateTime.Now;
+                hareket.Aciklama = aciklama;
+                hareket.BorcTutari = 5;
+                hareket.Setting().Update();
+            }
+            kasa = Core.Model.Utility.Service.ReadEntity<VezneKasa>(kasa.ID, true, false, null);
+            Assert.Equal(2, kasa.Hareketler.Count);
+            var form = new ZaltaRio.Forms.Muhasebe.Tanimlama.Kasa.VezneKasaHareketEditForm();
+            ZaltaRio.FenromexTools.Araclar.ShowForm(form, new CoreControls.Controls.ZEntitySource(kasa), State.Insert);
+            Application.DoEvents();
+            DataGridView view = CoreControlsTests.Controls<CoreControls.Controls.Grid.ZEditGrid>(form).Single().DataGridViewControl;
+            // A dialog shown meanwhile (an error) fails the test.
+            Dialoglarla(() =>
+            {
+                Action<int, int> tikla = (sutun, satir) => VoucherEntryTests.Tikla(view, view.GetCellDisplayRectangle(sutun, satir, false));
+                tikla(1, view.NewRowIndex);
+                tikla(0, view.NewRowIndex);
+                Assert.True(form.Validate(true));
+                tikla(1, view.NewRowIndex);
+                tikla(1, view.NewRowIndex);
+                Assert.True(view.IsCurrentCellInEditMode);
+                tikla(0, view.NewRowIndex);
+                tikla(1, view.NewRowIndex);
+                tikla(1, 0);
+                view.CurrentCell = view.Rows[view.NewRowIndex].Cells[1];
+                view.BeginEdit(true);
+                view.CurrentCell = view.Rows[1].Cells[1];
+                Assert.Equal(2, kasa.Hareketler.Count);
+                Assert.Equal(3, view.Rows.Count);
+                int satir = view.NewRowIndex;
+                tikla(1, satir);
+                VoucherEntryTests.Yaz(view, "Yeni satır 3");
+                view.Focus();
+                view.CurrentCell = view.Rows[satir].Cells[2];
+                VoucherEntryTests.Yaz(view, "5");
+                ZaltaRioTests.Calistir(form, "Kaydet");
+                Assert.Equal(3, kasa.Hareketler.Count);
+                Assert.All(kasa.Hareketler.Cast<VezneKasaHareket>(), h => Assert.True(h.ID > 0));
+            });
+            Dialoglarla(form.Close);
+        }
+
         // U5: a new bank account through the host's list is refused without its branch and stored
         // with it; its movement is in its statement (Hesap Extresi) and balance. Added while the
         // list's search box holds text, it stays in the list when the search is cleared.

@@ -119,7 +119,10 @@ namespace CoreControls.Controls.Grid
 			yeniSatirBitti = false;
 			if (bitti && rowIndex == NewRowIndex)
 				return false;
-			if (rowIndex >= 0 && (IsCurrentCellInEditMode ? rowIndex != adres.Y && Convert.ToString(CurrentCell.EditedFormattedValue) == duzenlenen
+			// The new-row line right below the row begun there, its edit ended with nothing typed, is that row.
+			if (!IsCurrentCellInEditMode && rowIndex == NewRowIndex && rowIndex == adres.Y + 1 && EklenenSatir(adres.Y))
+				rowIndex = adres.Y;
+			else if (rowIndex >= 0 && (IsCurrentCellInEditMode ? rowIndex != adres.Y && Convert.ToString(CurrentCell.EditedFormattedValue) == duzenlenen
 				: rowIndex != adres.Y || (!satirEkleniyor && rowIndex == NewRowIndex && columnIndex != adres.X))
 				&& EklenenGeriAlindi() && rowIndex >= Rows.Count)
 				return false;
@@ -144,8 +147,7 @@ namespace CoreControls.Controls.Grid
 		bool EklenenGeriAlindi()
 		{
 			ZEntitySource kaynak = DataSource as ZEntitySource;
-			int satir = Adres.Y;
-			if (!mono || kaynak == null || birakiliyor || yeniSatirDegisti || satir < 0 || satir >= kaynak.Count || kaynak[satir] != kaynak.Eklenen)
+			if (!EklenenSatir(Adres.Y))
 				return false;
 			bool odakta = IsCurrentCellInEditMode && ContainsFocus;
 			birakiliyor = true;
@@ -158,6 +160,13 @@ namespace CoreControls.Controls.Grid
 			if (odakta)
 				Focus();
 			return true;
+		}
+
+		/// <summary>The row is the one the new-row line added, left as it was.</summary>
+		bool EklenenSatir(int satir)
+		{
+			ZEntitySource kaynak = DataSource as ZEntitySource;
+			return mono && kaynak != null && !birakiliyor && !yeniSatirDegisti && satir >= 0 && satir < kaynak.Count && kaynak[satir] == kaynak.Eklenen;
 		}
 
 		/// <summary>
