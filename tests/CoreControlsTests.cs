@@ -404,6 +404,5 @@ namespace Tests
                 Assert.Equal("K1", grid.DataGridViewControl.Rows[0].Cells[0].Value);
             });
         }
-
     }
 }
