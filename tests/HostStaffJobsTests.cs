@@ -122,6 +122,11 @@ namespace Tests
                 Assert.True((bool)ctrlS.Invoke(kart, new object[] { Message.Create(kart.Handle, 0x0100, (IntPtr)Keys.S, IntPtr.Zero), Keys.Control | Keys.S }));
                 Assert.True(mesaj());
                 Assert.True(personel.IsNull);
+                // A box clicked after the message takes the keys typed.
+                var adi = Alan<CoreControls.Controls.ZTextBox>(kart, "zTextBox1");
+                VoucherEntryTests.Tikla(adi.Controls.OfType<TextBoxBase>().Single());
+                VoucherEntryTests.Yaz(kart, "ali");
+                Assert.Equal("ali", adi.Text);
 
                 personel.TcKimlikNo = "10000000147";
                 var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(kart, "zCommandTcNoSorgula_Execute", null, EventArgs.Empty));
@@ -159,7 +164,7 @@ namespace Tests
             finally { Kapat(); }
         }
         // U12: a start date typed into a new line of the card's work table, its first key beginning
-        // the cell's edit, ends in the line as typed.
+        // the cell's edit, ends in the line as typed; a box clicked with that edit open takes the keys.
         [Fact]
         public void U12_CalismaTablosunaYazilanTarihIlkTusuylaKalir()
         {
@@ -171,36 +176,13 @@ namespace Tests
                 dgv.Focus();
                 dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells["GirisTarihi"];
                 VoucherEntryTests.Yaz(dgv, "01122025");
-                Assert.True(dgv.EndEdit());
-                Assert.Equal(new DateTime(2025, 12, 1), Assert.Single(kart.CurrentEntity.Listeler.Cast<PersonelCalismaTablosu>()).GirisTarihi);
-            }
-            finally { Kapat(); }
-        }
-        // U12: a box of the card clicked with a work-table date's edit still open, and one clicked after
-        // Ctrl+S refused with its message, each takes the keys typed.
-        [Fact]
-        public void U12_TarihtenVeMesajdanSonraTiklananKutuyaYazilir()
-        {
-            try
-            {
-                Goster<ZaltaRio.Forms.Muhasebe.Tanimlama.PersonelTanimlamaListForm>("ZaltaRio.Forms.Muhasebe.Tanimlama.PersonelTanimlamaListForm").Ekle();
-                var kart = Acik<ZaltaRio.Forms.Muhasebe.Tanimlama.PersonelTanimlamaEditForm>();
-                var dgv = Alan<CoreControls.Controls.Grid.ZEditGrid>(kart, "zEditGrid1").DataGridViewControl;
-                dgv.Focus();
-                dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells["GirisTarihi"];
-                VoucherEntryTests.Yaz(dgv, "01122025");
+                // Soyadı clicked with the date's edit still open takes the keys typed.
                 var soyadi = Alan<CoreControls.Controls.ZTextBox>(kart, "zTextBox2");
                 VoucherEntryTests.Tikla(soyadi.Controls.OfType<TextBoxBase>().Single());
                 VoucherEntryTests.Yaz(kart, "veli");
                 Assert.Equal("veli", soyadi.Text);
-                var mesaj = MesajiKapat();
-                var ctrlS = typeof(CoreControls.Forms.BaseForm).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                ctrlS.Invoke(kart, new object[] { Message.Create(kart.Handle, 0x0100, (IntPtr)Keys.S, IntPtr.Zero), Keys.Control | Keys.S });
-                Assert.True(mesaj());
-                var adi = Alan<CoreControls.Controls.ZTextBox>(kart, "zTextBox1");
-                VoucherEntryTests.Tikla(adi.Controls.OfType<TextBoxBase>().Single());
-                VoucherEntryTests.Yaz(kart, "ali");
-                Assert.Equal("ali", adi.Text);
+                Assert.True(dgv.EndEdit());
+                Assert.Equal(new DateTime(2025, 12, 1), Assert.Single(kart.CurrentEntity.Listeler.Cast<PersonelCalismaTablosu>()).GirisTarihi);
             }
             finally { Kapat(); }
         }
