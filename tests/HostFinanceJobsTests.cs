@@ -346,7 +346,7 @@ namespace Tests
         // gesture, leaves no row and the program running (two of its cells clicked in turn, then the form
         // clicked, which validates it; its cell clicked twice, an edit begun, then another of its cells, the
         // new-row line below and another row; an edit begun as F2 does, left for another row); a row typed
-        // there is the one more that Kaydet stores.
+        // there is the one more that Kaydet stores, as is one begun by an editor and another of its cells.
         [Fact]
         public void Kasa_HareketlerinYeniSatiriBosBirakilincaSatirEklenmez()
         {
@@ -398,6 +398,21 @@ namespace Tests
                 ZaltaRioTests.Calistir(form, "Kaydet");
                 Assert.Equal(3, kasa.Hareketler.Count);
                 Assert.All(kasa.Hareketler.Cast<VezneKasaHareket>(), h => Assert.True(h.ID > 0));
+                // A row begun by an editor opened on the new-row line and another of its cells, then typed
+                // and left for the new-row line below, is ended in the list: Kaydet stores it and keeps it.
+                int yeni = view.NewRowIndex;
+                tikla(1, yeni);
+                tikla(1, yeni);
+                tikla(2, yeni);
+                tikla(1, yeni);
+                VoucherEntryTests.Yaz(view, "Yeni satır 4");
+                tikla(2, yeni);
+                VoucherEntryTests.Yaz(view, "7");
+                tikla(1, view.NewRowIndex);
+                ZaltaRioTests.Calistir(form, "Kaydet");
+                tikla(1, view.NewRowIndex);
+                ZaltaRioTests.Calistir(form, "Kaydet");
+                Assert.Equal(4, Core.Model.Utility.Service.ReadEntity<VezneKasa>(kasa.ID, true, false, null).Hareketler.Count);
             });
             Dialoglarla(form.Close);
         }

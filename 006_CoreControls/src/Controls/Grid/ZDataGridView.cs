@@ -77,7 +77,9 @@ namespace CoreControls.Controls.Grid
 		/// row there, and in doing so takes the row just edited out again, as it was not ended in the
 		/// list: that move is refused and the current cell stays in the row. A row with anything typed or
 		/// picked is ended in the list; a row left as it was is taken back once the current cell leaves it
-		/// (another row clicked, Kaydet, the focus leaving), as .NET's grid cancels it. Left as it was and
+		/// (another row clicked, Kaydet, the focus leaving), as .NET's grid cancels it. Left as it was, that
+		/// row stands above a new new-row line; typed later, it is ended in the list all the same (Mono's
+		/// grid, entering the new-row line, took it out from under its current cell). Left as it was and
 		/// ended by a click on another row, Mono's grid took its new-row line out from under its current
 		/// cell (Index was out of range, and the form stuck).
 		/// </summary>
@@ -85,11 +87,11 @@ namespace CoreControls.Controls.Grid
 		{
 			base.OnCellEndEdit(e);
 			ZEntitySource kaynak = DataSource as ZEntitySource;
-			if (mono && kaynak != null && e.RowIndex == NewRowIndex)
+			if (mono && kaynak != null && (e.RowIndex == NewRowIndex || (e.RowIndex < kaynak.Count && kaynak[e.RowIndex] == kaynak.Eklenen)))
 			{
 				if (yeniSatirDegisti)
 					kaynak.EndEdit();
-				yeniSatirBitti = true;
+				yeniSatirBitti = e.RowIndex == NewRowIndex;
 			}
 		}
 
