@@ -165,7 +165,8 @@ namespace Tests
         }
 
         // A new group row's two accounts picked as the user picks them, through the Seç button of
-        // the cell being edited, its name typed, and the row saved.
+        // the cell being edited, its name typed, and the row saved; its name typed into the Adı search
+        // box narrows the rows to it.
         [Fact]
         public void UstGrup_YeniSatirinHesaplariHucredenSecilir()
         {
@@ -190,6 +191,10 @@ namespace Tests
             var grubu = Satir<HizmetTuruUstGrubu>(f, g => g.Adi == grup);
             Assert.Equal("600.01", grubu.HesapPlani.Kodu);
             Assert.Equal("770", grubu.AlisHesapPlani.Kodu);
+            Control arama = ((IBaseColumn)Grid(f).DataGridViewControl.Columns["AdiClm"]).SearchControl;
+            VoucherEntryTests.Tikla(arama);
+            VoucherEntryTests.Yaz(arama, grup);
+            Assert.Same(grubu, Grid(f).DataSource.List.Cast<HizmetTuruUstGrubu>().Single());
             f.Close();
         }
 

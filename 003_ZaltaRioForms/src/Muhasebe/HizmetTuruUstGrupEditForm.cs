@@ -27,7 +27,7 @@ namespace ZaltaRio.Forms.Muhasebe
             // No AllowNew or row-delete limit is set here, so the grid's own defaults decide
             // whether rows can be added or removed.
             liste = Service.ReadCollection<HizmetTuruUstGrubu>(false, true);
-            ((BindingSource)zEditGrid1.DataSource).DataSource = liste.BindingList;
+            zEditGrid1.SetBingingList(liste);
             // Any edit in the list turns Save on until the next successful Kaydet.
             liste.DataChangeState += new EventHandler(liste_DataChangeState);
         }
