@@ -178,20 +178,25 @@ namespace Tests
             form.Close();
         }
 
-        // M4: an official gender code saved through the SKRS edit form is listed again.
+        // M4: an official gender code saved through the list's SKRS edit form is listed again; Sil
+        // in the same list takes it out of the table.
         [Fact]
         public void CinsiyetResmi_KaydedilenListelenir()
         {
-            var liste = Ac<ListForm>("ZaltaRio.Forms.SolriRa.Tanimlar.CinsiyetResmiListForm");
+            var liste = HospitalJobsTests.Yuklendi(Ac<ListForm>("ZaltaRio.Forms.SolriRa.Tanimlar.CinsiyetResmiListForm"));
             var kayit = Service.CreateEntity<SkrsCinsiyetResmi>(false);
             kayit.Kodu = "9" + DateTime.Now.Ticks % 100000;
             kayit.Adi = "Test Cinsiyet";
             kayit.GuncellemeTarihi = DateTime.Today;
             var duzenle = new ZaltaRio.Forms.SolriRa.Tanimlar.SkrsEditForm();
-            duzenle.CurrentEntity = kayit;
+            liste.EntityShowForm(duzenle, new CoreControls.Controls.ZEntitySource(kayit));
             Calistir(duzenle, "Kaydet");
+            duzenle.Close();
             var okunan = liste.Listele().Cast<SkrsCinsiyetResmi>().ToList();
             Assert.Contains(okunan, s => s.Kodu == kayit.Kodu && s.Adi == "Test Cinsiyet");
+            Assert.Same(kayit, liste.zGrid.Current<SkrsCinsiyetResmi>());
+            HostFinanceJobsTests.Dialoglarla(liste.Sil, f => f.DialogResult = DialogResult.Yes);
+            Assert.Equal(0, Convert.ToInt32(Service.RunCustomQueryScalar("SELECT COUNT(*) FROM SkrsCinsiyetResmi WHERE ID = @id", new Core.Model.Db.DataParameterCollection("id", kayit.ID))));
             liste.Close();
         }
     }

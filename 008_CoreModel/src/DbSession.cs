@@ -421,10 +421,14 @@ namespace Core.Model
         #region IDisposable Members
         /// <summary>
         /// Disposing commits with the session's own token, so the token check always passes here.
+        /// The entities it wrote that still hold it let it go: their next save or delete opens and
+        /// commits its own session instead of queueing into this ended one.
         /// </summary>
         public void Dispose()
         {
             Commit(startedValue);
+            foreach (BaseEntity item in commitedEntitys.FindAll(e => e.Setting().CurrentSession == this))
+                item.Setting().CurrentSession = null;
         }
         #endregion
     }
