@@ -462,6 +462,26 @@ namespace Tests
                     var satirlar = ((BindingSource)rapor.LocalReport.DataSources.Cast<Microsoft.Reporting.WinForms.ReportDataSource>().Single().Value).List.Cast<BankaCariHesapViewItem>();
                     Assert.Contains(satirlar, r => r.Aciklama == "Havale girişi" && r.Tutar == 1500m && r.BakiyeTutari == 1500m);
                 });
+            // Its movements (Hareketler): the new-row line's Tarih clicked twice shows the date of the row
+            // begun there and keeps it, so the row typed there is stored.
+            Dialoglarla(() => ZaltaRioTests.Calistir(liste, "zCommandHareketler_Execute", liste, EventArgs.Empty),
+                f =>
+                {
+                    var view = CoreControlsTests.Controls<CoreControls.Controls.Grid.ZEditGrid>(f).Single().DataGridViewControl;
+                    Action<int, int> tikla = (sutun, satir) => VoucherEntryTests.Tikla(view, view.GetCellDisplayRectangle(sutun, satir, false));
+                    int yeniSatir = view.NewRowIndex;
+                    tikla(0, yeniSatir);
+                    tikla(0, yeniSatir);
+                    var yeni = (BankaHareketi)view.Rows[yeniSatir].DataBoundItem;
+                    Assert.Equal(yeni.Tarih.ToString("g"), ((CoreControls.Controls.Grid.DateTimeEditingControl)view.EditingControl).Value.ToString("g"));
+                    tikla(1, yeniSatir);
+                    VoucherEntryTests.Yaz(view, "Masraf");
+                    view.Focus();
+                    view.CurrentCell = view.Rows[yeniSatir].Cells[2];
+                    VoucherEntryTests.Yaz(view, "75");
+                    ZaltaRioTests.Calistir(f, "Kaydet");
+                    Assert.True(yeni.ID > 0);
+                });
             liste.Close();
         }
 

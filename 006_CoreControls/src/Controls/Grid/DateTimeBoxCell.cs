@@ -35,6 +35,11 @@ namespace CoreControls.Controls.Grid
             // A null cell value converts to DateTime.MinValue. A string value is parsed in the
             // current culture.
             ctl.Value = Convert.ToDateTime(this.Value);
+            // Mono's cell gives its DefaultNewRowValue (null) for every cell of the new-row line, also for
+            // the row begun there, whose entity holds its date: the editor takes it from the entity, as
+            // TextBoxCell's does (the editor opened blank and, left, emptied the row's date).
+            if (Type.GetType("Mono.Runtime") != null && rowIndex == DataGridView.NewRowIndex && DataGridView.Rows[rowIndex].DataBoundItem != null)
+                ctl.Value = Convert.ToDateTime(Service.GetPropertyValue(DataGridView.Rows[rowIndex].DataBoundItem, OwningColumn.DataPropertyName));
         }
         public override Type EditType
         {
