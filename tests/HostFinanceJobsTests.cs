@@ -463,7 +463,8 @@ namespace Tests
                     Assert.Contains(satirlar, r => r.Aciklama == "Havale girişi" && r.Tutar == 1500m && r.BakiyeTutari == 1500m);
                 });
             // Its movements (Hareketler): the new-row line's Tarih clicked twice shows the date of the row
-            // begun there and keeps it, so the row typed there is stored.
+            // begun there and keeps it, so the row typed there is stored; a date typed into the saved row
+            // and left with Tab is stored by Kaydet.
             Dialoglarla(() => ZaltaRioTests.Calistir(liste, "zCommandHareketler_Execute", liste, EventArgs.Empty),
                 f =>
                 {
@@ -481,6 +482,18 @@ namespace Tests
                     VoucherEntryTests.Yaz(view, "75");
                     ZaltaRioTests.Calistir(f, "Kaydet");
                     Assert.True(yeni.ID > 0);
+
+                    tikla(0, view.Rows.Cast<DataGridViewRow>().Single(r => r.DataBoundItem is BankaHareketi && ((BankaHareketi)r.DataBoundItem).ID == hareket.ID).Index);
+                    VoucherEntryTests.Yaz(view, "010320081200");
+                    // Tab, its key-down handed to the date's box as Mono's loop does, which takes it there.
+                    var kutu = CoreControlsTests.Controls<MaskedTextBox>(view).Single(k => k.Focused);
+                    var tab = Message.Create(kutu.Handle, 0x0100, (IntPtr)Keys.Tab, IntPtr.Zero);
+                    Assert.True(kutu.PreProcessMessage(ref tab));
+                    // Kaydet's button can be clicked (Mono's PerformClick does not ask).
+                    var kaydet = CoreControlsTests.Controls<ToolStrip>(f).SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Text == "&Kaydet");
+                    Assert.True(kaydet.Enabled);
+                    kaydet.PerformClick();
+                    Assert.Equal(new DateTime(2008, 3, 1, 12, 0, 0), Core.Model.Utility.Service.ReadEntity<BankaHareketi>(new Filtre("ID", FiltreTipleri.Esit, hareket.ID), true).Tarih);
                 });
             liste.Close();
         }

@@ -147,6 +147,16 @@ namespace CoreControls.Controls.Grid
             Text = e.KeyChar.ToString();
             ((MaskedTextBox)MainControl).Select(1, 0);
         }
+
+        /// <summary>
+        /// Tab goes on to the grid, which moves to the next cell and ends the edit, as from the other
+        /// cells' editors; the date box's own calendar button took it, and the date typed stayed in the
+        /// editor, with Kaydet disabled until the cell was left.
+        /// </summary>
+        protected override bool ProcessTabKey(bool forward)
+        {
+            return false;
+        }
     }
 
     /// <summary>Entity cell editor: a ZSelectedTextBox in the grid; the cell gets the picked entity.</summary>
