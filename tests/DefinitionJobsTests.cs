@@ -164,9 +164,10 @@ namespace Tests
             f.Close();
         }
 
-        // A new group row's two accounts picked as the user picks them, through the Seç button of
-        // the cell being edited, its name typed, and the row saved; its name typed into the Adı search
-        // box narrows the rows to it.
+        // A new group row, begun by an editor opened on the new-row line and then another of its cells,
+        // its two accounts picked as the user picks them, through the Seç button of the cell being
+        // edited, and left for the new-row line: it stays, its name is typed, and the row is saved; its
+        // name typed into the Adı search box narrows the rows to it.
         [Fact]
         public void UstGrup_YeniSatirinHesaplariHucredenSecilir()
         {
@@ -174,6 +175,10 @@ namespace Tests
             DataGridView dgv = Grid(f).DataGridViewControl;
             int satir = dgv.NewRowIndex;
             string grup = "Nükleer Tıp " + DateTime.Now.Ticks % 100000;
+            dgv.Focus();
+            dgv.CurrentCell = dgv.Rows[satir].Cells["AdiClm"];
+            Assert.True(dgv.BeginEdit(true));
+            dgv.CurrentCell = dgv.Rows[satir].Cells["HesapPlaniClm"];
             foreach (var hucre in new[] { "HesapPlaniClm", "AlisHesapPlaniClm" })
             {
                 dgv.Focus();
@@ -182,6 +187,7 @@ namespace Tests
                 Dialoglarla(() => CoreControlsTests.Controls<Button>(dgv.EditingControl).Single(b => b.Name == "SelectButton").PerformClick(),
                     Sec<HesapPlani>(h => h.Kodu == (hucre == "HesapPlaniClm" ? "600.01" : "770")));
             }
+            dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells["AdiClm"];
             dgv.Focus();
             dgv.CurrentCell = dgv.Rows[satir].Cells["AdiClm"];
             VoucherEntryTests.Yaz(dgv, grup);

@@ -36,17 +36,19 @@ namespace CoreControls.Controls.Grid
 
 		static readonly bool mono = Type.GetType("Mono.Runtime") != null;
 		bool yeniSatirBitti, yeniSatirDegisti, birakiliyor;
-		string duzenlenen;
+		object duzenlenen;
 
 		/// <summary>
 		/// The row begun on the new-row line is changed by a value set outside an edit (the key that
 		/// began it) or by an edit that ends otherwise than it began (typed, picked); Mono sets the
-		/// cell's value at the end of every edit, typed or not.
+		/// cell's value at the end of every edit, typed or not. The values are compared as they are: an
+		/// account picked into a cell read as text gave its type's name, as the blank one did, and the row
+		/// with only picked values was taken back (M13's staff group grid).
 		/// </summary>
 		protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
 		{
 			base.OnCellValueChanged(e);
-			if (!IsCurrentCellInEditMode || Convert.ToString(CurrentCell.EditedFormattedValue) != duzenlenen)
+			if (!IsCurrentCellInEditMode || !Equals(CurrentCell.EditedFormattedValue, duzenlenen))
 				yeniSatirDegisti = true;
 		}
 
@@ -124,7 +126,7 @@ namespace CoreControls.Controls.Grid
 			// The new-row line right below the row begun there, its edit ended with nothing typed, is that row.
 			if (!IsCurrentCellInEditMode && rowIndex == NewRowIndex && rowIndex == adres.Y + 1 && EklenenSatir(adres.Y))
 				rowIndex = adres.Y;
-			else if (rowIndex >= 0 && (IsCurrentCellInEditMode ? rowIndex != adres.Y && Convert.ToString(CurrentCell.EditedFormattedValue) == duzenlenen
+			else if (rowIndex >= 0 && (IsCurrentCellInEditMode ? rowIndex != adres.Y && Equals(CurrentCell.EditedFormattedValue, duzenlenen)
 				: rowIndex != adres.Y || (!satirEkleniyor && rowIndex == NewRowIndex && columnIndex != adres.X))
 				&& EklenenGeriAlindi() && rowIndex >= Rows.Count)
 				return false;
@@ -196,7 +198,7 @@ namespace CoreControls.Controls.Grid
 		{
 			bool basladi = base.BeginEdit(selectAll);
 			if (basladi)
-				duzenlenen = Convert.ToString(CurrentCell.EditedFormattedValue);
+				duzenlenen = CurrentCell.EditedFormattedValue;
 			IDataGridViewEditingControl editor = EditingControl as IDataGridViewEditingControl;
 			if (mono && basladi && Focused && editor != null)
 			{
