@@ -121,6 +121,10 @@ namespace Tests
                 var ctrlS = typeof(CoreControls.Forms.BaseForm).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                 Assert.True((bool)ctrlS.Invoke(kart, new object[] { Message.Create(kart.Handle, 0x0100, (IntPtr)Keys.S, IntPtr.Zero), Keys.Control | Keys.S }));
                 Assert.True(mesaj());
+                // So is Alt+K, Kaydet's mnemonic.
+                mesaj = MesajiKapat();
+                Assert.True((bool)typeof(Control).GetMethod("ProcessMnemonic", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(kart, new object[] { 'k' }));
+                Assert.True(mesaj());
                 Assert.True(personel.IsNull);
                 // A box clicked after the message takes the keys typed.
                 var adi = Alan<CoreControls.Controls.ZTextBox>(kart, "zTextBox1");

@@ -238,6 +238,13 @@ namespace CoreControls.Forms
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
+        /// <summary>A command run by its button's mnemonic (Alt+K) reports a refusal as Calistir does.</summary>
+        protected override bool ProcessMnemonic(char charCode)
+        {
+            try { return base.ProcessMnemonic(charCode); }
+            catch (Exception ex) when (Type.GetType("Mono.Runtime") != null) { Application.OnThreadException(ex); return true; }
+        }
+
         /// <summary>
         /// A command run by its key reports a refusal as its button does (Application.ThreadException,
         /// Tool's message): Mono's message loop runs a key's ProcessCmdKey where nothing catches it,
