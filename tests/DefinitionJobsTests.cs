@@ -58,6 +58,14 @@ namespace Tests
             return (ZCommand)typeof(EditForm).GetField("Save", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
+        /// <summary>Text typed into a column's search box, as the user types it.</summary>
+        static void Ara(EditForm form, string kolon, string metin, string grid = "zEditGrid1")
+        {
+            Control arama = ((IBaseColumn)Grid(form, grid).DataGridViewControl.Columns[kolon]).SearchControl;
+            VoucherEntryTests.Tikla(arama);
+            VoucherEntryTests.Yaz(arama, metin);
+        }
+
         static void Kaydet(EditForm form)
         {
             ZCommand kaydet = SaveKomutu(form);
@@ -88,7 +96,8 @@ namespace Tests
         }
 
         // M13: each of the nine grids takes a change (the group grid and the staff's group-account
-        // grid a new row), saves it with the toolbar's Save, and shows it when opened anew.
+        // grid a new row), saves it with the toolbar's Save, and shows it when opened anew; the service
+        // types' Adı search box narrows their rows.
         [Fact]
         public void Tanimlamalar_DegisiklikSaklanirYenidenAcinincaGorunur()
         {
@@ -120,6 +129,8 @@ namespace Tests
             HesapPlani hp = null;
             f = Degistir<HizmetTuru>("Hizmet Türleri", t => t.Adi == "Biyokimya", t => t.AlisHesapPlani = hp = Diger(t.AlisHesapPlani, gider, kasa));
             Assert.Equal(hp.ID, Satir<HizmetTuru>(f, t => t.Adi == "Biyokimya").AlisHesapPlani.ID);
+            Ara(f, "AdiClm", "biyo");
+            Assert.Equal("Biyokimya", Grid(f).DataSource.List.Cast<HizmetTuru>().Single().Adi);
             f.Close();
 
             f = Degistir<Hizmet>("Hizmetler", h => h.Adi == "Glukoz", h => h.HesapPlani = hp = Diger(h.HesapPlani, satis, kart));

@@ -24,7 +24,7 @@ namespace ZaltaRio.Forms.Muhasebe
             // Services are only loaded here, so the grid can edit existing rows but never gains or
             // loses any.
             this.liste = Service.ReadCollection<Hizmet>(false, true);
-            this.zEditGrid1.DataSource.DataSource = this.liste.BindingList;
+            this.zEditGrid1.SetBingingList(this.liste);
             // Any change in the list re-enables Save; Kaydet writes the whole list back and
             // disables it again until the next change.
             this.liste.DataChangeState += new EventHandler(liste_DataChangeState);

@@ -26,7 +26,7 @@ namespace ZaltaRio.Forms.Muhasebe
             // The list must exist before the grid binds to its BindingList and before the change
             // handler is attached.
             liste = Service.ReadCollection<HizmetTuru>(false, true);
-            zEditGrid1.DataSource.DataSource = liste.BindingList;
+            zEditGrid1.SetBingingList(liste);
             liste.DataChangeState += new EventHandler(liste_DataChangeState);
             // Rows can be neither added nor deleted, so only the existing service types are
             // edited.

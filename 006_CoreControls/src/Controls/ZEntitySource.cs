@@ -77,8 +77,8 @@ namespace CoreControls.Controls
             // the end; a reset brings it there first, as .NET's does.
             if (kuruldu && e.ListChangedType == ListChangedType.PropertyDescriptorChanged && Position >= Count)
                 CurrencyManager.Refresh();
-            // A list that makes its new rows itself (a BindingList set as the DataSource, M13's Hizmet
-            // Türleri) gives the row it added only with this change.
+            // A list that makes its new rows itself (a BindingList set as the DataSource, U26's admission
+            // monitors) gives the row it added only with this change.
             if (ekleniyor && eklenen == null && e.ListChangedType == ListChangedType.ItemAdded)
                 eklenen = List[e.NewIndex];
             bool onceki = ListeBildiriliyor;
