@@ -97,7 +97,8 @@ namespace Tests
 
         // M13: each of the nine grids takes a change (the group grid and the staff's group-account
         // grid a new row), saves it with the toolbar's Save, and shows it when opened anew; the service
-        // types' Adı search box narrows their rows.
+        // types' Adı search box narrows their rows, and the group-account grid's group search box (a
+        // picker column) to the rows that show the group typed.
         [Fact]
         public void Tanimlamalar_DegisiklikSaklanirYenidenAcinincaGorunur()
         {
@@ -172,6 +173,11 @@ namespace Tests
             personel = Satir<Personel>(f, p => p.Adi == "AYŞE" && p.Soyadi == "YILMAZ");
             Assert.Equal(hp.ID, personel.HakedisHesabi.ID);
             Assert.Contains(personel.HizmetTuruUstGrubuHesapPlanlari.Cast<PersHizTuruUstGrpHesPlani>(), e => e.HizmetTuruUstGrubu.Adi == grup && e.HesapPlani.ID == gider.ID);
+            Grid(f).DataSource.Position = Grid(f).DataSource.IndexOf(personel);
+            Ara(f, "HizmetTuruUstGrubuClm", grup, "zEditGridHizmetTuruUstGrubu");
+            var gosterilen = Grid(f, "zEditGridHizmetTuruUstGrubu").DataSource.List.Cast<PersHizTuruUstGrpHesPlani>();
+            Assert.Contains(gosterilen, e => e.HizmetTuruUstGrubu.Adi == grup);
+            Assert.All(gosterilen, e => Assert.Contains(grup, e.HizmetTuruUstGrubu.Adi));
             f.Close();
         }
 

@@ -483,6 +483,10 @@ namespace CoreControls.Controls.Grid
                         continue;
                     filtered = true;
                     object value = Service.GetPropertyValue(row, ((DataGridViewColumn)c.Tag).DataPropertyName);
+                    // A picker column's cell shows its entity's DisplayField (SelectTextCell), not the entity's ToString.
+                    ZSelectTextColumn secim = c.Tag as ZSelectTextColumn;
+                    if (secim != null && value is BaseEntity)
+                        value = ((BaseEntity)value).IsNull || string.IsNullOrWhiteSpace(secim.DisplayField) ? null : Service.GetPropertyValue(value, secim.DisplayField);
                     if (value == null || value.ToString().ToUpper(tr).IndexOf(c.Text.ToUpper(tr), StringComparison.Ordinal) < 0)
                     {
                         matches = false;
