@@ -221,6 +221,22 @@ namespace Tests
             f.Close();
         }
 
+        // The new-row line clicked, then a search typed into the Adı box and cleared: the row begun
+        // there, nothing typed, is taken back as the list is swapped; none stands, and Kaydet stores none.
+        [Fact]
+        public void UstGrup_AramaYeniSatirBirakmaz()
+        {
+            EditForm f = Menu("Hizmet Türü Üst Grupları");
+            var view = Grid(f).DataGridViewControl;
+            VoucherEntryTests.Tikla(view, view.GetCellDisplayRectangle(1, view.NewRowIndex, false));
+            Ara(f, "AdiClm", "La\b\b");
+            Assert.DoesNotContain(Grid(f).DataSource.List.Cast<HizmetTuruUstGrubu>(), g => g.ID == 0);
+            int kayitli = Utility.Service.ReadCollection<HizmetTuruUstGrubu>(false, false).Count;
+            SaveKomutu(f).Exec();
+            Assert.Equal(kayitli, Utility.Service.ReadCollection<HizmetTuruUstGrubu>(false, false).Count);
+            f.Close();
+        }
+
         // A key typed into an account cell that isn't being edited begins its edit (Mono's grid also
         // asks the cell about the key's character and key-up); the cell's next edit, as F2 begins it,
         // shows its account again, not that key.

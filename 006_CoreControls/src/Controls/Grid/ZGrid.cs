@@ -496,6 +496,11 @@ namespace CoreControls.Controls.Grid
                 if (matches)
                     rows.Add((BaseEntity)row);
             }
+            // The row the grid's new-row line added, left with nothing typed, is taken back before the
+            // list is swapped, as ZEntitySource.DataSource takes it back; the copy, set on the base
+            // BindingSource, left it in the entity list, shown blank once the search was cleared.
+            if (dataSource.Eklenen != null)
+                ((ICancelAddNew)dataSource).CancelNew(dataSource.IndexOf(dataSource.Eklenen));
             if (filtered)
                 ((BindingSource)dataSource).DataSource = new BindingList<BaseEntity>(rows);
             else
