@@ -346,7 +346,8 @@ namespace Tests
         // gesture, leaves no row and the program running (two of its cells clicked in turn, then the form
         // clicked, which validates it; its cell clicked twice, an edit begun, then another of its cells, the
         // new-row line below and another row; an edit begun as F2 does, left for another row); a row typed
-        // there is the one more that Kaydet stores, as is one begun by an editor and another of its cells.
+        // there is the one more that Kaydet stores, as is one begun by an editor and another of its cells, and
+        // one whose date is typed into the Tarih editor opened on the date it shows.
         [Fact]
         public void Kasa_HareketlerinYeniSatiriBosBirakilincaSatirEklenmez()
         {
@@ -413,6 +414,18 @@ namespace Tests
                 tikla(1, view.NewRowIndex);
                 ZaltaRioTests.Calistir(form, "Kaydet");
                 Assert.Equal(4, Core.Model.Utility.Service.ReadEntity<VezneKasa>(kasa.ID, true, false, null).Hareketler.Count);
+                // A date typed into the Tarih editor opened on the date it shows (the new-row line's cell
+                // clicked twice) replaces that date: Kaydet stores the date typed.
+                int tarihli = view.NewRowIndex;
+                tikla(0, tarihli);
+                tikla(0, tarihli);
+                VoucherEntryTests.Yaz(view, "041220261030");
+                tikla(1, tarihli);
+                VoucherEntryTests.Yaz(view, "Yeni satır 5");
+                tikla(2, tarihli);
+                VoucherEntryTests.Yaz(view, "9");
+                ZaltaRioTests.Calistir(form, "Kaydet");
+                Assert.Equal(new DateTime(2026, 12, 4, 10, 30, 0), Core.Model.Utility.Service.ReadEntity<VezneKasa>(kasa.ID, true, false, null).Hareketler.Cast<VezneKasaHareket>().Single(h => h.Aciklama == "Yeni satır 5").Tarih);
             });
             Dialoglarla(form.Close);
         }

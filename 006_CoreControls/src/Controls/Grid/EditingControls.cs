@@ -135,7 +135,9 @@ namespace CoreControls.Controls.Grid
         public void ApplyCellStyleToEditingControl(DataGridViewCellStyle dataGridViewCellStyle) { Font = dataGridViewCellStyle.Font; }
         public bool EditingControlWantsInputKey(Keys keyData, bool dataGridViewWantsInputKey) { return EditingControlState.WantsInputKey(keyData, dataGridViewWantsInputKey); }
         public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context) { return Value; }
-        public void PrepareEditingControlForEdit(bool selectAll) { }
+        // The date shown is selected, so a date typed replaces it, as one begun by the first key does
+        // (OnKeyPress): the box's mask is full and refused every key typed into it.
+        public void PrepareEditingControlForEdit(bool selectAll) { if (selectAll) ((MaskedTextBox)MainControl).SelectAll(); }
 
         /// <summary>
         /// The key that begins the edit is handed on by the grid to this box, not to its text box:
