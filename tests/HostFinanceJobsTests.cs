@@ -496,7 +496,8 @@ namespace Tests
                     ZaltaRioTests.Calistir(f, "Kaydet");
                     Assert.True(yeni.ID > 0);
 
-                    tikla(0, view.Rows.Cast<DataGridViewRow>().Single(r => r.DataBoundItem is BankaHareketi && ((BankaHareketi)r.DataBoundItem).ID == hareket.ID).Index);
+                    int satir = view.Rows.Cast<DataGridViewRow>().Single(r => r.DataBoundItem is BankaHareketi && ((BankaHareketi)r.DataBoundItem).ID == hareket.ID).Index;
+                    tikla(0, satir);
                     VoucherEntryTests.Yaz(view, "010320081200");
                     // Tab, its key-down handed to the date's box as Mono's loop does, which takes it there.
                     var kutu = CoreControlsTests.Controls<MaskedTextBox>(view).Single(k => k.Focused);
@@ -507,6 +508,22 @@ namespace Tests
                     Assert.True(kaydet.Enabled);
                     kaydet.PerformClick();
                     Assert.Equal(new DateTime(2008, 3, 1, 12, 0, 0), Core.Model.Utility.Service.ReadEntity<BankaHareketi>(new Filtre("ID", FiltreTipleri.Esit, hareket.ID), true).Tarih);
+
+                    // Ctrl+S, Shift+A and Ctrl+C, real keys, on the saved row's Açıklama and Tarih not in
+                    // edit: no edit begins, the row keeps its values and Kaydet has nothing to store.
+                    System.Diagnostics.Process.Start("xdotool", "windowfocus " + f.Handle).WaitForExit();
+                    foreach (int sutun in new[] { 1, 0 })
+                    {
+                        tikla(2, satir);
+                        tikla(sutun, satir);
+                        System.Diagnostics.Process.Start("xdotool", "key ctrl+s shift+a ctrl+c").WaitForExit();
+                        for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                        Assert.False(view.IsCurrentCellInEditMode);
+                    }
+                    Assert.False(kaydet.Enabled);
+                    var kayitli = Core.Model.Utility.Service.ReadEntity<BankaHareketi>(new Filtre("ID", FiltreTipleri.Esit, hareket.ID), true);
+                    Assert.Equal("Havale girişi", kayitli.Aciklama);
+                    Assert.Equal(new DateTime(2008, 3, 1, 12, 0, 0), kayitli.Tarih);
                 });
             liste.Close();
         }

@@ -76,6 +76,14 @@ namespace CoreControls.Controls.Grid
             return formattedValue;
         }
 
-
+        /// <summary>
+        /// Any Ctrl, Alt or Shift combination never starts editing, as on TextBoxCell: Mono's text box
+        /// cell takes such a key for the key alone, and the date's editor it opened was left empty
+        /// (Ctrl+C or Shift+A on a movement's Tarih emptied its date).
+        /// </summary>
+        public override bool KeyEntersEditMode(KeyEventArgs e)
+        {
+            return !e.Control && !e.Alt && !e.Shift && base.KeyEntersEditMode(e);
+        }
     }
 }

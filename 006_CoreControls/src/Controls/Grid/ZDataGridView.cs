@@ -239,6 +239,22 @@ namespace CoreControls.Controls.Grid
 			base.Dispose(disposing);
 		}
 
+		/// <summary>
+		/// Mono's grid asks the current cell whether a key begins its edit on each of the key's messages,
+		/// its key-up too, with the modifiers as they stand when that message is handled: a letter let go
+		/// after its Ctrl or Shift (Ctrl+S, Shift+A) read as the letter alone, began the edit and became
+		/// the cell's value. As in .NET's grid, only a key's press begins an edit: the key-up of a cell
+		/// not in edit only raises KeyUp (ZEditGrid's Ctrl+C, Ctrl+V), as Control's handling does.
+		/// </summary>
+		protected override bool ProcessKeyEventArgs(ref Message m)
+		{
+			if (!mono || IsCurrentCellInEditMode || (m.Msg != 0x0101 && m.Msg != 0x0105)) // WM_KEYUP, WM_SYSKEYUP
+				return base.ProcessKeyEventArgs(ref m);
+			KeyEventArgs e = new KeyEventArgs((Keys)m.WParam.ToInt32() | ModifierKeys);
+			OnKeyUp(e);
+			return e.Handled;
+		}
+
 		protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
 		{
 			try
