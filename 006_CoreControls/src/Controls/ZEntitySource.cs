@@ -42,14 +42,21 @@ namespace CoreControls.Controls
             get { return dataSource; }
             set
             {
-                // The row the grid's new-row line added, left with nothing typed, is taken back before
-                // the list is swapped, as .NET's grid cancels it; Mono's left it in the old list.
-                if (eklenen != null)
-                    ((ICancelAddNew)this).CancelNew(IndexOf(eklenen));
+                EklenenGeriAl();
                 dataSource = value;
                 base.DataSource = Bindable(value);
                 Izle();
             }
+        }
+
+        /// <summary>
+        /// The row the grid's new-row line added, left with nothing typed, is taken back before the list
+        /// is swapped, as .NET's grid cancels it; Mono's left it in the old list.
+        /// </summary>
+        internal void EklenenGeriAl()
+        {
+            if (eklenen != null)
+                ((ICancelAddNew)this).CancelNew(IndexOf(eklenen));
         }
 
         INotifyPropertyChanged izlenen;

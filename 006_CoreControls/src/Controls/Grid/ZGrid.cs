@@ -496,11 +496,10 @@ namespace CoreControls.Controls.Grid
                 if (matches)
                     rows.Add((BaseEntity)row);
             }
-            // The row the grid's new-row line added, left with nothing typed, is taken back before the
-            // list is swapped, as ZEntitySource.DataSource takes it back; the copy, set on the base
-            // BindingSource, left it in the entity list, shown blank once the search was cleared.
-            if (dataSource.Eklenen != null)
-                ((ICancelAddNew)dataSource).CancelNew(dataSource.IndexOf(dataSource.Eklenen));
+            // The copy, set on the base BindingSource, passes by ZEntitySource.DataSource: the row the
+            // new-row line added is taken back here, else it stayed in the entity list, shown blank once
+            // the search was cleared.
+            dataSource.EklenenGeriAl();
             if (filtered)
                 ((BindingSource)dataSource).DataSource = new BindingList<BaseEntity>(rows);
             else
