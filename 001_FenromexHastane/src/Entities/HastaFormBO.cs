@@ -1825,8 +1825,8 @@ namespace Fenromex.Hastane.Entities
 
             // The quota check applies only to outpatient forms under a social-security contract.
             // GetMuayeneHastaFormItem can return null if no examination item exists, and the
-            // dereference here does not guard against that.
-            if (this.IsSGKmi() && this.FrmTip == FrmTip.Ayaktan)
+            // check is then skipped.
+            if (this.IsSGKmi() && this.FrmTip == FrmTip.Ayaktan && this.GetMuayeneHastaFormItem() != null)
             {
                 HastaFormItem HastaFormItem = this.GetMuayeneHastaFormItem();
                 if (HastaFormItem.Hizmet.HizmetAltTip == HizmetAltTip.Muayene_Normal)
@@ -1884,7 +1884,7 @@ namespace Fenromex.Hastane.Entities
                     // For a walk-in examination with no appointment, a new queue number is fetched
                     // for the new doctor's service on the item's day. The value is read from the
                     // first column.
-                    query = "EXEC  GETSIRANO " + DoktorYeni.ServisID + ", '" + MuayeneItem.Tarih.ToString("yyyy-MM-dd 00:00:00.000");
+                    query = "EXEC  GETSIRANO " + DoktorYeni.ServisID + ", '" + MuayeneItem.Tarih.ToString("yyyy-MM-dd 00:00:00.000") + "'";
                     DbTable dt = new DbTable();
                     dt.SetSql(query);
                     dt.Refresh();
