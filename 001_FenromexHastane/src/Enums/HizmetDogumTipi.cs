@@ -11,7 +11,7 @@ namespace Fenromex.Hastane.Enums
         Sezaryan = 1,
         [DBValue("M")]
         Müdahaleli_Doğum = 2,
-        [DBValue("M")]
+        [DBValue("N")]
         Normal_Doğum = 3
     }
 }
