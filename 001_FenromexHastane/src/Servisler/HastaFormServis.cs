@@ -195,6 +195,7 @@ namespace Fenromex.Hastane.Servisler
                 {
                     throw new UyariException("Fonksiyon Parametrelerden Yeni Bağlı Form Gönderiniz");
                 }
+                hastaFormBO.BagliFormunuDegistir(yeniBagliFormID);
             }
             else if (hedef.BagliFormOlmali == EvetHayirInt.Hayir && hastaFormBO.BagliFormID > 0)
             {
