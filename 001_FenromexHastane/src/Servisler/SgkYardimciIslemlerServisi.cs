@@ -87,15 +87,15 @@ namespace Fenromex.Hastane.Servisler
 
         /// <summary>
         /// Looks up the existing price row that has no service ID and logs the old and new
-        /// outpatient and inpatient prices. The new item is built but only the log is inserted. The
-        /// code reads result without a null check, so a missing row throws.
+        /// outpatient and inpatient prices. The existing row is updated with the new prices, or the
+        /// new item is inserted when no row exists.
         /// </summary>
         public void HizmetFiyatListesiKaydet(int FiyatListesiID, int kodID, decimal ilacFiyati)
         {
             HizmetFiyatListesiItem result = ((IQueryBase)QueryBase.From<HizmetFiyatListesiItem>("HFL").
                                                        WhereAdd("HFL.FiyatListeID = ? ", FiyatListesiID).
                                                        WhereAdd("HFL.HizmetID = ? ", kodID).
-                                                        WhereAdd("AND ISNULL(SERVIS_ID,0) = 0 ")).
+                                                        WhereAdd("ISNULL(SERVIS_ID,0) = 0 ")).
                                                        Single<HizmetFiyatListesiItem>();
 
             HizmetFiyatListesiItem yeni = new HizmetFiyatListesiItem();
@@ -111,10 +111,27 @@ namespace Fenromex.Hastane.Servisler
             HizmetFiyatLog hizmetFiyatLog = new HizmetFiyatLog();
             hizmetFiyatLog.HizmetId = kodID;
             hizmetFiyatLog.FiyatListeId = FiyatListesiID;
-            hizmetFiyatLog.OncekiAyk = result.FiyatAyk;
-            hizmetFiyatLog.OncekiYatan = result.FiyatYatan;
+            if (result != null)
+            {
+                hizmetFiyatLog.OncekiAyk = result.FiyatAyk;
+                hizmetFiyatLog.OncekiYatan = result.FiyatYatan;
+            }
             hizmetFiyatLog.YeniAyk = yeni.FiyatAyk;
             hizmetFiyatLog.YeniYatan = yeni.FiyatYatan;
+
+            EntityManager entityMan = new EntityManager();
+            if (result != null)
+            {
+                result.FiyatAyk = ilacFiyati;
+                result.FiyatAcil = ilacFiyati;
+                result.FiyatYatan = ilacFiyati;
+                result.Puan = 1;
+                entityMan.Update(result);
+            }
+            else
+            {
+                entityMan.Insert(yeni);
+            }
 
             HizmetFiyatListesiLogEkle(hizmetFiyatLog);
         }
