@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using Fenromex.DBLayer;
 using Fenromex.DBLayer.SQL;
 using Fenromex.DBLayer.Queries;
@@ -123,9 +124,9 @@ namespace Fenromex.Hastane.Servisler
         {
             TarifeSorguCevap sonuc = new TarifeSorguCevap();
 
-            // The decimals are formatted with the current culture, so a comma decimal separator
-            // would change how the EXEC text is split into arguments.
-            string sql = string.Format("EXEC SP_TARIFE_FIYAT_BUL_NEW {0},{1},{2},{3},{4},{5},{6},{7}",
+            // The decimals are formatted with the invariant culture, so the decimal separator is
+            // always a dot and the EXEC text splits into the intended arguments.
+            string sql = string.Format(CultureInfo.InvariantCulture, "EXEC SP_TARIFE_FIYAT_BUL_NEW {0},{1},{2},{3},{4},{5},{6},{7}",
                                     giris.TarifeID,
                                     giris.KodID,
                                     giris.BransKodu,
