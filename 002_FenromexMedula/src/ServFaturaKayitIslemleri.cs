@@ -164,10 +164,26 @@ namespace Fenromex.Medula
                 takipOkuGirisDVO.saglikTesisKodu = Convert.ToInt32(_Parametre.GSSUserName);
                 takipOkuGirisDVO.takipNo = ilkHastaForm.GssTakipNo;
 
-                takipDVO takipDVO = _WSHastakabulIslemleri.hastaKabulOku(takipOkuGirisDVO);
+                takipDVO takipDVO;
+                try
+                {
+                    takipDVO = _WSHastakabulIslemleri.hastaKabulOku(takipOkuGirisDVO);
+                }
+                catch (Exception)
+                {
+                    foreach (HastaFormBO hastaForm in faturaEdilecekFormlar)
+                    {
+                        hastaForm.MedulaFaturaDurumuDegistir(entityManager, 0);
+                    }
+                    throw;
+                }
 
                 if (takipDVO == null)
                 {
+                    foreach (HastaFormBO hastaForm in faturaEdilecekFormlar)
+                    {
+                        hastaForm.MedulaFaturaDurumuDegistir(entityManager, 0);
+                    }
                     throw new UyariException("Medulada Takip  bulunamadı");
                 }
                 
@@ -425,18 +441,20 @@ namespace Fenromex.Medula
             }
 
             // When the service shows no invoice but a local invoice row exists, the local billing
-            // data is wiped. The item query uses Single, so a form with several active items
-            // behaves according to Single.
+            // data is wiped. Every active item of the form has its GSS amount reset.
             if (StringHelper.IsEmpty(takipDVO.faturaTeslimNo) || takipDVO.faturaTeslimNo == "0")
             {
                 entityManager.Delete(hastaFormGSSFatura);
 
-                HastaFormItem hastaFormItem = QueryBase.From("HastaFormItem", "HFI")
+                List<HastaFormItem> hastaFormItemList = QueryBase.From("HastaFormItem", "HFI")
                                                        .WhereAdd("HFI.FORM_ID = ?", FormID)
                                                        .WhereAdd("HFI.IPTAL_FLG = 'H'")
-                                                       .Single<HastaFormItem>();
-                hastaFormItem.GssTutar = 0;
-                entityManager.Update(hastaFormItem);
+                                                       .AsList<HastaFormItem>();
+                foreach (HastaFormItem hastaFormItem in hastaFormItemList)
+                {
+                    hastaFormItem.GssTutar = 0;
+                    entityManager.Update(hastaFormItem);
+                }
 
                 hastaForm.GssToplamTutar = 0;
                 hastaForm.GssKontrolDurum = EvetHayir.Evet;
