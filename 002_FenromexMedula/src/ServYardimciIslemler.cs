@@ -245,11 +245,16 @@ namespace Fenromex.Medula
                 foreach (ilacListDVO item in cevap.ilaclar)
                 {
                     // Only the first price entry and the first discount entry of each drug are
-                    // used.
+                    // used. A drug without a price entry is skipped; one without a discount
+                    // entry keeps its price undiscounted.
+                    if (item.ilacFiyatlari == null || !item.ilacFiyatlari.Any())
+                    {
+                        continue;
+                    }
                     fiyatListDVO fiyatItem = item.ilacFiyatlari[0];
                     double fiyat = fiyatItem.fiyat;
                     double kullanim = item.kullanimBirimi;
-                    ilacIndirimDVO indirimItem = item.ilacIndirimleri[0];
+                    ilacIndirimDVO indirimItem = item.ilacIndirimleri == null || !item.ilacIndirimleri.Any() ? new ilacIndirimDVO() : item.ilacIndirimleri[0];
                     double oran1 = indirimItem.indirimOrani1;
                     double oran2 = indirimItem.indirimOrani2;
                     double oran3 = indirimItem.indirimOrani3;
@@ -257,8 +262,12 @@ namespace Fenromex.Medula
 
                     // The local service is matched by barcode through KodText.
                     Hizmet hizmet = QueryBase.From("Hizmet", "H")
-                                                    .WhereAdd("H.KodText = '?'", barkod)
+                                                    .WhereAdd("H.KodText = ?", barkod)
                                                     .Single<Hizmet>();
+                    if (hizmet == null)
+                    {
+                        continue;
+                    }
                     double kullanimSayisi = hizmet.GssMiktar1;                                
                     // Discount tiers are checked from the highest price band down, so only the
                     // first matching band with a positive rate applies. Example: price 20.00 with
