@@ -77,8 +77,8 @@ namespace Fenromex.Medula.Servis
                 ereceteDVO.tcKimlikNo = StringHelper.ToLong(_erecete.HastaForm.Hastası.Yupassno);
             if (ereceteDVO.tcKimlikNo == 0)
                 throw new UyariException("Hastanın Tc Kimlik Numarası Veya Yupass Numarası Olmadığı İçin Medulaya Gönderilemez");
-            // Branch codes 4400 and 5700 map to 9999 only here, because line 81 sets the code
-            // again from Personel and discards this mapping.
+            // Branch codes 4400 and 5700 map to 9999; the mapping is applied again after the code
+            // is set from Personel below.
             if (ereceteDVO.doktorBransKodu == 4400 || ereceteDVO.doktorBransKodu == 5700)
                 ereceteDVO.doktorBransKodu = 9999;
             ereceteDVO.protokolNo = _erecete.ProtokolNo.ToString();
@@ -92,6 +92,8 @@ namespace Fenromex.Medula.Servis
             _girisIstek.doktorTcKimlikNo = Convert.ToInt64(_erecete.Personel.TcNo);
             ereceteDVO.doktorAdi = _erecete.Personel.Adi;
             ereceteDVO.doktorBransKodu = _erecete.Personel.BransKodu;
+            if (ereceteDVO.doktorBransKodu == 4400 || ereceteDVO.doktorBransKodu == 5700)
+                ereceteDVO.doktorBransKodu = 9999;
             ereceteDVO.doktorSertifikaKodu = _erecete.DoktorSertifikaKodu;
             ereceteDVO.doktorSoyadi = _erecete.Personel.Soyadi;
             ereceteDVO.doktorTcKimlikNo = StringHelper.ToLong(_erecete.Personel.TcNo);
