@@ -21,6 +21,7 @@ namespace Fenromex.Medula.Servis
         private DBLayer.SQL.DbTable dbTable = new DBLayer.SQL.DbTable();
         private UserInfo userInfo;
         private HastaFormBO hastaForm;
+        private bool tekrarDenendi;
 
         public HastaKabulIslemleri(int FormID,UserInfo info)
         {
@@ -373,12 +374,13 @@ namespace Fenromex.Medula.Servis
                 if (provizyonCevapDVO.sonucMesaji.Contains("Aynı gün aynı branştan aynı bilgilere sahip"))
                 {
                     string kabulNo = StringHelper.GetBetweenTags(provizyonCevapDVO.sonucMesaji, "[", "]");
-                    if (StringHelper.IsEmpty(kabulNo))
+                    if (StringHelper.IsEmpty(kabulNo) && !tekrarDenendi)
                     {
                         ws.hastaKabulIptal(provizyonCevapDVO.takipNo);
                         // A new instance reloads the form from the database, so the retry sees any
                         // columns that earlier steps in this call have changed.
                         HastaKabulIslemleri hastaKabulIslemleri = new HastaKabulIslemleri(hastaForm.FormID, this.userInfo);
+                        hastaKabulIslemleri.tekrarDenendi = true;
                         return hastaKabulIslemleri.hastaKabul(Biometrik);
                     }
                 }
@@ -400,7 +402,7 @@ namespace Fenromex.Medula.Servis
                         query = query.WhereAdd("GSS_TAKIP_NO = ? ", takipNo);
                         if (!query.Exists())
                         {
-                            ws.hastaKabulIptal(provizyonCevapDVO.takipNo);
+                            ws.hastaKabulIptal(takipNo);
                             // The stored application-number record is removed before the retry, so
                             // the new response can store its own.
                             HastaFormBasvuruNo formBasvuruNo = hastaForm.HastaFormBasvuruNo();
