@@ -163,17 +163,17 @@ namespace Fenromex.Medula.Servis
                     {
                         // A new instance reloads the report from the database before resending, so
                         // no state from this failed attempt is reused. The result of the resend is
-                        // not returned, but a failure there throws its own exception. Each resend
+                        // returned, and a failure there throws its own exception. Each resend
                         // can delete and resend again, so repeated duplicate responses keep
                         // recursing.
                         var rİ = new RaporIslemleri(raporBilgisi.FormID, raporBilgisi.RaporID,userInfo);
-                        rİ.MedulayaGonder();
+                        return rİ.MedulayaGonder();
                     }
 
                 }
 
-                // cevap still holds the first, failed response. Because of this, the exception is
-                // thrown even when the delete and resend above succeeded.
+                // Reached only when no resend took place, so cevap still holds the first, failed
+                // response and the exception is thrown for it.
                 if (cevap.sonucKodu != 0)
                 {
                     throw new MedulaException(cevap.sonucKodu.ToString(), cevap.sonucAciklamasi);
