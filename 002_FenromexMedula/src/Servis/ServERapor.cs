@@ -97,7 +97,7 @@ namespace Fenromex.Medula.Servis
 
 
 			List<EraporTeshisEkleIstekDVO> teshisEkleIstekListesi= new List<EraporTeshisEkleIstekDVO>();
-			List<int> teshisIDList= new List<int>();
+			List<List<int>> teshisIDList= new List<List<int>>();
 			foreach(RaporBilgisiTeshisTaniExtra raporTeshisTani in taniListesi )
 			{
 				EraporTeshisEkleIstekDVO eraporTeshisIstek=null;
@@ -122,8 +122,9 @@ namespace Fenromex.Medula.Servis
 					eraporTeshisIstek.eraporTeshisDVO.baslangicTarihi=DateTimeHelper.ToDateString(raporTeshisTani.BaslangicTarihi);
 					eraporTeshisIstek.eraporTeshisDVO.bitisTarihi=DateTimeHelper.ToDateString(raporTeshisTani.BitisTarihi);
 					teshisEkleIstekListesi.Add(eraporTeshisIstek);
-					teshisIDList.Add(raporTeshisTani.TeshisID);
+					teshisIDList.Add(new List<int>());
 				}
+				teshisIDList[teshisEkleIstekListesi.IndexOf(eraporTeshisIstek)].Add(raporTeshisTani.TeshisID);
 				// taniListesi is a fixed-size array, so adding a diagnosis copies it into a list,
 				// appends, and converts it back to an array.
 				if(eraporTeshisIstek.eraporTeshisDVO.taniListesi==null)
@@ -151,12 +152,12 @@ namespace Fenromex.Medula.Servis
 			for(int i=0;i<teshisEkleIstekListesi.Count;i++)
 			{
 				EraporTeshisEkleIstekDVO eraporTeshisEkleIstek=teshisEkleIstekListesi[i];
-				// teshisIDList is filled in step with teshisEkleIstekListesi, one id per new
-				// group. Index i therefore gives the TESHIS_ID of the row that opened group i.
-				// Both lists must be appended together or the wrong row gets marked.
-				int teshisID =teshisIDList[i];
+				// teshisIDList is filled in step with teshisEkleIstekListesi, one id list per
+				// group. Index i therefore gives the TESHIS_IDs of all rows in group i.
+				// Both lists must be appended together or the wrong rows get marked.
 				eraporTeshisEkleCevap=_WSERapor.eraporTeshisEkle(eraporTeshisEkleIstek, Password);
 				if(eraporTeshisEkleCevap.sonucKodu=="0000")
+				foreach(int teshisID in teshisIDList[i])
 				{
 					EntityManager em=new EntityManager();
 					Update update=new Update("RAPOR_BILGISI_TESHIS_TANI_EXTRA");
@@ -272,7 +273,7 @@ namespace Fenromex.Medula.Servis
 				 if(eraporEtkinMaddeEkleCevap.sonucKodu=="0000")
 				 {
 					 EntityManager em=new EntityManager();
-					 Update update=new Update("RAPOR_BILGISI_TESHIS_TANI_EXTRA");
+					 Update update=new Update("RAPOR_BILGISI_SGK_ETKIN_MADDE_EXTRA");
 					 update.SetValue("MEDULAYA_GONDERILDI",1);
 					 update.SetValue("DOKTOR_ID",DoktorID);
 					 update.AddWhere("RAPOR_ID", RaporID);
