@@ -83,11 +83,11 @@ namespace Fenromex.Medula
             {
                 throw new MedulaException("1000", "Medula Bağlantı Sağlanamadı.\n" + ex.Message);
             }
-            // A missing-record or system-error message is treated as success (code forced to
+            // A missing-record message is treated as success (code forced to
             // "0000"), so cancelling an admission the service no longer holds does not throw. This
             // relies on the message text, so the check fails silently if the service rewords it,
             // and a null sonucMesaji throws NullReferenceException here.
-            if (sonuc.sonucMesaji.Contains("nolu sistemde bir takip kaydı bulunamadı") || sonuc.sonucMesaji.Contains("Sistem hatası"))
+            if (sonuc.sonucMesaji.Contains("nolu sistemde bir takip kaydı bulunamadı"))
                 sonuc.sonucKodu = "0000";
             if (sonuc.sonucKodu != "0000")
             {
