@@ -127,8 +127,9 @@ namespace Fenromex.Medula
                 // Connection or proxy failures become code "1000".
                 throw new MedulaException("1000", "Medula Bağlantı Sağlanamadı.\n" + ex.Message);
             }
-            // This method returns the response without comparing sonucKodu to "0000". The caller
-            // receives whatever code the service sent and has to inspect sonucKodu itself.
+            // Only "0000" lets the response through to the caller.
+            if (cevap.sonucKodu != "0000")
+                throw new MedulaException(cevap.sonucKodu, cevap.sonucMesaji);
             return cevap;
         }
 

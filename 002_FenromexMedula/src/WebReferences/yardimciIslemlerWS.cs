@@ -181,6 +181,10 @@ namespace Fenromex.Medula.yardimciIslemlerWS {
 
     [XmlType(Namespace = "http://servisler.ws.gss.sgk.gov.tr")]
     public partial class etkinMaddeSUTCevapDVO {
+        [XmlElement(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string sonucKodu { get; set; }
+        [XmlElement(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string sonucMesaji { get; set; }
     }
 
     [XmlType(Namespace = "http://servisler.ws.gss.sgk.gov.tr")]
