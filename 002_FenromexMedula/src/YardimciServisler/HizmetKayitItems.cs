@@ -525,7 +525,7 @@ namespace Fenromex.Medula.YardimciServisler
 	                        // as a single entry of type "0".
 	                        if (HizmetTipi == "Patoloji")
 	                        {
-	                            if (Sonuc.Trim().IsEmpty())
+	                            if ((Sonuc ?? "").Trim().IsEmpty())
 	                            {
 	                                throw new UyariException("Tetkik Rapor Sonucu Girilmemiş.İşlem:");
 	                            }
