@@ -38,6 +38,7 @@ namespace ZaltaRio.Forms.Fenromex.Anketor
 			// 
 			// AciklamaClm
 			// 
+			this.AciklamaClm.DataPropertyName = "Aciklama";
 			this.AciklamaClm.HeaderText = "Açıklama";
 			this.AciklamaClm.Name = "AciklamaClm";
 			this.AciklamaClm.Width = 300;
