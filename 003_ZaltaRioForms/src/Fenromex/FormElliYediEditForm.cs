@@ -75,9 +75,9 @@ namespace ZaltaRio.Forms.Fenromex
             // The two data source names must match the dataset names in the report file. The first
             // binds the header entity and the second its rows, in that order.
             viewer.SetReportParameters(
-                    Parametre.RaporlamaDosyaYolu + "FormElliAltiVerIki.rdlc",
+                    Parametre.RaporlamaDosyaYolu + "FormElliYedi.rdlc",
                     new BindingSource[] { bsAna, bsSatir },
-                    new string[] { "NordeZa_Entity_Fenromex_FormElliAltiVerIki", "NordeZa_Entity_Fenromex_FormElliAltiVerIkiItem" });
+                    new string[] { "NordeZa_Entity_Fenromex_FormElliYedi", "NordeZa_Entity_Fenromex_FormElliYediItem" });
 
             viewer.ShowDialog();
 		}
