@@ -74,7 +74,7 @@ namespace ZaltaRio.Forms.Fenromex.Tanimlama.HastaKabul
             // 
             // IDClm
             // 
-            this.IDClm.DataPropertyName = "this.ID";
+            this.IDClm.DataPropertyName = "ID";
             this.IDClm.HeaderText = "ID";
             this.IDClm.Name = "IDClm";
             // 
