@@ -68,8 +68,6 @@ namespace ZaltaRio.Forms.Fenromex.Yetkilendirme
                 // 4*25+30 = 130 px, before any text area enlarges it.
                 zgb.Size = new System.Drawing.Size(800, item.Value.Count * 25 + 30);
                 zgb.Location = new System.Drawing.Point(2, top);
-                // The next box starts 5 px below this one.
-                top += (zgb.Height + 5);
                 // Boxes alternate: the first, third and so on get OldLace, and the others keep the
                 // default color.
                 if (!grpColor)
@@ -120,6 +118,9 @@ namespace ZaltaRio.Forms.Fenromex.Yetkilendirme
                             zts.BindField();
                             zgb.Height += 50; 
                             zgb.Controls.Add(zts);
+
+                            // A formatted text area needs 50 px more than the normal row step.
+                            labelHeight += 50;
                             break;
                         case YetkiDataTipi.Text:
                             ZRichTextBox zts2 = new ZRichTextBox();
@@ -193,6 +194,9 @@ namespace ZaltaRio.Forms.Fenromex.Yetkilendirme
                     // Each row steps down by the label height plus 9 px.
                     labelHeight += lb.Height + 9;
                 }
+
+                // The next box starts 5 px below this one.
+                top += (zgb.Height + 5);
             }
 
             // Subscribed after the controls are built; any change re-enables the Save command.
