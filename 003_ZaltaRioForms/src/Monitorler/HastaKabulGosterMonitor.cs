@@ -64,6 +64,7 @@ namespace ZaltaRio.Forms.Monitorler
 			timer.Interval = CurrentEntity.Gecis * 1000;
 			timer.Tick += timer_Tick;
 			timer.Start();
+			this.FormClosed += delegate { timer.Stop(); timer.Dispose(); };
 
 
 			//Kayan Yazı
@@ -82,6 +83,7 @@ namespace ZaltaRio.Forms.Monitorler
 				timer1.Interval = 4;
 				timer1.Tick += timer1_Tick;
 				timer1.Start();
+				this.FormClosed += delegate { timer1.Stop(); timer1.Dispose(); };
 			}
 			else
 				panel3.Visible = false;
@@ -117,7 +119,7 @@ namespace ZaltaRio.Forms.Monitorler
 				artis = artis + satirSayisi;
 				if (CurrentEntityList.Count - artis <= satirSayisi)
 				{
-					son = satirSayisi - (CurrentEntityList.Count - artis);
+					son = Math.Min(satirSayisi, satirSayisi - (CurrentEntityList.Count - artis));
 					for (int j = satirSayisi - 1; j >= satirSayisi - son; j--)
 					{
 						yedek.Sil(j);
@@ -127,7 +129,7 @@ namespace ZaltaRio.Forms.Monitorler
 				{
 					yedek[k] = CurrentEntityList[k + artis];
 				}
-				if (son != 0)
+				if (CurrentEntityList.Count - artis <= satirSayisi)
 				{
 					basla = true;
 					son = 0;
@@ -316,6 +318,8 @@ namespace ZaltaRio.Forms.Monitorler
 		{
 			// The old row labels are removed first, or each tick would stack a new page over the
 			// previous one.
+			for (int i = panel4.Controls.Count - 1; i >= 0; i--)
+				panel4.Controls[i].Dispose();
 			panel4.Controls.Clear();
 
 			Goster();
