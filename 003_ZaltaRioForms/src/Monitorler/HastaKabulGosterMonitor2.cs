@@ -50,6 +50,7 @@ namespace ZaltaRio.Forms.Monitorler
 			timer.Interval = CurrentEntity.Gecis*1000;
 			timer.Tick += new EventHandler(timer_Tick);
 			timer.Start();
+			this.FormClosed += delegate { timer.Stop(); timer.Dispose(); };
 			
 			if(CurrentEntity.KayanYazi!=null)
 			{
@@ -63,6 +64,7 @@ namespace ZaltaRio.Forms.Monitorler
 			kayan.Interval = 4;
 			kayan.Tick += new EventHandler(timer1_Tick);
 			kayan.Start();
+			this.FormClosed += delegate { kayan.Stop(); kayan.Dispose(); };
 			}
 			else
 				panel3.Visible=false;
@@ -99,7 +101,7 @@ namespace ZaltaRio.Forms.Monitorler
 				// fill slots 0–4.
 				if(CurrentEntityList.Count-artis<=satirSayisi)
 				{
-					son=satirSayisi-(CurrentEntityList.Count-artis);
+					son=Math.Min(satirSayisi,satirSayisi-(CurrentEntityList.Count-artis));
 					// Removes from the end so that the lower indexes stay valid.
 					for(int i=satirSayisi-1;i>=satirSayisi-son;i--)
 					{
@@ -110,9 +112,9 @@ namespace ZaltaRio.Forms.Monitorler
 				{
 					yedek[i]=CurrentEntityList[i+artis];
 				}
-				// A short last page resets paging, so the next tick reads a fresh buffer starting
+				// The last page resets paging, so the next tick reads a fresh buffer starting
 				// at row 0.
-				if(son!=0)
+				if(son!=0 || artis+satirSayisi>=CurrentEntityList.Count)
 				{
 					basla=true;
 					son=0;
@@ -311,6 +313,8 @@ namespace ZaltaRio.Forms.Monitorler
 		{
 			// Clears the previous page's labels first, otherwise the new rows would pile on top of
 			// them.
+			for(int i=panel4.Controls.Count-1;i>=0;i--)
+				panel4.Controls[i].Dispose();
 			panel4.Controls.Clear();
 			Goster();
 			Application.DoEvents();
