@@ -135,6 +135,7 @@ namespace ZaltaRio.Forms.Monitorler
                 timer.Interval = 3;
                 timer.Tick += new EventHandler(timer_Tick);
                 timer.Start();
+                this.FormClosed += (s, args) => { timer.Stop(); timer.Dispose(); };
             }
             else
             {
