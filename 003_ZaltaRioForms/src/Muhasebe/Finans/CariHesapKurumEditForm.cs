@@ -47,9 +47,9 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
 
         private void zCommandKaydet_Execute(object sender, EventArgs e)
         {
-            // Drops any uncommitted cell edit in the movements grid before saving; an in-progress
-            // value is discarded, not written.
-            zEditGridHareketler.DataGridViewControl.CancelEdit();
+            // Commits any uncommitted cell edit in the movements grid before saving; an in-progress
+            // value is written, not discarded.
+            zEditGridHareketler.DataGridViewControl.EndEdit();
 
             CurrentEntity.CariHesap.Hareketler.Update(null);
         }
