@@ -193,7 +193,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
 
             if (zDateTimeGroupBox1.Tarih1 > DateTime.MinValue)
             {
-                sqlWhere += "VadeTarihi >= @pVade1";
+                sqlWhere += "VADE_TARIHI >= @pVade1";
                 parameters.Add("pVade1", zDateTimeGroupBox1.Tarih1);
                 bilgi += zDateTimeGroupBox1.Tarih1.ToShortDateString()+" <= VadeTarihi ";
             }
@@ -203,7 +203,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                 if (!string.IsNullOrEmpty(sqlWhere))
                     sqlWhere += " and ";
 
-                sqlWhere += "VadeTarihi <= @pVade2";
+                sqlWhere += "VADE_TARIHI <= @pVade2";
                 parameters.Add("pVade2", zDateTimeGroupBox1.Tarih2);
                 
                 if(string.IsNullOrEmpty(bilgi))
@@ -212,11 +212,11 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                     bilgi += "Vade Tarihi >= " + zDateTimeGroupBox1.Tarih2.ToShortDateString();
             }
             
-            // With neither date box set, the description falls back to cheques due from the
-            // current moment.
+            // With neither date box set, the distribution and its description fall back to cheques
+            // due from the current moment.
             if (string.IsNullOrEmpty(sqlWhere))
             {
-                sqlWhere += "VadeTarihi >= @pVade";
+                sqlWhere += "VADE_TARIHI >= @pVade";
                 parameters.Add("pVade", Core.Model.Service.CurrentDateTime);
                 bilgi = "Vade Tarihi >= " + Core.Model.Service.CurrentDateTime.ToShortDateString();
             }
@@ -241,7 +241,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                                 HIZLI_TEDIYE_FISI INNER JOIN BANKA B ON B.ID = BANKA_ID
                                 WHERE 
                                 ISLEM_TIPI = 3 AND
-                                ISNULL(IPTAL_FLG,'H') != 'E'
+                                ISNULL(IPTAL_FLG,'H') != 'E' AND " + sqlWhere + @"
                                 GROUP BY B.Adi,DATEPART(YEAR,VADE_TARIHI)
                                 ORDER BY B.Adi";
             EntityList<CekAylikDagilim> dagilimList = Core.Model.Service.RunCustomQuery<CekAylikDagilim>(sql, parameters);
