@@ -121,6 +121,8 @@ namespace ZaltaRio.Forms.Muhasebe
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+                Core.Model.Utility.Service.AktifDatabase.AyarDegisti -= new EventHandler(AktifDatabase_AyarDegisti);
             if (disposing && (components != null)) {
                 components.Dispose();
             }

@@ -264,6 +264,8 @@ namespace ZaltaRio.Forms.Muhasebe
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+                Core.Model.Utility.Service.AktifDatabase.AyarDegisti -= new EventHandler(AktifDatabase_AyarDegisti);
             if (disposing && (components != null))
             {
                 components.Dispose();
