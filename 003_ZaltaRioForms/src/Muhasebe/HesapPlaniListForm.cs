@@ -120,6 +120,7 @@ namespace ZaltaRio.Forms.Muhasebe
             // The rows and the year in the caption come from the settings at open time, so the
             // form closes when those settings change.
             Core.Model.Utility.Service.AktifDatabase.AyarDegisti += new EventHandler(AktifDatabase_AyarDegisti);
+            this.FormClosed += (s, a) => Core.Model.Utility.Service.AktifDatabase.AyarDegisti -= new EventHandler(AktifDatabase_AyarDegisti);
         }
 
         void AktifDatabase_AyarDegisti(object sender, EventArgs e)

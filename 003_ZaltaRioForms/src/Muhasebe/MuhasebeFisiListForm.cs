@@ -62,6 +62,7 @@ namespace ZaltaRio.Forms.Muhasebe
             
 
             Core.Model.Utility.Service.AktifDatabase.AyarDegisti += new EventHandler(AktifDatabase_AyarDegisti);
+            this.FormClosed += (s, a) => Core.Model.Utility.Service.AktifDatabase.AyarDegisti -= new EventHandler(AktifDatabase_AyarDegisti);
         }
 
         /// <summary>
