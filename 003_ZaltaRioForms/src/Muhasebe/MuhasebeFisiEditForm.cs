@@ -161,11 +161,11 @@ namespace ZaltaRio.Forms.Muhasebe
         /// <summary>
         /// Editable is set on the whole column, so it must be reapplied for each row the user moves
         /// to. It depends on both the line's account and the voucher type. When there is no current
-        /// row, the columns are left as they were.
+        /// row or line, the columns are left as they were.
         /// </summary>
         private void ReadOnlyKolonSetEt(MuhasebeFisiSatiri fis)
         {               
-                if (zEditGridMuhasebeFisleri.CurrentRow()==null)
+                if (zEditGridMuhasebeFisleri.CurrentRow()==null || fis == null || fis.HesapPlani == null)
                 {
                     return;
                 }
