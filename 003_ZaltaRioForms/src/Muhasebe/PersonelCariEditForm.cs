@@ -256,9 +256,9 @@ namespace ZaltaRio.Forms.Muhasebe
         {
             PersonelCariHareket ph = zEditGrid1.Current<PersonelCariHareket>();
 
-            // Entries with a credit amount open the entry form directly; all others are treated as
-            // payment vouchers and open their voucher.
-            if (ph.AlacakTutari > 0)
+            // Entries with a credit amount or without a voucher open the entry form directly; all
+            // others are treated as payment vouchers and open their voucher.
+            if (ph.AlacakTutari > 0 || ph.TediyeFisi == null || ph.TediyeFisi.IsNull)
             {
                 Araclar.ShowFormDialog(new PersonelCariHareketAlacakEditForm(), null, new ZEntitySource(ph), state);
                 return;
