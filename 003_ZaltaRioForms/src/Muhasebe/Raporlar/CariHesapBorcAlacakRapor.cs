@@ -141,7 +141,7 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
             // WHERE is prefixed only once at least one condition exists; each condition adds " AND
             // " only after an earlier one, so no filters returns every institution.
             if (!string.IsNullOrEmpty(w)) { w = " WHERE " + w; }
-            // Invoices are summed per institution, send date and payment amount. The payment is
+            // Invoices are summed per delivery record of an institution. The payment is
             // subtracted once per group, not per invoice: invoices of 400 and 600 with a payment
             // of 700 give 1000 billed and 300 remaining. HAVING drops groups with nothing left to
             // collect, so fully paid or overpaid ones never appear. A missing payment counts as
@@ -162,7 +162,7 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
                             FATURA F (NOLOCK) ON F.FATURA_TESLIM_ID = FT.ID
                             " + w + @"
                             GROUP BY
-                            AK.KURUM_ADI,AK.KURUM_KOD,AK.TEL,GONDERME_TARIHI,ODEME_TUTARI,GONDERILDI
+                            FT.ID,AK.KURUM_ADI,AK.KURUM_KOD,AK.TEL,GONDERME_TARIHI,ODEME_TUTARI,GONDERILDI
                             HAVING SUM(ISNULL(FAT_GENEL_TOPLAM,0)) - ISNULL(ODEME_TUTARI,0) > 0                            
                             ORDER BY AK.KURUM_ADI";
             // WHERE is assembled as text, but every user-typed value goes in as a named parameter;
