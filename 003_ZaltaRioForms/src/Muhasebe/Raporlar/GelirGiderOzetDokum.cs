@@ -72,7 +72,7 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
             // KESINTI_TUTARI 50 counts as 950. Visa is summed gross. Rows of cari type 'B' and
             // cancelled rows are excluded.
             string selectGelirler = @"select 
-                    ISNULL(AAK.ANA_KURUM_ADI,'KASA - ') + VK.ADI as Adi,
+                    ISNULL(AAK.ANA_KURUM_ADI,'KASA - ' + VK.ADI) as Adi,
                     Sum(Case When KVA.CARI_HESAP_TIP != 'K' AND (KVA.CARI_HESAP_TIP = 'H' or  isnull(TIP,0) = 0)  then ISNULL(NAKIT_TUTAR,0) - ISNULL(KESINTI_TUTARI,0) else 0 end) AS Nakit,
                     Sum(VISA_TUTAR)  AS Visa,
                     Sum(case When isnull(TIP,0) = 3 then ISNULL(NAKIT_TUTAR,0) - ISNULL(KESINTI_TUTARI,0) else 0 End) AS Havale,
@@ -84,8 +84,8 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
                     LEFT JOIN VEZNE_KASA VK (NOLOCK) ON VK.ID = KVA.KASA_ID
 					WHERE 
                     CARI_HESAP_TIP != 'B'AND
-                    KVA.IPTAL_FLG != 'E' " + fltr + @"
-                    GROUP BY ISNULL(AAK.ANA_KURUM_ADI,'KASA - ')+VK.ADI";
+                    ISNULL(KVA.IPTAL_FLG,'H') != 'E' " + fltr + @"
+                    GROUP BY ISNULL(AAK.ANA_KURUM_ADI,'KASA - ' + VK.ADI)";
 
             var Gelirler = Core.Model.Service.RunCustomQuery<NordeZa.Entity.Muhasebe.Raporlama.GelirOzetRapor>(selectGelirler, prms, null);
 
