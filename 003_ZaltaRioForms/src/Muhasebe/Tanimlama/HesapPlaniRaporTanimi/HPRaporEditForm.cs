@@ -97,9 +97,18 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama.HesapPlaniRaporTanimi
                 {
                     zTreeView.Nodes.Remove(t);
                 }
-                // Removes only this item from Items; sub-items of a removed node stay in the list.
-                CurrentEntity.Items.Remove((HPDinamikRaporItem)t.Tag);
+                // Removes this item and all its sub-items from Items.
+                RemoveItems(t);
             }            
+        }
+
+        private void RemoveItems(TreeNode node)
+        {
+            foreach (TreeNode child in node.Nodes)
+            {
+                RemoveItems(child);
+            }
+            CurrentEntity.Items.Remove((HPDinamikRaporItem)node.Tag);
         }
 
 
@@ -165,7 +174,7 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama.HesapPlaniRaporTanimi
 
         void item_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == "Adi" || e.PropertyName == "FormulKey")
+            if (zTreeView.SelectedNode != null && (e.PropertyName == "Adi" || e.PropertyName == "FormulKey"))
             {
                 // Uses the same "Name ( FormulKey )" format as PrepairTreeView so edited and
                 // loaded nodes read alike.
