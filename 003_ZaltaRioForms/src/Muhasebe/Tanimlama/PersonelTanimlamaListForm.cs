@@ -200,10 +200,10 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama
             // fragment before them ends in a space or a closing parenthesis.
             if (zCheckBoxIptal.Checked)
                 where += "AND EXISTS (SELECT * FROM PersonelCalismaTablosu WHERE Personel_ID = personel.PERSONEL_ID AND CikisTarihi IS NULL )";
-            // When both boxes are checked, both EXISTS clauses apply, which keeps only people with
-            // at least one open period and at least one closed period.
+            // When both boxes are checked, both clauses apply; they exclude each other, so the
+            // list comes back empty.
             if (zCheckBoxCalismayan.Checked)
-                where += "AND EXISTS (SELECT * FROM PersonelCalismaTablosu WHERE Personel_ID = personel.PERSONEL_ID AND CikisTarihi IS NOT NULL )";
+                where += "AND NOT EXISTS (SELECT * FROM PersonelCalismaTablosu WHERE Personel_ID = personel.PERSONEL_ID AND CikisTarihi IS NULL )";
 
             // "1 = 1" lets every optional clause start with AND, including when none are added.
             string whereCumlesi = " 1 = 1  " + where;
