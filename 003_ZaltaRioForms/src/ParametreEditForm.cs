@@ -66,9 +66,13 @@ namespace ZaltaRio.Forms
                 zEditGridHesapPlanlari.DataSource.Position = 0;
             }
             zEditGridKisaYollar.SetBingingList<KdvHesapPlaniMap>(CurrentEntity.MuhFisMaps);
-            // Subscribed after the position is set to 0, so that initial move does not run the
-            // handler; the voucher-type grid stays empty until the user changes rows.
+            // Subscribed after the position is set to 0, so the handler is run once here to show
+            // the first row's voucher types.
             zEditGridHesapPlanlari.DataSource.PositionChanged += new System.EventHandler(DataSource_PositionChanged);
+            if (zEditGridHesapPlanlari.DataSource.Count > 0)
+            {
+                DataSource_PositionChanged(zEditGridHesapPlanlari.DataSource, System.EventArgs.Empty);
+            }
         }
 
         private void DataSource_PositionChanged(object sender, System.EventArgs e)
