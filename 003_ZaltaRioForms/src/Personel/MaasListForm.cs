@@ -101,22 +101,22 @@ namespace ZaltaRio.Forms.PersonelForms
                 {
                     if (filtre == null)
                     {
-                        filtre = new Filtre("Tarih", FiltreTipleri.KucukEsit, zDateTimeGroupBox1.Tarih1);
+                        filtre = new Filtre("Tarih", FiltreTipleri.BuyukEsit, zDateTimeGroupBox1.Tarih1);
                     }
                     else
                     {
-                        filtre.Ve("Tarih", FiltreTipleri.KucukEsit, zDateTimeGroupBox1.Tarih1);
+                        filtre.Ve("Tarih", FiltreTipleri.BuyukEsit, zDateTimeGroupBox1.Tarih1);
                     }
                 }
                 if (zDateTimeGroupBox1.Tarih2 > DateTime.MinValue)
                 {
                     if (filtre == null)
                     {
-                        filtre = new Filtre("Tarih", FiltreTipleri.BuyukEsit, zDateTimeGroupBox1.Tarih2);
+                        filtre = new Filtre("Tarih", FiltreTipleri.KucukEsit, zDateTimeGroupBox1.Tarih2);
                     }
                     else
                     {
-                        filtre.Ve("Tarih", FiltreTipleri.BuyukEsit, zDateTimeGroupBox1.Tarih2);
+                        filtre.Ve("Tarih", FiltreTipleri.KucukEsit, zDateTimeGroupBox1.Tarih2);
                     }
                 }
             }
