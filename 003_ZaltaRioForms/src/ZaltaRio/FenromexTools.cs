@@ -143,9 +143,9 @@ namespace ZaltaRio
 
                 ZReportViewer frm = new ZReportViewer();                
                 // The sub-report is set up before the main report, which uses it.
-                frm.SetSubReportParameters(Bellek.Parametre.RaporlamaDosyaYolu + "ServisMalzemeTalepFormuSubItems.rdlc", new System.Windows.Forms.BindingSource[] { SERVIS_TALEP_FORM_ITEM_VIEWBindingSource }, new string[] { "DUNYADataSet_SERVIS_TALEP_FORM_ITEM_VIEW" }, new RaporParametresi("TALEPID", 109));
+                frm.SetSubReportParameters(Bellek.Parametre.RaporlamaDosyaYolu + "ServisMalzemeTalepFormuSubItems.rdlc", new System.Windows.Forms.BindingSource[] { SERVIS_TALEP_FORM_ITEM_VIEWBindingSource }, new string[] { "DUNYADataSet_SERVIS_TALEP_FORM_ITEM_VIEW" }, new RaporParametresi("TALEPID", talepID));
 
-                frm.SetReportParameters(Bellek.Parametre.RaporlamaDosyaYolu + "ServisMalzemeTalepFormu.rdlc", new System.Windows.Forms.BindingSource[] { SERVIS_TALEP_FORMU_VIEWBindingSource }, new string[] { "DUNYADataSet_SERVIS_TALEP_FORMU_VIEW" }, new RaporParametresi("TALEPID", 109));
+                frm.SetReportParameters(Bellek.Parametre.RaporlamaDosyaYolu + "ServisMalzemeTalepFormu.rdlc", new System.Windows.Forms.BindingSource[] { SERVIS_TALEP_FORMU_VIEWBindingSource }, new string[] { "DUNYADataSet_SERVIS_TALEP_FORMU_VIEW" }, new RaporParametresi("TALEPID", talepID));
                 frm.Show();
             }
             catch (Exception ex)
