@@ -49,6 +49,7 @@ namespace ZaltaRio
         {
             MemoryStream stmIn = new MemoryStream();
             ZipOutputStream zipOut = new ZipOutputStream(stmIn);
+            zipOut.PutNextEntry(new ZipEntry("data"));
             MessageBox.Show("1");
             zipOut.Write(Encoding.ASCII.GetBytes(SrcString),0,SrcString.Length);
             MessageBox.Show("2");
@@ -67,6 +68,7 @@ namespace ZaltaRio
             MemoryStream stmIn=new MemoryStream();
             ZipOutputStream zipOut = new ZipOutputStream(stmIn);
 
+            zipOut.PutNextEntry(new ZipEntry("data"));
             zipOut.Write(Encoding.ASCII.GetBytes(value),0, value.Length);
 
             zipOut.Close();
@@ -81,9 +83,14 @@ namespace ZaltaRio
         public static string UnZipString(string SrcString)
         {
             MemoryStream stmIn = new MemoryStream(Convert.FromBase64String(SrcString));
-            ZipOutputStream zipOut = new ZipOutputStream(stmIn);
-            byte[] buffer = new byte[zipOut.Length];
-            zipOut.Read(buffer, 0, (int)zipOut.Length);
+            ZipInputStream zipOut = new ZipInputStream(stmIn);
+            zipOut.GetNextEntry();
+            MemoryStream stmData = new MemoryStream();
+            byte[] buff = new byte[4096];
+            int size;
+            while ((size = zipOut.Read(buff, 0, buff.Length)) > 0)
+                stmData.Write(buff, 0, size);
+            byte[] buffer = stmData.ToArray();
             zipOut.Close();
             stmIn.Close();
 
