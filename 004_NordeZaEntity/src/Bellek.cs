@@ -113,10 +113,12 @@ namespace NordeZa.Entity
                 // found.
                 if (aktifKasa == null)
                 {
-                    aktifKasa = GrupUser.VezneKasa;
+                    VezneKasa kasa = GrupUser.VezneKasa;
 
-                    if (aktifKasa.IsNull)
+                    if (kasa.IsNull)
                         throw new NullException("Kullanabileceğiniz Kasa Bulunamadı."); 
+
+                    aktifKasa = kasa;
                 }
 
                 return aktifKasa;
