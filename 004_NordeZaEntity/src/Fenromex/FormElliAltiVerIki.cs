@@ -272,10 +272,13 @@ namespace NordeZa.Entity.Fenromex
                 }
             }
 
-            // This loop has no reset, so a group with no day-case result keeps its previous
-            // values.
+            // Reset-then-match in the same way, so groups with no day-case result get 0.
             foreach (FormElliAltiVerIkiItem row in Satirlar)
             {
+                row.GBDiger = 0;
+                row.GBDiyaliz = 0;
+                row.GBKemoterapi = 0;
+                row.GBRadyoterapi = 0;
                 foreach (FormElliAltiGunuBirlikView gb in gunubirlik)
                 {
                     if (gb.ServisGrupId == row.Servis.ID)
