@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Core.Model;
 using NordeZa.medula3.YardimciIslemler;
 
@@ -87,10 +88,10 @@ namespace NordeZa.Entity.MedulaIslem
             YardimciIslemlerService servis = new YardimciIslemlerService();
             servis.Credentials = new System.Net.NetworkCredential(Bellek.Parametre.GssUserName, Bellek.Parametre.GssUserPassword);
             servis.PreAuthenticate = true;
-            // ToShortDateString uses the current culture, so the date format sent follows the
-            // machine's regional settings.
-            string bastarih = baslangicTarihi.ToShortDateString();
-            string bittarih = bitisTarihi.ToShortDateString();
+            // Dates are sent as dd.MM.yyyy, the format Medula reads, whatever the machine's
+            // regional settings.
+            string bastarih = baslangicTarihi.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
+            string bittarih = bitisTarihi.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
             girisDVO.saglikTesisKodu = Int32.Parse(Bellek.Parametre.GssUserName);
             girisDVO.baslangicTarihi = bastarih;
             girisDVO.bitisTarihi = bittarih;

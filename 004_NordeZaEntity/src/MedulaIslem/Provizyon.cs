@@ -78,7 +78,7 @@ namespace NordeZa.Entity.MedulaIslem
             hastaninProvDedaylari.hastaTCKimlikNo = "10000000000";
 
             /// Prooizyon Tarihi
-            hastaninProvDedaylari.provizyonTarihi = Service.CurrentDateTime.ToShortDateString();
+            hastaninProvDedaylari.provizyonTarihi = Service.CurrentDateTime.ToString("dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
             /// Provizyon Tipi
             hastaninProvDedaylari.provizyonTipi = "N";
             /// Sosyal Güvenlik Numarası
@@ -94,8 +94,7 @@ namespace NordeZa.Entity.MedulaIslem
             /// Karne Numarası
             hastaninProvDedaylari.hastaKarneNo = "0000000";
 
-            // Opens a claim with the fixed values set above and today's date in short culture
-            // format.
+            // Opens a claim with the fixed values set above and today's date as dd.MM.yyyy.
             ProvizyonIslemleriService prov = new ProvizyonIslemleriService();
             prov.PreAuthenticate = true;
             prov.Credentials = new System.Net.NetworkCredential(Bellek.Parametre.GssUserName, Bellek.Parametre.GssUserPassword);
