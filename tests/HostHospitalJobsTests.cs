@@ -435,8 +435,8 @@ namespace Tests
             Action<string, string> yaz = (ad, deger) => Yaz(form, ((Control)alan(ad)).Controls.OfType<MaskedTextBox>().Single(), c => c.Text = deger);
             var grid = (DataGridView)alan("dataGridView1");
 
-            calistir("zCommandTakipAl");
             yaz("zTextBoxTcNo", "10000000000");
+            calistir("zCommandTakipAl");
             calistir("zCommandTakipleriBul");
             var takipler = (NordeZa.Medula.ProvizyonIslemleri.TakipDVO[])grid.DataSource;
             string takipNo = takipler.Last().takipNo;

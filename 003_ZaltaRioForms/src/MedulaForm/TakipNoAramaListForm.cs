@@ -54,7 +54,9 @@ namespace ZaltaRio.Forms.MedulaForm
         {
 
             Provizyon provizyon = new Provizyon();
-            // Nothing from this call is shown on the form or written to the grid.
+            // The claim is opened for the ID number in the TC box. Nothing from this call is shown
+            // on the form or written to the grid.
+            provizyon.TcNo = zTextBoxTcNo.Text;
             provizyon.TakipNoAl();
         }
 

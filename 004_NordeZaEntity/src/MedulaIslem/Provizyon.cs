@@ -75,7 +75,7 @@ namespace NordeZa.Entity.MedulaIslem
             ProvizyonGirisDVO hastaninProvDedaylari = new ProvizyonGirisDVO();
 
             /// TC. Kimlik Numarası
-            hastaninProvDedaylari.hastaTCKimlikNo = "10000000000";
+            hastaninProvDedaylari.hastaTCKimlikNo = tcNo;
 
             /// Prooizyon Tarihi
             hastaninProvDedaylari.provizyonTarihi = Service.CurrentDateTime.ToString("dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
