@@ -16,8 +16,8 @@ namespace NordeZa.Entity.Muhasebe
     {
         #region BaseMuhasebelestirme Members
         /// <summary>
-        /// Undoes posting. An invoice with a linked voucher only deletes that voucher; the link and
-        /// flag are cleared only when no voucher is linked.
+        /// Undoes posting. An invoice with a linked voucher deletes that voucher; the link and
+        /// flag are cleared in both cases.
         /// </summary>
         public override void MuhasebelestirmeIptal()
         {
@@ -27,6 +27,9 @@ namespace NordeZa.Entity.Muhasebe
                 {
                     MuhasebeFisi.Setting().CurrentSession = ds;
                     MuhasebeFisi.Setting().Delete();
+                    MuhasebeFisi = null;
+                    MuhasebeFlg = "H";
+                    Setting().Update(ds);
                 }
                 else
                 {
@@ -362,7 +365,7 @@ namespace NordeZa.Entity.Muhasebe
             set { Setting().NotifyPropertyChanged("VadeGun", value); }
         }
         public long firmaID;
-        [FieldSettingAttribute(true, true, "", "FIS_ID", false)]
+        [FieldSettingAttribute(true, true, "", "FIRMA_ID", false)]
         public long FirmaID
         {
             get { return firmaID; }

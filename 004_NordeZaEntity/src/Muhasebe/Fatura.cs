@@ -395,8 +395,8 @@ namespace NordeZa.Entity.Muhasebe
         }
 
         /// <summary>
-        /// When a voucher exists, only the voucher is deleted here. MuhasebeFlg is reset only in
-        /// the branch with no voucher.
+        /// When a voucher exists, the voucher is deleted; MuhasebeFlg and the voucher link are
+        /// reset in both branches.
         /// </summary>
         public override void MuhasebelestirmeIptal()
         {
@@ -407,6 +407,9 @@ namespace NordeZa.Entity.Muhasebe
                     this.MuhasebeFisi.Setting().CurrentSession = session;
                     MuhasebeFisi mfisi = this.MuhasebeFisi;
                     mfisi.Setting().Delete();
+                    this.MuhasebeFlg = "H";
+                    this.MuhasebeFisi = null;
+                    this.Setting().Update(session);
                 }
                 else
                 {
