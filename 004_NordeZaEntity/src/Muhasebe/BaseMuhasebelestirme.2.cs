@@ -109,9 +109,14 @@ namespace NordeZa.Entity.Muhasebe
                 }
                 catch (Exception ex)
                 {
-                    // Any exception only marks this day as failed; documents already changed in
-                    // memory are not rolled back here.
-                    sonuc.Aciklama = "Hatalı : "+ex.Source;
+                    // Any exception marks this day as failed and reverts the in-memory changes made
+                    // to its documents.
+                    foreach (EntityType mevcut in kvp.Value)
+                    {
+                        mevcut.MuhasebelesmeBasladi = false;
+                        mevcut.Setting().GeriAl();
+                    }
+                    sonuc.Aciklama = "Hatalı : "+(ex is NullException ? ex.Source : ex.Message);
                 }
             }
             return sonuclar;
