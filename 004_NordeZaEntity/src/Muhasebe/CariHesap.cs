@@ -171,8 +171,8 @@ namespace NordeZa.Entity.Muhasebe
                                 where 
                                 ISNULL(F.IPTAL_FLG,'H') = 'H' AND
                                 F.CARI_MUSTERI_ID = @pCariMusteriId AND
-                                F.CARI_MUSTERI_TIP = 'K' AND
-                                AK.KURUM_ID = (CASE WHEN F.CARI_MUSTERI_TIP = @pMusteriTipi THEN F.CARI_MUSTERI_ID ELSE @pCariHastaMusteriId END)
+                                F.CARI_MUSTERI_TIP = @pMusteriTipi AND
+                                AK.KURUM_ID = (CASE WHEN F.CARI_MUSTERI_TIP = 'K' THEN F.CARI_MUSTERI_ID ELSE @pCariHastaMusteriId END)
                                 ORDER BY 1";
 
                     DataParameterCollection dpc = new DataParameterCollection("pCariMusteriId", ID);
