@@ -316,9 +316,10 @@ namespace NordeZa.Entity.Muhasebe
         {
 			get
 			{
+				if (FaturaTakipleri.Count > 0) teslimEdilenFaturaToplami = 0;
 				foreach (FaturaTeslimTakip ftt in FaturaTakipleri)
 				{
-					teslimEdilenFaturaToplami = ftt.Tutar;
+					teslimEdilenFaturaToplami += ftt.Tutar;
 				}
 				return teslimEdilenFaturaToplami;
             }
@@ -335,9 +336,10 @@ namespace NordeZa.Entity.Muhasebe
         {
 			get
 			{
+				if (FaturaTakipleri.Count > 0) odenenFaturaToplami = 0;
 				foreach (FaturaTeslimTakip ftt in FaturaTakipleri)
 				{
-					odenenFaturaToplami = ftt.OdemeTutari;
+					odenenFaturaToplami += ftt.OdemeTutari;
 				}
 				return odenenFaturaToplami;
             }
