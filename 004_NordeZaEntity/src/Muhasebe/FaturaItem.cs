@@ -109,14 +109,13 @@ namespace NordeZa.Entity.Muhasebe
             HesapPlani _hp = this.GetDoktoraGoreHesapPlani();
             if (_hp == null || _hp.IsNull)
             {
-                // The service is read through the field, so the Hizmet property must have been
-                // loaded before this point.
-                if (!this.hizmet.HesapPlani.IsNull)
-                    _hp = this.hizmet.HesapPlani;
-                else if (!this.hizmet.Turu.HesapPlani.IsNull)
-                    _hp = this.hizmet.Turu.HesapPlani;
-                else if (!this.hizmet.Turu.HizmetTuruGrubu.HesapPlani.IsNull)
-                    _hp = this.hizmet.Turu.HizmetTuruGrubu.HesapPlani;
+                // The service is read through the Hizmet property, which loads it when needed.
+                if (!this.Hizmet.HesapPlani.IsNull)
+                    _hp = this.Hizmet.HesapPlani;
+                else if (!this.Hizmet.Turu.HesapPlani.IsNull)
+                    _hp = this.Hizmet.Turu.HesapPlani;
+                else if (!this.Hizmet.Turu.HizmetTuruGrubu.HesapPlani.IsNull)
+                    _hp = this.Hizmet.Turu.HizmetTuruGrubu.HesapPlani;
             }
             if (_hp == null || _hp.IsNull)
                 throw new NullException(this.Hizmet.Adi + " İle İlişkilendirilmiş Hesap Planı Bulunamadı.", this);
