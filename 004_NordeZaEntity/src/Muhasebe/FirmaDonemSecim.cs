@@ -93,8 +93,8 @@ namespace NordeZa.Entity.Muhasebe
         {
             get 
             {
-                // Throws if either value is null rather than a null entity.
-                if (Firma.IsNull || Donem.IsNull)
+                // A missing value is treated the same as a null entity.
+                if (Firma == null || Firma.IsNull || Donem == null || Donem.IsNull)
                 {
                     return false;
                 }
