@@ -139,9 +139,11 @@ namespace NordeZa.Entity.Muhasebe.Logo
                         {
                             LogoAktarimFieldAttribute logoFieldAttribute = (LogoAktarimFieldAttribute)ozellikler[0];
                             //Metod Hangi Property İçin Sorgulanmış İsə Onun Değerini Elde Ediyoruz.                
-                            if (!(logoFieldAttribute.LogoFieldName == "DEBIT" && pi.GetValue(lmfs, null).ToString() == "0") &&
-                                !(logoFieldAttribute.LogoFieldName == "CREDIT" && pi.GetValue(lmfs, null).ToString() == "0"))
-                                xwriter.WriteElementString(logoFieldAttribute.LogoFieldName, pi.GetValue(lmfs, null).ToString());
+                            object satirDegeri = pi.GetValue(lmfs, null);
+                            string satirMetni = satirDegeri != null ? satirDegeri.ToString() : "";
+                            if (!(logoFieldAttribute.LogoFieldName == "DEBIT" && satirMetni == "0") &&
+                                !(logoFieldAttribute.LogoFieldName == "CREDIT" && satirMetni == "0"))
+                                xwriter.WriteElementString(logoFieldAttribute.LogoFieldName, satirMetni);
                         }
                     }
                     xwriter.WriteEndElement();
