@@ -314,7 +314,7 @@ namespace NordeZa.Entity.Muhasebe
                     this.KullaniciDogrula();
                     flag = true;
                 }
-                catch
+                catch (NullException)
                 {
                     num++;
                 }
