@@ -289,6 +289,7 @@ namespace NordeZa.Entity.Muhasebe
             // from storage both recompute their carry-over figures.
             PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(PersonelMaasBordro_PropertyChanged);
             DigerAlacaklari.DataChangeState += new EventHandler(DigerAlacaklari_DataChangeState);
+            Kesintileri.DataChangeState += new EventHandler(DigerAlacaklari_DataChangeState);
         }
 
         void DigerAlacaklari_DataChangeState(object sender, EventArgs e)
@@ -334,6 +335,7 @@ namespace NordeZa.Entity.Muhasebe
             base.Okundu();
             PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(PersonelMaasBordro_PropertyChanged);
             DigerAlacaklari.DataChangeState += new EventHandler(DigerAlacaklari_DataChangeState);
+            Kesintileri.DataChangeState += new EventHandler(DigerAlacaklari_DataChangeState);
         }
 
         public decimal OdenmesiGerekenTutar
@@ -374,16 +376,23 @@ namespace NordeZa.Entity.Muhasebe
                 throw new NullException("Lütfen Maaş Dönemini Belirtiniz.", this);
             }
 
-            // Takes the first salary record dated on or before the period end. Which record counts
-            // as first depends on the order the service returns them in. With no match, MaasTutari
-            // is left as it was.
+            // Takes the latest salary record dated on or before the period end. With no match,
+            // MaasTutari is left as it was.
             Filtre filtre = new Filtre("Tarih", FiltreTipleri.KucukEsit, MaasDonemi.Tarih2);
             filtre.Ve("Personel", FiltreTipleri.Esit, Personel);
             
             EntityList<PersonelMaas> maaslar =  Service.ReadCollection<PersonelMaas>(filtre);
             if (maaslar.Count > 0)
             {
-                MaasTutari = maaslar.GetEntity<PersonelMaas>(0).MaasTutari;
+                PersonelMaas sonMaas = maaslar.GetEntity<PersonelMaas>(0);
+                foreach (PersonelMaas maas in maaslar)
+                {
+                    if (maas.Tarih > sonMaas.Tarih)
+                    {
+                        sonMaas = maas;
+                    }
+                }
+                MaasTutari = sonMaas.MaasTutari;
             } 
         }
 
