@@ -62,7 +62,18 @@ namespace NordeZa.Entity.Muhasebe.Raporlama
             reportItems.Clear();
             ToplamlariOlustur(tarih1,tarih2,RootItems);
 
-            FormulReplace();
+            List<KeyValuePair<HPDinamikRaporItem, string>> formuller = new List<KeyValuePair<HPDinamikRaporItem, string>>();
+            foreach (HPDinamikRaporItem item in Items)
+                formuller.Add(new KeyValuePair<HPDinamikRaporItem, string>(item, item.Formul));
+            try
+            {
+                FormulReplace();
+            }
+            finally
+            {
+                foreach (KeyValuePair<HPDinamikRaporItem, string> pair in formuller)
+                    pair.Key.Formul = pair.Value;
+            }
         }
         /// <summary>
         /// Items without sub-items go first, so their values or formulas are already inside the
@@ -80,16 +91,16 @@ namespace NordeZa.Entity.Muhasebe.Raporlama
 
             foreach (HPDinamikRaporItem item in Items)
             {
-                // The formulas on items are rewritten in place. A second run over the same loaded
-                // Items sees the replaced text, not the original keys.
+                // The formulas on items are rewritten in place. CiktiSekliniOlustur puts the
+                // original text back afterwards.
                 if (!String.IsNullOrEmpty(item.Formul))
                 {
                     try
                     {
                         RPNParser parser = new RPNParser();
-                        // Matches EĞER{condition;then;else} blocks with no nested braces after
-                        // upper-casing. Example: EĞER{5>3;10;20} becomes 10.
-                        MatchCollection matches = Regex.Matches(item.Formul.ToUpper(), @"EĞER{[^}{}]+}");
+                        // Matches EĞER{condition;then;else} blocks with no nested braces, ignoring
+                        // case. Example: EĞER{5>3;10;20} becomes 10.
+                        MatchCollection matches = Regex.Matches(item.Formul, @"EĞER{[^}{}]+}", RegexOptions.IgnoreCase);
                         Dictionary<string,string> eger = new Dictionary<string,string>(20);
                         if (matches.Count > 0)
                         {
