@@ -438,7 +438,8 @@ namespace NordeZa.Entity.Muhasebe
             // A closed cash register only blocks changes to the register, the date or the amount.
             if (Setting().Degistimi("VezneKasa") ||
                 Setting().Degistimi("Tarih") ||
-                Setting().Degistimi("Tutar")
+                Setting().Degistimi("NakitTutar") ||
+                Setting().Degistimi("VisaTutar")
                )
             {
                 if (!VezneKasaKapama.IsNull)
@@ -718,7 +719,7 @@ namespace NordeZa.Entity.Muhasebe
             MuhasebeFisiSatiri satir;
             // The debit line, to the account of the party being paid.
             satir = Service.CreateEntity<MuhasebeFisiSatiri>(false);
-            satir.BorcTutari = NakitTutar;
+            satir.BorcTutari = Tutar;
             satir.Aciklama = "Sıra : " + SeriNo + SiraNo + " TediyeNo:" + ID + " " + Aciklama;
             if (TediyeFisTipi == MuhasebeTediyeFisiTipi.AnlaşmalıKurum)
             {
@@ -732,11 +733,11 @@ namespace NordeZa.Entity.Muhasebe
                 }
                 else if (TediyeFisTipi == MuhasebeTediyeFisiTipi.Banka)
                 {
-                    satir.HesapPlani = Banka.HesapPlani;
+                    satir.HesapPlani = CariBanka.HesapPlani;
                 }
                 else if (TediyeFisTipi == MuhasebeTediyeFisiTipi.Personel)
                 {
-                    satir.HesapPlani = Personel.HesapPlani;
+                    satir.HesapPlani = HesapPlani;
                 }
                 else
                 {
@@ -756,7 +757,7 @@ namespace NordeZa.Entity.Muhasebe
 
                 //Nakit Kaydı
                 satir = Service.CreateEntity<MuhasebeFisiSatiri>(false);
-                satir.AlacakTutari = NakitTutar;
+                satir.AlacakTutari = Tutar;
                 satir.Aciklama = VezneKasa.Adi + " İsimli Kasadan Ödeme";
                 satir.HesapPlani = VezneKasa.HesapPlani;
                 fis.Satirlar.Ekle(satir);
@@ -768,7 +769,7 @@ namespace NordeZa.Entity.Muhasebe
                 OdemeTipi == MuhasebeTediyeFisiOdemeTipi.Firma_Çeki)
             {
                 satir = Service.CreateEntity<MuhasebeFisiSatiri>(false);
-                satir.AlacakTutari = NakitTutar;
+                satir.AlacakTutari = Tutar;
                 satir.Aciklama = ID.ToString() + " Numaralı Evrak. " + (Aciklama != null ? Aciklama : "");
                 if (OdemeTipi == MuhasebeTediyeFisiOdemeTipi.Firma_Çeki )
                 {
