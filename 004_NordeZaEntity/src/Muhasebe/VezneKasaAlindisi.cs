@@ -407,7 +407,7 @@ namespace NordeZa.Entity.Muhasebe
 
             // The desk and closing checks apply only when the desk, date or amount changed. Other
             // fields can still be edited on a closed desk, provided the receipt is not posted.
-            if (this.Setting().Degistimi("VezneKasa") || this.Setting().Degistimi("Tarih") || this.Setting().Degistimi("Tutar"))
+            if (this.Setting().Degistimi("VezneKasa") || this.Setting().Degistimi("Tarih") || this.Setting().Degistimi("NakitTutar") || this.Setting().Degistimi("VisaTutar"))
             {
                 if (!this.VezneKasa.Setting().Esit(Bellek.AktifKasa))
                     Aciklama += "*.Size Ait Olan Kasa ile İşlemin Daha Önceki Yapıldığı Kasa Farklı.\n";
@@ -584,7 +584,7 @@ namespace NordeZa.Entity.Muhasebe
             muhfis.Satirlar.Ekle(satir);
 
             //Alt Fiş Satırları
-            if (this.CariMusteriTipi.Trim() == "H") //HASTA TİPİN Kİ KONSEY KARTI İÇİN DE BU TİPTE BELİRLENİYOR
+            if ((this.CariMusteriTipi ?? "").Trim() == "H") //HASTA TİPİN Kİ KONSEY KARTI İÇİN DE BU TİPTE BELİRLENİYOR
             {
                 if (this.NakitTutar > 0)
                 {
@@ -604,7 +604,7 @@ namespace NordeZa.Entity.Muhasebe
                     muhfis.Satirlar.Ekle(satir);
                 }
             }
-            else if (this.CariMusteriTipi.Trim() == "T")
+            else if ((this.CariMusteriTipi ?? "").Trim() == "T")
             {
                 if (this.NakitTutar > 0)
                 {
