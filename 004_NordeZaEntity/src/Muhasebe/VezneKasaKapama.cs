@@ -217,15 +217,15 @@ namespace NordeZa.Entity.Muhasebe
                     tempSatir.Aciklama = muhasebeMap.HesapPlani.Adi;
                     if (muhasebeMap.TutarTipi == "A")
                     {
-                        // Assignment, not +=: each matching row overwrites the running figure, so
-                        // the voucher header keeps the last credit row's amount, not a sum.
-                        // Example: credit rows of 100 and 40 leave 40 here.
-                        tempAlacakToplam = muhasebeMap.Tutar;
+                        // Each matching row adds to the running figure, so the voucher header
+                        // keeps the sum of the credit rows.
+                        // Example: credit rows of 100 and 40 give 140 here.
+                        tempAlacakToplam += muhasebeMap.Tutar;
                         tempSatir.AlacakTutari = muhasebeMap.Tutar;
                     }
                     else
                     {
-                        tempBorcToplam = muhasebeMap.Tutar;
+                        tempBorcToplam += muhasebeMap.Tutar;
                         tempSatir.BorcTutari = muhasebeMap.Tutar;
                     }
                     tempSatir.HesapPlani = muhasebeMap.HesapPlani;
@@ -257,15 +257,15 @@ namespace NordeZa.Entity.Muhasebe
                             tempSatir.Aciklama = muhasebeMap.HesapPlani.Adi;
                             if (muhasebeMap.TutarTipi == "A")
                             {
-                                // As in the payment voucher, assignment keeps only the last credit
-                                // row's amount. The rows added to Satirlar still carry every
+                                // As in the payment voucher, the credit rows' amounts are
+                                // summed. The rows added to Satirlar still carry every
                                 // amount.
-                                tempAlacakToplam = muhasebeMap.Tutar;
+                                tempAlacakToplam += muhasebeMap.Tutar;
                                 tempSatir.AlacakTutari = muhasebeMap.Tutar;
                             }
                             else
                             {
-                                tempBorcToplam = muhasebeMap.Tutar;
+                                tempBorcToplam += muhasebeMap.Tutar;
                                 tempSatir.BorcTutari = muhasebeMap.Tutar;
                             }
                             tempSatir.HesapPlani = muhasebeMap.HesapPlani;
@@ -555,28 +555,28 @@ namespace NordeZa.Entity.Muhasebe
                 throw ex;
             }
 
-            // Here too a plain assignment is used: each total keeps the last map row of its type,
-            // not a sum.
+            // Here too the map rows are summed: each total holds the sum of the map rows of its
+            // type.
             foreach (VezneTahsilMuhasebeMap map in MuhasebeTahsilMap)
             {
                 if (map.TutarTipi == "A")
                 {
-                    MuhasebeToplamAlacak = map.Tutar;
+                    MuhasebeToplamAlacak += map.Tutar;
                 }
                 else
                 {
-                    MuhasebeToplamBorc = map.Tutar;
+                    MuhasebeToplamBorc += map.Tutar;
                 }
             }
             foreach (VezneTediyeMuhasebeMap map in MuhasebeTediyeMap)
             {
                 if (map.TutarTipi == "A")
                 {
-                    MuhasebeTediyeToplamAlacak=map.Tutar;
+                    MuhasebeTediyeToplamAlacak+=map.Tutar;
                 }
                 else
                 {
-                    MuhasebeTediyeToplamBorc=map.Tutar;
+                    MuhasebeTediyeToplamBorc+=map.Tutar;
                 }
             }
             // The net figure is credit minus debit. Example: credit 500 and debit 200 give 300.
@@ -602,14 +602,14 @@ namespace NordeZa.Entity.Muhasebe
                 MuhasebeTediyeFisi.Setting().Delete();
             }
             MuhasebeFlg = "H";
-            // Setting the references to null goes through NotifyPropertyChanged. The getter below
-            // then reads again from muhasebeAlindiFisi_ID, so the session used for the update and
-            // commit depends on what that read returns.
+            // Setting the references to null goes through NotifyPropertyChanged. The shared
+            // session is kept beforehand, so the update and commit use it.
+            DbSession iptalSession = MuhasebeAlindiFisi.Setting().CurrentSession;
             MuhasebeAlindiFisi = null;
             MuhasebeTediyeFisi = null;
 
-            Setting().Update(MuhasebeAlindiFisi.Setting().CurrentSession);
-            MuhasebeAlindiFisi.Setting().CurrentSession.Commit(1111);
+            Setting().Update(iptalSession);
+            iptalSession.Commit(1111);
         }
         #endregion
        
