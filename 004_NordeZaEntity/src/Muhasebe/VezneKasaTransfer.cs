@@ -163,15 +163,15 @@ namespace NordeZa.Entity.Muhasebe
                 throw new NullException("Hedef Kasa İle Kaynak Kasa Aynı Olamaz.", this);
         }
         /// <summary>
-        /// A receipt is written only when both the receiving user and the hand-over date are set;
-        /// an empty user or DateTime.MinValue skips it.
+        /// A receipt is written only when both the receiving user and the hand-over date are set
+        /// and no receipt is attached yet; an empty user or DateTime.MinValue skips it.
         /// </summary>
         public override void UpdateBefore()
         {
-            if (!string.IsNullOrEmpty(TeslimAlanKullanici) && TeslimAlmaTarihi != DateTime.MinValue)
+            if (!string.IsNullOrEmpty(TeslimAlanKullanici) && TeslimAlmaTarihi != DateTime.MinValue && HedefVezneAlindisi.IsNull)
             {
-                // Clears the cached receipt so a new one replaces any earlier one on every
-                // qualifying update.
+                // Clears the cached receipt so the new one is attached on the first qualifying
+                // update.
                 hedefVezneAlindisi = null;
                 HedefVezneAlindisi = Core.Model.Service.CreateEntity<VezneKasaAlindisi>(false);
                 HedefVezneAlindisi.USERNAME = Core.Model.Utility.Service.AktifKullanici.UserName;
