@@ -22,7 +22,7 @@ namespace IxdeRio
 
                 byte[] byData;
 
-                byData = System.Text.Encoding.ASCII.GetBytes(data);
+                byData = System.Text.Encoding.UTF8.GetBytes(data);
 
                 EBG.EdocLib.Signature signature = new EBG.EdocLib.Signature("Test", "Test", 2);
                 SignaturePrepRequest request = new SignaturePrepRequest();
