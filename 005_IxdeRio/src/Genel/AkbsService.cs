@@ -28,7 +28,7 @@ namespace IxdeRio.Genel
         {
             String md5sifre =null;
             FileInfo _path = new FileInfo(oz);
-            Byte[] dosya = new Byte[_path.Length];
+            Byte[] dosya = new Byte[_path.Exists ? _path.Length : 0];
             try
             {
                 dosya = File.ReadAllBytes(oz);
@@ -38,7 +38,7 @@ namespace IxdeRio.Genel
                 MessageBox.Show(err.Message);
             }
             MD5 obj = new MD5CryptoServiceProvider();
-            Byte[] obj1 = obj.ComputeHash(dosya, 0, (int)_path.Length);
+            Byte[] obj1 = obj.ComputeHash(dosya, 0, dosya.Length);
             Int32 cnt = 0;
             // MD5 yields 16 bytes, so indices 0..15 cover the whole digest.
             while (cnt <= 15)
@@ -67,7 +67,7 @@ namespace IxdeRio.Genel
                    s1 = "<?hash " + XmlOku(xmlhashpath) + "?>";
 
             FileInfo _header1 = new FileInfo(xmlhashpath);
-            Byte[] header1 = new Byte[_header1.Length];
+            Byte[] header1 = new Byte[_header1.Exists ? _header1.Length : 0];
             try
             {
                 header1 = File.ReadAllBytes(xmlhashpath);
