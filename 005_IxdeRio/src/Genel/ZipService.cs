@@ -40,6 +40,7 @@ namespace IxdeRio.Genel
         {
             MemoryStream stream = new MemoryStream();
             ZipOutputStream outputStream = new ZipOutputStream(stream);
+            outputStream.PutNextEntry(new ZipEntry("data"));
             outputStream.Write(Encoding.ASCII.GetBytes(SrcString), 0, SrcString.Length);
             outputStream.Close();
             // MemoryStream.ToArray still works after outputStream.Close has closed the memory
@@ -55,6 +56,7 @@ namespace IxdeRio.Genel
         {
             MemoryStream stream = new MemoryStream();
             ZipOutputStream outputStream = new ZipOutputStream(stream);
+            outputStream.PutNextEntry(new ZipEntry("data"));
             outputStream.Write(Encoding.ASCII.GetBytes(value), 0, value.Length);
             outputStream.Close();
             string strRetu = Convert.ToBase64String(stream.ToArray());
@@ -67,9 +69,14 @@ namespace IxdeRio.Genel
         private static string UnZipString(String SrcString)
         {
             MemoryStream stream = new MemoryStream(Convert.FromBase64String(SrcString));
-            ZipOutputStream outputStream = new ZipOutputStream(stream);
-            byte[] Buffer=new byte[outputStream.Length];
-            outputStream.Read(Buffer, 0, (Int32)outputStream.Length);
+            ZipInputStream outputStream = new ZipInputStream(stream);
+            outputStream.GetNextEntry();
+            MemoryStream sonuc = new MemoryStream();
+            byte[] parca = new byte[4 * 0x400];
+            int num;
+            while ((num = outputStream.Read(parca, 0, parca.Length)) > 0)
+                sonuc.Write(parca, 0, num);
+            byte[] Buffer = sonuc.ToArray();
             outputStream.Close();
             stream.Close();
             string STR = Encoding.ASCII.GetString(Buffer);
