@@ -542,16 +542,32 @@ namespace CoreControls.Controls.Comm
             }
         }
 
+        bool yetkiGizledi;
         /// <summary>
         /// Switching to View makes the command read-only and any other state makes it editable.
-        /// This is skipped when YetkilendirmeYapilacak is off or permission is denied.
+        /// This is skipped when YetkilendirmeYapilacak is off. A denied permission hides the command
+        /// until an allowed state shows it again.
         /// </summary>
         void ZCommand_ChangeFormState(object sender, CoreControls.Forms.ChangeFormState e)
         {
             if (!yetkilendirmeYapilacak)
                 return;
             if (!(bool)Yetki)
+            {
+                if (visible)
+                {
+                    yetkiGizledi = true;
+                    visible = false;
+                }
+                readOnly = true;
+                ChangeState();
                 return;
+            }
+            if (yetkiGizledi)
+            {
+                yetkiGizledi = false;
+                visible = true;
+            }
 
             if (e.FormState == CoreControls.Forms.State.View)
             {
