@@ -34,9 +34,14 @@ namespace CoreControls.Controls.Grid.Export
                 {
                     for (int j = 0; j < dRow.Cells.Count; j++)
                     {
-                        // TextWriter.Write(object) writes nothing for a null value, so an empty
+                        // Convert.ToString turns a null value into an empty string, so an empty
                         // cell still keeps its place between the commas.
-                        sw.Write(dRow.Cells[j].Value);
+                        string cellText = Convert.ToString(dRow.Cells[j].Value);
+                        if (cellText.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0)
+                        {
+                            cellText = "\"" + cellText.Replace("\"", "\"\"") + "\"";
+                        }
+                        sw.Write(cellText);
                         if (j < dRow.Cells.Count - 1)
                         {
                             sw.Write(",");
@@ -84,7 +89,7 @@ namespace CoreControls.Controls.Grid.Export
                     // written above.
                     for (int i = 0; i < gridRow.Cells.Count; i++)
                     {
-                        streamWriter.Write(string.Format("<td>{0}</td>", gridRow.Cells[i].Value));
+                        streamWriter.Write(string.Format("<td>{0}</td>", System.Net.WebUtility.HtmlEncode(Convert.ToString(gridRow.Cells[i].Value))));
                     }
                     streamWriter.Write("</tr>");
                     streamWriter.Write(Environment.NewLine);
