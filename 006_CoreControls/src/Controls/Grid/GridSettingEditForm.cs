@@ -69,6 +69,8 @@ namespace CoreControls.Controls.Grid
             // This reads the selected column row before checking the bound data. A field name can
             // be picked only when the grid has a current row of entity type to list fields from.
             GridColumnSetting Gcs_ = zListGridKolonlar.Current<GridColumnSetting>( );
+            if( Gcs_ == null )
+                return;
             BaseEntity be = grid.DataSource.Current as BaseEntity;
             if( be == null )
             {
@@ -146,6 +148,8 @@ namespace CoreControls.Controls.Grid
         void zCommandClmCikart_Execute( object sender, EventArgs e )
         {
             GridColumnSetting Gcs_ = zListGridKolonlar.DataSource.Current as GridColumnSetting;            
+            if( Gcs_ == null )
+                return;
             IEntityList ar = Gcs_.GridSetting.Kolonlar.Ara( new Filtre( "Sira",FiltreTipleri.BuyukEsit, Gcs_.Sira ) );
             zListGridKolonlar.DataSource.Remove( Gcs_ );
             foreach( GridColumnSetting item in ar )
@@ -167,6 +171,7 @@ namespace CoreControls.Controls.Grid
                 ((BaseEntity)CurrentEntity).Setting( ).Delete( );
                 DialogResult = DialogResult.OK;
                 Close( );
+                return;
             }
             DialogResult = DialogResult.Cancel;
             Close( );
@@ -180,6 +185,8 @@ namespace CoreControls.Controls.Grid
         {
             GridSetting Gs = zEditGridBasliklar.DataSource.Current as GridSetting;
             propertyGrid1.SelectedObject = Gs;
+            if( Gs == null )
+                return;
             zListGridKolonlar.DataSource.PositionChanged -= DataSource_PositionChanged;
             zListGridKolonlar.SetBingingList<GridColumnSetting>( Gs.Kolonlar );
             zListGridKolonlar.DataSource.PositionChanged += DataSource_PositionChanged;
