@@ -11,6 +11,7 @@ namespace CoreControls.Controls.Grid
     class NumericBoxCell:DataGridViewTextBoxCell
     {
         ZNumericBoxColumn clm;
+        decimal? pendingDigit;
         public NumericBoxCell():base()
         {
             
@@ -28,7 +29,12 @@ namespace CoreControls.Controls.Grid
                 // Mono's text box cell puts a text box of its own in place of the editing control of this cell's EditType.
                 if (Type.GetType("Mono.Runtime") == null)
                     base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
-                if (this.Value != null)
+                if (pendingDigit != null)
+                {
+                    editingControl.Text = pendingDigit.Value.ToString();
+                    pendingDigit = null;
+                }
+                else if (this.Value != null)
                 {
                     editingControl.Text = this.Value.ToString();
                 }
@@ -43,16 +49,19 @@ namespace CoreControls.Controls.Grid
             }
         }
         /// <summary>
-        /// When a digit key starts editing, that digit is first stored as the cell's Value. Its
-        /// text is looked up in Tool.harfler by the numeric key code.
+        /// When a digit key starts editing, that digit is kept as the editing control's starting text. Its
+        /// text is looked up in Tool.harfler by the numeric key code. Mono's grid asks again on the key's
+        /// later messages, with the edit already open: a digit is kept only while the cell is not in edit
+        /// and can be edited, or a later edit begun by the mouse would start at that stale digit.
         /// </summary>
         public override bool KeyEntersEditMode(KeyEventArgs e)
         {
-            if ((e.KeyData >= Keys.D0 && e.KeyData <= Keys.D9)
-                || (e.KeyData >= Keys.NumPad0 && e.KeyData <= Keys.NumPad9))
+            pendingDigit = null;
+            if (!IsInEditMode && !ReadOnly && ((e.KeyData >= Keys.D0 && e.KeyData <= Keys.D9)
+                || (e.KeyData >= Keys.NumPad0 && e.KeyData <= Keys.NumPad9)))
             {
                 string c=Tools.Tool.harfler[Convert.ToInt32(e.KeyData)];
-                Value = decimal.Parse(c.ToString());
+                pendingDigit = decimal.Parse(c.ToString());
             }
             return base.KeyEntersEditMode(e);
 
@@ -78,7 +87,7 @@ namespace CoreControls.Controls.Grid
         {
             try
             {
-                value = System.Convert.ToDecimal(value);
+                value = value == DBNull.Value ? 0m : System.Convert.ToDecimal(value);
                 cellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
             catch (Exception ex)
