@@ -226,8 +226,8 @@ namespace Tests
             liste.Close();
         }
 
-        // U20: a key pressed on the list's number column (the ID) leaves the list working: a digit is
-        // taken in the column's type, as .NET's grid converts it; a letter leaves the value as it was.
+        // U20: a key pressed on the list's number column (the ID) leaves the list working: the list's
+        // cells are read-only, so neither a digit nor a letter changes the value.
         [Fact]
         public void U20_HastaKabulSekliListesi_SayiSutunundaBasilanTusProgramiBitirmez()
         {
@@ -236,10 +236,11 @@ namespace Tests
             dgv.Focus();
             dgv.CurrentCell = dgv.Rows[0].Cells["IDClm"];
             var sekil = (HastaKabulSekli)dgv.Rows[0].DataBoundItem;
+            long id = sekil.ID;
             VoucherEntryTests.Yaz(dgv, "5");
-            Assert.Equal(5L, sekil.ID);
+            Assert.Equal(id, sekil.ID);
             VoucherEntryTests.Yaz(dgv, "k");
-            Assert.Equal(5L, sekil.ID);
+            Assert.Equal(id, sekil.ID);
             liste.Close();
         }
 

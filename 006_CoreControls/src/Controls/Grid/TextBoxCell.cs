@@ -110,7 +110,7 @@ namespace CoreControls.Controls.Grid
                 res = false;
 
 
-            if (res)
+            if (res && !this.ReadOnly)
             {
                 KeysConverter convert = new KeysConverter();
                 
