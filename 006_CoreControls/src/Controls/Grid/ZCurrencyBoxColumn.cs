@@ -176,14 +176,15 @@ namespace CoreControls.Controls.Grid
             // A digit key that begins editing first stores that digit as the cell value, so typing
             // starts with it instead of with the old value. Tool.harfler is indexed by the key
             // code.
-            if((e.KeyData >= Keys.D0 && e.KeyData <= Keys.D9) || (e.KeyData >= Keys.NumPad0 && e.KeyData <= Keys.NumPad9))
+            bool entersEditMode = base.KeyEntersEditMode(e);
+            if(entersEditMode && !this.ReadOnly && ((e.KeyData >= Keys.D0 && e.KeyData <= Keys.D9) || (e.KeyData >= Keys.NumPad0 && e.KeyData <= Keys.NumPad9)))
             {
                 string sayi = Tools.Tool.harfler[(int)e.KeyData];
                 
 
                 this.Value = decimal.Parse(sayi);
             }
-            return base.KeyEntersEditMode(e);
+            return entersEditMode;
             
         }
 
