@@ -114,7 +114,7 @@ namespace CoreControls.Controls.Grid
             set
             {
                 if (value != null &&
-                    !value.GetType().IsAssignableFrom(typeof(TextBoxCell)))
+                    !typeof(DateTimeBoxCell).IsAssignableFrom(value.GetType()))
                 {
                     throw new InvalidCastException("Must be a DateTimeBoxCell");
                 }
