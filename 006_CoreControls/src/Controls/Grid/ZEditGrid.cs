@@ -267,11 +267,14 @@ namespace CoreControls.Controls.Grid
                 showToolBar = value;
                 if (value)
                     CreateToolStripControl();
-                else
+                else if (toolStripControl != null)
                 {
-                    // The strip is only dropped from the field and stays in Controls, so
-                    // ToolbarHeight returns 0 while it remains on screen.
+                    // The strip is taken out of Controls and released before the field is cleared,
+                    // so ToolbarHeight returns 0 once it is gone from the screen.
+                    Controls.Remove(toolStripControl);
+                    toolStripControl.Dispose();
                     toolStripControl = null;
+                    ReSize();
                 }
             }
         }
