@@ -111,7 +111,8 @@ namespace CoreControls.Controls.Label
             set
             {
                 displayStyle = value;
-                SetPropertys();
+                if (command != null)
+                    SetPropertys();
             }
         }
 
