@@ -24,7 +24,7 @@ namespace CoreControls.Controls.RichTextBox
 
         public override bool IsNull()
         {
-            return string.IsNullOrEmpty(Text);
+            return string.IsNullOrEmpty(this.RichTextBoxControl.Text);
         }
 
         /// <summary>
@@ -235,6 +235,8 @@ namespace CoreControls.Controls.RichTextBox
             // Checked mirrors the selection's current style, as set in
             // RichTextBoxControl_SelectionChanged, so a checked button means bold is on and XOR
             // turns it off.
+            if (this.RichTextBoxControl.SelectionFont == null)
+                return;
             if (!this.toolBold.Checked)
                 this.RichTextBoxControl.SelectionFont = new Font(this.RichTextBoxControl.SelectionFont, RichTextBoxControl.SelectionFont.Style | FontStyle.Bold);
             else
@@ -261,6 +263,8 @@ namespace CoreControls.Controls.RichTextBox
         {
             // Same toggle rule as bold: OR adds underline, XOR removes it while keeping the other
             // style bits.
+            if (this.RichTextBoxControl.SelectionFont == null)
+                return;
             if (!this.toolAltiniCiz.Checked)
                 this.RichTextBoxControl.SelectionFont = new Font(this.RichTextBoxControl.SelectionFont, RichTextBoxControl.SelectionFont.Style | FontStyle.Underline);
             else
@@ -270,6 +274,8 @@ namespace CoreControls.Controls.RichTextBox
         private void toolItalik_Click(object sender, EventArgs e)
         {
             // Same toggle rule as bold, applied to italic.
+            if (this.RichTextBoxControl.SelectionFont == null)
+                return;
             if (!this.toolItalik.Checked)
                 this.RichTextBoxControl.SelectionFont = new Font(this.RichTextBoxControl.SelectionFont, RichTextBoxControl.SelectionFont.Style | FontStyle.Italic);
             else
@@ -430,7 +436,14 @@ namespace CoreControls.Controls.RichTextBox
                 return;
             }
             // LoadFile with only a path expects RTF content and throws on a file that is not RTF.
-            RichTextBoxControl.LoadFile(OpenFileDialog1.FileName);
+            try
+            {
+                RichTextBoxControl.LoadFile(OpenFileDialog1.FileName);
+            }
+            catch (ArgumentException)
+            {
+                RichTextBoxControl.LoadFile(OpenFileDialog1.FileName, RichTextBoxStreamType.PlainText);
+            }
         }
 
         private void toolStripMenuItemFormatsizKaydet_Click(object sender, EventArgs e)
