@@ -84,7 +84,8 @@ namespace CoreControls.Controls.SearchControls
 
         public Filtre GetPrepairedFilter()
         {
-            if (this.SelectParameter.Selections == null ||
+            if (this.SelectParameter == null ||
+                this.SelectParameter.Selections == null ||
                 this.SelectParameter.Selections.Count == 0 ||
                 string.IsNullOrEmpty(this.FieldName))
             {
