@@ -321,7 +321,12 @@ namespace CoreControls.Controls
 				cursorpos = textBoxControl.SelectionStart;
 			}
 			// The current culture parses the text. The KeyPress filter keeps the input to digits,
-			// the sign and the decimal separator, so the parse succeeds.
+			// the sign and the decimal separator; text that still does not parse becomes "0".
+			decimal parsedValue;
+			if(!decimal.TryParse(Text, out parsedValue))
+			{
+				Text = "0";
+			}
 			idec_InternalValue = Convert.ToDecimal(Text);
 			NumericValue = Convert.ToDecimal(Text);
 			
@@ -445,7 +450,8 @@ namespace CoreControls.Controls
 							{
 								// With a sign present, deleting a selection that holds all the
 								// digits also resets to "0", so a lone "-" is never left behind.
-								if (textBoxControl.SelectionLength > 0 && textBoxControl.SelectedText != "-" && Convert.ToDouble(textBoxControl.SelectedText) == Math.Abs(Convert.ToDouble(Text)))
+								double selectedValue;
+								if (textBoxControl.SelectionLength > 0 && textBoxControl.SelectedText != "-" && double.TryParse(textBoxControl.SelectedText, out selectedValue) && selectedValue == Math.Abs(Convert.ToDouble(Text)))
 								{
 									Text = "0";
 									textBoxControl.SelectionStart = 1;
@@ -499,8 +505,8 @@ namespace CoreControls.Controls
 						curpos = textBoxControl.SelectionStart;
 						// '-' on an already negative number with no selection makes it positive
 						// again.
-						Text = Convert.ToString(Convert.ToDouble(Text)*-1);	
-						textBoxControl.SelectionStart = curpos - 1;
+						Text = Convert.ToString(Convert.ToDecimal(Text)*-1);
+						textBoxControl.SelectionStart = Math.Max(curpos - 1, 0);
 						e.Handled = true;
 					}
 					else
@@ -523,8 +529,8 @@ namespace CoreControls.Controls
 					if (sl == 0)
 					{
 						curpos = textBoxControl.SelectionStart;
-						Text = Convert.ToString(Convert.ToDouble(Text)*-1);	
-						textBoxControl.SelectionStart = curpos - 1;
+						Text = Convert.ToString(Convert.ToDecimal(Text)*-1);
+						textBoxControl.SelectionStart = Math.Max(curpos - 1, 0);
 						e.Handled = true;
 					}
 					else
