@@ -171,7 +171,7 @@ namespace CoreControls.Controls
             else if (this.radioButton4.Checked)
             {
                 Tarih1 = Tarih1.AddMonths(1);
-                Tarih2 = Tarih2.AddMonths(1);
+                Tarih2 = Tarih2.AddDays(1).AddMonths(1).AddDays(-1);
             }
             else if (this.radioButton5.Checked)
             {
@@ -188,8 +188,10 @@ namespace CoreControls.Controls
         {
             if (this.radioButton2.Checked || this.radioButton1.Checked)
             {
-                Tarih1 = Tarih1.AddDays(-1);
-                Tarih2 = Tarih2.AddDays(-1);
+                if (Tarih1 != DateTime.MinValue)
+                    Tarih1 = Tarih1.AddDays(-1);
+                if (Tarih2 != DateTime.MinValue)
+                    Tarih2 = Tarih2.AddDays(-1);
             }
             else if (this.radioButton3.Checked)
             {
@@ -199,7 +201,7 @@ namespace CoreControls.Controls
             else if (this.radioButton4.Checked)
             {
                 Tarih1 = Tarih1.AddMonths(-1);
-                Tarih2 = Tarih2.AddMonths(-1);
+                Tarih2 = Tarih2.AddDays(1).AddMonths(-1).AddDays(-1);
             }
             else if (this.radioButton5.Checked)
             {
