@@ -93,19 +93,19 @@ namespace CoreControls.Controls
             if (this.ParentForm == null) return;
 
             e.Graphics.Clear(this.ParentForm.BackColor);
+            if (timeSpin <= 0) return;
 
             int ElemanSayisi = 0;
-            // Only the time of day comes from startTime; the date is whatever baslatar already
-            // holds, so this label column uses the date of the last SetDesign run, or today before
-            // the first one. DateTime.Parse uses the current culture and throws when startTime or
+            // Only the time of day comes from startTime; the date comes from Tarih, as in the
+            // booking area. DateTime.Parse uses the current culture and throws when startTime or
             // endTime is null or not a valid time.
-            baslatar = DateTime.Parse(baslatar.ToShortDateString() + " " + startTime);
-            bitistar = DateTime.Parse(bitistar.ToShortDateString() + " " + endTime);
+            baslatar = DateTime.Parse(tarih.ToShortDateString() + " " + startTime);
+            bitistar = DateTime.Parse(tarih.ToShortDateString() + " " + endTime);
 
             DateTime bs = baslatar;
             // The loop counts slots including the end time itself, so 09:00 to 10:00 at 30 minutes
-            // gives three slots (09:00, 09:30, 10:00). A timeSpin of zero or less never moves bs
-            // past bitistar, so the loop never ends.
+            // gives three slots (09:00, 09:30, 10:00). A timeSpin of zero or less would never move
+            // bs past bitistar, so painting stops before the loop in that case.
             while (bs <= bitistar)
             {
                 bs = bs.AddMinutes(timeSpin);
@@ -138,14 +138,18 @@ namespace CoreControls.Controls
 
 
                 // A slot is added only once per start time, so repainting does not duplicate it.
-                // Its rectangle is kept from the first paint and is not updated when the panel is
-                // resized.
-                if (sureler.Find(ri => ri.RandevuSaati == baslatar.AddMinutes(i * timeSpin)) == null)
+                // Its rectangle is updated on every paint, so it follows the panel size.
+                RandevuItem mevcut = sureler.Find(ri => ri.RandevuSaati == baslatar.AddMinutes(i * timeSpin));
+                if (mevcut == null)
                 {
                     RandevuItem rndItem = new RandevuItem();
                     rndItem.RandevuSaati = baslatar.AddMinutes(i * timeSpin);
                     rndItem.Alan = rtc;
                     sureler.Add(rndItem);
+                }
+                else
+                {
+                    mevcut.Alan = rtc;
                 }
 
             }
@@ -207,7 +211,8 @@ namespace CoreControls.Controls
         public void SetDesign(PaintEventArgs e)
         {
             int ElemanSayisi = 0;
-            // Unlike the label column, the booking area takes its date from Tarih, so appointments
+            if (timeSpin <= 0) return;
+            // Like the label column, the booking area takes its date from Tarih, so appointments
             // are only matched on that day.
             baslatar = DateTime.Parse(tarih.ToShortDateString() + " " + startTime);
             bitistar = DateTime.Parse(tarih.ToShortDateString() + " " + endTime);
@@ -394,7 +399,7 @@ namespace CoreControls.Controls
             List<RandevuItem> secilenler = sureler.FindAll(ls =>
             {
 
-                if (e.Location.Y >= ls.Alan.Y)
+                if (ls.RandevuSaati.Date == tarih.Date && e.Location.Y >= ls.Alan.Y)
                     if (e.Location.Y <= ls.Alan.Y + ls.Alan.Height)
                     {
                         return true;
