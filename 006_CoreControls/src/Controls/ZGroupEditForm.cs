@@ -48,11 +48,13 @@ namespace CoreControls.Controls
             if (dataSource != null)
             {
                 BaseEntity empty = null;
-                ((BaseEntity)dataSource[0]).Setting().GeriAl();
+                if (dataSource[0] != null)
+                    ((BaseEntity)dataSource[0]).Setting().GeriAl();
                 dataSource.Clear();
                 dataSource.Add(empty);
             }
             this.State = EntityState.View;
+            Ekle.ReadOnly = false;
         }
 
         /// <summary>
@@ -82,7 +84,7 @@ namespace CoreControls.Controls
         }
 
         /// <summary>
-        /// Ekle is disabled until Save runs; setting State to Insert creates the new entity.
+        /// Ekle is disabled until Save or Cancel runs; setting State to Insert creates the new entity.
         /// </summary>
         void Ekle_Execute(object sender, EventArgs e)
         {
