@@ -91,9 +91,10 @@ namespace ZaltaRio.Forms
 
             }
 
+            // A national ID has eleven digits, past int's range, so it is matched as the text typed.
             if (zNumericTextBoxTcNo.NumericValue > 0)
             {
-                Filtre enson = new Filtre("TCKimlikNo", FiltreTipleri.Esit, zNumericTextBoxTcNo.NumericValue.ToString());
+                Filtre enson = new Filtre("TCKimlikNo", FiltreTipleri.Esit, zNumericTextBoxTcNo.Text);
                 if (filtre == null)
                 {
                     filtre = enson;

@@ -87,11 +87,18 @@ namespace CoreControls.Controls
         [Category("Norvik")]
         public int NumericValue
         {
-            // Reading parses the current text. Text set in code that is not a whole number, or is
-            // outside int range, makes int.Parse throw.
+            // Reading parses the current text. Text set in code that is not a whole number makes
+            // int.Parse throw; a whole number outside int range reads as the nearest int limit.
             get
             {
-                numericValue = int.Parse(Text);
+                try
+                {
+                    numericValue = int.Parse(Text);
+                }
+                catch (OverflowException)
+                {
+                    numericValue = Text.TrimStart().StartsWith("-") ? int.MinValue : int.MaxValue;
+                }
                 return numericValue;
             }
             set
