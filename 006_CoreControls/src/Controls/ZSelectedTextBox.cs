@@ -330,7 +330,8 @@ namespace CoreControls.Controls
                 }
                 else
                 {
-                    oldSelectedText = Service.GetPropertyValue(this.SelectedValue, DisplayField).ToString();
+                    var oldDisplayValue = string.IsNullOrEmpty(DisplayField) ? null : Service.GetPropertyValue(this.SelectedValue, DisplayField);
+                    oldSelectedText = oldDisplayValue == null ? "" : oldDisplayValue.ToString();
                     if (oldSelectedText == tbText)
                     {
                         tbText = "";
@@ -512,7 +513,8 @@ namespace CoreControls.Controls
                 return true;
             if (SelectedValue == null || SelectedValue.IsNull)
                 return false;
-            if (Text == Service.GetPropertyValue(SelectedValue, this.DisplayField).ToString())
+            var displayValue = string.IsNullOrEmpty(this.DisplayField) ? null : Service.GetPropertyValue(SelectedValue, this.DisplayField);
+            if (Text == (displayValue == null ? "" : displayValue.ToString()))
                 return true;
             return false;
         }
@@ -538,6 +540,7 @@ namespace CoreControls.Controls
                 if (this.IsNextControl())
                 {
                     OnKeyDown(e);
+                    return;
                 }
                 else
                 {
