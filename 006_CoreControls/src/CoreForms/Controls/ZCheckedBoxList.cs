@@ -88,7 +88,7 @@ namespace CoreForms.Controls
             // from adding or removing items.
             isiInitializeing = true;
 
-            if (this.DataSource.Current == null && listName.Trim() == "")
+            if (this.DataSource.Current == null || listName.Trim() == "")
             {
                 return;
             }
@@ -144,7 +144,7 @@ namespace CoreForms.Controls
             {
                 if (list != null)
                 {
-                    Filtre filtre = new Filtre(FieldName + ".ID", FiltreTipleri.Esit, entity);
+                    Filtre filtre = new Filtre(FieldName + ".ID", FiltreTipleri.Esit, (e.Node.Tag as Entity).ID);
                     list.Filtrele(filtre);
                     if (list.Count > 0)
                     {
