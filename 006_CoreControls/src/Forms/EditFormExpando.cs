@@ -79,7 +79,7 @@ namespace CoreControls.Forms
             taskpan.Dock = DockStyle.Fill;
 
             // Groups are built only when there are commands, so an empty group never appears.
-            if (zKomutlarGenel.Komutlar.Count > 0)
+            if (subPanel.zKomutlarGenel.Komutlar.Count > 0)
             {
                 CoreControls.Controls.Expando.Expando groupGenel = new CoreControls.Controls.Expando.Expando();
                 groupGenel.SpecialGroup = true;
@@ -103,7 +103,7 @@ namespace CoreControls.Forms
                 groupGenel.ExpandedHeight = yer;
             }
 
-            if (zKomutlarOzel.Komutlar.Count > 0)
+            if (subPanel.zKomutlarOzel.Komutlar.Count > 0)
             {
                 Controls.Expando.Expando groupOzel = new CoreControls.Controls.Expando.Expando();
                 groupOzel.SpecialGroup = true;
