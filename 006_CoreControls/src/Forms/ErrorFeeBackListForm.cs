@@ -57,12 +57,26 @@ namespace CoreControls.Forms
                 return;
 
             BinaryFormatter serializer = new BinaryFormatter();
+            serializer.Binder = new ExceptionBinder();
 
             using (MemoryStream ds = new MemoryStream(current.Error, 0, current.Error.Length))
             {
                 Exception error = (Exception)serializer.Deserialize(ds);
                 ds.Close();
                 Tool.ShowException(error, this);
+            }
+        }
+
+        private sealed class ExceptionBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                // An SqlException also carries its connection's Guid and, with Data filled, the dictionary's nodes.
+                if (type != null && (typeof(Exception).IsAssignableFrom(type) || type.IsPrimitive || type == typeof(string) || type == typeof(byte[]) || type == typeof(Guid)
+                    || type.FullName == "System.Collections.ListDictionaryInternal" || type.FullName == "System.Collections.ListDictionaryInternal+DictionaryNode"))
+                    return type;
+                throw new System.Runtime.Serialization.SerializationException("Type not allowed: " + typeName);
             }
         }
 
