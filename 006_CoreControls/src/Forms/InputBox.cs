@@ -118,15 +118,17 @@ namespace CoreControls.Forms
             {
                 case InputType.Text:
                     control = new ZTextBox();
-                    ((ZTextBox)control).Text = Value.ToString();
+                    ((ZTextBox)control).Text = Convert.ToString(Value);
                     break;
                 case InputType.Currency:
                     control = new ZCurrencyTextBox();
-                    ((ZCurrencyTextBox)control).NumericValue = (Decimal)Value;
+                    if (Value != null)
+                        ((ZCurrencyTextBox)control).NumericValue = (Decimal)Value;
                     break;
                 case InputType.DateTime:
                     control = new ZDateTimeBox();
-                    ((ZDateTimeBox)control).Value = (DateTime)Value;
+                    if (Value != null)
+                        ((ZDateTimeBox)control).Value = (DateTime)Value;
                     break;
                 case InputType.Numeric:
                     return;
