@@ -65,8 +65,12 @@ namespace CoreControls.Forms.Permission
 
         void zCommandSeciliOlustur_Execute(object sender, EventArgs e)
         {
-            // Unlike the all-tables command, this path does not check that the record is saved or
-            // has a database name before creating.
+            // Like the all-tables command, this path checks that the record is saved and has a
+            // database name before creating.
+            if (CurrentEntity.IsNull)
+                throw new Core.Model.Exceptions.NullException("Önce Database i Kayıt Etmelisiniz.", (Core.Model.BaseEntity)null);
+            if (CurrentEntity.DatabaseName == null || string.IsNullOrEmpty(CurrentEntity.DatabaseName))
+                throw new Core.Model.Exceptions.NullException("Database Adını Boş Geçemezsiniz.", (Core.Model.BaseEntity)null);
             ClassTable curr = zListGrid1.Current<ClassTable>();
             if (curr == null)
                 throw new Core.Model.CoreException("Önce Tablo Seçmelisiniz.");
