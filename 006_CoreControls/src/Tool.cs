@@ -105,15 +105,14 @@ namespace CoreControls
         }
 
         /// <summary>
-        /// The box offers only OK, so Devam becomes false only when the box is closed some other
-        /// way.
+        /// The box offers Yes and No; Devam becomes true only when the user answers Yes.
         /// </summary>
         void Service_Soru(object sender, Core.Model.Events.QuestionEvent e)
         {
             DialogResult res;
             using (ZMessageBox zMessageBox = new ZMessageBox())
-                res = zMessageBox.Show(e.Mesaj, "Fenromex HBYS Copyright ©", CoreControls.ZMessageBox.CYButtons.OK, CoreControls.ZMessageBox.CYIcon.Question);
-            if (res == DialogResult.OK)
+                res = zMessageBox.Show(e.Mesaj, "Fenromex HBYS Copyright ©", CoreControls.ZMessageBox.CYButtons.YesNo, CoreControls.ZMessageBox.CYIcon.Question);
+            if (res == DialogResult.Yes)
                 e.Devam = true;
             else
                 e.Devam = false;
