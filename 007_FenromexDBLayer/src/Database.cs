@@ -256,9 +256,10 @@ namespace Fenromex.DBLayer
 
             if (_transaction != null) cmd.Transaction = _transaction;
 
-            // The reader is returned after CloseConnection; outside a transaction it is returned
-            // on a closed connection.
-            DbDataReader reader = cmd.ExecuteReader();
+            // Outside a transaction the reader takes over the connection and closes it when the
+            // reader is closed.
+            DbDataReader reader = cmd.ExecuteReader(_transaction == null ? CommandBehavior.CloseConnection : CommandBehavior.Default);
+            if (_transaction == null) _connection = null;
             CloseConnection();
             return reader;
         }
@@ -333,8 +334,8 @@ namespace Fenromex.DBLayer
 
             cmd.CommandText = sql;
 
-            // Select commands are not enlisted in the transaction.
-            if (_transaction != null && SQL.GetType() != typeof(Select))
+            // All commands, selects included, are enlisted in the pending transaction.
+            if (_transaction != null)
             {
                 cmd.Transaction = _transaction;
             }
@@ -410,6 +411,7 @@ namespace Fenromex.DBLayer
                 // _connection is cast with as, so for a non-SqlClient provider the adapter gets a
                 // null connection and Fill fails.
                 SqlDataAdapter adapter = new SqlDataAdapter(sql, MySqlConnection);
+                adapter.SelectCommand.Transaction = _transaction as SqlTransaction;
 
                 ds = new DataSet();
                 adapter.Fill(ds);
