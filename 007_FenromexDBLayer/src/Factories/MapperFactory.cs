@@ -27,8 +27,11 @@ namespace Fenromex.DBLayer.Factories {
                 }
             }   
 
-            // Read outside the lock; entries are only added, never removed.
-            return _mappers[typeName];
+            // Read under the lock as well; entries are only added, never removed.
+            lock(_mappers)
+            {
+                return _mappers[typeName];
+            }
         }
 
         private static IMapper _GetMapperFromCodeMapping(Type type) 
