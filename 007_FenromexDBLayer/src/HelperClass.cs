@@ -31,7 +31,7 @@ namespace Fenromex.DBLayer
                 if (attribute != null)
                     return Convert.ToInt32(attribute.Value);
                 else
-                    return Convert.ToInt32(value.ToString());
+                    return Convert.ToInt32(value);
             }
             else
                 return 0;
