@@ -58,10 +58,10 @@ namespace Fenromex.DBLayer.Mappers {
     }
 
     /// <summary>
-    /// The relation is registered as HasMany, not Component.
+    /// The relation is registered as Component.
     /// </summary>
     protected void Component<RelationClass>(string relationName) {
-      this._AddRelation<RelationClass>(RelationType.HasMany,
+      this._AddRelation<RelationClass>(RelationType.Component,
         relationName, null, null);
     }
 
