@@ -129,15 +129,14 @@ namespace Fenromex.DBLayer.Mappers {
     }
 
     /// <summary>
-    /// The Id property takes priority over primary keys. _primaryKeys is set in the constructor and
-    /// is never null here, so the independent persister is reached only if a subclass sets it to
-    /// null.
+    /// The Id property takes priority over primary keys. The independent persister is used when
+    /// there is neither an Id property nor any primary key.
     /// </summary>
     private IPersister _CreateBasicPersister() {
       if (_idPropertyName != null) {
         return _CreateBasicEntityPersister();
       }
-      if (_primaryKeys != null) {
+      if (_primaryKeys != null && _primaryKeys.Count > 0) {
         return _CreateBasicWithKeysPersister();
       }
       return _CreateBasicIndependentPersister();
