@@ -39,8 +39,8 @@ namespace Fenromex.DBLayer
     }
 
     /// <summary>
-    /// Cache keyed by the short type name plus id, so two types with the same Name in different
-    /// namespaces share one set and can clash on the cast.
+    /// Cache keyed by the full type name plus id, so two types with the same Name in different
+    /// namespaces keep separate sets.
     /// </summary>
     public class ObjectStorage
     {
@@ -48,7 +48,7 @@ namespace Fenromex.DBLayer
 
         public void Store<T>(string id, T entity)
         {
-            string typeName = typeof(T).Name;
+            string typeName = typeof(T).FullName;
 
             if (!_objectSets.ContainsKey(typeName))
                 _objectSets[typeName] = new ObjectSet<T>();
@@ -61,14 +61,14 @@ namespace Fenromex.DBLayer
         /// </summary>
         public T Get<T>(string id)
         {
-            string typeName = typeof(T).Name;
+            string typeName = typeof(T).FullName;
 
             return (_objectSets[typeName] as ObjectSet<T>).Get(id);
         }
 
         public bool Contains<T>(string id)
         {
-            string typeName = typeof(T).Name;
+            string typeName = typeof(T).FullName;
 
             if (!_objectSets.ContainsKey(typeName))
                 return false;
@@ -89,7 +89,7 @@ namespace Fenromex.DBLayer
         /// </summary>
         public List<T> GetAll<T>()
         {
-            string typeName = typeof(T).Name;
+            string typeName = typeof(T).FullName;
 
             if(_objectSets.ContainsKey(typeName))
                 return (_objectSets[typeName] as ObjectSet<T>).GetAll();
