@@ -67,10 +67,10 @@ namespace Fenromex.DBLayer.Persisters {
           propValue = null;
         }
 
-        // DateTime.MinValue is stored as NULL. This compares the culture-formatted string, so the
-        // check matches only when the current culture prints it in this form.
+        // DateTime.MinValue is stored as NULL. The value is compared directly, independent of the
+        // current culture.
         if (prop.PropertyType == typeof(DateTime) &&
-          (propValue.ToString() == "01.01.0001 00:00:00")) {
+          ((DateTime)propValue == DateTime.MinValue)) {
           propValue = null;
         }
         execSQL.SetValue(colName, propValue);
