@@ -35,9 +35,11 @@ namespace Fenromex.DBLayer.Persisters
                     saveTuple.Item2.SetValue(_discriminatorColumn, _discriminatorValue);
                 }
 
-                // The tuple is re-issued with this wrapper as owner, so AfterInsert calls come
-                // back here and are forwarded.
-                yield return new Tuple<object, ExecSQL, IPersister>(saveTuple.Item1, saveTuple.Item2, this);
+                // Tuples of the wrapped persister are re-issued with this wrapper as owner, so
+                // AfterInsert calls come back here and are forwarded.
+                yield return saveTuple.Item3 == _basicPersister
+                    ? new Tuple<object, ExecSQL, IPersister>(saveTuple.Item1, saveTuple.Item2, this)
+                    : saveTuple;
             }
         }
 
