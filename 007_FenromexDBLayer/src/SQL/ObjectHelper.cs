@@ -14,8 +14,8 @@ namespace Fenromex.DBLayer.SQL
 
         public static DateTime ToDateTime(this Object value)
         {
-            // Null maps to DateTime.MinValue; DBNull is passed to Convert.ToDateTime.
-            if(value == null) return DateTime.MinValue;
+            // Null and DBNull both map to DateTime.MinValue.
+            if(value == null || value == DBNull.Value) return DateTime.MinValue;
             return Convert.ToDateTime(value);
         }
 
