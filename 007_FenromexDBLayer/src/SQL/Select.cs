@@ -76,7 +76,7 @@ namespace Fenromex.DBLayer.SQL
                 _sql += String.Join(" AND\n\t", _whereClauses);
             }
 
-            if (_orderBy != null && !IsPagingQuery())
+            if (_orderBy != null && !IsPagingQuery() && !_isCount)
                 _sql += "\nORDER BY\n\t" + _orderBy;
 
             if (_isCount)
