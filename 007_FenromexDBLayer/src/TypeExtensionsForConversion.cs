@@ -69,11 +69,11 @@ namespace Fenromex.DBLayer
             {
                 return _GetDefaultEnumValue(type);
             }
-            // The lookup table is built once per enum and keyed by type.Name, so two enums with
-            // the same simple name share one table. The static dictionary is not locked.
-            if (!_enumKeyValues.ContainsKey(type.Name))
+            // The lookup table is built once per enum and keyed by the assembly-qualified type
+            // name. The static dictionary is not locked.
+            if (!_enumKeyValues.ContainsKey(type.AssemblyQualifiedName))
             {
-                _enumKeyValues[type.Name] = new Dictionary<string, object>();
+                _enumKeyValues[type.AssemblyQualifiedName] = new Dictionary<string, object>();
                 string[] enumNames = Enum.GetNames(type);
                 foreach (string enumValue in enumNames)
                 {
@@ -85,20 +85,20 @@ namespace Fenromex.DBLayer
                         if (attribute is DBValue)
                         {
                             isExist = true;
-                            _enumKeyValues[type.Name][(attribute as DBValue).Value] = constValue;
+                            _enumKeyValues[type.AssemblyQualifiedName][(attribute as DBValue).Value] = constValue;
                         }
                     }
                     if (!isExist)
                     {
                         // Without a DBValue, the stored key is the underlying number as text. For
                         // example, a value of 3 matches "3".
-                        _enumKeyValues[type.Name][constValue.ToString()] = constValue;
+                        _enumKeyValues[type.AssemblyQualifiedName][constValue.ToString()] = constValue;
                     }
                 }
             }
-            if (_enumKeyValues[type.Name].ContainsKey(dbValue.ToString()))
+            if (_enumKeyValues[type.AssemblyQualifiedName].ContainsKey(dbValue.ToString()))
             {
-                return _enumKeyValues[type.Name][dbValue.ToString()];
+                return _enumKeyValues[type.AssemblyQualifiedName][dbValue.ToString()];
             }
             // A database value that no member knows returns null, not the default.
             return null;
