@@ -11,7 +11,7 @@ namespace Fenromex.DBLayer.Validators
         /// <summary>
         /// This is not anchored, so any substring that looks like an address is enough to pass.
         /// </summary>
-        static Regex _validPattern = new Regex(@"\w+([-+.]\w+)*@\w+([-.]\w)*\.\w+([-.]\w+)*", RegexOptions.Compiled);
+        static Regex _validPattern = new Regex(@"\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*", RegexOptions.Compiled);
        
         #endregion Static Variables
 
