@@ -177,9 +177,12 @@ namespace Core.Model
         /// <returns></returns>
         public virtual Object Clone()
         {
-            // This is a shallow copy: child lists and the cached setting are shared with the
-            // original.
-            return this.MemberwiseClone();
+            // This is a shallow copy: child lists are shared with the original. Subscribers and
+            // the cached setting are not carried over.
+            BaseEntity clone = (BaseEntity)this.MemberwiseClone();
+            clone.propertyChangedHandler = null;
+            clone.setting = null;
+            return clone;
         }
 
         /// <summary>
