@@ -638,16 +638,16 @@ namespace Core.Model.DataTypeClass
         private void Alter()
         {
             DbSession session = new DbSession(false, null);
-            // The name read here gets the active database's name added for non-root entities. The
-            // ALTER statement below is built from EntityName alone, so the two names differ
-            // whenever this entity is not root.
+            // The name built here gets the active database's name added for non-root entities, but
+            // the columns are read from EntityName alone, the same name the ALTER statement below
+            // uses.
             String tableName = this.entityName;
                 if (!this.IsRoot)
                     tableName += Utility.Service.AktifDatabase.DatabaseName;
             // Columns already in the table are looked up by name. Only TableFields entries whose
             // Name is missing become ADD columns, and existing columns are never changed or
             // dropped.
-            Dictionary<String, Field> fieldList = session.GetTableFields(tableName);
+            Dictionary<String, Field> fieldList = session.GetTableFields(this.entityName);
            
             session.Commit(null);
             List<Field> alterFields = new List<Field>(10);
@@ -667,11 +667,11 @@ namespace Core.Model.DataTypeClass
         private void Alter(DiffDatabase database)
         {
             DbSession session = new DbSession(false, null);
-            // The table read here is named after the active database, while the ALTER targets the
-            // name built from the database that was passed in.
+            // The table read here is named after the database that was passed in, the same name
+            // the ALTER targets.
             String tableName = this.entityName;
             if (!this.IsRoot)
-                tableName += Utility.Service.AktifDatabase.DatabaseName;
+                tableName += database.DatabaseName;
             Dictionary<String, Field> fieldList = session.GetTableFields(tableName);
 
             session.Commit(null);
