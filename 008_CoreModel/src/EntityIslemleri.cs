@@ -42,7 +42,7 @@ namespace Core.Model
       int theresult = result;
       if (and != null && theresult == 0)
       {
-        theresult = and.Compare(x, y, and.propertyName, and.order);
+        theresult = ((IComparer)and).Compare(x, y);
       }
       return theresult;
     }
