@@ -406,9 +406,9 @@ namespace Core.Model
         {
             return mainList.Find(delegate(EntityType entity)
             {
-                // Throws if an entity's property value is null, because Equals is called on that
-                // value.
-                return Service.GetPropertyValue(entity, propertyName).Equals(value);
+                // An entity whose property value is null is skipped.
+                object propertyValue = Service.GetPropertyValue(entity, propertyName);
+                return propertyValue != null && propertyValue.Equals(value);
             });
         }
         /// <summary>
@@ -421,7 +421,8 @@ namespace Core.Model
         {
             return mainList.Find(delegate(EntityType entity)
             {
-                return Service.GetFieldValue(entity, field).Equals(key);
+                object fieldValue = Service.GetFieldValue(entity, field);
+                return fieldValue != null && fieldValue.Equals(key);
             });
         }
         /// <summary>
@@ -659,16 +660,18 @@ namespace Core.Model
                 result.mainList = mainList.FindAll(delegate(EntityType entity)
                 {
                     // Both Ara overloads return a new list with no parent or join field, so edits
-                    // to it are not tracked by this list. This overload throws when a property
-                    // value or the search value is null.
-                    return Service.GetPropertyValue(entity, propertyName).ToString() == value.ToString();
+                    // to it are not tracked by this list. An entity whose property value is null
+                    // is skipped; a null search value throws.
+                    object propertyValue = Service.GetPropertyValue(entity, propertyName);
+                    return propertyValue != null && propertyValue.ToString() == value.ToString();
                 });
             }
             else
             {
                 result.mainList = mainList.FindAll(delegate(EntityType entity)
                 {
-                    return Service.GetPropertyValue(entity, propertyName).ToString().Contains(value.ToString());
+                    object propertyValue = Service.GetPropertyValue(entity, propertyName);
+                    return propertyValue != null && propertyValue.ToString().Contains(value.ToString());
                 });
             }
             result.backupList = result.mainList;
