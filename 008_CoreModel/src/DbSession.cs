@@ -121,11 +121,17 @@ namespace Core.Model
             {
                 Service.SetFieldValue(item, "changeState", ChangeState.UnChanged);
             }
+            // The entities written here that still hold a caller's session let it go, so their next
+            // save or delete opens and commits its own session instead of queueing into this ended
+            // one. A session tagged 1000 (EntityTool.Update's own) is committed by each entity that
+            // holds it, and is kept.
             foreach (BaseEntity item in commitedEntitys)
             {
                 item.Setting().changeState = ChangeState.UnChanged;
                 item.Setting().degisenAlanlar.Clear();
                 item.Setting().degisenEntityAlanlar.Clear();
+                if (item.Setting().CurrentSession == this && !Equals(startedValue, 1000))
+                    item.Setting().CurrentSession = null;
             }
             // Closing ends the session; later queries go through RefreshDbSession to reopen it.
             Connection.Close();
