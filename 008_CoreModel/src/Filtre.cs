@@ -303,8 +303,13 @@ namespace Core.Model
             // Appends a counter so repeated fields get unique parameters: Ad, Ad again -> p Ad0,
             // pAd1.
             notParamaterString = FiltreKolunuAl(notParamaterString,0, parametreler);
-            // Null values emit Is Null / Is Not Null with no parameter.
-            if (!IsNull)
+            // The match-all marker "%" emits 1 = 1, as VeriyiKarsilastir matches every entity for
+            // it. Null values emit Is Null / Is Not Null with no parameter.
+            if (deger != null && deger.ToString() == "%")
+            {
+                sql += "1 = 1" + SqlOperatorType;
+            }
+            else if (!IsNull)
             {
                 sql += dalanAdi + SqlOperator + "@p" + notParamaterString + SqlOperatorType;
 
@@ -319,9 +324,13 @@ namespace Core.Model
 
             entity = null;
 
+            // The And chain is bracketed, so that it groups as VeriyiKarsilastir evaluates it:
+            // A Ve B Veya C is A And (B Or C).
             if (and != null)
             {
+                sql += "(";
                 and.GetWhereSql<EntityType>(ref sql, ref parametreler, mainAliasName);
+                sql += ")";
             }
             if (or != null)
             {
