@@ -307,7 +307,8 @@ namespace Core.Model
             foreach (string entityAlan in entity.Setting().degisenEntityAlanlar.Keys)
             {
                 FieldSettingAttribute fieldMap = tableSetting.FieldsTableMap[entityAlan];
-                long entityValue = entity.Setting().GetPropertyValue<BaseEntity>(fieldMap.Name).IdValue;
+                BaseEntity refEntity = entity.Setting().GetPropertyValue<BaseEntity>(fieldMap.Name);
+                long entityValue = refEntity != null ? refEntity.IdValue : 0;
                 if (entityValue > 0)
                 {
                     DbParameter param = Utility.Provider.DbProvider.CreateParameter();
@@ -1290,10 +1291,8 @@ namespace Core.Model
         {
             string donecek;
 
-            string sayiStr = sayi.ToString();
-
-            long lira = long.Parse(sayiStr.Substring(0, sayiStr.LastIndexOf(',')));
-            long kurus = long.Parse(sayiStr.Substring(sayiStr.IndexOf(',') + 1));
+            long lira = (long)Math.Truncate(sayi);
+            long kurus = (long)Math.Truncate((sayi - lira) * 100);
 
             string liraStr = YaziyaCevir(lira);
             string kurusStr = YaziyaCevir(kurus);
