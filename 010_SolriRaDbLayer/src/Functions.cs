@@ -14,8 +14,8 @@ namespace SolriRa.DbLayer
 
         /// <summary>
         /// Turns a text value into a SQL literal: "NULL" when the text holds nothing but spaces,
-        /// otherwise the text wrapped in single quotes. Embedded quotes are not doubled, so
-        /// "O'Neil" yields a broken literal.
+        /// otherwise the text wrapped in single quotes. Embedded quotes are doubled, so
+        /// "O'Neil" yields a valid literal.
         /// </summary>
         public static string SqlTextDuzenle(string strSql)
         {
@@ -38,7 +38,7 @@ namespace SolriRa.DbLayer
             if (bosmu == true)
                 return "NULL";
             else
-                return "'" + strSql + "'";
+                return "'" + strSql.Replace("'", "''") + "'";
         }
     }
 }
