@@ -2,6 +2,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using System;
+using System.Globalization;
 
 namespace SolriRa.DbLayer
 {
@@ -18,6 +19,7 @@ namespace SolriRa.DbLayer
         public static string RaporTipID;
 
         // Data Members
+        [ThreadStatic]
         public static SqlConnection connection;
         private List<string> Columns = new List<string>();
         private List<string> Values = new List<string>();
@@ -27,7 +29,8 @@ namespace SolriRa.DbLayer
 
         public myDB()
         {
-            connection = new SqlConnection("data source = '" + ServerName + "'; " +
+            if (connection == null || connection.State != ConnectionState.Open)
+                connection = new SqlConnection("data source = '" + ServerName + "'; " +
                           "initial catalog = '" + DatabaseName + "'; " +
                           "User ID = '" + UserName + "'; " +
                           "Password ='" + Password + "';");
@@ -71,7 +74,7 @@ namespace SolriRa.DbLayer
             {
                 Columns.Add(column);
                 if (!string.IsNullOrEmpty(value.ToString()))
-                    Values.Add(value.ToString());
+                    Values.Add(value ? "1" : "0");
                 else
                     Values.Add("null");
             }
@@ -83,7 +86,7 @@ namespace SolriRa.DbLayer
             {
                 Columns.Add(column);
                 if (!string.IsNullOrEmpty(value.ToString()))
-                    Values.Add(value.ToString());
+                    Values.Add(value.ToString(CultureInfo.InvariantCulture));
                 else
                     Values.Add("0.0");
             }
@@ -108,7 +111,7 @@ namespace SolriRa.DbLayer
             {
                 Columns.Add(column);
                 if (!string.IsNullOrEmpty(value.ToString()))
-                    Values.Add(value.ToString());
+                    Values.Add(value.ToString(CultureInfo.InvariantCulture));
                 else
                     Values.Add("null");
             }
@@ -120,7 +123,7 @@ namespace SolriRa.DbLayer
             {
                 Columns.Add(column);
                 if (!string.IsNullOrEmpty(value.ToString()))
-                    Values.Add(value.ToString());
+                    Values.Add(value.ToString(CultureInfo.InvariantCulture));
                 else
                     Values.Add("0.0");
             }
@@ -133,7 +136,7 @@ namespace SolriRa.DbLayer
 
             try
             {
-                sql = string.Format("Select DefterNo from GenelParametreler (NOLOCK) where ID = 1");
+                sql = string.Format("UPDATE GenelParametreler SET DefterNo = DefterNo + 1 OUTPUT deleted.DefterNo WHERE ID = 1");
 
                 DataTable dt = SelectTbl(sql);
 
@@ -141,10 +144,6 @@ namespace SolriRa.DbLayer
                 {
                     RaporDefterNo = Convert.ToInt64(dt.Rows[0][0].ToString());
                 }
-
-                Add("DefterNo", RaporDefterNo + 1);
-                Where("ID", 1);
-                Update("GenelParametreler");
             }
             catch (Exception ex )
             {                
@@ -479,6 +478,7 @@ namespace SolriRa.DbLayer
                         {
                             RollBack();
 
+                            Functions.conection.Close();
                             Functions.Sqller = null;
 
                             result = false;
@@ -489,8 +489,9 @@ namespace SolriRa.DbLayer
                     }
                 }
 
-                CommitTran();
+                result = CommitTran();
 
+                Functions.conection.Close();
                 Functions.Sqller = null;
                 Functions.conection = null;
 
@@ -652,6 +653,10 @@ namespace SolriRa.DbLayer
             {
                 return "";
             }
+            finally
+            {
+                connection.Close();
+            }
             return retVal;
         }
 
@@ -761,7 +766,7 @@ namespace SolriRa.DbLayer
             }
 
             // data seti kontrol et.
-            if (dsIsError != null && dsIsError.Tables[0].Rows.Count > 0)
+            if (dsIsError != null && dsIsError.Tables.Count > 0 && dsIsError.Tables[0].Rows.Count > 0)
             {
                 result = true;
             }
