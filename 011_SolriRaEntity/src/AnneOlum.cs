@@ -118,8 +118,8 @@ namespace SolriRa.Entity
             // Opsiyonel fakat gebelik sonlanmış ise bilgi verilmelidir.
             if (gebelikSonucuBilgileri != null)
             {
-                // Added only when the outcome object is present. The date is the only value read
-                // from it, so GebelikSonucu on that object has no effect on the output.
+                // Added only when the outcome object is present. The date and GebelikSonucu are
+                // read from it.
                 output += @"<!-- Gebelik Sonucu Bilgileri (Opsiyonel)--> 
                       <cda:component>
                       <cda:observation classCode='OBS' moodCode='EVN'>
@@ -130,7 +130,7 @@ namespace SolriRa.Entity
                       <cda:effectiveTime value='" + Core.Tools.ConvertDateTimeToString(gebelikSonucuBilgileri.GebelikSonlanmaTarihi, false) + @"' /> 
                       <!-- Gebelik Sonucu (Zorunlu)
                       --> 
-                      <cda:value xsi:type='CD' code='3' codeSystem='2.16.840.1.113883.3.129.1.2.40' codeSystemName='Gebelik Sonucu' codeSystemVersion='2.0' displayName='Kendiliğinden Düşük' /> 
+                      <cda:value xsi:type='CD' code='" + EscapeXml(gebelikSonucuBilgileri.GebelikSonucu.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.40' codeSystemName='Gebelik Sonucu' codeSystemVersion='2.0' displayName='" + EscapeXml(gebelikSonucuBilgileri.GebelikSonucu.Value) + @"' /> 
                       </cda:observation>
                       </cda:component>";
             }

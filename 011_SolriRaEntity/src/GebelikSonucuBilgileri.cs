@@ -3,7 +3,7 @@ using System;
 namespace SolriRa.Entity
 {
     /// <summary>
-    /// Pregnancy outcome; AnneOlum reads only the date from it.
+    /// Pregnancy outcome; AnneOlum writes its date and its GebelikSonucu code.
     /// </summary>
     public class GebelikSonucuBilgileri
     {
