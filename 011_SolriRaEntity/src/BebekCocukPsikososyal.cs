@@ -68,7 +68,7 @@ namespace SolriRa.Entity
                                   <cda:observation classCode='OBS' moodCode='EVN'>
                                   <cda:templateId root='2.16.840.1.113883.3.129.3.4.60' /> 
                                   <cda:code code='BEBEGIN/COCUGUN_BEYIN_GELISIMINI_ETKILEYEBILECEK_RISKLER' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Bebeğin/Çocuğun Beyin Gelişimini Etkileyebilecek Riskler' /> 
-                                  <cda:value xsi:type='CD' code='" + item.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.65' codeSystemName='Bebeğin/Çocuğun Beyin Gelişimini Etkileyebilecek Riskler' codeSystemVersion='2.0' displayName='" + item.Value + @"' /> 
+                                  <cda:value xsi:type='CD' code='" + EscapeXml(item.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.65' codeSystemName='Bebeğin/Çocuğun Beyin Gelişimini Etkileyebilecek Riskler' codeSystemVersion='2.0' displayName='" + EscapeXml(item.Value) + @"' /> 
                                   </cda:observation>
                                   </cda:component>";
                 }
@@ -93,7 +93,7 @@ namespace SolriRa.Entity
                               <cda:observation classCode='OBS' moodCode='EVN'>
                               <cda:templateId root='2.16.840.1.113883.3.129.3.4.61' /> 
                               <cda:code code='BEBEGIN/COCUGUN_PSIKOLOJIK_GELISIMINDEKI_RISKLERE_YONELIK_EGITIMLER' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Bebeğin/Çocuğun Psikolojik Gelişimindeki Risklere Yönelik Eğitimler' /> 
-                              <cda:value xsi:type='CD' code='" + item.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.66' codeSystemName='Bebeğin/Çocuğun Psikolojik Gelişimindeki Risklere Yönelik Eğitimler' codeSystemVersion='2.0' displayName='" + item.Value + @"' /> 
+                              <cda:value xsi:type='CD' code='" + EscapeXml(item.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.66' codeSystemName='Bebeğin/Çocuğun Psikolojik Gelişimindeki Risklere Yönelik Eğitimler' codeSystemVersion='2.0' displayName='" + EscapeXml(item.Value) + @"' /> 
                               </cda:observation>
                               </cda:component>";
                 }
@@ -114,7 +114,7 @@ namespace SolriRa.Entity
                               <cda:observation classCode='OBS' moodCode='EVN'>
                               <cda:templateId root='2.16.840.1.113883.3.129.3.4.62' /> 
                               <cda:code code='BEBEGIN/COCUGUN_RISK_FAKTORLERINE_YAPILAN_MUDAHALE' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Bebeğin/Çocuğun Risk Faktörlerine Yapılan Müdahale' /> 
-                              <cda:value xsi:type='CD' code='" + item.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.67' codeSystemName='Bebegin Cocugun Risk Faktorlerine Yapilan Mudahale' codeSystemVersion='2.0' displayName='" + item.Value + @"' /> 
+                              <cda:value xsi:type='CD' code='" + EscapeXml(item.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.67' codeSystemName='Bebegin Cocugun Risk Faktorlerine Yapilan Mudahale' codeSystemVersion='2.0' displayName='" + EscapeXml(item.Value) + @"' /> 
                               </cda:observation>
                               </cda:component>";
                 }
@@ -137,7 +137,7 @@ namespace SolriRa.Entity
                               <cda:observation classCode='OBS' moodCode='EVN'>
                               <cda:templateId root='2.16.840.1.113883.3.129.3.4.123' /> 
                               <cda:code code='EBEVEYNIN_PSIKOLOJIK_GELISIMI_DESTEKLEYICI_AKTIVITELERI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Ebeveynin Psikolojik Gelişimi Destekleyici Aktiviteleri' /> 
-                              <cda:value xsi:type='CD' code='" + item.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.68' codeSystemName='Ebeveyn Psikolojik Gelişimi Destekleyici Aktivite' codeSystemVersion='2.0' displayName='" + item.Value + @"' /> 
+                              <cda:value xsi:type='CD' code='" + EscapeXml(item.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.68' codeSystemName='Ebeveyn Psikolojik Gelişimi Destekleyici Aktivite' codeSystemVersion='2.0' displayName='" + EscapeXml(item.Value) + @"' /> 
                               </cda:observation>
                               </cda:component>";
                 }
@@ -154,7 +154,7 @@ namespace SolriRa.Entity
                         <cda:observation classCode='OBS' moodCode='EVN'>
                         <cda:templateId root='2.16.840.1.113883.3.129.3.4.151' /> 
                         <cda:code code='GELISIM_TABLOSU_BILGILERININ_SORGULANMASI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Gelişim Tablosu Bilgilerinin Sorgulanması' /> 
-                        <cda:value xsi:type='CD' code='" + this.GelisimTablosuBilgilerininSorgulanmasi.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.70' codeSystemName='Gelişim Tablosu Bilgilerinin Sorgulanması' codeSystemVersion='2.0' displayName='" + this.GelisimTablosuBilgilerininSorgulanmasi.Value + @"' /> 
+                        <cda:value xsi:type='CD' code='" + EscapeXml(this.GelisimTablosuBilgilerininSorgulanmasi.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.70' codeSystemName='Gelişim Tablosu Bilgilerinin Sorgulanması' codeSystemVersion='2.0' displayName='" + EscapeXml(this.GelisimTablosuBilgilerininSorgulanmasi.Value) + @"' /> 
                         </cda:observation>
                         </cda:component>";
             
@@ -174,7 +174,7 @@ namespace SolriRa.Entity
                               <cda:observation classCode='OBS' moodCode='EVN'>
                               <cda:templateId root='2.16.840.1.113883.3.129.3.4.64' /> 
                               <cda:code code='BEBEK/COCUKTA_SIK_IZLEME_ALINAN_RISK_ALTINDAKI_OLGUNUN_TAKIBI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Bebek/Çocukta Sık Izleme Alınan Risk Altındaki Olgunun Takibi' /> 
-                              <cda:value xsi:type='CD' code='" + item.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.69' codeSystemName='Bebek/Çocukta Sık Izleme Alınan Risk Altındaki Olgunun Takibi' codeSystemVersion='2.0' displayName='" + item.Value + @"' /> 
+                              <cda:value xsi:type='CD' code='" + EscapeXml(item.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.69' codeSystemName='Bebek/Çocukta Sık Izleme Alınan Risk Altındaki Olgunun Takibi' codeSystemVersion='2.0' displayName='" + EscapeXml(item.Value) + @"' /> 
                               </cda:observation>
                               </cda:component>";
                 }
@@ -191,5 +191,10 @@ namespace SolriRa.Entity
             return xml;
         }
         //ÇIKTI FONKSİYONU
+
+        private static string EscapeXml(object value)
+        {
+            return value == null ? null : System.Security.SecurityElement.Escape(value.ToString());
+        }
     }
 }
