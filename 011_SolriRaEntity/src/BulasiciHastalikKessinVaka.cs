@@ -110,18 +110,21 @@ namespace SolriRa.Entity
                       <cda:value xsi:type='CD' code='" + SecurityElement.Escape(this.BaskaBirVakaIleEpidemiyolojikBaglanti.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.42' codeSystemName='Başka Bir Vaka ile Epidemiyolojik Bağlantı' codeSystemVersion='2.0' displayName='" + SecurityElement.Escape(this.BaskaBirVakaIleEpidemiyolojikBaglanti.Value) + @"' /> 
                       </cda:observation>
                       </cda:component>";
-            // Only the first criterion is written even when several are supplied, and its
-            // displayName is the fixed text '.' instead of the item's Value.
+            // Each supplied criterion is written as its own observation, with the item's Value
+            // as its displayName.
             if (this.TaniKriterleriKessinVaka != null && this.TaniKriterleriKessinVaka.Count() > 0)
             {
+                foreach (CodeSystem tk in this.TaniKriterleriKessinVaka)
+                {
                 _xmlStr += @"<!--Tanı Kriterleri (Kesin Vaka) (Opsiyonel)-->
                 <cda:component>
                   <cda:observation classCode='OBS' moodCode='EVN'>
                     <cda:templateId root='2.16.840.1.113883.3.129.3.4.334' />
                     <cda:code code='TANI_KRITERLERI_(KESIN_VAKA)' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Tanı Kriterleri (Kesin Vaka)' />
-                    <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + SecurityElement.Escape(this.TaniKriterleriKessinVaka[0].Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.334' codeSystemName='Tanı Kriterleri (Kesin Vaka)' codeSystemVersion='2.0' displayName='.' />
+                    <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + SecurityElement.Escape(tk.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.334' codeSystemName='Tanı Kriterleri (Kesin Vaka)' codeSystemVersion='2.0' displayName='" + SecurityElement.Escape(tk.Value) + @"' />
                   </cda:observation>
                 </cda:component>";
+                }
             }
             // Travel is also marked mandatory yet omitted when null or empty; each trip writes its
             // date and history as one observation.
