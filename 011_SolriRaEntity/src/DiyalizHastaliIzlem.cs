@@ -85,7 +85,7 @@ namespace SolriRa.Entity
                           <cda:observation classCode='OBS' moodCode='EVN'>
                             <cda:templateId root='2.16.840.1.113883.3.129.3.4.427' /> 
                             <cda:code code='KULLANILAN_DIYALIZ_TEDAVISI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Kullanılan Diyaliz Tedavisi' /> 
-                            <cda:value xsi:type='CD' code='" + KullanilanDiyalizTedavisi.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.427' codeSystemName='Kullanılan Diyaliz Tedavisi' codeSystemVersion='2.0' displayName='" + KullanilanDiyalizTedavisi.Value + @"' /> 
+                            <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(KullanilanDiyalizTedavisi.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.427' codeSystemName='Kullanılan Diyaliz Tedavisi' codeSystemVersion='2.0' displayName='" + System.Security.SecurityElement.Escape(KullanilanDiyalizTedavisi.Value) + @"' /> 
                             </cda:observation>
                             </cda:component>";
             // Each optional single-valued field is emitted only when it is non-null. When it is
@@ -98,7 +98,7 @@ namespace SolriRa.Entity
                               <cda:observation classCode='OBS' moodCode='EVN'>
                               <cda:templateId root='2.16.840.1.113883.3.129.3.4.83' /> 
                               <cda:code code='DAMAR_ERISIM_YOLU' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Damar Erişim Yolu' /> 
-                              <cda:value xsi:type='CD' code='" + DamarErisimYolu.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.137' codeSystemName='Damar Erişim Yolu' codeSystemVersion='2.0' displayName='" + DamarErisimYolu.Value + @"' /> 
+                              <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(DamarErisimYolu.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.137' codeSystemName='Damar Erişim Yolu' codeSystemVersion='2.0' displayName='" + System.Security.SecurityElement.Escape(DamarErisimYolu.Value) + @"' /> 
                               </cda:observation>
                               </cda:component>";
             }
@@ -110,7 +110,7 @@ namespace SolriRa.Entity
                               <cda:observation classCode='OBS' moodCode='EVN'>
                               <cda:templateId root='2.16.840.1.113883.3.129.3.4.106' /> 
                               <cda:code code='DIYALIZOR_TIPI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Diyalizör Tipi' /> 
-                              <cda:value xsi:type='CD' code='" + DiyalizorTipi.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.150' codeSystemName='Diyalizör Tipi' codeSystemVersion='2.0' displayName='" + DiyalizorTipi.Value + @"' /> 
+                              <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(DiyalizorTipi.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.150' codeSystemName='Diyalizör Tipi' codeSystemVersion='2.0' displayName='" + System.Security.SecurityElement.Escape(DiyalizorTipi.Value) + @"' /> 
                               </cda:observation>
                               </cda:component>";
             }
@@ -122,7 +122,7 @@ namespace SolriRa.Entity
                           <cda:observation classCode='OBS' moodCode='EVN'>
                           <cda:templateId root='2.16.840.1.113883.3.129.3.4.295' /> 
                           <cda:code code='PERITONEAL_GECIRGENLIK' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Peritoneal Geçirgenlik' /> 
-                          <cda:value xsi:type='CD' code='" + PeritonealGecirgenlik.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.295' codeSystemName='Peritoneal Geçirgenlik' codeSystemVersion='2.0' displayName='" + PeritonealGecirgenlik.Value + @"' /> 
+                          <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(PeritonealGecirgenlik.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.295' codeSystemName='Peritoneal Geçirgenlik' codeSystemVersion='2.0' displayName='" + System.Security.SecurityElement.Escape(PeritonealGecirgenlik.Value) + @"' /> 
                           </cda:observation>
                           </cda:component>";
             }
@@ -134,7 +134,7 @@ namespace SolriRa.Entity
                           <cda:observation classCode='OBS' moodCode='EVN'>
                           <cda:templateId root='2.16.840.1.113883.3.129.3.4.105' /> 
                           <cda:code code='DIYALIZE_GIRME_SIKLIGI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Diyalize Girme Sıklığı' /> 
-                          <cda:value xsi:type='CD' code='" + DiyalizeGirmeSikligi.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.82' codeSystemName='Diyalize Girme Sıklığı' codeSystemVersion='2.0' displayName='" + DiyalizeGirmeSikligi.Value + @"' /> 
+                          <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(DiyalizeGirmeSikligi.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.82' codeSystemName='Diyalize Girme Sıklığı' codeSystemVersion='2.0' displayName='" + System.Security.SecurityElement.Escape(DiyalizeGirmeSikligi.Value) + @"' /> 
                           </cda:observation>
                           </cda:component>";
             }
@@ -159,7 +159,7 @@ namespace SolriRa.Entity
                           <cda:observation classCode='OBS' moodCode='EVN'>
                           <cda:templateId root='2.16.840.1.113883.3.129.3.4.138' /> 
                           <cda:code code='FOSFOR_BAGLAYICI_AJAN' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Fosfor Bağlayıcı Ajan' /> 
-                          <cda:value xsi:type='CD' code='" + fosforBaglayiciAjan.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.161' codeSystemName='Fosfor Bağlayıcı Ajan' codeSystemVersion='2.0' displayName='" + fosforBaglayiciAjan.Value + @"' /> 
+                          <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(fosforBaglayiciAjan.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.161' codeSystemName='Fosfor Bağlayıcı Ajan' codeSystemVersion='2.0' displayName='" + System.Security.SecurityElement.Escape(fosforBaglayiciAjan.Value) + @"' /> 
                           </cda:observation>
                           </cda:component>";
                 }
@@ -185,7 +185,7 @@ namespace SolriRa.Entity
                               <cda:observation classCode='OBS' moodCode='EVN'>
                               <cda:templateId root='2.16.840.1.113883.3.129.3.4.12' /> 
                               <cda:code code='AKTIF_VITAMIN_D_KULLANIMI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Aktif Vitamin D Kullanımı' /> 
-                              <cda:value xsi:type='CD' code='" + aktifVitaminDKullanimi.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.84' codeSystemName='Aktif Vitamin D Kullanımı' codeSystemVersion='2.0' displayName='" + aktifVitaminDKullanimi.Value + @"' /> 
+                              <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(aktifVitaminDKullanimi.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.84' codeSystemName='Aktif Vitamin D Kullanımı' codeSystemVersion='2.0' displayName='" + System.Security.SecurityElement.Escape(aktifVitaminDKullanimi.Value) + @"' /> 
                               </cda:observation>
                               </cda:component>";
                 }
@@ -210,7 +210,7 @@ namespace SolriRa.Entity
                               <cda:observation classCode='OBS' moodCode='EVN'>
                               <cda:templateId root='2.16.840.1.113883.3.129.3.4.18' /> 
                               <cda:code code='ANEMI_TEDAVISI_YONTEMI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Anemi Tedavisi Yöntemi' /> 
-                              <cda:value xsi:type='CD' code='" + anemiTedavisiYontemi.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.80' codeSystemName='Anemi Tedavisi Yöntemi' codeSystemVersion='2.0' displayName='" + anemiTedavisiYontemi.Value + @"' /> 
+                              <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(anemiTedavisiYontemi.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.80' codeSystemName='Anemi Tedavisi Yöntemi' codeSystemVersion='2.0' displayName='" + System.Security.SecurityElement.Escape(anemiTedavisiYontemi.Value) + @"' /> 
                               </cda:observation>
                               </cda:component>";
                 }
@@ -227,7 +227,7 @@ namespace SolriRa.Entity
                       <cda:observation classCode='OBS' moodCode='EVN'>
                       <cda:templateId root='2.16.840.1.113883.3.129.3.4.324' /> 
                       <cda:code code='SINEKALSET' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Sinekalset' /> 
-                      <cda:value xsi:type='CD' code='" + Sinekalest.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.324' codeSystemName='Sinekalset' codeSystemVersion='2.0' displayName='" + Sinekalest.Value + @"' /> 
+                      <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(Sinekalest.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.324' codeSystemName='Sinekalset' codeSystemVersion='2.0' displayName='" + System.Security.SecurityElement.Escape(Sinekalest.Value) + @"' /> 
                       </cda:observation>
                       </cda:component>";
             if (KanAkimHizi != null)
@@ -238,7 +238,7 @@ namespace SolriRa.Entity
                       <cda:observation classCode='OBS' moodCode='EVN'>
                       <cda:templateId root='2.16.840.1.113883.3.129.3.4.428' /> 
                       <cda:code code='KAN_AKIM_HIZI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Kan Akım Hızı' /> 
-                      <cda:value xsi:type='CD' code='" + KanAkimHizi.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.428' codeSystemName='Kan Akım Hızı' codeSystemVersion='2.0' displayName='" + KanAkimHizi.Value + @"' /> 
+                      <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(KanAkimHizi.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.428' codeSystemName='Kan Akım Hızı' codeSystemVersion='2.0' displayName='" + System.Security.SecurityElement.Escape(KanAkimHizi.Value) + @"' /> 
                       </cda:observation>
                       </cda:component>";
             }
@@ -250,7 +250,7 @@ namespace SolriRa.Entity
                       <cda:observation classCode='OBS' moodCode='EVN'>
                         <cda:templateId root='2.16.840.1.113883.3.129.3.4.429' /> 
                         <cda:code code='DIYALIZOR_ALANI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Diyalizör Alanı' /> 
-                        <cda:value xsi:type='CD' code='" + DiyalizorAlani.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.429' codeSystemName='Diyalizör Alanı' codeSystemVersion='2.0' displayName='" + DiyalizorAlani.Value + @"' /> 
+                        <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(DiyalizorAlani.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.429' codeSystemName='Diyalizör Alanı' codeSystemVersion='2.0' displayName='" + System.Security.SecurityElement.Escape(DiyalizorAlani.Value) + @"' /> 
                         </cda:observation>
                         </cda:component>";
             }
@@ -262,7 +262,7 @@ namespace SolriRa.Entity
                           <cda:observation classCode='OBS' moodCode='EVN'>
                           <cda:templateId root='2.16.840.1.113883.3.129.3.4.430' /> 
                           <cda:code code='PERITON_DIYALIZI_KATETER_TIPI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Periton Diyalizi Kateter Tipi' /> 
-                          <cda:value xsi:type='CD' code='" + PeritonDiyaliziKateterTipi.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.430' codeSystemName='Periton Diyalizi Kateter Tipi' codeSystemVersion='2.0' displayName='" + PeritonDiyaliziKateterTipi.Value + @"' /> 
+                          <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(PeritonDiyaliziKateterTipi.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.430' codeSystemName='Periton Diyalizi Kateter Tipi' codeSystemVersion='2.0' displayName='" + System.Security.SecurityElement.Escape(PeritonDiyaliziKateterTipi.Value) + @"' /> 
                           </cda:observation>
                           </cda:component>";
             }
@@ -274,7 +274,7 @@ namespace SolriRa.Entity
                           <cda:observation classCode='OBS' moodCode='EVN'>
                           <cda:templateId root='2.16.840.1.113883.3.129.3.4.431' /> 
                           <cda:code code='PERITON_DIYALIZ_KATETER_YERLESTIRME_YONTEMI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Periton Diyaliz Kateter Yerleştirme Yöntemi' /> 
-                          <cda:value xsi:type='CD' code='" + PeritonDiyaliziKateterYerlestirmeYontemi.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.431' codeSystemName='Periton Diyaliz Kateter Yerleştirme Yöntemi' codeSystemVersion='2.0' displayName='" + PeritonDiyaliziKateterYerlestirmeYontemi.Value + @"' /> 
+                          <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(PeritonDiyaliziKateterYerlestirmeYontemi.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.431' codeSystemName='Periton Diyaliz Kateter Yerleştirme Yöntemi' codeSystemVersion='2.0' displayName='" + System.Security.SecurityElement.Escape(PeritonDiyaliziKateterYerlestirmeYontemi.Value) + @"' /> 
                           </cda:observation>
                           </cda:component>";
             }
@@ -286,7 +286,7 @@ namespace SolriRa.Entity
                           <cda:observation classCode='OBS' moodCode='EVN'>
                             <cda:templateId root='2.16.840.1.113883.3.129.3.4.432' /> 
                             <cda:code code='PERITON_DIYALIZ_TUNEL_YONU' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Periton Diyaliz Tünel Yönü' /> 
-                            <cda:value xsi:type='CD' code='" + PeritonDiyalizTunelYolu.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.432' codeSystemName='Periton Diyaliz Tünel Yönü' codeSystemVersion='2.0' displayName='" + PeritonDiyalizTunelYolu.Value + @"' /> 
+                            <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(PeritonDiyalizTunelYolu.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.432' codeSystemName='Periton Diyaliz Tünel Yönü' codeSystemVersion='2.0' displayName='" + System.Security.SecurityElement.Escape(PeritonDiyalizTunelYolu.Value) + @"' /> 
                             </cda:observation>
                             </cda:component>";
             }
@@ -300,7 +300,7 @@ namespace SolriRa.Entity
                               <cda:observation classCode='OBS' moodCode='EVN'>
                               <cda:templateId root='2.16.840.1.113883.3.129.3.4.433' /> 
                               <cda:code code='PERITON_DIYALIZI_KACINCI_KATETER' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Periton Diyalizi Kaçıncı Kateter' /> 
-                              <cda:value xsi:type='INT' value='" + PeritonDiyalizKacinciKateter + @"' /> 
+                              <cda:value xsi:type='INT' value='" + System.Security.SecurityElement.Escape(PeritonDiyalizKacinciKateter) + @"' /> 
                               </cda:observation>
                               </cda:component>";
             }
@@ -322,7 +322,7 @@ namespace SolriRa.Entity
                               <cda:observation classCode='OBS' moodCode='EVN'>
                               <cda:templateId root='2.16.840.1.113883.3.129.3.4.434' /> 
                               <cda:code code='PERITON_DIYALIZI_KOMPLIKASYON' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Periton Diyalizi Komplikasyon' /> 
-                              <cda:value xsi:type='CD' code='" + peritonDiyalizKomplikasyon.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.434' codeSystemName='Periton Diyalizi Komplikasyon' codeSystemVersion='2.0' displayName='" + peritonDiyalizKomplikasyon.Value + @"' /> 
+                              <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(peritonDiyalizKomplikasyon.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.434' codeSystemName='Periton Diyalizi Komplikasyon' codeSystemVersion='2.0' displayName='" + System.Security.SecurityElement.Escape(peritonDiyalizKomplikasyon.Value) + @"' /> 
                               </cda:observation>
                               </cda:component>";
                 }
@@ -341,7 +341,7 @@ namespace SolriRa.Entity
                           <cda:observation classCode='OBS' moodCode='EVN'>
                           <cda:templateId root='2.16.840.1.113883.3.129.3.4.435' /> 
                           <cda:code code='SEANS_SURESI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Seans Süresi' /> 
-                          <cda:value xsi:type='INT' value='" + SeansSuresi + @"' /> 
+                          <cda:value xsi:type='INT' value='" + System.Security.SecurityElement.Escape(SeansSuresi) + @"' /> 
                           </cda:observation>
                           </cda:component>";
             }
@@ -356,7 +356,7 @@ namespace SolriRa.Entity
                               <cda:observation classCode='OBS' moodCode='EVN'>
                               <cda:templateId root='2.16.840.1.113883.3.129.3.4.345' /> 
                               <cda:code code='TEDAVININ_SEYRI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Tedavinin Seyri' /> 
-                              <cda:value xsi:type='CD' code='" + TedaviSeyri.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.83' codeSystemName='Tedavinin Seyri' codeSystemVersion='2.0' displayName='" + TedaviSeyri.Value + @"' /> 
+                              <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(TedaviSeyri.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.83' codeSystemName='Tedavinin Seyri' codeSystemVersion='2.0' displayName='" + System.Security.SecurityElement.Escape(TedaviSeyri.Value) + @"' /> 
                               </cda:observation>
                               </cda:component>
 
@@ -366,7 +366,7 @@ namespace SolriRa.Entity
                               <cda:observation classCode='OBS' moodCode='EVN'>
                               <cda:templateId root='2.16.840.1.113883.3.129.3.4.436' /> 
                               <cda:code code='ANTIHIPERTANSIF_ILAC_KULLANIM_DURUMU' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Antihipertansif İlaç Kullanım Durumu' /> 
-                              <cda:value xsi:type='CD' code='" + AntihipertansifIlacKullanimDurumu.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.436' codeSystemName='Antihipertansif İlaç Kullanım Durumu' codeSystemVersion='2.0' displayName='" + AntihipertansifIlacKullanimDurumu.Value + @"' /> 
+                              <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(AntihipertansifIlacKullanimDurumu.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.436' codeSystemName='Antihipertansif İlaç Kullanım Durumu' codeSystemVersion='2.0' displayName='" + System.Security.SecurityElement.Escape(AntihipertansifIlacKullanimDurumu.Value) + @"' /> 
                               </cda:observation>
                               </cda:component>";
             // The weight cluster is written only when at least one reading exists. Each reading
@@ -391,14 +391,14 @@ namespace SolriRa.Entity
                                   <cda:code code='AGIRLIK_BILGILERI' codeSystem='2.16.840.1.113883.3.129.2.2.3' codeSystemName='Veri Kısmı' codeSystemVersion='2.0' displayName='Ağırlık Bilgileri' /> 
                                   <!-- Ağırlık (Zorunlu)
                                   --> 
-                                  <cda:value xsi:type='PQ' value='" + item.Agirlik + @"' unit='g' /> 
+                                  <cda:value xsi:type='PQ' value='" + System.Security.SecurityElement.Escape(item.Agirlik) + @"' unit='g' /> 
                                   <!-- Ağırlık Ölçüm Zamanı (Zorunlu)
                                   --> 
                                   <cda:entryRelationship typeCode='COMP'>
                                   <cda:observation classCode='OBS' moodCode='EVN'>
                                   <cda:templateId root='2.16.840.1.113883.3.129.3.4.440' /> 
                                   <cda:code code='AGIRLIK_OLCUM_ZAMANI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Ağırlık Ölçüm Zamanı' /> 
-                                  <cda:value xsi:type='CD' code='" + item.AgirlikOlcumZamani.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.440' codeSystemName='Ağırlık Ölçüm Zamanı' codeSystemVersion='2.0' displayName='" + item.AgirlikOlcumZamani.Value + @"' /> 
+                                  <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(item.AgirlikOlcumZamani.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.440' codeSystemName='Ağırlık Ölçüm Zamanı' codeSystemVersion='2.0' displayName='" + System.Security.SecurityElement.Escape(item.AgirlikOlcumZamani.Value) + @"' /> 
                                   </cda:observation>
                                   </cda:entryRelationship>
                                   </cda:observation>
