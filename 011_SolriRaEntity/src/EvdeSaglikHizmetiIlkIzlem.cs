@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Security;
 using System.Windows.Forms;
 
 namespace SolriRa.Entity
@@ -114,7 +115,7 @@ namespace SolriRa.Entity
                                 <cda:code code='EVDE_SAGLIK_HIZMETINE_ESAS_HASTALIK_GRUBU' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Evde Sağlık Hizmetine Esas Hastalık Grubu' />
                                 <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='{0}' codeSystem='2.16.840.1.113883.6.3' codeSystemName='ICD-10' codeSystemVersion='2.0' displayName='{1}' />
                               </cda:observation>
-                            </cda:component>", this.EvdeSaglikHizmetineEsasHastalikGrubu.Code, this.EvdeSaglikHizmetineEsasHastalikGrubu.Value);
+                            </cda:component>", Xa(this.EvdeSaglikHizmetineEsasHastalikGrubu.Code), Xa(this.EvdeSaglikHizmetineEsasHastalikGrubu.Value));
 
             // From here each required single-value item adds one component/observation pair inside
             // the organizer opened above. A null property throws on .Code.
@@ -127,7 +128,7 @@ namespace SolriRa.Entity
                           <cda:code code='BASVURU_TURU' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Başvuru Türü' /> 
                           <cda:value xsi:type='CD' code='{0}' codeSystem='2.16.840.1.113883.3.129.1.2.127' codeSystemName='Başvuru Türü' codeSystemVersion='2.0' displayName='{1}' /> 
                           </cda:observation>
-                          </cda:component>", this.BasvuruTuru.Code, this.BasvuruTuru.Value);
+                          </cda:component>", Xa(this.BasvuruTuru.Code), Xa(this.BasvuruTuru.Value));
 
             // Care and support need is required and is written as one observation.
             _outxml +=
@@ -139,7 +140,7 @@ namespace SolriRa.Entity
                       <cda:code code='BAKIM_VE_DESTEK_IHTIYACI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Bakım ve Destek İhtiyacı' /> 
                       <cda:value xsi:type='CD' code='{0}' codeSystem='2.16.840.1.113883.3.129.1.2.124' codeSystemName='Bakım ve Destek İhtiyacı' codeSystemVersion='2.0' displayName='{1}' /> 
                       </cda:observation>
-                      </cda:component>", this.BakimVeDestekIhtiyaci.Code, this.BakimVeDestekIhtiyaci.Value);
+                      </cda:component>", Xa(this.BakimVeDestekIhtiyaci.Code), Xa(this.BakimVeDestekIhtiyaci.Value));
 
             // Pain is required and is written as one observation.
             _outxml +=
@@ -151,7 +152,7 @@ namespace SolriRa.Entity
                       <cda:code code='AGRI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Ağrı' /> 
                       <cda:value xsi:type='CD' code='{0}' codeSystem='2.16.840.1.113883.3.129.1.2.102' codeSystemName='Ağrı' codeSystemVersion='2.0' displayName='{1}' /> 
                       </cda:observation>
-                      </cda:component>", this.Agri.Code, this.Agri.Value);
+                      </cda:component>", Xa(this.Agri.Code), Xa(this.Agri.Value));
 
             // Pressure-sore assessment is required. The property name differs in spelling from the
             // XML code it fills.
@@ -164,7 +165,7 @@ namespace SolriRa.Entity
                       <cda:code code='BASI_DEGERLENDIRMESI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Bası Değerlendirmesi' /> 
                       <cda:value xsi:type='CD' code='{0}' codeSystem='2.16.840.1.113883.3.129.1.2.125' codeSystemName='Bası Değerlendirmesi' codeSystemVersion='2.0' displayName='{1}' /> 
                       </cda:observation>
-                      </cda:component>", this.BasiDegerlendirilmesi.Code, this.BasiDegerlendirilmesi.Value);
+                      </cda:component>", Xa(this.BasiDegerlendirilmesi.Code), Xa(this.BasiDegerlendirilmesi.Value));
 
             // Bed dependency is required and is written as one observation.
             _outxml +=
@@ -176,7 +177,7 @@ namespace SolriRa.Entity
                       <cda:code code='YATAGA_BAGIMLILIK' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Yatağa Bağımlılık' /> 
                       <cda:value xsi:type='CD' code='{0}' codeSystem='2.16.840.1.113883.3.129.1.2.386' codeSystemName='Yatağa Bağımlılık' codeSystemVersion='2.0' displayName='{1}' /> 
                       </cda:observation>
-                      </cda:component>", this.YatagaBagimlilik.Code, this.YatagaBagimlilik.Value);
+                      </cda:component>", Xa(this.YatagaBagimlilik.Code), Xa(this.YatagaBagimlilik.Value));
 
             // Opens a nested organizer for the aids used. It is written whether or not the list
             // has items, so a null or empty list still gives a required group holding only
@@ -204,7 +205,7 @@ namespace SolriRa.Entity
                           <cda:code code='KULLANDIGI_YARDIMCI_ARACLAR' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Kullandığı Yardımcı Araçlar' /> 
                           <cda:value xsi:type='CD' code='{0}' codeSystem='2.16.840.1.113883.3.129.1.2.244' codeSystemName='Kullandığı Yardımcı Araçlar' codeSystemVersion='2.0' displayName='{1}' /> 
                           </cda:observation>
-                          </cda:component>", KullandigiYardimciArac.Code, KullandigiYardimciArac.Value);
+                          </cda:component>", Xa(KullandigiYardimciArac.Code), Xa(KullandigiYardimciArac.Value));
                 }
             }
 
@@ -239,7 +240,7 @@ namespace SolriRa.Entity
                           <cda:code code='PSIKOLOJIK_DURUM_DEGERLENDIRMESI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Psikolojik Durum Değerlendirmesi' /> 
                           <cda:value xsi:type='CD' code='{0}' codeSystem='2.16.840.1.113883.3.129.1.2.302' codeSystemName='Psikolojik Durum Değerlendirmesi' codeSystemVersion='2.0' displayName='{1}' /> 
                           </cda:observation>
-                          </cda:component>", PsikolojikDurumDegerlendirilmesi.Code, PsikolojikDurumDegerlendirilmesi.Value);
+                          </cda:component>", Xa(PsikolojikDurumDegerlendirilmesi.Code), Xa(PsikolojikDurumDegerlendirilmesi.Value));
                 }
             }
 
@@ -274,7 +275,7 @@ namespace SolriRa.Entity
                              <cda:code code='VERILEN_EGITIMLER' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Verilen Eğitimler' /> 
                              <cda:value xsi:type='CD' code='{0}' codeSystem='2.16.840.1.113883.3.129.1.2.376' codeSystemName='Verilen Eğitimler' codeSystemVersion='2.0' displayName='{1}' /> 
                              </cda:observation>
-                             </cda:component>", VerilenEgitim.Code, VerilenEgitim.Value);
+                             </cda:component>", Xa(VerilenEgitim.Code), Xa(VerilenEgitim.Value));
                 }
 
                 // Closes the training organizer. This must stay inside the if, or an empty list
@@ -295,7 +296,7 @@ namespace SolriRa.Entity
                       <cda:code code='AYDINLATMA' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Aydınlatma' /> 
                       <cda:value xsi:type='CD' code='{0}' codeSystem='2.16.840.1.113883.3.129.1.2.119' codeSystemName='Aydınlatma' codeSystemVersion='2.0' displayName='{1}' /> 
                       </cda:observation>
-                      </cda:component>", this.Aydinlatma.Code, this.Aydinlatma.Value);
+                      </cda:component>", Xa(this.Aydinlatma.Code), Xa(this.Aydinlatma.Value));
 
             _outxml +=
             string.Format(@" <!-- Beslenme (Zorunlu)
@@ -306,7 +307,7 @@ namespace SolriRa.Entity
                       <cda:code code='BESLENME' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Beslenme' /> 
                       <cda:value xsi:type='CD' code='{0}' codeSystem='2.16.840.1.113883.3.129.1.2.131' codeSystemName='Beslenme' codeSystemVersion='2.0' displayName='{1}' /> 
                       </cda:observation>
-                      </cda:component>", this.Beslenme.Code, this.Beslenme.Value);
+                      </cda:component>", Xa(this.Beslenme.Code), Xa(this.Beslenme.Value));
 
             _outxml +=
             string.Format(@"<!-- Ev Hijyeni (Zorunlu)
@@ -317,7 +318,7 @@ namespace SolriRa.Entity
                           <cda:code code='EV_HIJYENI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Ev Hijyeni' /> 
                           <cda:value xsi:type='CD' code='{0}' codeSystem='2.16.840.1.113883.3.129.1.2.157' codeSystemName='Ev Hijyeni' codeSystemVersion='2.0' displayName='{1}' /> 
                           </cda:observation>
-                          </cda:component>", this.EvHijyeni.Code, this.EvHijyeni.Value);
+                          </cda:component>", Xa(this.EvHijyeni.Code), Xa(this.EvHijyeni.Value));
 
             _outxml +=
             string.Format(@" <!-- Güvenlik (Zorunlu)
@@ -328,7 +329,7 @@ namespace SolriRa.Entity
                       <cda:code code='GUVENLIK' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Güvenlik' /> 
                       <cda:value xsi:type='CD' code='{0}' codeSystem='2.16.840.1.113883.3.129.1.2.173' codeSystemName='Güvenlik' codeSystemVersion='2.0' displayName='{1}' /> 
                       </cda:observation>
-                      </cda:component>", this.Guvenlik.Code, this.Guvenlik.Value);
+                      </cda:component>", Xa(this.Guvenlik.Code), Xa(this.Guvenlik.Value));
 
             _outxml +=
             string.Format(@"<!-- Isınma (Zorunlu)
@@ -339,7 +340,7 @@ namespace SolriRa.Entity
                           <cda:code code='ISINMA' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Isınma' /> 
                           <cda:value xsi:type='CD' code='{0}' codeSystem='2.16.840.1.113883.3.129.1.2.203' codeSystemName='Isınma' codeSystemVersion='2.0' displayName='{1}' /> 
                           </cda:observation>
-                          </cda:component>", this.Isinma.Code, this.Isinma.Value);
+                          </cda:component>", Xa(this.Isinma.Code), Xa(this.Isinma.Value));
 
             _outxml +=
             string.Format(@"<!-- Kişisel Bakım (Zorunlu)
@@ -350,7 +351,7 @@ namespace SolriRa.Entity
                       <cda:code code='KISISEL_BAKIM' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Kişisel Bakım' /> 
                       <cda:value xsi:type='CD' code='{0}' codeSystem='2.16.840.1.113883.3.129.1.2.232' codeSystemName='Kişisel Bakım' codeSystemVersion='2.0' displayName='{1}' /> 
                       </cda:observation>
-                      </cda:component>", this.KisiselBakim.Code, this.KisiselBakim.Value);
+                      </cda:component>", Xa(this.KisiselBakim.Code), Xa(this.KisiselBakim.Value));
 
             _outxml +=
             string.Format(@"<!-- Kişisel Hijyen (Zorunlu)
@@ -361,7 +362,7 @@ namespace SolriRa.Entity
                       <cda:code code='KISISEL_HIJYEN' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Kişisel Hijyen' /> 
                       <cda:value xsi:type='CD' code='{0}' codeSystem='2.16.840.1.113883.3.129.1.2.233' codeSystemName='Kişisel Hijyen' codeSystemVersion='2.0' displayName='{1}' /> 
                       </cda:observation>
-                      </cda:component>", this.KisiselHijyen.Code, this.KisiselHijyen.Value);
+                      </cda:component>", Xa(this.KisiselHijyen.Code), Xa(this.KisiselHijyen.Value));
 
             // Housing type is the last required item. The two optional items follow it.
             _outxml +=
@@ -372,7 +373,7 @@ namespace SolriRa.Entity
                       <cda:code code='KONUT_TIPI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Konut Tipi' /> 
                       <cda:value xsi:type='CD' code='{0}' codeSystem='2.16.840.1.113883.3.129.1.2.241' codeSystemName='Konut Tipi' codeSystemVersion='2.0' displayName='{1}' /> 
                       </cda:observation>
-                      </cda:component>", this.KonutTipi.Code, this.KonutTipi.Value);
+                      </cda:component>", Xa(this.KonutTipi.Code), Xa(this.KonutTipi.Value));
 
             // An optional single item, written only when non-null. It has no empty check because
             // it is one object, not a list.
@@ -387,7 +388,7 @@ namespace SolriRa.Entity
                           <cda:code code='KULLANILAN_HELA_TIPI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Kullanılan Hela Tipi' /> 
                           <cda:value xsi:type='CD' code='{0}' codeSystem='2.16.840.1.113883.3.129.1.2.248' codeSystemName='Kullanılan Hela Tipi' codeSystemVersion='2.0' displayName='{1}' /> 
                           </cda:observation>
-                          </cda:component>", this.KullanilanHelaTipi.Code, this.KullanilanHelaTipi.Value);
+                          </cda:component>", Xa(this.KullanilanHelaTipi.Code), Xa(this.KullanilanHelaTipi.Value));
             }
 
             // Also optional and skipped when null. It sits after the toilet type, so when both are
@@ -403,7 +404,7 @@ namespace SolriRa.Entity
                           <cda:code code='BIR_SONRAKI_HIZMET_IHTIYACI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Bir Sonraki Hizmet İhtiyacı' /> 
                           <cda:value xsi:type='CD' code='{0}' codeSystem='2.16.840.1.113883.3.129.1.2.133' codeSystemName='Bir Sonraki Hizmet İhtiyacı' codeSystemVersion='2.0' displayName='{1}' /> 
                           </cda:observation>
-                          </cda:component>", this.BirSonrakiHizmetIhtiyaci.Code, this.BirSonrakiHizmetIhtiyaci.Value);
+                          </cda:component>", Xa(this.BirSonrakiHizmetIhtiyaci.Code), Xa(this.BirSonrakiHizmetIhtiyaci.Value));
             }
 
             // Closes the four elements the opening fragment left open, innermost first: organizer,
@@ -416,6 +417,11 @@ namespace SolriRa.Entity
                       </cda:component>");
 
             return _outxml;
+        }
+
+        private static string Xa(object v)
+        {
+            return SecurityElement.Escape(string.Format("{0}", v));
         }
 
     }
