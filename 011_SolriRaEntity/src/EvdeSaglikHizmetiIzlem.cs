@@ -49,9 +49,9 @@ namespace SolriRa.Entity
                           "\r\n" +
                           "                          <cda:code code='AGRI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Ağrı' /> " +
                           "\r\n" +
-                          "                          <cda:value xsi:type='CD' code='" + Agri.Code +
+                          "                          <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(Convert.ToString(Agri.Code)) +
                           "' codeSystem='2.16.840.1.113883.3.129.1.2.102' codeSystemName='Ağrı' codeSystemVersion='2.0' displayName='" +
-                          Agri.Value + "' /> " + "\r\n" +
+                          System.Security.SecurityElement.Escape(Convert.ToString(Agri.Value)) + "' /> " + "\r\n" +
                           "                          </cda:observation>" + "\r\n" +
                           "                          </cda:component>" + "\r\n" +
                           "\r\n" +
@@ -63,9 +63,9 @@ namespace SolriRa.Entity
                           "\r\n" +
                           "                          <cda:code code='BASI_DEGERLENDIRMESI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Bası Değerlendirmesi' /> " +
                           "\r\n" +
-                          "                          <cda:value xsi:type='CD' code='" + BasiDegerlendirmesi.Code +
+                          "                          <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(Convert.ToString(BasiDegerlendirmesi.Code)) +
                           "' codeSystem='2.16.840.1.113883.3.129.1.2.125' codeSystemName='Bası Değerlendirmesi' codeSystemVersion='2.0' displayName='" +
-                          BasiDegerlendirmesi.Value + "' /> " + "\r\n" +
+                          System.Security.SecurityElement.Escape(Convert.ToString(BasiDegerlendirmesi.Value)) + "' /> " + "\r\n" +
                           "                          </cda:observation>" + "\r\n" +
                           "                          </cda:component>";
 
@@ -78,9 +78,9 @@ namespace SolriRa.Entity
                         "                          <cda:observation classCode='OBS' moodCode='EVN'>" + "\r\n" +
                         "                          <cda:templateId root='2.16.840.1.113883.3.129.3.4.68' /> " + "\r\n" +
                         "                          <cda:code code='BESLENME' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Beslenme' /> " +
-                        "\r\n" + "                          <cda:value xsi:type='CD' code='" + Beslenme.Code +
+                        "\r\n" + "                          <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(Convert.ToString(Beslenme.Code)) +
                         "' codeSystem='2.16.840.1.113883.3.129.1.2.131' codeSystemName='Beslenme' codeSystemVersion='2.0' displayName='" +
-                        Beslenme.Value + "' /> " + "\r\n" +
+                        System.Security.SecurityElement.Escape(Convert.ToString(Beslenme.Value)) + "' /> " + "\r\n" +
                         "                          </cda:observation>" + "\r\n" +
                         "                          </cda:component>";
             }
@@ -94,9 +94,9 @@ namespace SolriRa.Entity
                     "                          <cda:templateId root='2.16.840.1.113883.3.129.3.4.302' /> " + "\r\n" +
                     "                          <cda:code code='PSIKOLOJIK_DURUM_DEGERLENDIRMESI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Psikolojik Durum Değerlendirmesi' /> " +
                         "\r\n" +
-                        "                          <cda:value xsi:type='CD' code='" + PsikolojkDurumDegerlendirme.Code +
+                        "                          <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(Convert.ToString(PsikolojkDurumDegerlendirme.Code)) +
                         "' codeSystem='2.16.840.1.113883.3.129.1.2.302' codeSystemName='Psikolojik Durum Değerlendirmesi' codeSystemVersion='2.0' displayName='" +
-                        PsikolojkDurumDegerlendirme.Value + "' /> " + "\r\n" +
+                        System.Security.SecurityElement.Escape(Convert.ToString(PsikolojkDurumDegerlendirme.Value)) + "' /> " + "\r\n" +
                         "                          </cda:observation>" + "\r\n" +
                         "                          </cda:component>";
             }
@@ -123,9 +123,9 @@ namespace SolriRa.Entity
                             "                          <cda:templateId root='2.16.840.1.113883.3.129.3.4.376' /> " +
                             "\r\n" +
                             "                          <cda:code code='VERILEN_EGITIMLER' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Verilen Eğitimler' /> " +
-                            "\r\n" + "                          <cda:value xsi:type='CD' code='" + item.Code +
+                            "\r\n" + "                          <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(Convert.ToString(item.Code)) +
                             "' codeSystem='2.16.840.1.113883.3.129.1.2.376' codeSystemName='Verilen Eğitimler' codeSystemVersion='2.0' displayName='" +
-                            item.Value + "' /> " + "\r\n" +
+                            System.Security.SecurityElement.Escape(Convert.ToString(item.Value)) + "' /> " + "\r\n" +
                             "                          </cda:observation>" + "\r\n" +
                             "                          </cda:component>";
                 }
@@ -158,9 +158,9 @@ namespace SolriRa.Entity
                         "                              <cda:templateId root='2.16.840.1.113883.3.129.3.4.70' /> " +
                         "\r\n" +
                         "                              <cda:code code='BIR_SONRAKI_HIZMET_IHTIYACI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Bir Sonraki Hizmet İhtiyacı' /> " +
-                        "\r\n" + "                              <cda:value xsi:type='CD' code='" + item.Code +
+                        "\r\n" + "                              <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(Convert.ToString(item.Code)) +
                         "' codeSystem='2.16.840.1.113883.3.129.1.2.133' codeSystemName='Bir Sonraki Hizmet İhtiyacı' codeSystemVersion='2.0' displayName='" +
-                        item.Value + "' /> " + "\r\n" +
+                        System.Security.SecurityElement.Escape(Convert.ToString(item.Value)) + "' /> " + "\r\n" +
                         "                              </cda:observation>" + "\r\n" +
                         "                              </cda:component>";
                 }
@@ -193,9 +193,9 @@ namespace SolriRa.Entity
                         "                          <cda:templateId root='2.16.840.1.113883.3.129.3.4.135' /> " +
                         "\r\n" +
                         "                          <cda:code code='EVDE_SAGLIK_HIZMETLERI_HASTA_NAKLI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Evde Sağlık Hizmetleri Hasta Nakli' /> " +
-                        "\r\n" + "                          <cda:value xsi:type='CD' code='" + item.Code +
+                        "\r\n" + "                          <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(Convert.ToString(item.Code)) +
                         "' codeSystem='2.16.840.1.113883.3.129.1.2.160' codeSystemName='Evde Sağlık Hizmetleri Hasta Nakli' codeSystemVersion='2.0' displayName='" +
-                        item.Value + "' /> " + "\r\n" +
+                        System.Security.SecurityElement.Escape(Convert.ToString(item.Value)) + "' /> " + "\r\n" +
                         "                          </cda:observation>" + "\r\n" +
                         "                          </cda:component>";
                 }
@@ -219,9 +219,9 @@ namespace SolriRa.Entity
                         "                          <cda:code code='EVDE_SAGLIK_HIZMETININ_SONLANDIRILMASI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Evde Sağlık Hizmetinin Sonlandırılması' /> " +
                         "\r\n" +
                         "                          <cda:value xsi:type='CD' code='" +
-                        EvdeSaglikHizmetininSonlandirilmasi.Code +
+                        System.Security.SecurityElement.Escape(Convert.ToString(EvdeSaglikHizmetininSonlandirilmasi.Code)) +
                         "' codeSystem='2.16.840.1.113883.3.129.1.2.159' codeSystemName='Evde Sağlık Hizmetinin Sonlandırılması' codeSystemVersion='2.0' displayName='" +
-                        EvdeSaglikHizmetininSonlandirilmasi.Value + "' /> " + "\r\n" +
+                        System.Security.SecurityElement.Escape(Convert.ToString(EvdeSaglikHizmetininSonlandirilmasi.Value)) + "' /> " + "\r\n" +
                         "                          </cda:observation>" + "\r\n" +
                         "                          </cda:component>";
             }
@@ -236,9 +236,9 @@ namespace SolriRa.Entity
                         "                          <cda:observation classCode='OBS' moodCode='EVN'>" + "\r\n" +
                         "                          <cda:templateId root='2.16.840.1.113883.3.129.3.4.437' /> " + "\r\n" +
                         "                          <cda:code code='HIZMET_ALINACAK_IL' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Hizmet Alınacak İl' /> " +
-                        "\r\n" + "                          <cda:value xsi:type='CD' code='" + HizmetAlinacakIl.Code +
+                        "\r\n" + "                          <cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(Convert.ToString(HizmetAlinacakIl.Code)) +
                         "' codeSystem='2.16.840.1.113883.3.129.1.2.437' codeSystemName='İller' codeSystemVersion='2.0' displayName='" +
-                        HizmetAlinacakIl.Value + "' /> " + "\r\n" +
+                        System.Security.SecurityElement.Escape(Convert.ToString(HizmetAlinacakIl.Value)) + "' /> " + "\r\n" +
                         "                          </cda:observation>" + "\r\n" +
                         "                          </cda:component>";
             }
