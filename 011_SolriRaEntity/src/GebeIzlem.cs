@@ -175,7 +175,7 @@ namespace SolriRa.Entity
           <cda:observation classCode='OBS' moodCode='EVN'>
             <cda:templateId root='2.16.840.1.113883.3.129.3.4.82' />
             <cda:code code='D_VITAMINI_LOJISTIGI_VE_DESTEGI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='D Vitamini Lojistiği ve Desteği' />
-            <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + DVitaminLojistigiveDestegi.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.136' codeSystemName='D Vitamini Lojistiği ve Desteği' codeSystemVersion='2.0' displayName='Başlanmadı' />
+            <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + DVitaminLojistigiveDestegi.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.136' codeSystemName='D Vitamini Lojistiği ve Desteği' codeSystemVersion='2.0' displayName='.' />
           </cda:observation>
         </cda:component>";
 
