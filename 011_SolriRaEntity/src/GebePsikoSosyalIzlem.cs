@@ -20,8 +20,8 @@ namespace SolriRa.Entity
         public CodeSystem[] GebeSikIzlemeAlinanRiskAltindakiOlgununTakibi { set; get; }
 
         /// <summary>
-        /// Builds the section by string concatenation; Code and Value are inserted without XML
-        /// escaping, so a quote, ampersand or angle bracket in them ends up in the output as is.
+        /// Builds the section by string concatenation; Code and Value are XML-escaped before being
+        /// inserted into their quoted attributes.
         /// </summary>
         public string OutXml()
         {
@@ -54,7 +54,7 @@ namespace SolriRa.Entity
                           <cda:observation classCode='OBS' moodCode='EVN'>
                           <cda:templateId root='2.16.840.1.113883.3.129.3.4.60' /> 
                           <cda:code code='BEBEGIN/COCUGUN_BEYIN_GELISIMINI_ETKILEYEBILECEK_RISKLER' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Bebeğin/Çocuğun Beyin Gelişimini Etkileyebilecek Riskler' /> 
-                          <cda:value xsi:type='CD' code='" + risk.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.65' codeSystemName='Bebeğin/Çocuğun Beyin Gelişimini Etkileyebilecek Riskler' codeSystemVersion='2.0' displayName='" + risk.Value + @"' /> 
+                          <cda:value xsi:type='CD' code='" + EscapeAttr(risk.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.65' codeSystemName='Bebeğin/Çocuğun Beyin Gelişimini Etkileyebilecek Riskler' codeSystemVersion='2.0' displayName='" + EscapeAttr(risk.Value) + @"' /> 
                           </cda:observation>
                           </cda:component>";
                 }
@@ -83,7 +83,7 @@ namespace SolriRa.Entity
                           <cda:observation classCode='OBS' moodCode='EVN'>
                           <cda:templateId root='2.16.840.1.113883.3.129.3.4.61' /> 
                           <cda:code code='BEBEGIN/COCUGUN_PSIKOLOJIK_GELISIMINDEKI_RISKLERE_YONELIK_EGITIMLER' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Bebeğin/Çocuğun Psikolojik Gelişimindeki Risklere Yönelik Eğitimler' /> 
-                          <cda:value xsi:type='CD' code='" + egitim.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.66' codeSystemName='Bebeğin/Çocuğun Psikolojik Gelişimindeki Risklere Yönelik Eğitimler' codeSystemVersion='2.0' displayName='" + egitim.Value + @"' /> 
+                          <cda:value xsi:type='CD' code='" + EscapeAttr(egitim.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.66' codeSystemName='Bebeğin/Çocuğun Psikolojik Gelişimindeki Risklere Yönelik Eğitimler' codeSystemVersion='2.0' displayName='" + EscapeAttr(egitim.Value) + @"' /> 
                           </cda:observation>
                           </cda:component>";
                 }
@@ -108,7 +108,7 @@ namespace SolriRa.Entity
                           <cda:observation classCode='OBS' moodCode='EVN'>
                           <cda:templateId root='2.16.840.1.113883.3.129.3.4.142' /> 
                           <cda:code code='GEBEDE_RISK_FAKTORLERINE_YAPILAN_MUDAHALE' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Gebede Risk Faktörlerine Yapılan Müdahale' /> 
-                          <cda:value xsi:type='CD' code='" + mudahale.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.67' codeSystemName='Risk Faktörlerine Yapılan Müdahale' codeSystemVersion='2.0' displayName='" + mudahale.Value + @"' /> 
+                          <cda:value xsi:type='CD' code='" + EscapeAttr(mudahale.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.67' codeSystemName='Risk Faktörlerine Yapılan Müdahale' codeSystemVersion='2.0' displayName='" + EscapeAttr(mudahale.Value) + @"' /> 
                           </cda:observation>
                           </cda:component>";
                 }
@@ -134,7 +134,7 @@ namespace SolriRa.Entity
                           <cda:observation classCode='OBS' moodCode='EVN'>
                           <cda:templateId root='2.16.840.1.113883.3.129.3.4.143' /> 
                           <cda:code code='GEBEDE_SIK_IZLEME_ALINAN_RISK_ALTINDAKI_OLGUNUN_TAKIBI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Gebede Sık İzleme Alınan Risk Altındaki Olgunun Takibi' /> 
-                          <cda:value xsi:type='CD' code='" + takip.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.165' codeSystemName='Gebede Sık İzleme Alınan Risk Altındaki Olgunun Takibi' codeSystemVersion='2.0' displayName='" + takip.Value + @"' /> 
+                          <cda:value xsi:type='CD' code='" + EscapeAttr(takip.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.165' codeSystemName='Gebede Sık İzleme Alınan Risk Altındaki Olgunun Takibi' codeSystemVersion='2.0' displayName='" + EscapeAttr(takip.Value) + @"' /> 
                           </cda:observation>
                           </cda:component>";
                 }
@@ -149,6 +149,11 @@ namespace SolriRa.Entity
                           </cda:section>
                           </cda:component>";
             return xmlBuilder;
+        }
+
+        private static string EscapeAttr(object value)
+        {
+            return value == null ? null : System.Security.SecurityElement.Escape(value.ToString());
         }
 
     }
