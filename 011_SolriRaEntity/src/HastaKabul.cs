@@ -1,6 +1,7 @@
 using SolriRa.Entity.Core;
 using System;
 using System.Linq;
+using System.Security;
 
 namespace SolriRa.Entity
 {
@@ -55,7 +56,7 @@ namespace SolriRa.Entity
                           <cda:observation classCode='OBS' moodCode='EVN'>
                           <cda:templateId root='2.16.840.1.113883.3.129.3.4.319' /> 
                           <cda:code code='SGK_TAKIP_NUMARASI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Sgk Takip Numarası' /> 
-                          <cda:value xsi:type='ST'>" + SgkTakipNo + @"</cda:value> 
+                          <cda:value xsi:type='ST'>" + SecurityElement.Escape(SgkTakipNo) + @"</cda:value> 
                           </cda:observation>
                           </cda:component>";
             }
@@ -70,7 +71,7 @@ namespace SolriRa.Entity
                           <!-- Kabul Zamanı (Zorunlu)--> 
                           <cda:effectiveTime value='" + Tools.ConvertDateTimeToString(KabulZamani, true) + @"' /> 
                           <!-- Kabul Şekli (Zorunlu)--> 
-                          <cda:value xsi:type='CD' code='" + KabulSekli.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.7' codeSystemName='Kabul Şekli' codeSystemVersion='2.0' displayName='" + KabulSekli.Value + @"' /> 
+                          <cda:value xsi:type='CD' code='" + SecurityElement.Escape(KabulSekli.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.7' codeSystemName='Kabul Şekli' codeSystemVersion='2.0' displayName='" + SecurityElement.Escape(KabulSekli.Value) + @"' /> 
                           </cda:observation>
                           </cda:component>
                           <!-- Vaka Türü (Zorunlu)--> 
@@ -78,7 +79,7 @@ namespace SolriRa.Entity
                           <cda:observation classCode='OBS' moodCode='EVN'>
                           <cda:templateId root='2.16.840.1.113883.3.129.3.4.365' /> 
                           <cda:code code='VAKA_TURU' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Vaka Türü' /> 
-                          <cda:value xsi:type='CD' code='" + VakaTuru.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.53' codeSystemName='Vaka Türü' codeSystemVersion='2.0' displayName='" + VakaTuru.Value + @"' /> 
+                          <cda:value xsi:type='CD' code='" + SecurityElement.Escape(VakaTuru.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.53' codeSystemName='Vaka Türü' codeSystemVersion='2.0' displayName='" + SecurityElement.Escape(VakaTuru.Value) + @"' /> 
                           </cda:observation>
                           </cda:component>";
 
@@ -91,7 +92,7 @@ namespace SolriRa.Entity
                           <cda:observation classCode='OBS' moodCode='EVN'>
                           <cda:templateId root='2.16.840.1.113883.3.129.3.4.2' /> 
                           <cda:code code='ADLI_VAKA_GELIS_SEKLI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Adli Vaka Geliş Şekli' /> 
-                          <cda:value xsi:type='CD' code='" + AdliVakaGelisSekli.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.100' codeSystemName='Adli Vaka Geliş Şekli' codeSystemVersion='2.0' displayName='" + AdliVakaGelisSekli.Value + @"' /> 
+                          <cda:value xsi:type='CD' code='" + SecurityElement.Escape(AdliVakaGelisSekli.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.100' codeSystemName='Adli Vaka Geliş Şekli' codeSystemVersion='2.0' displayName='" + SecurityElement.Escape(AdliVakaGelisSekli.Value) + @"' /> 
                           </cda:observation>
                           </cda:component>";
             }
@@ -103,7 +104,7 @@ namespace SolriRa.Entity
                           <cda:observation classCode='OBS' moodCode='EVN'>
                           <cda:templateId root='2.16.840.1.113883.3.129.3.4.413' /> 
                           <cda:code code='AMBULANS_ILE_GELIS_DURUMU' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Ambulans İle Geliş Durumu' /> 
-                          <cda:value xsi:type='CD' code='" + AmbulansIleGelisDurumu.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.413' codeSystemName='Ambulans İle Geliş Durumu' codeSystemVersion='2.0' displayName='" + AmbulansIleGelisDurumu.Value + @"' /> 
+                          <cda:value xsi:type='CD' code='" + SecurityElement.Escape(AmbulansIleGelisDurumu.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.413' codeSystemName='Ambulans İle Geliş Durumu' codeSystemVersion='2.0' displayName='" + SecurityElement.Escape(AmbulansIleGelisDurumu.Value) + @"' /> 
                           </cda:observation>
                           </cda:component>";
             }
@@ -123,7 +124,7 @@ namespace SolriRa.Entity
                           <cda:participant typeCode='REFB'>
                           <cda:templateId root='2.16.840.1.113883.3.129.3.4.149' /> 
                           <cda:participantRole classCode='SDLOC'>
-                          <cda:code code='" + Klinikler.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.1' codeSystemName='Klinikler' codeSystemVersion='2.0' displayName='" + Klinikler.Value + @"' /> 
+                          <cda:code code='" + SecurityElement.Escape(Klinikler.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.1' codeSystemName='Klinikler' codeSystemVersion='2.0' displayName='" + SecurityElement.Escape(Klinikler.Value) + @"' /> 
                           </cda:participantRole>
                           </cda:participant>
                           <!-- Sevk Tanısı (Zorunlu)--> 
@@ -139,7 +140,7 @@ namespace SolriRa.Entity
                           <cda:observation classCode='OBS' moodCode='EVN'>
                           <cda:templateId root='2.16.840.1.113883.3.129.3.4.315' /> 
                           <cda:code code='SEVK_TANISI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Sevk Tanısı' /> 
-                          <cda:value xsi:type='CD' code='" + tani.Code + @"' codeSystem='2.16.840.1.113883.6.3' codeSystemName='ICD-10' codeSystemVersion='2.0' displayName='" + tani.Value + @"' /> 
+                          <cda:value xsi:type='CD' code='" + SecurityElement.Escape(tani.Code) + @"' codeSystem='2.16.840.1.113883.6.3' codeSystemName='ICD-10' codeSystemVersion='2.0' displayName='" + SecurityElement.Escape(tani.Value) + @"' /> 
                           </cda:observation>
                           </cda:component>";
 
