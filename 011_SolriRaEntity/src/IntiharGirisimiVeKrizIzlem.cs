@@ -127,6 +127,7 @@ public class IntiharGirisimiVeKrizIzlem
                       // section and outer component opened at the start.
                       outXml += "</cda:organizer>" +
                       "</cda:component>" +
+                      "</cda:organizer>" +
                       "</cda:entry>" +
                       "</cda:section>" +
                       "</cda:component>";
