@@ -40,12 +40,12 @@ public class KadinaYonelikSiddet
                               "<cda:templateId root='2.16.840.1.113883.3.129.3.5.60.320' />" + 
                               "<cda:statusCode code='completed' />" ;
                               foreach(CodeSystem item in this.SiddetTuru){
-                    // Code and Value are inserted into single-quoted attributes without escaping.
+                    // Code and Value are escaped before insertion into single-quoted attributes.
                     outXml += " <cda:component>" +
                               "<cda:observation classCode='OBS' moodCode='EVN'>" +
                               "<cda:templateId root='2.16.840.1.113883.3.129.3.4.320' />" + 
                               "<cda:code code='SIDDET_TURU' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Şiddet Türü' />" + 
-                              "<cda:value xsi:type='CD' code='" + item.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.320' codeSystemName='Şiddet Türü' codeSystemVersion='2.0' displayName='" + item.Value + "' />" + 
+                              "<cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(item.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.320' codeSystemName='Şiddet Türü' codeSystemVersion='2.0' displayName='" + System.Security.SecurityElement.Escape(item.Value) + "' />" + 
                               "</cda:observation>" +
                               "</cda:component>";
                               }
@@ -65,7 +65,7 @@ public class KadinaYonelikSiddet
                         "<cda:observation classCode='OBS' moodCode='EVN'>" +
                         "<cda:templateId root='2.16.840.1.113883.3.129.3.4.213' />" + 
                         "<cda:code code='KADINA_YONELIK_SIDDET_SONUCU_YONLENDIRME_VE_DEGERLENDIRME' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Kadına Yönelik Şiddet Sonucu Yönlendirme ve Değerlendirme' />" + 
-                        "<cda:value xsi:type='CD' code='" + item.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.213' codeSystemName='Kadına Yönelik Şiddet Sonucu Yönlendirme ve Değerlendirme' codeSystemVersion='2.0' displayName='" + item.Value + "' />" + 
+                        "<cda:value xsi:type='CD' code='" + System.Security.SecurityElement.Escape(item.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.213' codeSystemName='Kadına Yönelik Şiddet Sonucu Yönlendirme ve Değerlendirme' codeSystemVersion='2.0' displayName='" + System.Security.SecurityElement.Escape(item.Value) + "' />" + 
                         "</cda:observation>" +
                         "</cda:component>";
                               }
