@@ -137,8 +137,7 @@ namespace SolriRa.Entity
                           </cda:observation>
                           </cda:entryRelationship>";
                 // Only the presence of the screening-order value is tested here. The value written
-                // is the fixed code and display name in the string below, not the contents of this
-                // property.
+                // is the code and display name held in this property.
                 if (KanBagiscisiEnfeksiyonEtkeniBilgisi.KanBagiscisiEnfeksiyonEtkeniTaramaSirasi != null)
                 {
                     hl7XML += @"<!-- Kan Bağışçısı Enfeksiyon Etkeni Tarama Sırası (Opsiyonel) -->
@@ -146,7 +145,7 @@ namespace SolriRa.Entity
                           <cda:observation classCode='OBS' moodCode='EVN'>
                           <cda:templateId root='2.16.840.1.113883.3.129.3.4.216' /> 
                           <cda:code code='KAN_BAGISCISI_ENFEKSIYON_ETKENI_TARAMA_SIRASI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Kan Bağışçısı Enfeksiyon Etkeni Tarama Sırası' /> 
-                          <cda:value xsi:type='CD' code='1' codeSystem='2.16.840.1.113883.3.129.1.2.216' codeSystemName='Kan Bağışçısı Enfeksiyon Etkeni Tarama Sırası' codeSystemVersion='2.0' displayName='İlk tarama' /> 
+                          <cda:value xsi:type='CD' code='" + KanBagiscisiEnfeksiyonEtkeniBilgisi.KanBagiscisiEnfeksiyonEtkeniTaramaSirasi.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.216' codeSystemName='Kan Bağışçısı Enfeksiyon Etkeni Tarama Sırası' codeSystemVersion='2.0' displayName='" + KanBagiscisiEnfeksiyonEtkeniBilgisi.KanBagiscisiEnfeksiyonEtkeniTaramaSirasi.Value + @"' /> 
                           </cda:observation>
                           </cda:entryRelationship>";
                 }
