@@ -16,8 +16,8 @@ namespace SolriRa.Entity {
     public CodeSystem NuksCesidi { get; set; }
 
     /// <summary>
-    /// A DateTime cannot be null, so the check before it always passes and the date is always
-    /// written.
+    /// A DateTime cannot be null, so the default minimum date marks it as absent and removes its
+    /// observation.
     /// </summary>
     public DateTime NuksTarihi { get; set; }
 
@@ -73,7 +73,7 @@ namespace SolriRa.Entity {
                               </cda:observation>
                             </cda:component>";
 
-      if (NuksTarihi != null)
+      if (NuksTarihi != DateTime.MinValue)
         outXml += @"<!--Nüks Tarihi (Opsiyonel)-->
                             <cda:component>
                               <cda:observation classCode='OBS' moodCode='EVN'>
