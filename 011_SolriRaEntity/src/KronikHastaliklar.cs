@@ -1,4 +1,5 @@
 using System;
+using System.Security;
 using SolriRa.Entity.Core;
 
 namespace SolriRa.Entity {
@@ -55,7 +56,7 @@ namespace SolriRa.Entity {
                           <cda:observation classCode='OBS' moodCode='EVN'>
                           <cda:templateId root='2.16.840.1.113883.3.129.3.4.329' /> 
                           <cda:code code='SPIROMETRI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Spirometri' /> 
-                          <cda:value xsi:type='CD' code='" + Spirometri.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.329' codeSystemName='Spirometri' codeSystemVersion='2.0' displayName='" + Spirometri.Value + @"' /> 
+                          <cda:value xsi:type='CD' code='" + SecurityElement.Escape(Spirometri.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.329' codeSystemName='Spirometri' codeSystemVersion='2.0' displayName='" + SecurityElement.Escape(Spirometri.Value) + @"' /> 
                           </cda:observation>
                           </cda:component>";
       }
