@@ -131,7 +131,7 @@ namespace SolriRa.Entity
                               </cda:component>";
             // Opens the phone organizer. Its closing tag is written together with the evaluation
             // status below.
-            oXml += @"- <!-- Telefon Bilgileri (Zorunlu) --> 
+            oXml += @" <!-- Telefon Bilgileri (Zorunlu) --> 
                               <cda:component>
                               <cda:organizer moodCode='EVN' classCode='CLUSTER'>
                               <cda:templateId root='2.16.840.1.113883.3.129.3.5.35.2' /> 
