@@ -129,7 +129,7 @@ namespace SolriRa.Entity
                                             <cda:code code='KULLANILAN_ESAS_MADDE' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Kullanılan Esas Madde' />
                                             <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + KullanilanEsasMadde.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.247' codeSystemName='Kullanılan Esas Madde' codeSystemVersion='2.0' displayName='" + KullanilanEsasMadde.Value + @"' />
                                           </cda:observation>
-                                        </cda:entryRelationship>
+                                        </cda:entryRelationship>" + (MaddeKullanimSikligi != null && MaddeKullanimSikligi.Length > 0 ? @"
                                         <!--Madde Kullanım Sıklığı (Opsiyonel)-->
                                         <cda:entryRelationship typeCode='COMP'>
                                           <cda:observation classCode='OBS' moodCode='EVN'>
@@ -137,7 +137,7 @@ namespace SolriRa.Entity
                                             <cda:code code='MADDE_KULLANIM_SIKLIGI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Madde Kullanım Sıklığı' />
                                             <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + MaddeKullanimSikligi[0].Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.258' codeSystemName='Madde Kullanım Sıklığı' codeSystemVersion='2.0' displayName='" + MaddeKullanimSikligi[0].Value + @"' />
                                           </cda:observation>
-                                        </cda:entryRelationship>
+                                        </cda:entryRelationship>" : "") + (MaddeKullanimYolu != null && MaddeKullanimYolu.Length > 0 ? @"
                                         <!--Madde Kullanım Yolu (Opsiyonel)-->
                                         <cda:entryRelationship typeCode='COMP'>
                                           <cda:observation classCode='OBS' moodCode='EVN'>
@@ -145,7 +145,7 @@ namespace SolriRa.Entity
                                             <cda:code code='MADDE_KULLANIM_YOLU' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Madde Kullanım Yolu' />
                                             <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + MaddeKullanimYolu[0].Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.259' codeSystemName='Madde Kullanım Yolu' codeSystemVersion='2.0' displayName='" + MaddeKullanimYolu[0].Value + @"' />
                                           </cda:observation>
-                                        </cda:entryRelationship>
+                                        </cda:entryRelationship>" : "") + (MaddeKullanimYasi != null && MaddeKullanimYasi.Length > 0 ? @"
                                         <!--Madde İlk Kullanım Yaşı (Opsiyonel)-->
                                         <cda:entryRelationship typeCode='COMP'>
                                           <cda:observation classCode='OBS' moodCode='EVN'>
@@ -153,7 +153,7 @@ namespace SolriRa.Entity
                                             <cda:code code='MADDE_ILK_KULLANIM_YASI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Madde İlk Kullanım Yaşı' />
                                             <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='INT' value='" + MaddeKullanimYasi[0] + @"' />
                                           </cda:observation>
-                                        </cda:entryRelationship>
+                                        </cda:entryRelationship>" : "") + @"
                                         <!--Düzenli Madde Kullanım Süresi (Zorunlu)-->
                                         <cda:entryRelationship typeCode='COMP'>
                                           <cda:observation classCode='OBS' moodCode='EVN'>
@@ -187,8 +187,9 @@ namespace SolriRa.Entity
                     {
                         // Each act takes frequency, route, age and duration from element [0] of
                         // MaddeKullanimSikligi, MaddeKullanimYolu, MaddeKullanimYasi and
-                        // DuzeliMaddeKullanimSuresi, not from the index of the item. So those four
-                        // arrays need at least one element whenever this loop runs. With two
+                        // DuzeliMaddeKullanimSuresi, not from the index of the item. The first
+                        // three are optional and their entries are left out when null or empty;
+                        // the duration needs at least one element whenever this loop runs. With two
                         // substances, both acts carry the same four values.
                         retVal += @"<cda:component>
                                 <cda:act classCode='ACT' moodCode='EVN'>
@@ -201,7 +202,7 @@ namespace SolriRa.Entity
                                     <cda:code code='KULLANILAN_DIGER_MADDE' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Kullanılan Diğer Madde' />
                                     <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + item.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.246' codeSystemName='Kullanılan Diğer Maddeler' codeSystemVersion='2.0' displayName='" + item.Value + @"' />
                                     </cda:observation>
-                                </cda:entryRelationship>
+                                </cda:entryRelationship>" + (MaddeKullanimSikligi != null && MaddeKullanimSikligi.Length > 0 ? @"
                                 <!--Madde Kullanım Sıklığı (Opsiyonel)-->
                                 <cda:entryRelationship typeCode='COMP'>
                                     <cda:observation classCode='OBS' moodCode='EVN'>
@@ -209,7 +210,7 @@ namespace SolriRa.Entity
                                     <cda:code code='MADDE_KULLANIM_SIKLIGI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Madde Kullanım Sıklığı' />
                                     <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + MaddeKullanimSikligi[0].Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.258' codeSystemName='Madde Kullanım Sıklığı' codeSystemVersion='2.0' displayName='" + MaddeKullanimSikligi[0].Value + @"' />
                                     </cda:observation>
-                                </cda:entryRelationship>
+                                </cda:entryRelationship>" : "") + (MaddeKullanimYolu != null && MaddeKullanimYolu.Length > 0 ? @"
                                 <!--Madde Kullanım Yolu (Opsiyonel)-->
                                 <cda:entryRelationship typeCode='COMP'>
                                     <cda:observation classCode='OBS' moodCode='EVN'>
@@ -217,7 +218,7 @@ namespace SolriRa.Entity
                                     <cda:code code='MADDE_KULLANIM_YOLU' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Madde Kullanım Yolu' />
                                     <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + MaddeKullanimYolu[0].Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.259' codeSystemName='Madde Kullanım Yolu' codeSystemVersion='2.0' displayName='" + MaddeKullanimYolu[0].Value + @"' />
                                     </cda:observation>
-                                </cda:entryRelationship>
+                                </cda:entryRelationship>" : "") + (MaddeKullanimYasi != null && MaddeKullanimYasi.Length > 0 ? @"
                                 <!--Madde İlk Kullanım Yaşı (Opsiyonel)-->
                                 <cda:entryRelationship typeCode='COMP'>
                                     <cda:observation classCode='OBS' moodCode='EVN'>
@@ -225,7 +226,7 @@ namespace SolriRa.Entity
                                     <cda:code code='MADDE_ILK_KULLANIM_YASI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Madde İlk Kullanım Yaşı' />
                                     <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='INT' value='" + MaddeKullanimYasi[0] + @"' />
                                     </cda:observation>
-                                </cda:entryRelationship>
+                                </cda:entryRelationship>" : "") + @"
                                 <!--Düzenli Madde Kullanım Süresi (Zorunlu)-->
                                 <cda:entryRelationship typeCode='COMP'>
                                     <cda:observation classCode='OBS' moodCode='EVN'>
