@@ -145,39 +145,39 @@ namespace SolriRa.Entity
            @"                          </cda:encounter>" + Environment.NewLine +
            @"                          </cda:component>";
 
-            // Escaping writes back into the property, so a second call to OutXml escapes the text
-            // again, for example "&" becomes "&amp;" and then "&amp;amp;".
+            // Escaping works on a local copy, so the property keeps its original text and a
+            // second call to OutXml gives the same output.
             if (!string.IsNullOrEmpty(Sikayeti))
             {
                 // The "<cda:" prefix is removed before escaping; once "<" becomes "&lt;" this
                 // pattern would no longer match.
-                Sikayeti = Sikayeti.Replace("<cda:", "");
+                var sikayeti = Sikayeti.Replace("<cda:", "");
                 // "&" must be replaced first; done later, it would also rewrite the "&" inside
                 // "&lt;" and "&gt;". For example "a<b & c" becomes "a&lt;b &amp; c".
-                Sikayeti = Sikayeti.Replace(@"&", @"&amp;");
-                Sikayeti = Sikayeti.Replace(@"<", @"&lt;");
-                Sikayeti = Sikayeti.Replace(@">", @"&gt;");
-                Sikayeti = Sikayeti.Replace(@"ˆ", @"&circ;");
+                sikayeti = sikayeti.Replace(@"&", @"&amp;");
+                sikayeti = sikayeti.Replace(@"<", @"&lt;");
+                sikayeti = sikayeti.Replace(@">", @"&gt;");
+                sikayeti = sikayeti.Replace(@"ˆ", @"&#710;");
 
                 strReturn += @"<!-- Sikayeti (Opsiyonel)--> " + Environment.NewLine +
                 @"                          <cda:component>" + Environment.NewLine +
                 @"                          <cda:observation classCode='OBS' moodCode='EVN'>" + Environment.NewLine +
                 @"                          <cda:templateId root='2.16.840.1.113883.3.129.3.4.323' /> " + Environment.NewLine +
                 @"                          <cda:code code='SIKAYETI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Sikayet' /> " + Environment.NewLine +
-                @"                          <cda:value xsi:type='ST'>" + Sikayeti + "</cda:value> " + Environment.NewLine +
+                @"                          <cda:value xsi:type='ST'>" + sikayeti + "</cda:value> " + Environment.NewLine +
                 @"                          </cda:observation>" + Environment.NewLine +
                 @"                          </cda:component>";
             }
 
-            // Same cleanup and ordering as the complaint text, and it also overwrites the
+            // Same cleanup and ordering as the complaint text, also on a local copy of the
             // property.
             if (!string.IsNullOrEmpty(Hikayesi))
             {
-                Hikayesi = Hikayesi.Replace("<cda:", "");
-                Hikayesi = Hikayesi.Replace(@"&", @"&amp;");
-                Hikayesi = Hikayesi.Replace(@"<", @"&lt;");
-                Hikayesi = Hikayesi.Replace(@">", @"&gt;");
-                Hikayesi = Hikayesi.Replace(@"ˆ", @"&circ;");
+                var hikayesi = Hikayesi.Replace("<cda:", "");
+                hikayesi = hikayesi.Replace(@"&", @"&amp;");
+                hikayesi = hikayesi.Replace(@"<", @"&lt;");
+                hikayesi = hikayesi.Replace(@">", @"&gt;");
+                hikayesi = hikayesi.Replace(@"ˆ", @"&#710;");
 
 
                 strReturn += @"<!-- Hikayesi (Opsiyonel) -->" + Environment.NewLine +
@@ -185,27 +185,27 @@ namespace SolriRa.Entity
                 @"                          <cda:observation classCode='OBS' moodCode='EVN'>" + Environment.NewLine +
                 @"                          <cda:templateId root='2.16.840.1.113883.3.129.3.4.170' /> " + Environment.NewLine +
                 @"                          <cda:code code='HIKAYESI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Hikayesi' /> " + Environment.NewLine +
-                @"                          <cda:value xsi:type='ST'>" + Hikayesi + "</cda:value> " + Environment.NewLine +
+                @"                          <cda:value xsi:type='ST'>" + hikayesi + "</cda:value> " + Environment.NewLine +
                 @"                          </cda:observation>" + Environment.NewLine +
                 @"                          </cda:component>";
             }
 
-            // Same cleanup and ordering as the complaint text, and it also overwrites the
+            // Same cleanup and ordering as the complaint text, also on a local copy of the
             // property.
             if (!string.IsNullOrEmpty(Bulgu))
             {
-                Bulgu = Bulgu.Replace("<cda:", "");
-                Bulgu = Bulgu.Replace(@"&", @"&amp;");
-                Bulgu = Bulgu.Replace(@"<", @"&lt;");
-                Bulgu = Bulgu.Replace(@">", @"&gt;");
-                Bulgu = Bulgu.Replace(@"ˆ", @"&circ;");
+                var bulgu = Bulgu.Replace("<cda:", "");
+                bulgu = bulgu.Replace(@"&", @"&amp;");
+                bulgu = bulgu.Replace(@"<", @"&lt;");
+                bulgu = bulgu.Replace(@">", @"&gt;");
+                bulgu = bulgu.Replace(@"ˆ", @"&#710;");
 
                 strReturn += @"<!-- Bulgu (Opsiyonel)-->" + Environment.NewLine +
                 @"                          <cda:component>" + Environment.NewLine +
                 @"                          <cda:observation classCode='OBS' moodCode='EVN'>" + Environment.NewLine +
                 @"                          <cda:templateId root='2.16.840.1.113883.3.129.3.4.75' /> " + Environment.NewLine +
                 @"                          <cda:code code='BULGU' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Bulgu' /> " + Environment.NewLine +
-                @"                          <cda:value xsi:type='ST'>" + Bulgu + "</cda:value> " + Environment.NewLine +
+                @"                          <cda:value xsi:type='ST'>" + bulgu + "</cda:value> " + Environment.NewLine +
                 @"                          </cda:observation>" + Environment.NewLine +
                 @"                          </cda:component>";
             }

@@ -119,19 +119,18 @@ namespace SolriRa.Entity
 
                                 }
 
-                                // This escapes in place, changing the caller's object, which is
-                                // why its value is concatenated below without XmlMetin. "&" must
-                                // be replaced first, or the ampersands of the later entities would
-                                // be escaped a second time. Calling OutXml twice escapes again:
-                                // "&" first becomes "&amp;" and then "&amp;amp;". A null
-                                // SosyalGuvenceDurumu or a null Value throws
-                                // NullReferenceException.
-                                Item.SosyalGuvenceDurumu.Value = Item.SosyalGuvenceDurumu.Value.Replace("&", "&amp;");
-                                Item.SosyalGuvenceDurumu.Value = Item.SosyalGuvenceDurumu.Value.Replace("<", "&lt;");
-                                Item.SosyalGuvenceDurumu.Value = Item.SosyalGuvenceDurumu.Value.Replace(">", "&gt;");
-                                Item.SosyalGuvenceDurumu.Value = Item.SosyalGuvenceDurumu.Value.Replace("ˆ", "&circ;");
-                                Item.SosyalGuvenceDurumu.Value = Item.SosyalGuvenceDurumu.Value.Replace("\"", "&quot;");
-                                Item.SosyalGuvenceDurumu.Value = Item.SosyalGuvenceDurumu.Value.Replace("'", "&apos;");
+                                // This escapes a local copy, which is why it is concatenated
+                                // below without XmlMetin; the caller's object keeps its text, so
+                                // a second call to OutXml gives the same output. "&" must be
+                                // replaced first, or the ampersands of the later entities would be
+                                // escaped a second time. A null SosyalGuvenceDurumu or a null
+                                // Value throws NullReferenceException.
+                                string sosyalGuvenceDurumu = Item.SosyalGuvenceDurumu.Value.Replace("&", "&amp;");
+                                sosyalGuvenceDurumu = sosyalGuvenceDurumu.Replace("<", "&lt;");
+                                sosyalGuvenceDurumu = sosyalGuvenceDurumu.Replace(">", "&gt;");
+                                sosyalGuvenceDurumu = sosyalGuvenceDurumu.Replace("ˆ", "&#710;");
+                                sosyalGuvenceDurumu = sosyalGuvenceDurumu.Replace("\"", "&quot;");
+                                sosyalGuvenceDurumu = sosyalGuvenceDurumu.Replace("'", "&apos;");
                                 
                                 // Besides social security status, this block writes the
                                 // prescription header, with the date from ConvertDateTimeToString
@@ -144,7 +143,7 @@ namespace SolriRa.Entity
                               <cda:observation classCode='OBS' moodCode='EVN'>
                               <cda:templateId root='2.16.840.1.113883.3.129.3.4.327' /> 
                               <cda:code code='SOSYAL_GUVENCE_DURUMU' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Sosyal Güvence Durumu' /> 
-                              <cda:value xsi:type='CD' code='" + XmlMetin(Item.SosyalGuvenceDurumu.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.11' codeSystemName='Sosyal Güvence Durumu' codeSystemVersion='2.0' displayName='" + Item.SosyalGuvenceDurumu.Value + @"' /> 
+                              <cda:value xsi:type='CD' code='" + XmlMetin(Item.SosyalGuvenceDurumu.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.11' codeSystemName='Sosyal Güvence Durumu' codeSystemVersion='2.0' displayName='" + sosyalGuvenceDurumu + @"' /> 
                               </cda:observation>
                               </cda:component>
                               <!-- Reçete Başlık Bilgileri (Zorunlu)
@@ -201,17 +200,17 @@ namespace SolriRa.Entity
                                    --> 
                                   <cda:routeCode code='" + XmlMetin(IlacBilgileriItem.IlacKullanimSekli.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.47' codeSystemName='İlaç Kullanım Şekli' codeSystemVersion='2.0' displayName='" + XmlMetin(IlacBilgileriItem.IlacKullanimSekli.Value) + @"' />  ";
                                             }
-                                            // This escapes the drug name in place, like the social
-                                            // security value, so running it again gives
-                                            // "&amp;amp;". Quotes and apostrophes are removed
+                                            // This escapes a local copy of the drug name, like the
+                                            // social security value, so the caller's object keeps
+                                            // its text. Quotes and apostrophes are removed
                                             // rather than escaped; for example, 5'li becomes 5li
                                             // in the sent XML.
-                                            IlacBilgileriItem.Ilaclar.Value = IlacBilgileriItem.Ilaclar.Value.Replace("&", "&amp;");
-                                            IlacBilgileriItem.Ilaclar.Value = IlacBilgileriItem.Ilaclar.Value.Replace("<", "&lt;");
-                                            IlacBilgileriItem.Ilaclar.Value = IlacBilgileriItem.Ilaclar.Value.Replace(">", "&gt;");
-                                            IlacBilgileriItem.Ilaclar.Value = IlacBilgileriItem.Ilaclar.Value.Replace("ˆ", "&circ;");
-                                            IlacBilgileriItem.Ilaclar.Value = IlacBilgileriItem.Ilaclar.Value.Replace("\"", "");
-                                            IlacBilgileriItem.Ilaclar.Value = IlacBilgileriItem.Ilaclar.Value.Replace("'", "");
+                                            string ilacAdi = IlacBilgileriItem.Ilaclar.Value.Replace("&", "&amp;");
+                                            ilacAdi = ilacAdi.Replace("<", "&lt;");
+                                            ilacAdi = ilacAdi.Replace(">", "&gt;");
+                                            ilacAdi = ilacAdi.Replace("ˆ", "&#710;");
+                                            ilacAdi = ilacAdi.Replace("\"", "");
+                                            ilacAdi = ilacAdi.Replace("'", "");
                                             // The order of the elements follows the CDA
                                             // substanceAdministration sequence: doseQuantity,
                                             // consumable, then the entryRelationships. A null Dos
@@ -225,7 +224,7 @@ namespace SolriRa.Entity
                               <cda:templateId root='2.16.840.1.113883.3.129.3.4.183' /> 
                               <cda:manufacturedProduct classCode='MANU'>
                               <cda:manufacturedMaterial determinerCode='KIND' classCode='MMAT'>
-                              <cda:code code='" + XmlMetin(IlacBilgileriItem.Ilaclar.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.3' codeSystemName='İlaçlar' codeSystemVersion='2.0' displayName='" + IlacBilgileriItem.Ilaclar.Value + @"' /> 
+                              <cda:code code='" + XmlMetin(IlacBilgileriItem.Ilaclar.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.3' codeSystemName='İlaçlar' codeSystemVersion='2.0' displayName='" + ilacAdi + @"' /> 
                               </cda:manufacturedMaterial>
                               </cda:manufacturedProduct>
                               </cda:consumable>
