@@ -59,7 +59,7 @@ namespace SolriRa.Entity.MuayeneMsvs
                             <id root='2.16.840.1.113883.3.129.2.1.2' extension='" + Guid.NewGuid().ToString() + @"' /> 
                             <creationTime value='" + Tools.ConvertDateTimeToString(DateTime.Now,true) + @"' /> 
                             <responseModeCode code='Q' /> 
-                            <interactionId root='2.16.840.1.113883.3.129.2.1.1' extension='MCCI_IN000001TR01' /> 
+                            <interactionId root='2.16.840.1.113883.3.129.2.1.1' extension='MCCI_IN000004TR01' /> 
                             <processingCode code='P' /> 
                             <processingModeCode code='T' /> 
                             <acceptAckCode code='AL' /> 
