@@ -79,7 +79,7 @@ namespace SolriRa.Entity
             set;
         }
         /// <summary>
-        /// Also dereferenced without a null check in OutXml, so it must be set.
+        /// Optional; OutXml leaves the lymphatic oedema block out when this is null.
         /// </summary>
         public CodeSystem MorbidObezHastaLenFatikOdemVarligi
         {
@@ -254,9 +254,10 @@ namespace SolriRa.Entity
                           "</cda:observation> " +
                           "</cda:component> " +
                           "</cda:organizer> " +
-                          "</cda:component>" +
+                          "</cda:component>";
 
-                          "<!-- Morbid Obez Hasta Lenfatik Ödem Varlığı (Opsiyonel) " +
+            if (MorbidObezHastaLenFatikOdemVarligi != null)
+                OutData += "<!-- Morbid Obez Hasta Lenfatik Ödem Varlığı (Opsiyonel) " +
                           "--> " +
                           "<cda:component> " +
                           "<cda:observation classCode='OBS' moodCode='EVN'> " +
@@ -264,9 +265,9 @@ namespace SolriRa.Entity
                           "<cda:code code='MORBID_OBEZ_HASTA_LENFATIK_ODEM_VARLIGI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Morbid Obez Hasta Lenfatik Ödem Varlığı' /> " +
                           "<cda:value xsi:type='CD' code='" + XmlEscape(MorbidObezHastaLenFatikOdemVarligi.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.271' codeSystemName='Morbid Obez Hasta Lenfatik Ödem Varlığı' codeSystemVersion='2.0' displayName='" + XmlEscape(MorbidObezHastaLenFatikOdemVarligi.Value) + "' /> " +
                           "</cda:observation> " +
-                          "</cda:component>" +
+                          "</cda:component>";
 
-                         "</cda:organizer> " +
+            OutData += "</cda:organizer> " +
                          "</cda:entry> " +
                          "</cda:section> " +
                          "</cda:component>";
