@@ -6,8 +6,8 @@ using System.Security;
 namespace SolriRa.Entity
 {
     /// <summary>
-    /// Follow-up record for women aged 15 to 49. OutXml never writes EvlenmeYasi or
-    /// AilePlanlamasiYontemiLojistigi, so values placed in those properties do not reach the XML.
+    /// Follow-up record for women aged 15 to 49. OutXml never writes EvlenmeYasi, so a value
+    /// placed in that property does not reach the XML.
     /// </summary>
     public class OnBesKirkDokuzYasKadinIzlem
     {
@@ -179,9 +179,8 @@ namespace SolriRa.Entity
                         <cda:organizer moodCode='EVN' classCode='CLUSTER'>
                         <cda:templateId root='2.16.840.1.113883.3.129.3.5.12.2' />
                         <cda:statusCode code='completed' />";
-            // Each act pairs the method used with a logistics observation whose code and display
-            // name are fixed literals and do not come from any property. Three methods produce
-            // three acts, each carrying the same fixed logistics entry.
+            // Each act pairs the method used with the logistics observation at the same index of
+            // AilePlanlamasiYontemiLojistigi; when no such item is set, the act has no logistics entry.
             for (int i = 0; i < KullanilanAileYonetimiPlanlamasiYonetimi.Count(); i++)
             {
                 XML += @"<cda:component>
@@ -195,15 +194,20 @@ namespace SolriRa.Entity
                                 <cda:code code='KULLANILAN_AILE_PLANLAMASI_YONTEMI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Kullanılan Aile Planlaması Yöntemi' />
                                 <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + SecurityElement.Escape(KullanilanAileYonetimiPlanlamasiYonetimi[i].Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.31' codeSystemName='Kullanılan Aile Planlaması Yöntemi' codeSystemVersion='2.0' displayName='" + SecurityElement.Escape(KullanilanAileYonetimiPlanlamasiYonetimi[i].Value) + @"' />
                                 </cda:observation>
-                            </cda:entryRelationship>
+                            </cda:entryRelationship>";
+                if (AilePlanlamasiYontemiLojistigi != null && i < AilePlanlamasiYontemiLojistigi.Length && AilePlanlamasiYontemiLojistigi[i] != null)
+                {
+                    XML += @"
                             <!--Aile Planlaması Yöntemi Lojistiği (Opsiyonel)-->
                             <cda:entryRelationship typeCode='COMP'>
                                 <cda:observation classCode='OBS' moodCode='EVN'>
                                 <cda:templateId root='2.16.840.1.113883.3.129.3.4.8' />
                                 <cda:code code='AILE_PLANLAMASI_YONTEMI_LOJISTIGI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Aile Planlaması Yöntemi Lojistiği' />
-                                <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='2' codeSystem='2.16.840.1.113883.3.129.1.2.103' codeSystemName='Aile Planlaması Yöntemi Lojistiği' codeSystemVersion='2.0' displayName='Ücretsiz Verilen' />
+                                <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + SecurityElement.Escape(AilePlanlamasiYontemiLojistigi[i].Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.103' codeSystemName='Aile Planlaması Yöntemi Lojistiği' codeSystemVersion='2.0' displayName='" + SecurityElement.Escape(AilePlanlamasiYontemiLojistigi[i].Value) + @"' />
                                 </cda:observation>
-                            </cda:entryRelationship>
+                            </cda:entryRelationship>";
+                }
+                XML += @"
                             </cda:act>
                         </cda:component>";
             }
