@@ -94,7 +94,7 @@ namespace SolriRa.Entity
                               "                              <cda:observation classCode='OBS' moodCode='EVN'>\r\n" +
                               "                              <cda:templateId root='2.16.840.1.113883.3.129.3.4.226' /> \r\n" +
                               "                              <cda:code code='KANIN_ALINIS_NEDENI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Kanın Alınış Nedeni' /> \r\n" +
-                              "                              <cda:value xsi:type='CD' code='" + this.KaninAlisNedeni.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.226' codeSystemName='Kanın Alınış Nedeni' codeSystemVersion='2.0' displayName='" + this.KaninAlisNedeni.Value + "' /> \r\n" +
+                              "                              <cda:value xsi:type='CD' code='" + Esc(this.KaninAlisNedeni.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.226' codeSystemName='Kanın Alınış Nedeni' codeSystemVersion='2.0' displayName='" + Esc(this.KaninAlisNedeni.Value) + "' /> \r\n" +
                               "                              </cda:observation>\r\n" +
                               "                              </cda:component>\r\n" +
                               "                              <!-- Kanın Alındığı Sürveyans Yöntemi (Zorunlu)\r\n" +
@@ -103,7 +103,7 @@ namespace SolriRa.Entity
                               "                              <cda:observation classCode='OBS' moodCode='EVN'>\r\n" +
                               "                              <cda:templateId root='2.16.840.1.113883.3.129.3.4.225' /> \r\n" +
                               "                              <cda:code code='KANIN_ALINDIGI_SURVEYANS_YONTEMI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Kanın Alındığı Sürveyans Yöntemi' /> \r\n" +
-                              "                              <cda:value xsi:type='CD' code='" + this.KaninAlindigiSurveyansYontemi.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.225' codeSystemName='Kanın Alındığı Sürveyans Yöntemi' codeSystemVersion='2.0' displayName='" + this.KaninAlindigiSurveyansYontemi.Value + "' /> \r\n" +
+                              "                              <cda:value xsi:type='CD' code='" + Esc(this.KaninAlindigiSurveyansYontemi.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.225' codeSystemName='Kanın Alındığı Sürveyans Yöntemi' codeSystemVersion='2.0' displayName='" + Esc(this.KaninAlindigiSurveyansYontemi.Value) + "' /> \r\n" +
                               "                              </cda:observation>\r\n" +
                               "                              </cda:component>\r\n" +
                               "                              <!-- Vakanın Oluşma Şekli (Zorunlu)\r\n" +
@@ -112,7 +112,7 @@ namespace SolriRa.Entity
                               "                              <cda:observation classCode='OBS' moodCode='EVN'>\r\n" +
                               "                              <cda:templateId root='2.16.840.1.113883.3.129.3.4.366' /> \r\n" +
                               "                              <cda:code code='VAKANIN_OLUSMA_SEKLI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Vakanın Oluşma Şekli' /> \r\n" +
-                              "                              <cda:value xsi:type='CD' code='" + this.VakaninOlusmaSekli.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.366' codeSystemName='Vakanın Oluşma Şekli' codeSystemVersion='2.0' displayName='" + this.VakaninOlusmaSekli.Value + "' /> \r\n" +
+                              "                              <cda:value xsi:type='CD' code='" + Esc(this.VakaninOlusmaSekli.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.366' codeSystemName='Vakanın Oluşma Şekli' codeSystemVersion='2.0' displayName='" + Esc(this.VakaninOlusmaSekli.Value) + "' /> \r\n" +
                               "                              </cda:observation>\r\n" +
                               "                              </cda:component>\r\n" +
                               "                              <!-- Gametosit Durumu (Zorunlu)\r\n" +
@@ -121,7 +121,7 @@ namespace SolriRa.Entity
                                "                               <cda:observation classCode='OBS' moodCode='EVN'>\r\n" +
                               "                              <cda:templateId root='2.16.840.1.113883.3.129.3.4.140' /> \r\n" +
                               "                              <cda:code code='GAMETOSIT_DURUMU' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Gametosit Durumu' /> \r\n" +
-                              "                              <cda:value xsi:type='CD' code='" + this.GametositDurumu.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.163' codeSystemName='Gametosit Durumu' codeSystemVersion='2.0' displayName='" + this.GametositDurumu.Value + "' /> \r\n" +
+                              "                              <cda:value xsi:type='CD' code='" + Esc(this.GametositDurumu.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.163' codeSystemName='Gametosit Durumu' codeSystemVersion='2.0' displayName='" + Esc(this.GametositDurumu.Value) + "' /> \r\n" +
                               "                              </cda:observation>\r\n" +
                               "                              </cda:component>\r\n" +
                               "                              <!-- Parazitin Türü (Zorunlu)\r\n" +
@@ -130,7 +130,7 @@ namespace SolriRa.Entity
                               "                              <cda:observation classCode='OBS' moodCode='EVN'>\r\n" +
                               "                              <cda:templateId root='2.16.840.1.113883.3.129.3.4.292' /> \r\n" +
                               "                              <cda:code code='PARAZITIN_TURU' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Parazitin Türü' /> \r\n" +
-                              "                              <cda:value xsi:type='CD' code='" + this.ParazitinTuru.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.292' codeSystemName='Parazitin Türü' codeSystemVersion='2.0' displayName='" + this.ParazitinTuru.Value + "' /> \r\n" +
+                              "                              <cda:value xsi:type='CD' code='" + Esc(this.ParazitinTuru.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.292' codeSystemName='Parazitin Türü' codeSystemVersion='2.0' displayName='" + Esc(this.ParazitinTuru.Value) + "' /> \r\n" +
                               "                              </cda:observation>\r\n" +
                               "                              </cda:component>\r\n" +
                               "                              <!-- Anofel Durumu (Zorunlu)\r\n" +
@@ -139,7 +139,7 @@ namespace SolriRa.Entity
                               "                              <cda:observation classCode='OBS' moodCode='EVN'>\r\n" +
                               "                              <cda:templateId root='2.16.840.1.113883.3.129.3.4.24' /> \r\n" +
                               "                              <cda:code code='ANOFEL_DURUMU' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Anofel Durumu' /> \r\n" +
-                              "                              <cda:value xsi:type='CD' code='" + this.AnofelDurumu.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.108' codeSystemName='Anofel Durumu' codeSystemVersion='2.0' displayName='" + this.AnofelDurumu.Value + "' /> \r\n" +
+                              "                              <cda:value xsi:type='CD' code='" + Esc(this.AnofelDurumu.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.108' codeSystemName='Anofel Durumu' codeSystemVersion='2.0' displayName='" + Esc(this.AnofelDurumu.Value) + "' /> \r\n" +
                               "                              </cda:observation>\r\n" +
                               "                              </cda:component>\r\n" +
                               "                              <!-- Geçmiste Ateş Nöbeti (Zorunlu)\r\n" +
@@ -148,7 +148,7 @@ namespace SolriRa.Entity
                               "                              <cda:observation classCode='OBS' moodCode='EVN'>\r\n" +
                               "                              <cda:templateId root='2.16.840.1.113883.3.129.3.4.155' /> \r\n" +
                               "                              <cda:code code='GECMISTE_ATES_NOBETI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Geçmiste Ateş Nöbeti' /> \r\n" +
-                              "                              <cda:value xsi:type='CD' code='" + this.GecmisteAtesNobeti.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.170' codeSystemName='Geçmiste Ateş Nöbeti' codeSystemVersion='2.0' displayName='" + this.GecmisteAtesNobeti.Value + "' /> \r\n" +
+                              "                              <cda:value xsi:type='CD' code='" + Esc(this.GecmisteAtesNobeti.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.170' codeSystemName='Geçmiste Ateş Nöbeti' codeSystemVersion='2.0' displayName='" + Esc(this.GecmisteAtesNobeti.Value) + "' /> \r\n" +
                               "                              </cda:observation>\r\n" +
                               "                              </cda:component>\r\n" +
                               "                              <!-- Geçmişte Tedavi Durumu (Zorunlu)\r\n" +
@@ -157,7 +157,7 @@ namespace SolriRa.Entity
                               "                              <cda:observation classCode='OBS' moodCode='EVN'>\r\n" +
                               "                              <cda:templateId root='2.16.840.1.113883.3.129.3.4.156' /> \r\n" +
                               "                              <cda:code code='GECMISTE_TEDAVI_DURUMU' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Geçmişte Tedavi Durumu' /> \r\n" +
-                              "                              <cda:value xsi:type='CD' code='" + this.GecmisteTedaviDurumu.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.171' codeSystemName='Geçmişte Tedavi Durumu' codeSystemVersion='2.0' displayName='" + this.GecmisteTedaviDurumu.Value + "' /> \r\n" +
+                              "                              <cda:value xsi:type='CD' code='" + Esc(this.GecmisteTedaviDurumu.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.171' codeSystemName='Geçmişte Tedavi Durumu' codeSystemVersion='2.0' displayName='" + Esc(this.GecmisteTedaviDurumu.Value) + "' /> \r\n" +
                               "                              </cda:observation>\r\n" +
                               "                              </cda:component>\r\n" +
                               "                              <!-- Başka Sıtma Vakası (Zorunlu)\r\n" +
@@ -166,7 +166,7 @@ namespace SolriRa.Entity
                               "                              <cda:observation classCode='OBS' moodCode='EVN'>\r\n" +
                               "                              <cda:templateId root='2.16.840.1.113883.3.129.3.4.57' /> \r\n" +
                               "                              <cda:code code='BASKA_SITMA_VAKASI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Başka Sıtma Vakası' /> \r\n" +
-                              "                              <cda:value xsi:type='CD' code='" + this.BaskaSitmaVakasi.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.126' codeSystemName='Başka Sıtma Vakası' codeSystemVersion='2.0' displayName='" + this.BaskaSitmaVakasi.Value + "' /> \r\n" +
+                              "                              <cda:value xsi:type='CD' code='" + Esc(this.BaskaSitmaVakasi.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.126' codeSystemName='Başka Sıtma Vakası' codeSystemVersion='2.0' displayName='" + Esc(this.BaskaSitmaVakasi.Value) + "' /> \r\n" +
                               "                              </cda:observation>\r\n" +
                               "                              </cda:component>\r\n" +
                               "                              <!-- Aynı Evde Ateş Geçiren Kişi Durumu (Zorunlu)\r\n" +
@@ -175,7 +175,7 @@ namespace SolriRa.Entity
                               "                              <cda:observation classCode='OBS' moodCode='EVN'>\r\n" +
                               "                              <cda:templateId root='2.16.840.1.113883.3.129.3.4.47' /> \r\n" +
                               "                              <cda:code code='AYNI_EVDE_ATES_GECIREN_KISI_DURUMU' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Aynı Evde Ateş Geçiren Kişi Durumu' /> \r\n" +
-                              "                              <cda:value xsi:type='CD' code='" + this.AyniEvdeAtesGecirenKisiDurumu.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.120' codeSystemName='Aynı Evde Ateş Geçiren Kişi Durumu' codeSystemVersion='2.0' displayName='" + this.AyniEvdeAtesGecirenKisiDurumu.Value + "' /> \r\n" +
+                              "                              <cda:value xsi:type='CD' code='" + Esc(this.AyniEvdeAtesGecirenKisiDurumu.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.120' codeSystemName='Aynı Evde Ateş Geçiren Kişi Durumu' codeSystemVersion='2.0' displayName='" + Esc(this.AyniEvdeAtesGecirenKisiDurumu.Value) + "' /> \r\n" +
                               "                              </cda:observation>\r\n" +
                               "                              </cda:component>\r\n" +
                               "                              <!-- İnsektisit Uygulaması (Zorunlu)\r\n" +
@@ -184,7 +184,7 @@ namespace SolriRa.Entity
                               "                              <cda:observation classCode='OBS' moodCode='EVN'>\r\n" +
                               "                              <cda:templateId root='2.16.840.1.113883.3.129.3.4.193' /> \r\n" +
                               "                              <cda:code code='INSEKTISIT_UYGULAMASI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='İnsektisit Uygulaması' /> \r\n" +
-                              "                              <cda:value xsi:type='CD' code='" + this.InsektisitUygulanmasi.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.193' codeSystemName='İnsektisit Uygulaması' codeSystemVersion='2.0' displayName='" + this.InsektisitUygulanmasi.Value + "' /> \r\n" +
+                              "                              <cda:value xsi:type='CD' code='" + Esc(this.InsektisitUygulanmasi.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.193' codeSystemName='İnsektisit Uygulaması' codeSystemVersion='2.0' displayName='" + Esc(this.InsektisitUygulanmasi.Value) + "' /> \r\n" +
                               "                              </cda:observation>\r\n" +
                               "                              </cda:component>\r\n" +
                               "                              </cda:organizer>\r\n" +
@@ -194,6 +194,11 @@ namespace SolriRa.Entity
             // The returned string begins at cda:component and has no XML declaration, so the
             // caller has to insert it into a larger clinical document rather than send it alone.
             return xml;
+        }
+
+        private static string Esc(object value)
+        {
+            return System.Security.SecurityElement.Escape(System.Convert.ToString(value));
         }
     }
 }
