@@ -102,7 +102,7 @@ namespace SolriRa.Entity
             "                <!--HL7 Doküman ID'si-->\r\n" +
             "                <id root='2.16.840.1.113883.3.129.2.1.2' extension='" + mesaj_id + "' />\r\n" +
             "                <!--HL7 Dokümanının gönderilme zamanı-->\r\n" +
-            "                <creationTime value='20140207223619' />\r\n" +
+            "                <creationTime value='" + DateTime.Now.ToString("yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture) + "' />\r\n" +
             "                <responseModeCode code='Q' />\r\n" +
             "                <interactionId root='2.16.840.1.113883.3.129.2.1.1' extension='MCCI_IN000001TR01' />\r\n" +
             "                <processingCode code='P' />\r\n" +
