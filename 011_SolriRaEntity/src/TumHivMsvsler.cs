@@ -3,6 +3,7 @@ using System.Net;
 using System.Windows.Forms;
 using System.IO;
 using System.Linq;
+using System.Security;
 using SolriRa.Entity.Core;
 namespace SolriRa.Entity
 {
@@ -101,15 +102,15 @@ namespace SolriRa.Entity
 
 
             // The envelope is written with single quotes so it can sit inside C# string literals.
-            // They are turned into double quotes further down.
+            // They are turned into double quotes below, before the sections are appended.
             string sendXML =
             "<?xml version='1.0' encoding='UTF-8'?>\r\n" +
             "<soap:Envelope xmlns:soap='http://schemas.xmlsoap.org/soap/envelope/' xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xmlns:xsd='http://www.w3.org/2001/XMLSchema' xmlns:xs='http://www.w3.org/2001/XMLSchema' xmlns:wsa='http://schemas.xmlsoap.org/ws/2004/08/addressing' xmlns:wsse='http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd' xmlns:wsu='http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-utility-1.0.xsd'>\r\n" +
             "  <soap:Header>\r\n" +
             "    <wsse:Security>\r\n" +
             "      <wsse:UsernameToken wsu:Id='SecurityToken-04ce24bd-9c7c-4ca9-9764-92c53b0662c5'>\r\n" +
-            "        <wsse:Username>" + Header.SolriRaKullaniciAdi + "</wsse:Username>\r\n" +
-            "        <wsse:Password Type='http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-username-token-profile-1.0#PasswordText'>" + Header.SolriRaSifre + "</wsse:Password>\r\n" +
+            "        <wsse:Username>" + SecurityElement.Escape(Header.SolriRaKullaniciAdi) + "</wsse:Username>\r\n" +
+            "        <wsse:Password Type='http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-username-token-profile-1.0#PasswordText'>" + SecurityElement.Escape(Header.SolriRaSifre) + "</wsse:Password>\r\n" +
             "      </wsse:UsernameToken>\r\n" +
             "    </wsse:Security>\r\n" +
             "    <param:SolriRaParameters xmlns:param='http://solrira.saglik.gov.tr/parametreler/'>\r\n" +
@@ -166,14 +167,14 @@ namespace SolriRa.Entity
             "              <cda:assignedCustodian>\r\n" +
             "                <cda:representedCustodianOrganization>\r\n" +
             "                  <cda:id root='2.16.840.1.113883.3.129.1.1.6' extension='" + Header.KurumKod + "' />\r\n" +
-            "                  <cda:name>" + Header.KurumAd + "</cda:name>\r\n" +
+            "                  <cda:name>" + SecurityElement.Escape(Header.KurumAd) + "</cda:name>\r\n" +
             "                </cda:representedCustodianOrganization>\r\n" +
             "              </cda:assignedCustodian>\r\n" +
             "            </cda:custodian>\r\n" +
             "            <cda:participant typeCode='LOC'>\r\n" +
             "              <cda:templateId root='2.16.840.1.113883.3.129.3.4.274' />\r\n" +
             "              <cda:associatedEntity classCode='SDLOC'>\r\n" +
-            "                <cda:code code='" + muayene.Poliklinik.Code + "' codeSystem='2.16.840.1.113883.3.129.1.2.1' codeSystemName='Klinikler' codeSystemVersion='2.0' displayName='" + muayene.Poliklinik.Value + "' />\r\n" +
+            "                <cda:code code='" + SecurityElement.Escape(muayene.Poliklinik.Code) + "' codeSystem='2.16.840.1.113883.3.129.1.2.1' codeSystemName='Klinikler' codeSystemVersion='2.0' displayName='" + SecurityElement.Escape(muayene.Poliklinik.Value) + "' />\r\n" +
             "              </cda:associatedEntity>\r\n" +
             "            </cda:participant>\r\n" +
             "            <cda:participant typeCode='PRF'>\r\n" +
@@ -184,6 +185,8 @@ namespace SolriRa.Entity
             "            </cda:participant>\r\n" +
             "\t\t\t\t<cda:component>\r\n" +
             "\t\t\t\t\t<cda:structuredBody>";
+            // Only the envelope written above has its single quotes turned into double quotes.
+            sendXML = sendXML.Replace("'", "\"");
 
             // The order of these blocks fixes the order of sections inside structuredBody:
             // admission, examination, discharge, test request, test result, the three vaccination
@@ -259,9 +262,6 @@ namespace SolriRa.Entity
             "                </MCCI_IN000001TR01>\r\n" +
             "                </soap:Body>\r\n" +
             "                </soap:Envelope>";
-            // This replaces every single quote in the whole string, including any inside section
-            // XML or inserted values. An apostrophe in such a value also becomes a double quote.
-            sendXML = sendXML.Replace("'", "\"");
              // GidenXml is stored before the request is made, so the caller can see what was built
              // even when sending fails.
              operationResult.GidenXml = sendXML;
