@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Net;
 using System.IO;
+using System.Security;
 using SolriRa.Entity.Core;
 
 namespace SolriRa.Entity
@@ -34,11 +35,11 @@ namespace SolriRa.Entity
                 val.EntityKontrol(hasta);
             }
             string HastaTcNo = "";
-            if (hasta.vatandasHasta != null)
+            if (hasta != null && hasta.vatandasHasta != null)
             {
                 HastaTcNo = hasta.vatandasHasta.HastaTcNo;
             }
-            else if (hasta.yeniDoganHasta != null)
+            else if (hasta != null && hasta.yeniDoganHasta != null)
             {
                 HastaTcNo = hasta.yeniDoganHasta.AnneTcKimlikNo;
             }
@@ -105,14 +106,14 @@ namespace SolriRa.Entity
                   <cda:assignedCustodian>
                     <cda:representedCustodianOrganization>
                       <cda:id root='2.16.840.1.113883.3.129.1.1.6' extension='" + Entity.Header.KurumKod + @"' />
-                      <cda:name>" + Entity.Header.KurumAd + @"</cda:name>
+                      <cda:name>" + SecurityElement.Escape(Entity.Header.KurumAd) + @"</cda:name>
                     </cda:representedCustodianOrganization>
                   </cda:assignedCustodian>
                 </cda:custodian>
                 <cda:participant typeCode='LOC'>
                   <cda:templateId root='2.16.840.1.113883.3.129.3.4.274' />
                   <cda:associatedEntity classCode='SDLOC'>
-                    <cda:code code='" + this.muayene.Poliklinik.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.1' codeSystemName='Klinikler' codeSystemVersion='2.0' displayName='" + this.muayene.Poliklinik.Value + @"' />
+                    <cda:code code='" + this.muayene.Poliklinik.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.1' codeSystemName='Klinikler' codeSystemVersion='2.0' displayName='" + SecurityElement.Escape(this.muayene.Poliklinik.Value) + @"' />
                   </cda:associatedEntity>
                 </cda:participant>
                 <cda:participant typeCode='PRF'>
