@@ -38,13 +38,12 @@ namespace SolriRa.Entity
                                 // bulunduđu property deđerini alýr
                                 object value = info.GetValue(item, null);
                                 // A DateTime can never be null, so "empty" means the default
-                                // value, which is detected through its string form.
+                                // value.
                                 if (info.PropertyType.FullName == "System.DateTime")
                                 {
-                                    // The comparison depends on the current culture's date format;
-                                    // in any other format the default date passes unnoticed.
-                                    string deger = "01.01.0001 00:00:00";
-                                    if (value.ToString() == deger)
+                                    // The comparison is made on the value itself, so it does not
+                                    // depend on the current culture's date format.
+                                    if ((DateTime)value == default(DateTime))
                                     {
                                         throw new System.ApplicationException(ObjType.Name + " MSVS | " + info.Name + " Boş Geçilemez");
                                     }
