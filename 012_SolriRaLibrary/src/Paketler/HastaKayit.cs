@@ -83,9 +83,8 @@ namespace SolriRa.Library.Paketler
                 throw new UyariException("CALRAREX Mesajı: Hasta Bilgisi Bulunamadı");
             }
             // A Turkish identity number is 11 characters, so anything shorter counts as not
-            // entered. AnneTcKimlikNo is read without a null check, so a null value throws a
-            // NullReferenceException instead of this message.
-            if (Hasta.yeniDoganHasta != null && Hasta.yeniDoganHasta.AnneTcKimlikNo.Length < 11)
+            // entered. A null AnneTcKimlikNo is refused with the same message.
+            if (Hasta.yeniDoganHasta != null && (Hasta.yeniDoganHasta.AnneTcKimlikNo == null || Hasta.yeniDoganHasta.AnneTcKimlikNo.Length < 11))
             {
                 throw new UyariException("CALRAREX Mesajı: Hastanın Annesinin Tc Kimlik Bilgisi Girilmediği İçin Gönderemezsiniz");
             }
@@ -103,17 +102,18 @@ namespace SolriRa.Library.Paketler
             }
             // For a newborn moving to citizenship with nationality "TR", the mother's number is
             // checked before the child's. The first failure decides which message is shown.
-            if (Hasta.yeniDogandanVatandasaGecis != null && Hasta.yeniDogandanVatandasaGecis.Uyruk.Code == "TR" && Hasta.yeniDogandanVatandasaGecis.AnneTcKimlikNo.Length < 11)
+            if (Hasta.yeniDogandanVatandasaGecis != null && Hasta.yeniDogandanVatandasaGecis.Uyruk.Code == "TR" && (Hasta.yeniDogandanVatandasaGecis.AnneTcKimlikNo == null || Hasta.yeniDogandanVatandasaGecis.AnneTcKimlikNo.Length < 11))
             {
                 throw new UyariException("CALRAREX Mesajı: Hastanın Anne Tc Kimlik Bilgisi Girilmediği İçin Gönderemezsiniz");
             }
-            if (Hasta.yeniDogandanVatandasaGecis != null && Hasta.yeniDogandanVatandasaGecis.Uyruk.Code == "TR" && Hasta.yeniDogandanVatandasaGecis.HastaTcNo.Length < 11)
+            if (Hasta.yeniDogandanVatandasaGecis != null && Hasta.yeniDogandanVatandasaGecis.Uyruk.Code == "TR" && (Hasta.yeniDogandanVatandasaGecis.HastaTcNo == null || Hasta.yeniDogandanVatandasaGecis.HastaTcNo.Length < 11))
             {
                 throw new UyariException("CALRAREX Mesajı: Hastanın Tc Kimlik Bilgisi Girilmediği İçin Gönderemezsiniz");
             }
             // The three patient kinds are copied in a fixed order: foreign, then citizen, then
             // newborn. If more than one is present, later blocks overwrite shared fields such as
             // CINSIYET and DOGUM_TARIHI.
+            HASTA_KIMLIK_NUMARASI = "";
             if (Hasta.yabanciHasta != null)
             {
                 AD = Hasta.yabanciHasta.Ad;
