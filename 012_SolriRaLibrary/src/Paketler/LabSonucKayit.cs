@@ -109,8 +109,11 @@ namespace SolriRa.Library.Paketler
                 // The empty check comes first, so text-only results skip conversion and stay "0".
                 // Bounds are inclusive: 5.2 against 4.0 and 6.0 gives "1", and 6.0 also gives "1".
                 // Conversion uses the current culture's decimal separator. A non-numeric value or
-                // bound throws FormatException and aborts the whole message.
+                // non-empty bound throws FormatException and aborts the whole message. Rows with
+                // an empty bound skip conversion and stay "0".
                 if (item.TetkikSonucSayisal != "" &&
+                    item.TetkikSonucuBaslangicReferans != "" &&
+                    item.TetkikSonucuBitisReferans != "" &&
                     Convert.ToDouble(item.TetkikSonucSayisal) >= Convert.ToDouble(item.TetkikSonucuBaslangicReferans) &&
                     Convert.ToDouble(item.TetkikSonucSayisal) <= Convert.ToDouble(item.TetkikSonucuBitisReferans))
                 {
