@@ -64,7 +64,7 @@ namespace SolriRa.Library
                     // current items, so Clear must follow each ToArray. Without it, the codes from
                     // one field would carry over into the next field's array.
                     List<CodeSystem> cscList = new List<CodeSystem>();
-                    if (hivTespit.CinselPartnerBilgileri != null)
+                    if (dr["CinselPartnerBilgileri"] != DBNull.Value)
                     {
                         string[] splCP = dr["CinselPartnerBilgileri"].ToString().Split(',');
                         foreach (string item in splCP)
@@ -78,7 +78,7 @@ namespace SolriRa.Library
                         hivTespit.CinselPartnerBilgileri = cscList.ToArray();
                         cscList.Clear();
                     }
-                    if (hivTespit.CinselPartnerinUyrugu != null)
+                    if (dr["CinselPartnerinUyrugu"] != DBNull.Value)
                     {
                         string[] splCUY = dr["CinselPartnerinUyrugu"].ToString().Split(',');
                         foreach (string item in splCUY)
@@ -345,7 +345,8 @@ namespace SolriRa.Library
                     // The complication column holds comma-separated diagnosis ids. Each matching
                     // TESHISLER row contributes its KOD, in the order the database returns the
                     // rows.
-                    DataTable dtTeshisler = new myDB().SelectTbl("SELECT * FROM TESHISLER WHERE TESHIS_ID IN(" + IdListesi(dr["OrganNakliSonrasiKomplikasyon"]) + ")");
+                    string komplikasyonIdleri = IdListesi(dr["OrganNakliSonrasiKomplikasyon"]);
+                    DataTable dtTeshisler = komplikasyonIdleri.Length > 0 ? new myDB().SelectTbl("SELECT * FROM TESHISLER WHERE TESHIS_ID IN(" + komplikasyonIdleri + ")") : null;
                     // When no diagnosis matches, OrganNakliSonrasiKomplikasyon is left unset
                     // rather than set to an empty array.
                     if (dtTeshisler != null && dtTeshisler.Rows.Count > 0)
