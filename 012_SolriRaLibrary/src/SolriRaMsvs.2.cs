@@ -299,9 +299,9 @@ namespace SolriRa.Library
                 SeyehatOykusu.Code = row["SeyahatOykusu"].ToString().Trim();
                 SeyehatOykusu.Value = " ";
                 SeyehatBilgi[0].SeyehatOykusu = SeyehatOykusu;
-                // A NULL travel date throws here and aborts the whole build. The exception is
-                // rewrapped below.
-                SeyehatBilgi[0].SeyehatTarihi = Convert.ToDateTime(row["SeyehatTarihi"].ToString());
+                // A NULL travel date leaves the travel date unset.
+                if (!String.IsNullOrEmpty(row["SeyehatTarihi"].ToString()))
+                    SeyehatBilgi[0].SeyehatTarihi = Convert.ToDateTime(row["SeyehatTarihi"].ToString());
                 obj.seyahatBilgileri = SeyehatBilgi;
 
             }
@@ -572,7 +572,8 @@ namespace SolriRa.Library
                 SeyehatOykusu.Code = row["SeyahatOykusu"].ToString().Trim();
                 SeyehatOykusu.Value = " ";
                 SeyehatBilgi[0].SeyehatOykusu = SeyehatOykusu;
-                SeyehatBilgi[0].SeyehatTarihi = Convert.ToDateTime(row["SeyehatTarihi"].ToString());
+                if (!String.IsNullOrEmpty(row["SeyehatTarihi"].ToString()))
+                    SeyehatBilgi[0].SeyehatTarihi = Convert.ToDateTime(row["SeyehatTarihi"].ToString());
                 obj.seyahatBilgileri = SeyehatBilgi;
 
             }
