@@ -462,7 +462,7 @@ namespace SolriRa.Library
             DiyalizHastaliIzlem izlem = new DiyalizHastaliIzlem();
             try
             {
-                // AgirlikOlcmeZamani and Agirlik are selected but not read below. A column name
+                // AgirlikOlcmeZamani is selected but not read below. A column name
                 // containing non-ASCII letters must match the indexer spelling exactly.
                 string sql = string.Format(@"SELECT
 		                                            FORM_ID,
@@ -604,9 +604,9 @@ namespace SolriRa.Library
                     izlem.TedaviSeyri = codesystem;
 
                 }
-                if (!string.IsNullOrEmpty(row["AntihipertansifİlaçKullanımDurumu"].ToString()))
+                if (!string.IsNullOrEmpty(row["Agirlik"].ToString()))
                 {
-                    string[] agirlikDegerleri = row["AntihipertansifİlaçKullanımDurumu"].ToString().Split(',');
+                    string[] agirlikDegerleri = row["Agirlik"].ToString().Split(',');
                     AgirlikBilgileri[] agirlikbilgileri = new AgirlikBilgileri[agirlikDegerleri.Length];
                     for (int k = 0; k < agirlikDegerleri.Length; k++)
                     {
