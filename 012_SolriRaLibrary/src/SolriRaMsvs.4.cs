@@ -104,7 +104,6 @@ namespace SolriRa.Library
                         if (!string.IsNullOrEmpty(item["BasCevresi"].ToString()))
                         {
                             newdbildirim.BasCevresi = item["BasCevresi"].ToString();
-                            newdbildirim.BasCevresi = "10";
                         }
 
 
@@ -221,7 +220,8 @@ namespace SolriRa.Library
 
                     // Weight is stored in whole units and sent multiplied by 1000, so a stored 65
                     // is sent as "65000".
-                    muayene.Agirlik = ((Convert.ToInt32(dr["AGIRLIK"]) * 1000).ToString());
+                    if (!string.IsNullOrEmpty(dr["AGIRLIK"].ToString()))
+                        muayene.Agirlik = ((Convert.ToInt32(dr["AGIRLIK"]) * 1000).ToString());
                     muayene.Nabiz = dr["NABIZ"].ToString();
 
                 }
