@@ -272,6 +272,9 @@ namespace SolriRa.Library
             try
             {
                 //V4-V5	*
+                // The method column holds one diagnosis id, several comma-separated ids or
+                // nothing, so it is compared with the id as text, both sides cast alike. A record
+                // without a single matching id still comes back, with KOD empty.
                 string sqlCode = string.Format(@"select		
                                             ID,
                                             FormID,
@@ -281,7 +284,7 @@ namespace SolriRa.Library
                                             KrizNedenleri,
                                             IntiharGirisimiVakaSonucu,
                                             Guid,T.KOD
-                                            from SolriRaIntiharveKrizIzlem (nolock) , TESHISLER T (NOLOCK) where FormID = {0} AND IntiharGirisimiYontemi = T.TESHIS_ID ", FormID);
+                                            from SolriRaIntiharveKrizIzlem (nolock) LEFT OUTER JOIN TESHISLER T (NOLOCK) ON CAST(T.TESHIS_ID AS nvarchar(200)) = CAST(IntiharGirisimiYontemi AS nvarchar(200)) where FormID = {0} ", FormID);
 
                 DataRow dr = new myDB().SelectRow(sqlCode);
                 if (dr == null)
@@ -374,6 +377,7 @@ namespace SolriRa.Library
 
             try
             {
+                // The method column is matched as in the follow-up record above.
                 string sqlCode = string.Format(@"
                                                 select
 		                                                ID,
@@ -390,9 +394,9 @@ namespace SolriRa.Library
 		                                                IntiharGirisimiVakaSonucu,
 		                                                Guid,
 														T.KOD
-                                                from SolriRaIntiharveKrizTespit (nolock),
-														TESHISLER T (NOLOCK)
-														 where FormID = {0} AND IntiharGirisimiYontemi = T.TESHIS_ID", FormID);
+                                                from SolriRaIntiharveKrizTespit (nolock)
+														LEFT OUTER JOIN TESHISLER T (NOLOCK) ON CAST(T.TESHIS_ID AS nvarchar(200)) = CAST(IntiharGirisimiYontemi AS nvarchar(200))
+														 where FormID = {0}", FormID);
 
 
                 DataRow dr = new myDB().SelectRow(sqlCode);
