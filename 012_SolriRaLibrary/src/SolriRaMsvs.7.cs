@@ -633,7 +633,7 @@ namespace SolriRa.Library
                                                 from HASTA_OLUM_FORMU_NEDEN_TESHIS (nolock),
 		                                                HASTA_OLUM_FORMU (NOLOCK),
 		                                                HASTA_FORM HF (NOLOCK), TESHISLER T
-	                                                 where HASTA_OLUM_FORMU_NEDEN_TESHIS.OlumFormuID = 1 AND 
+	                                                 where HASTA_OLUM_FORMU_NEDEN_TESHIS.OlumFormuID = HASTA_OLUM_FORMU.ID AND 
 			                                                HASTA_OLUM_FORMU.HastaID = HF.HASTA_ID AND 
 			                                                HF.FORM_ID = {0} AND T.TESHIS_ID = HASTA_OLUM_FORMU_NEDEN_TESHIS.TeshisID "                                                      
                                                         , FormID);
