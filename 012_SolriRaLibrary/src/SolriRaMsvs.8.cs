@@ -443,7 +443,7 @@ namespace SolriRa.Library
                 if (!string.IsNullOrEmpty(row["GecmisteTedaviDurumu"].ToString()))
                 {
                     code = new CodeSystem();
-                    code.Code = row["GecmisteTedaviDurumu"].ToString().Trim(); code.Value = " "; sitma.GecmisteAtesNobeti = code;
+                    code.Code = row["GecmisteTedaviDurumu"].ToString().Trim(); code.Value = " "; sitma.GecmisteTedaviDurumu = code;
                 }
                 if (!string.IsNullOrEmpty(row["BaskaSitmaVakasi"].ToString()))
                 {
@@ -512,8 +512,8 @@ namespace SolriRa.Library
                                                 LOI.ONAY_TARIHI IS NOT NULL AND
                                                 LO.FORM_ID = {0} ", FormID);
                 DataTable tbl = new myDB().SelectTbl(sql);
-                if (tbl == null && tbl.Rows.Count <= 0)
-                    return null;
+                if (tbl == null)
+                    tbl = new DataTable();
                 List<TetkikBilgileri> listTetkikBilgileris = new List<TetkikBilgileri>();
                 foreach (DataRow row in tbl.Rows)
                 {
@@ -535,7 +535,7 @@ namespace SolriRa.Library
                             tetkikBilgileri.TetkikOrnegiAlindigiZaman = Convert.ToDateTime(row["ONAY_TARIHI"].ToString()).AddMinutes(-10);
                         // The result is formatted with two decimals in the current culture, and
                         // commas become dots. For example, 5.3 becomes "5.30".
-                        tetkikBilgileri.TetkikSonucSayisal = Convert.ToDouble(row["SONUC"]).ToString("N2").Replace(",", ".");
+                        tetkikBilgileri.TetkikSonucSayisal = Convert.ToDouble(row["SONUC"]).ToString("F2").Replace(",", ".");
                         tetkikBilgileri.TetkikSonucTarihi = Convert.ToDateTime(row["ONAY_TARIHI"].ToString());
 
                         tetkikBilgileri.TetkikSonucuBaslangicReferans = "";
@@ -638,7 +638,6 @@ namespace SolriRa.Library
                                     tetkikGonuntuleme.TetkikGörüntülemeTipi = "1";
                                 else
                                     tetkikGonuntuleme.TetkikGörüntülemeTipi = "2";
-                                tetkikGonuntuleme.TetkikGörüntülemeTipi = "";
                                 xtetkikBilgileri.TetkikGonuntulemeList.Add(tetkikGonuntuleme);
                             }
                             listTetkikBilgileris.Add(xtetkikBilgileri);
