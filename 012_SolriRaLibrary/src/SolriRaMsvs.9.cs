@@ -208,6 +208,7 @@ namespace SolriRa.Library
 
                 if (!String.IsNullOrEmpty(dr["TutunDumaninaMaruzKalma"].ToString()))
                 {
+                    cse = new CodeSystem();
                     cse.Code = dr["TutunDumaninaMaruzKalma"].ToString().Trim();
                     cse.Value = " ";
                     
