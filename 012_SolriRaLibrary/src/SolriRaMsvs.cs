@@ -536,7 +536,6 @@ namespace SolriRa.Library
                 if (!string.IsNullOrEmpty(dr["BasCevresi"].ToString()))
                 {
                     bebekCocukIzlem.BasCevresi = dr["BasCevresi"].ToString();
-                    bebekCocukIzlem.BasCevresi = "10";
                 }
 
                 if (!string.IsNullOrEmpty(dr["AgizdanSiviTedavisi"].ToString()))
