@@ -282,6 +282,36 @@ namespace Tests
         }
     
         [Fact]
+        public void F10_Ilac_aramasi_ilacin_fiyatini_fiyat_listelerine_yazar()
+        {
+            // PAROL: 18.75 less 0.11 percent, without the 8 percent; MORFIN: 55.00 with no discount entry.
+            Ekle(new Hizmet { KodText = "8699536090115", Adi = "PAROL " + ek, HizmetTip = HizmetTipi.İlaç });
+            Ekle(new Hizmet { KodText = "8699717090011", Adi = "MORFIN " + ek, HizmetTip = HizmetTipi.İlaç });
+            int listeID = ((Parametre)userInfo.GetParametreTable()).AktifSgkFiyatListesiID;
+            // A price that an earlier run left is cleared first, so only this search can set it.
+            foreach (string barkod in new[] { "8699536090115", "8699717090011" })
+            {
+                var onceki = IlacFiyati(barkod, listeID);
+                if (onceki != null) { onceki.FiyatAyk = 0; em.Update(onceki); }
+            }
+            var servis = new ServYardimciIslemler(userInfo);
+
+            servis.ilacAra("8699536090115", "");
+            servis.ilacAra("8699717090011", "");
+
+            Assert.Equal(17.34m, Math.Round(IlacFiyati("8699536090115", listeID).FiyatAyk, 2));
+            Assert.Equal(50.93m, Math.Round(IlacFiyati("8699717090011", listeID).FiyatAyk, 2));
+        }
+
+        // The price-list row of the service that the barcode search finds (the first with that barcode).
+        HizmetFiyatListesiItem IlacFiyati(string barkod, int listeID)
+        {
+            var hizmet = QueryBase.From("Hizmet", "H").WhereAdd("H.KodText = ?", barkod).Single<Hizmet>();
+            return QueryBase.From("HizmetFiyatListesiItem", "HFL").WhereAdd("HFL.HIZMET_ID = ?", hizmet.KodID)
+                .WhereAdd("ISNULL(HFL.FIYAT_LISTE_ID,0) = ?", listeID).WhereAdd("ISNULL(HFL.SERVIS_ID,0) = 0").Single<HizmetFiyatListesiItem>();
+        }
+    
+        [Fact]
         public void F11_Kurlar_guncellenir_cagri_kaydedilir_bolumler_Armakoma_gider()
         {
             var diger = new FenromexDigerIslemlerServ(userInfo);
