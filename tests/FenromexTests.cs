@@ -138,6 +138,18 @@ namespace Tests
         }
 
         [Fact]
+        public void F2_Normal_ve_mudahaleli_dogum_hizmetleri_kaydedildigi_gibi_okunur()
+        {
+            var tur = Ekle(new HizmetTuru { Adi = "Tür " + ek });
+            foreach (var dogumTipi in new[] { HizmetDogumTipi.Normal_Doğum, HizmetDogumTipi.Müdahaleli_Doğum })
+            {
+                var hizmet = new ServHizmet(userInfo).Kaydet(new Hizmet { KodText = "7" + ek.Substring(0, 5), Adi = "Doğum " + ek, TurID = tur.KodID, HizmetTip = HizmetTipi.Ameliyat, DogumTipi = dogumTipi });
+
+                Assert.Equal(dogumTipi, QueryBase.From("Hizmet", "H").WhereAdd("H.KOD_ID = ?", hizmet.KodID).Single<Hizmet>().DogumTipi);
+            }
+        }
+
+        [Fact]
         public void F12_ENabiz_islemleri_formun_gonderilecek_hizmetlerini_verir()
         {
             var (form, item, _) = AcikForm();
