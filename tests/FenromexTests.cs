@@ -111,6 +111,22 @@ namespace Tests
         }
 
         [Fact]
+        public void F1_Bagli_form_isteyen_kabul_sekline_donen_form_verilen_forma_baglanir()
+        {
+            var (form, _, _) = AcikForm();
+            var onceki = Ekle(new HastaForm { HastaID = form.HastaID, Tarih = DateTime.Today, FrmTip = FrmTip.Ayaktan, AcikKapali = AcikKapali.FormAcik, IptalFlg = EvetHayirInt.Hayir });
+            var eski = Ekle(new HastaKabulSekli { Adi = "Poliklinik " + ek });
+            var yeni = Ekle(new HastaKabulSekli { Adi = "Kontrol " + ek, YeniFrmTip = FrmTip.Ayaktan, YeniAltFrmTip = AltFrmTip.Normal, TedaviTuru = TedaviTuru.Ayaktan, BagliFormOlmali = EvetHayirInt.Evet });
+            Ekle(new HastaKabulSekliDonusme { EskiKabulID = eski.ID, YeniKabulID = yeni.ID });
+            form.KabulSekli = eski.ID;
+            em.Update(form);
+
+            new HastaFormServis(userInfo).KabulSekliniDegistir(form.FormID, yeni.ID, onceki.FormID);
+
+            Assert.Equal(onceki.FormID, HastaFormBO.FromByFormID(form.FormID, userInfo).BagliFormID);
+        }
+
+        [Fact]
         public void F2_Hizmet_kaydedilir_fiyati_listeden_doktorunki_once_gelir()
         {
             var tur = Ekle(new HizmetTuru { Adi = "Tür " + ek });
