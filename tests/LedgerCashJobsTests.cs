@@ -253,6 +253,29 @@ namespace Tests
             Assert.Contains(satirlar, x => x.HesapPlani.Kodu == "100.01" && x.AlacakTutari == 75);
         }
 
+        // M12: a posted closing's posting is cancelled from its form: both vouchers are deleted and
+        // the closing is unposted again.
+        [Fact]
+        public void Kasa_KapanisMuhasebesiIptalEdilir()
+        {
+            ZaltaRioTests.Giris();
+            CoreControls.Tool araclar = FenromexTools.Araclar;
+            TediyeFisi tediye = Odeme(45, "Muhtelif Gider");
+            ZaltaRio.Forms.Muhasebe.VezneKasaKapamaListForm liste;
+            VezneKasaKapama kapama = KasayiKapat(tediye, out liste);
+            var duzenle = Hazirla(liste, kapama);
+            ZaltaRioTests.Calistir(duzenle, "zCommandMuhasebelestir_Execute", duzenle, EventArgs.Empty);
+            long fisId = Core.Model.Utility.Service.ReadEntity<VezneKasaKapama>(kapama.ID, false, false, null).MuhasebeTediyeFisi.ID;
+            ZaltaRioTests.Calistir(duzenle, "zCommandMuhasebeIptalEt_Execute", duzenle, EventArgs.Empty);
+            Kapat(duzenle);
+            liste.Close();
+
+            var okunan = Core.Model.Utility.Service.ReadEntity<VezneKasaKapama>(kapama.ID, false, false, null);
+            Assert.Equal("H", okunan.MuhasebeFlg);
+            Assert.True(okunan.MuhasebeTediyeFisi.IsNull);
+            Assert.True(Core.Model.Utility.Service.ReadEntity<MuhasebeFisi>(fisId, false, false, null).IsNull);
+        }
+
         // M12: Kasalar open while the desk is closed; its Yenile, as its button runs it, lists the new closing.
         [Fact]
         public void Kasa_YenileYeniKapanisiListeler()
