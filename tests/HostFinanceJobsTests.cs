@@ -258,7 +258,7 @@ namespace Tests
         }
 
         // U3: the day screen closes the user's open desk: the closing takes the desk's open
-        // payment voucher, whose date can then no longer change; the last closing opens again.
+        // payment voucher, whose date and amount can then no longer change; the last closing opens again.
         [Fact]
         public void KasaGunu_KapanisAcikFisiAlirAcilisBirakir()
         {
@@ -291,6 +291,9 @@ namespace Tests
             Assert.False(kapanan.VezneKasaKapama.IsNull);
             Assert.Equal(fis.VezneKasa.ID, kapanan.VezneKasaKapama.VezneKasa.ID);
             var ex = Assert.Throws<NullException>(() => kapanan.Tarih = kapanan.Tarih.AddDays(-1));
+            Assert.Contains("Kasa Kapatılmış", ex.Source);
+            // Nor can its amount.
+            ex = Assert.Throws<NullException>(() => Core.Model.Utility.Service.ReadEntity<TediyeFisi>(fis.ID, true, false, null).NakitTutar = 70);
             Assert.Contains("Kasa Kapatılmış", ex.Source);
 
             Dialoglarla(() => ZaltaRioTests.Calistir(form, "zCommandKasayiAc_Execute", form, EventArgs.Empty),
