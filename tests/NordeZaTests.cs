@@ -56,7 +56,7 @@ namespace Tests
         }
 
         // U17: the dynamic chart-of-accounts report puts each section's formula into the formulas
-        // that name its key, resolves EĞER{condition;then;else}, and evaluates the rest.
+        // that name its key, resolves EĞER{condition;then;else} in any case, and evaluates the rest.
         [Fact]
         public void HPDinamikRapor_ResolvesSectionKeysAndConditions()
         {
@@ -69,15 +69,18 @@ namespace Tests
                 HPDinamikRaporItem gelir = Bolum(rapor, "A Gelir", "[GELIR]", "2+3*4");
                 HPDinamikRaporItem kar = Bolum(rapor, "B Kar", "[KAR]", "[GELIR]*2-4");
                 HPDinamikRaporItem prim = Bolum(rapor, "C Prim", "[PRIM]", "EĞER{[GELIR]>10;100;1}+1");
+                HPDinamikRaporItem ek = Bolum(rapor, "D Ek", "[EK]", "eğer{[GELIR]>10;5;1}*2");
                 rapor.items.Add(gelir);
                 rapor.items.Add(kar);
                 rapor.items.Add(prim);
+                rapor.items.Add(ek);
 
                 rapor.CiktiSekliniOlustur(new DateTime(2008, 1, 1), new DateTime(2009, 1, 1));
 
                 Assert.Equal(14m, gelir.Tutar);
                 Assert.Equal(24m, kar.Tutar);
                 Assert.Equal(101m, prim.Tutar);
+                Assert.Equal(10m, ek.Tutar);
             }
             finally
             {
