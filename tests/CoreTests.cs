@@ -74,6 +74,24 @@ namespace Tests
             Assert.True(Utility.Service.ReadEntity<PKulGrubu>(new Filtre("Adi", FiltreTipleri.Esit, adi)).IsNull);
         }
 
+        // A record saved in a session that its caller commits (as M12's posting saves the closing,
+        // VezneKasaKapama.Muhasebelestir) stores the change it is saved with on its own afterwards.
+        [Fact]
+        public void Orm_ARecordSavedInACommittedCallerSessionStoresItsNextChange()
+        {
+            PKulGrubu grup = Service.CreateEntity<PKulGrubu>();
+            grup.Adi = "Grup " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            grup.Aciklama = "ilk";
+            DbSession session = new DbSession(true, 11);
+            grup.Setting().Update(session);
+            session.Commit(11);
+
+            grup.Aciklama = "ikinci";
+            grup.Setting().Update();
+            Assert.Equal("ikinci", Utility.Service.ReadEntity<PKulGrubu>(grup.ID).Aciklama);
+            grup.Setting().Delete();
+        }
+
         // A custom table numbers its rows itself, so its key, though required, is not asked of a
         // new row (M13's payment types): the insert brings the identity back into the entity; a
         // required column left empty is refused before anything is written.
