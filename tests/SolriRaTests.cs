@@ -117,6 +117,14 @@ namespace Tests
             Assert.Contains("CikisSekli", ex.Message);
         }
 
+        [Fact]
+        public void TumMuayeneMsvsler_GetXml_ClosesTheSuicideFollowUpSection()
+        {
+            var msvs = MuayeneMesaji("P-3-5221");
+            msvs.intiharGirisimiVeKrizIzlem = new IntiharGirisimiVeKrizIzlem { IntiharKrizVakaTuru = Kod("1"), IhtiharKrizVakaSonucu = new[] { Kod("1") } };
+            Assert.Equal("HASTA_KABUL,MUAYENE,HASTA_CIKIS,INTIHAR_GIRISIMI_VE_KRIZ_IZLEM", Sections(XDocument.Parse(msvs.GetXml())));
+        }
+
         static TumYatanMsvsler YatanMesaji(string protokolNo)
         {
             HeaderOf(protokolNo, "test123");
