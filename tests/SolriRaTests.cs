@@ -125,6 +125,17 @@ namespace Tests
             Assert.Equal("HASTA_KABUL,MUAYENE,HASTA_CIKIS,INTIHAR_GIRISIMI_VE_KRIZ_IZLEM", Sections(XDocument.Parse(msvs.GetXml())));
         }
 
+        [Fact]
+        public void TumMuayeneMsvsler_GetXml_WritesTheComplaintAsGivenEachTime()
+        {
+            var msvs = MuayeneMesaji("P-4-5221");
+            msvs.muayene.Sikayeti = "Baş ağrısı & ateş ˆ";
+            XDocument.Parse(msvs.GetXml());
+            var sikayet = XDocument.Parse(msvs.GetXml()).Descendants(Hl7 + "observation").Single(o => (string)o.Element(Hl7 + "code").Attribute("code") == "SIKAYETI");
+            Assert.Equal("Baş ağrısı & ateş ˆ", sikayet.Element(Hl7 + "value").Value);
+            Assert.Equal("Baş ağrısı & ateş ˆ", msvs.muayene.Sikayeti);
+        }
+
         static TumYatanMsvsler YatanMesaji(string protokolNo)
         {
             HeaderOf(protokolNo, "test123");
