@@ -258,6 +258,13 @@ namespace Tests
                 Environment.GetEnvironmentVariable("SQLSERVER_DATABASE") ?? "ZALTARIO", "APP_USER", "zaltario");
         }
 
+        // A connection of the test's own to that database, for the rows a case adds.
+        static System.Data.SqlClient.SqlConnection Baglanti()
+        {
+            return new System.Data.SqlClient.SqlConnection("Data Source=127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433")
+                + ";Initial Catalog=" + (Environment.GetEnvironmentVariable("SQLSERVER_DATABASE") ?? "ZALTARIO") + ";User ID=APP_USER;Password=zaltario");
+        }
+
         // The protocol number the host registered the form's send under (MsvsTable), new for each run.
         static string YeniProtokolNo(int formID, int msvsTip)
         {
@@ -338,6 +345,30 @@ namespace Tests
             Assert.Empty(XDocument.Parse(MuayeneKayit.PaketOlustur("SYS-9102", 9102)).Descendants("HASTA_RECETE_BILGILERI"));
             Assert.Empty(XDocument.Parse(FaturaKayit.PaketOlustur("SYS-9102", 9102)).Descendants("HASTA_FATURA_BILGILERI"));
             Assert.Empty(XDocument.Parse(LabSonucKayit.PaketOlustur("SYS-9102", 9102)).Descendants("TETKIK_BILGISI"));
+        }
+
+        // S6 for a foreign patient after a citizen: the patient package carries the passport and no
+        // identity number, not the one of the citizen's package built before it.
+        [Fact]
+        public void HastaKayit_AForeignPatientAfterACitizenGetsNoIdentityNumber()
+        {
+            Veritabani();
+            int formID;
+            using (var baglanti = Baglanti())
+            {
+                baglanti.Open();
+                long hasta = Convert.ToInt64(IxdeRioDbTests.Ekle(baglanti, "INSERT INTO HASTA (ADI, SOYADI, DOGUM_TARIHI, CINSIYET, PASAPORTNO) VALUES (@p0, @p1, @p2, @p3, @p4)", "John", "Smith", new DateTime(1975, 2, 3), "E", "P1234567"));
+                // The country row takes the new patient's id, so every run has one of its own.
+                IxdeRioDbTests.Ekle(baglanti, "INSERT INTO Ulke (ID, Kodu, Adi) VALUES (@p0, @p1, @p2)", hasta, "GB", "Birleşik Krallık");
+                IxdeRioDbTests.Ekle(baglanti, "UPDATE HASTA SET UYRUK_ID = @p0 WHERE HASTA_ID = @p0", hasta);
+                formID = Convert.ToInt32(IxdeRioDbTests.Ekle(baglanti, "INSERT INTO HASTA_FORM (HASTA_ID, TARIH, FRM_TIP, ALT_FRM_TIP, KURUM_ID, SON_SERVIS_ID, SON_DOKTOR_ID, GELIS_SEKLI, IPTAL_FLG, ACIK_KAPALI, KABUL_SEKLI) VALUES (@p0, @p1, 1, 0, 9101, 9101, 9101, 'H', 'H', 'A', 9101)",
+                    hasta, new DateTime(2024, 3, 2, 9, 0, 0)));
+            }
+            Func<string, string, string> deger = (xml, eleman) => XDocument.Parse(xml).Descendants(eleman).First().Attribute("value").Value;
+            Assert.Equal("10000000146", deger(HastaKayit.PaketOlustur(9101), "HASTA_KIMLIK_NUMARASI"));
+            string yabanci = HastaKayit.PaketOlustur(formID);
+            Assert.Equal("P1234567", deger(yabanci, "PASAPORT_NO"));
+            Assert.Equal("", deger(yabanci, "HASTA_KIMLIK_NUMARASI"));
         }
 
         static string SolriRaUrl(string name)
