@@ -371,6 +371,22 @@ namespace Tests
             Assert.Equal("", deger(yabanci, "HASTA_KIMLIK_NUMARASI"));
         }
 
+        // S1 for an infant follow-up: the head circumference the form recorded is the one the outpatient
+        // message takes.
+        [Fact]
+        public void BebekCocukIzlem_TakesTheRecordedHeadCircumference()
+        {
+            Veritabani();
+            int formID;
+            using (var baglanti = Baglanti())
+            {
+                baglanti.Open();
+                formID = Convert.ToInt32(IxdeRioDbTests.Ekle(baglanti, "INSERT INTO HASTA_FORM (HASTA_ID, TARIH, FRM_TIP, ALT_FRM_TIP, IPTAL_FLG) VALUES (9101, @p0, 1, 0, 'H')", new DateTime(2024, 3, 3, 9, 0, 0)));
+                IxdeRioDbTests.Ekle(baglanti, "INSERT INTO MSVS_BEBEK_IZLEM (FORM_ID, Boyu, Kilo, BasCevresi, KacinciIzlem) VALUES (@p0, @p1, @p2, @p3, @p4)", formID, "52", "3900", "35", "1");
+            }
+            Assert.Equal("35", SolriRaMsvs.msvsBebekCocukIzlem(formID).BasCevresi);
+        }
+
         static string SolriRaUrl(string name)
         {
             return "http://127.0.0.1:18091/" + name;
