@@ -721,6 +721,20 @@ namespace Tests
             Assert.Equal(500m, cek.NakitTutar);
             Assert.Equal(5501L, cek.Banka.ID);
             Assert.Equal(cekler.OrderBy(c => c.VadeTarihi).Select(c => c.ID), cekler.Select(c => c.ID));
+
+            // The monthly distribution sums the cheques due from the date given: from the cheque's
+            // due day it holds the cheque, from the day after it no longer does.
+            ((RadioButton)liste.Controls.Find("zRadioButtonAylikVadeler", true)[0]).Checked = true;
+            Func<DateTime, decimal> dagilim = baslangic =>
+            {
+                decimal toplam = 0;
+                ((CoreControls.Controls.ZDateTimeGroupBox)liste.Controls.Find("zDateTimeGroupBox1", true)[0]).Tarih1 = baslangic;
+                Dialoglarla(() => ZaltaRioTests.Calistir(liste, "zCommandAra_Execute", liste, EventArgs.Empty),
+                    f => toplam = ((BindingSource)CoreControlsTests.Controls<Microsoft.Reporting.WinForms.ReportViewer>(f).Single().LocalReport.DataSources
+                        .Cast<Microsoft.Reporting.WinForms.ReportDataSource>().Single().Value).List.Cast<NordeZa.Entity.Muhasebe.Raporlama.CekAylikDagilim>().Sum(d => d.Toplam));
+                return toplam;
+            };
+            Assert.True(dagilim(cek.VadeTarihi.Date) - dagilim(cek.VadeTarihi.Date.AddDays(1)) >= 500m);
             liste.Close();
         }
     }
