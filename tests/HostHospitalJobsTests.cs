@@ -471,5 +471,16 @@ namespace Tests
             Assert.Equal("1", ZaltaRio.FenromexTools.FenromexMesajVarmi(hastane, "admin", "1"));
             Assert.Equal("0", ZaltaRio.FenromexTools.FenromexMesajVarmi(hastane + "B", "admin", "1"));
         }
+
+        // U27: a text handed in zipped (an archive of one entry, in base64) comes back unzipped.
+        [Fact]
+        public void U27_UnZipString_ArsivdekiMetniVerir()
+        {
+            var bellek = new System.IO.MemoryStream();
+            using (var arsiv = new System.IO.Compression.ZipArchive(bellek, System.IO.Compression.ZipArchiveMode.Create, true))
+            using (var yazici = new System.IO.StreamWriter(arsiv.CreateEntry("data").Open()))
+                yazici.Write("<Mesaj>Merhaba</Mesaj>");
+            Assert.Equal("<Mesaj>Merhaba</Mesaj>", ZaltaRio.FenromexTools.UnZipString(Convert.ToBase64String(bellek.ToArray())));
+        }
     }
 }
