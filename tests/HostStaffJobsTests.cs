@@ -434,6 +434,33 @@ namespace Tests
                 Kapat();
             }
         }
+        // U17: a heading deleted with a sub-heading under it takes the sub-heading along; the report
+        // is saved without both.
+        [Fact]
+        public void U17_SilinenBaslikAltBasligiylaGider()
+        {
+            try
+            {
+                var liste = Goster<ZaltaRio.Forms.Muhasebe.Tanimlama.HesapPlaniRaporTanimi.HPRaporListForm>("ZaltaRio.Forms.Muhasebe.Tanimlama.HesapPlaniRaporTanimi.HPRaporListForm");
+                liste.Ekle();
+                var tanim = Acik<ZaltaRio.Forms.Muhasebe.Tanimlama.HesapPlaniRaporTanimi.HPRaporEditForm>();
+                var rapor = tanim.CurrentEntity;
+                rapor.Adi = "Silinen Başlık " + DateTime.Now.Ticks % 100000;
+                var agac = Alan<TreeView>(tanim, "zTreeView");
+                ZaltaRioTests.Calistir(tanim, "zCommandBaslikEkle_Execute", null, EventArgs.Empty);
+                var ust = (HPDinamikRaporItem)agac.SelectedNode.Tag;
+                ust.Adi = "A Gelirler"; ust.FormulKey = "[GELIR]";
+                ZaltaRioTests.Calistir(tanim, "zCommandEkle_Execute", null, EventArgs.Empty);
+                var alt = (HPDinamikRaporItem)agac.SelectedNode.Tag;
+                alt.Adi = "A1 Satışlar"; alt.FormulKey = "[SATIS]";
+                agac.SelectedNode = agac.Nodes[0];
+                VoucherInvoiceJobsTests.Yanitla(null, () => ZaltaRioTests.Calistir(tanim, "zCommandSil_Execute", null, EventArgs.Empty));
+                Assert.Empty(rapor.Items);
+                ZaltaRioTests.Calistir(tanim, "Kaydet");
+                Assert.Empty(Core.Model.Utility.Service.ReadCollection<HPDinamikRaporItem>(new Filtre("HPRapor", FiltreTipleri.Esit, rapor), false, false));
+            }
+            finally { Kapat(); }
+        }
         // U18: a period with no year is refused; 2025 is saved and listed, then joined to the
         // hospital's company beside its active period 2008.
         [Fact]
