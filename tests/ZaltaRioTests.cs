@@ -178,6 +178,18 @@ namespace Tests
             form.Close();
         }
 
+        // M1: a national ID typed into its box (eleven digits, past int's range) finds its patient.
+        [Fact]
+        public void HastaArama_TcKimlikNoIleBulur()
+        {
+            var form = Ac<ListForm>("ZaltaRio.Forms.HastaListForm");
+            ((CoreControls.Controls.ZNumericTextBox)form.Controls.Find("zNumericTextBoxTcNo", true)[0]).Text = "10000000278";
+            Calistir(form, "zCommandGoster_Execute", form, EventArgs.Empty);
+            var bulunan = Assert.Single(form.Listele().Cast<NordeZa.Entity.Fenromex.Hasta>());
+            Assert.Equal("Fatma", bulunan.Adi);
+            form.Close();
+        }
+
         // M4: an official gender code saved through the list's SKRS edit form is listed again; Sil
         // in the same list takes it out of the table.
         [Fact]
