@@ -305,6 +305,12 @@ namespace Tests
             dgv.Focus();
             dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Single(r => (r.DataBoundItem as FormElliYediItem)?.Cinsi == "2-Biyokimya").Cells["SayiClm"];
             VoucherEntryTests.Yaz(dgv, "75");
+            // A digit typed onto the count and its edit cancelled leaves the count as it was.
+            dgv.EndEdit();
+            VoucherEntryTests.Yaz(dgv, "3");
+            dgv.CancelEdit();
+            dgv.EndEdit();
+            Assert.Equal(75, ((FormElliYediItem)dgv.CurrentRow.DataBoundItem).Sayi);
             Assert.True(form.Validate(true));
             Komut(form, "Save").Exec();
             form.Dispose();
