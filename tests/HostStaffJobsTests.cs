@@ -220,6 +220,16 @@ namespace Tests
 
                 var okunan = Core.Model.Utility.Service.ReadCollection<PersonelCariHareket>(new Filtre("Personel", FiltreTipleri.Esit, doktor), false, false);
                 Assert.Contains(okunan.Cast<PersonelCariHareket>(), h => h.Aciklama == aciklama && h.AlacakTutari == 1500);
+                // A letter and a digit typed onto the saved entry's cells in the card's read-only grid change nothing.
+                var dgv = Alan<CoreControls.Controls.Grid.ZEditGrid>(kart, "zEditGrid1").DataGridViewControl;
+                dgv.Focus();
+                var satir = dgv.Rows.Cast<DataGridViewRow>().Single(r => (r.DataBoundItem as PersonelCariHareket)?.Aciklama == aciklama);
+                dgv.CurrentCell = satir.Cells["AciklamaClm"];
+                VoucherEntryTests.Yaz(dgv, "x");
+                dgv.CurrentCell = satir.Cells["AlacakTutariClm"];
+                VoucherEntryTests.Yaz(dgv, "9");
+                Assert.Equal(aciklama, ((PersonelCariHareket)satir.DataBoundItem).Aciklama);
+                Assert.Equal(1500m, ((PersonelCariHareket)satir.DataBoundItem).AlacakTutari);
 
                 var onceki = liste.zGrid.DataSource.List;
                 Alan<CoreControls.Controls.Comm.ZCommand>(liste, "ZCommandYenile").Exec();
