@@ -84,7 +84,7 @@ namespace CoreControls.Controls
             // the end; a reset brings it there first, as .NET's does.
             if (kuruldu && e.ListChangedType == ListChangedType.PropertyDescriptorChanged && Position >= Count)
                 CurrencyManager.Refresh();
-            // A list that makes its new rows itself (a BindingList set as the DataSource, U26's admission
+            // A list that makes its new rows itself (a BindingList set as the DataSource, the admission
             // monitors) gives the row it added only with this change.
             if (ekleniyor && eklenen == null && e.ListChangedType == ListChangedType.ItemAdded)
                 eklenen = List[e.NewIndex];

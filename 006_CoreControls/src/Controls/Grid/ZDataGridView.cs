@@ -43,7 +43,7 @@ namespace CoreControls.Controls.Grid
 		/// began it) or by an edit that ends otherwise than it began (typed, picked); Mono sets the
 		/// cell's value at the end of every edit, typed or not. The values are compared as they are: an
 		/// account picked into a cell read as text gave its type's name, as the blank one did, and the row
-		/// with only picked values was taken back (M13's staff group grid).
+		/// with only picked values was taken back (the staff group grid of the definition forms).
 		/// </summary>
 		protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
 		{
@@ -177,10 +177,11 @@ namespace CoreControls.Controls.Grid
 		/// Mono's CancelEdit, on the row the new-row line added to an empty list, takes that row back
 		/// through the source, which moves the current cell away with the list's position, and then
 		/// reads that cell: the focus leaving an edit grid from its new-row line (ZEditGrid.OnValidated,
-		/// M13's staff grids, U17's accounts) threw. The row is taken back all the same. On a list that
-		/// has rows, where that row stands as a plain row, Mono's leaves it; it is taken back as .NET's
-		/// grid cancels it (the focus leaving the grid, Kaydet: M9's voucher lines, U5's movements). A row
-		/// of the new-row line changed outside an edit stays, as .NET's grid, validated, ends a changed row.
+		/// the definition forms' staff grids, the accounting reports' accounts) threw. The row is taken
+		/// back all the same. On a list that has rows, where that row stands as a plain row, Mono's leaves
+		/// it; it is taken back as .NET's grid cancels it (the focus leaving the grid, Kaydet: the voucher
+		/// lines, the bank's movements). A row of the new-row line changed outside an edit stays, as .NET's
+		/// grid, validated, ends a changed row.
 		/// </summary>
 		public new bool CancelEdit()
 		{
