@@ -1,5 +1,5 @@
--- The hospital's rows that the hospital menu jobs show and pick from (M2 queue, M3 services, M6 newborns,
--- M7 AKBS, M8 ward monitor): two service types and three services, a ward with one bed, a doctor at work, two
+-- The hospital's rows that the hospital menu jobs show and pick from (the waiting queue, the service list, newborns,
+-- AKBS, the ward monitor): two service types and three services, a ward with one bed, a doctor at work, two
 -- patients (one in the ward, one discharged), their forms and stays, an exit reason, one item waiting
 -- today, the official genders and a birth method.
 

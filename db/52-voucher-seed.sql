@@ -1,4 +1,4 @@
--- Seed rows of the voucher (M9) and invoice (M10) jobs. Keys of IDENTITY tables are looked up by
+-- Seed rows of the voucher and invoice jobs. Keys of IDENTITY tables are looked up by
 -- code or name, so other seed files may add rows before these.
 
 -- Sub-accounts in the form the chart's own "Alt Hesap Oluştur" gives them (parent code, a space,

@@ -1,4 +1,4 @@
--- Rows the definition grids of M13 (Muhasebe > Tanımlamalar) show and edit: one of each that
+-- Rows the definition grids (Muhasebe > Tanımlamalar) show and edit: one of each that
 -- the hospital side feeds (service type, service, institution, staff, cash desk, POS device,
 -- payment type, quick payment voucher, one of them already posted), on the accounts of
 -- 50-seed.sql found by their codes.
@@ -19,7 +19,7 @@ INSERT INTO [ANLASMALI_KURUM] ([KURUM_ADI], [IPTAL_FLG], [HESAP_PLANI_ID])
 SELECT N'Örnek Sigorta', N'H', h.[ID] FROM [HesapPlani2008] h WHERE h.[Kodu] = N'120.01';
 GO
 
--- A number that the identity register of stubs/kps does not hold (U12 takes that person's number for a new card).
+-- A number that the identity register of stubs/kps does not hold (a new staff card takes that person's number).
 INSERT INTO [PERSONEL] ([ADI], [SOYADI], [TC_NO], [GOREV_DISINDA], [MAAS_TUTARI]) VALUES (N'AYŞE', N'YILMAZ', N'10000000214', N'H', 30000);
 GO
 

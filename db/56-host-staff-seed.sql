@@ -1,4 +1,4 @@
--- Staff jobs (U12-U18): the sbkpsws user of the identity stand-in (stubs/kps/users.txt),
+-- The host's staff jobs: the sbkpsws user of the identity stand-in (stubs/kps/users.txt),
 -- and the titles, duties and groups a staff card is filled from.
 UPDATE [PARAMETRELER] SET [TC_SORGULAMA_KULLANICI_ADI] = N'1001', [TC_SORGULAMA_SIFRE] = N'kps123';
 GO

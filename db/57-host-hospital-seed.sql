@@ -1,7 +1,7 @@
--- Seed rows of the hospital host jobs U19-U27 (forms that the hospital program opens by name).
+-- Seed rows of the hospital host jobs (forms that the hospital program opens by name).
 -- IDENTITY tables get explicit keys from 5701 up, so that other seed files may fill the same tables.
 
--- U22: Form 56 counts a surgery under the service it is billed as (AML_HIZMET_ID).
+-- Form 56 counts a surgery under the service it is billed as (AML_HIZMET_ID).
 ALTER TABLE [AMELIYAT_FORM_AMELIYAT] ADD [AML_HIZMET_ID] INT NULL;
 GO
 
@@ -20,7 +20,7 @@ ALTER TABLE [DovizTipi2008] ADD [Kodu] NVARCHAR(200) NULL, [Kisaltmasi] NVARCHAR
 ALTER TABLE [PersonelEgitimDurumu] ADD [EgitimSeviyesi] INT NULL;
 GO
 
--- U19: a patient, a form with an item (in the service and by the doctor of 51-hospital-seed.sql), a diagnosis
+-- Public-health notifications: a patient, a form with an item (in the service and by the doctor of 51-hospital-seed.sql), a diagnosis
 -- (contagious) entered on it twice: once as a possible case (O), once as a confirmed case (K); an address, an
 -- address type and a possible-case criterion.
 SET IDENTITY_INSERT [HASTA] ON;
@@ -49,7 +49,7 @@ INSERT INTO [SbtAdresTipi] ([ID], [IptFlg], [Kodu], [Adi]) VALUES (5701, 0, N'1'
 INSERT INTO [SbtOlasiTaniKriteri] ([ID], [IptFlg], [Kodu], [Adi]) VALUES (5701, 0, N'A00', N'Sulu ishal ve kusma');
 GO
 
--- U20: a follow-up type, a treatment type and a sub-form type that an admission type names.
+-- A follow-up type, a treatment type and a sub-form type that an admission type names.
 SET IDENTITY_INSERT [HASTA_KABUL_TAKIP_TIPI] ON;
 INSERT INTO [HASTA_KABUL_TAKIP_TIPI] ([ID], [ADI], [MEDULA_KOD]) VALUES (5701, N'Normal', N'N');
 SET IDENTITY_INSERT [HASTA_KABUL_TAKIP_TIPI] OFF;
@@ -63,11 +63,11 @@ INSERT INTO [HASTA_KABUL_ALT_FRM_TIP] ([ID], [ADI], [TEDAVI_TIP_MEDULA_KODU]) VA
 SET IDENTITY_INSERT [HASTA_KABUL_ALT_FRM_TIP] OFF;
 GO
 
--- U21: an official SKRS gender code that the hospital's own gender is mapped to.
+-- An official SKRS gender code that the hospital's own gender is mapped to.
 INSERT INTO [SkrsCinsiyet] ([ID], [IptFlg], [Adi], [Kodu], [GuncellemeTarihi], [Aktif], [IslemeDevam]) VALUES (5701, 0, N'Kadın', N'2', '2008-01-01', 1, 0);
 GO
 
--- U22: the Form 57 groups and kinds (a laboratory group with two kinds, and the other kinds
+-- The Form 57 groups and kinds (a laboratory group with two kinds, and the other kinds
 -- of the form in a second group: three hundred), a service counted under the first kind, and the items of
 -- that service on patient forms: two in March 2008, one in May 2008, one cancelled in March.
 INSERT INTO [FormElliYediGrubu] ([ID], [IptFlg], [Sira], [Adi]) VALUES (5701, 0, 1, N'Laboratuvar');
@@ -92,7 +92,7 @@ INSERT INTO [HASTA_FORM_ITEM] ([ITEM_ID], [FORM_ID], [HIZMET_ID], [TARIH], [FRM_
 SET IDENTITY_INSERT [HASTA_FORM_ITEM] OFF;
 GO
 
--- U23: a satisfaction survey (type code MEMNUNIYET) running from 2000 to 2099, with one question
+-- A satisfaction survey (type code MEMNUNIYET) running from 2000 to 2099, with one question
 -- answered Evet, or Hayır with an explanation.
 INSERT INTO [AnketTipi] ([ID], [IptFlg], [Adi], [Kodu]) VALUES (5701, 0, N'Hasta Memnuniyeti', N'MEMNUNIYET');
 INSERT INTO [Anket] ([ID], [IptFlg], [Adi], [Aciklama], [BaslamaTarihi], [BitisTarihi], [Tipi_ID]) VALUES (5701, 0, N'Poliklinik Memnuniyet Anketi', N'Muayene sonrası', '2000-01-01', '2099-12-31', 5701);

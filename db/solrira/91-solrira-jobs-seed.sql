@@ -1,4 +1,4 @@
--- Rows the Sağlık.NET jobs read (S1 outpatient MSVS, S6 SYS packages): one outpatient form 9101 of
+-- Rows the Sağlık.NET jobs read (the outpatient MSVS message, the SYS packages): one outpatient form 9101 of
 -- the citizen 10000000146 in the internal-medicine clinic, with its doctor, diagnosis, exam service,
 -- findings, the protocol number the host gave it (MsvsTable), a prescription, a lab result and the
 -- SGK invoice.
@@ -68,7 +68,7 @@ GO
 INSERT INTO [MSVS_HASTA_OZLUK] ([FormID], [AcikAdres], [AdresKodu], [AdresKoduSeviyesi], [AdresTipi], [TelefonTipi], [TelefonNumarasi], [AmeliyatGecmisi], [YaralanmaGecmisi], [OzurlulukDurumu], [KanGrubu], [Alerjiler_Ary], [Boy], [Agirlik])
 VALUES (9101, N'Atatürk Cad. No 1', N'1', N'5', N'1', N'1', N'5551112233', N'2', N'2', N'0', N'A+', N'1,2', N'175', N'78')
 GO
--- S2: the inpatient stay 9102 of the same patient, admitted from the outpatient form 9101 and
+-- The inpatient stay 9102 of the same patient, admitted from the outpatient form 9101 and
 -- discharged healed, with its admission diagnosis, a procedure and its protocol number (MsvsTip 19).
 INSERT INTO [HASTA_KABUL_SEKLI] ([ID], [ADI]) VALUES (9101, N'Poliklinik')
 GO

@@ -22,9 +22,9 @@ namespace Fenromex.Example
     ///                                                 (HastaKabulIslemleri:FormID, HizmetKayit:FormID:ItemID, ...)
     /// Fenromex.Example Ekle Entity Özellik=Değer ...  a new row (Hasta, HastaForm, HastaFormItem, ...); prints it with its key
     /// Fenromex.Example Liste Entity [KOLON=Değer ...] the rows of an entity
-    /// Fenromex.Example MuayeneSorgula FormID         the Sağlık.NET query of the form's sent exam (S5)
-    /// Servis is also a class of the KPS client (009, K1) or of the Sağlık.NET library (012 with its
-    /// entities, S4 and S6: MsvsGonderim, HastaKayit, MuayeneKayit, ...).
+    /// Fenromex.Example MuayeneSorgula FormID         the Sağlık.NET query of the form's sent exam
+    /// Servis is also a class of the KPS client (009) or of the Sağlık.NET library (012 with its
+    /// entities: MsvsGonderim, HastaKayit, MuayeneKayit, ...).
     /// The user is FENROMEX_USER (default "ornek"); the database is the "Fenromex" connection string,
     /// for the Sağlık.NET library too (DbConnect, as 005's LoginService sets it).
     /// </summary>
