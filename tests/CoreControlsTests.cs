@@ -16,8 +16,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// P1 (sign-in, main form whose menu follows the group's rights) and P2 (users, groups, menu and
-    /// command rights) through 006's own forms, on the database (ZALTARIO) behind the SQL Server
+    /// The sign-in (a main form whose menu follows the group's rights) and the users, groups, menu and
+    /// command rights through 006's own forms, on the database (ZALTARIO) behind the SQL Server
     /// stand-in (scripts/services.sh start). The windows run on an X display (Xvfb where none is set).
     /// </summary>
     public class CoreControlsTests
@@ -148,10 +148,10 @@ namespace Tests
             return login.MainForm;
         }
 
-        // P1: the seeded administrator signs in and the main form's menu shows the system forms
+        // The seeded administrator signs in and the main form's menu shows the system forms
         // that the group has PUserMenuItem rights for.
         [Fact]
-        public void P1_SignInOpensTheMainFormWithTheMenuOfTheGroupsRights()
+        public void SignInOpensTheMainFormWithTheMenuOfTheGroupsRights()
         {
             Ui(() =>
             {
@@ -165,7 +165,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P1_AWrongPasswordIsRefusedWithAMessageAndTheWindowStays()
+        public void AWrongPasswordIsRefusedWithAMessageAndTheWindowStays()
         {
             Ui(() =>
             {
@@ -188,11 +188,11 @@ namespace Tests
             });
         }
 
-        // P2: a user and a group made through the user and group forms, the group given one menu
+        // A user and a group made through the user and group forms, the group given one menu
         // item and a command right; the new user's next sign-in shows just that item, and the form
         // it opens lacks the command taken away.
         [Fact]
-        public void P2_AUserAndGroupMadeInTheFormsGetTheRightsTheNextSignInShows()
+        public void AUserAndGroupMadeInTheFormsGetTheRightsTheNextSignInShows()
         {
             string ad = "k" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Ui(() =>
@@ -267,9 +267,9 @@ namespace Tests
             });
         }
 
-        // P2: a period (a database of its own) made in Sistem → Dönemler through the list's Ekle is stored.
+        // A period (a database of its own) made in Sistem → Dönemler through the list's Ekle is stored.
         [Fact]
-        public void P2_APeriodMadeThroughTheListsEkleIsStored()
+        public void APeriodMadeThroughTheListsEkleIsStored()
         {
             string ad = "Dönem " + Guid.NewGuid().ToString("N").Substring(0, 8);
             Ui(() =>
@@ -386,7 +386,7 @@ namespace Tests
             });
         }
 
-        // The first row added to an empty list of BaseEntity (a picker's list, U12's exit reasons)
+        // The first row added to an empty list of BaseEntity (a picker's list, the staff card's exit reasons)
         // shows its values: Mono's grid had bound its columns to BaseEntity, which has none of them.
         [Fact]
         public void AGridsFirstRowAddedToAnEmptyListShowsItsValues()

@@ -74,7 +74,7 @@ namespace Tests
             Assert.True(Utility.Service.ReadEntity<PKulGrubu>(new Filtre("Adi", FiltreTipleri.Esit, adi)).IsNull);
         }
 
-        // A record saved in a session that its caller commits (as M12's posting saves the closing,
+        // A record saved in a session that its caller commits (as a desk closing's posting saves the closing,
         // VezneKasaKapama.Muhasebelestir) stores the change it is saved with on its own afterwards.
         [Fact]
         public void Orm_ARecordSavedInACommittedCallerSessionStoresItsNextChange()
@@ -93,7 +93,7 @@ namespace Tests
         }
 
         // A custom table numbers its rows itself, so its key, though required, is not asked of a
-        // new row (M13's payment types): the insert brings the identity back into the entity; a
+        // new row (the payment-type grid): the insert brings the identity back into the entity; a
         // required column left empty is refused before anything is written.
         [Fact]
         public void Orm_CustomTableTakesItsIdentityAndRefusesAnEmptyRequiredColumn()
@@ -123,7 +123,7 @@ namespace Tests
         }
 
         // The cache holds its records by weak reference: once those read are collected, the type's
-        // list is read whole again (M13's grids show every service type).
+        // list is read whole again (the definition grids show every service type).
         [Fact]
         public void ReadCollection_CacheableListIsWholeAfterItsRecordsAreCollected()
         {
@@ -141,7 +141,7 @@ namespace Tests
             return Utility.Service.ReadCollection<HizmetTuru>(false, true).Count;
         }
 
-        // U17: the dynamic report lays itself out from its sections that have no parent section.
+        // The dynamic report lays itself out from its sections that have no parent section.
         [Fact]
         public void HPDinamikRapor_RootItemsAreTheSectionsWithoutAParent()
         {

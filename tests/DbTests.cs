@@ -13,7 +13,7 @@ using Xunit;
 
 public class DbTests
 {
-    // P1 and the menu jobs M1-M15 on a first start: the profile of DatabaseSetting.Xml connects, the
+    // The sign-in and the menu jobs on a first start: the profile of DatabaseSetting.Xml connects, the
     // seeded user signs in with the seeded period and sees every menu item, the rows the program reads
     // before anything else are there, and each menu job's tables answer the ORM's own statements.
     [Fact]

@@ -16,7 +16,7 @@ using Hizmet = NordeZa.Entity.Fenromex.Hizmet;
 namespace Tests
 {
     /// <summary>
-    /// M13, the nine definition grids of Muhasebe > Tanımlamalar, opened by their menu items and
+    /// The nine definition grids of Muhasebe > Tanımlamalar, opened by their menu items and
     /// saved by their Save command, against the database (rows of db/54-definitions-seed.sql).
     /// </summary>
     [Collection("ZaltaRio")]
@@ -95,7 +95,7 @@ namespace Tests
             return Menu(oge);
         }
 
-        // M13: each of the nine grids takes a change (the group grid and the staff's group-account
+        // Each of the nine grids takes a change (the group grid and the staff's group-account
         // grid a new row), saves it with the toolbar's Save, and shows it when opened anew; the service
         // types' Adı search box narrows their rows, and the group-account grid's group search box (a
         // picker column) to the rows that show the group typed.

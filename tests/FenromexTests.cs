@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The hospital services of Fenromex.Hastane (F1, F2, F12) on the database ZaltaRio through the
+    /// The hospital services of Fenromex.Hastane (forms, prices, e-Nabız) on the database ZaltaRio through the
     /// SQL Server stand-in. Each test enters its own rows: two contracted institutions on two tariffs,
     /// a service with its prices, a patient and a form.
     /// </summary>
@@ -73,7 +73,7 @@ namespace Tests
         }
 
         [Fact]
-        public void F1_Form_fiyatlari_tarifeden_gelir_kurum_degisince_yenilenir_kapanan_form_degismez()
+        public void Form_fiyatlari_tarifeden_gelir_kurum_degisince_yenilenir_kapanan_form_degismez()
         {
             var (form, item, ikinciKurum) = AcikForm();
             var servis = new HastaFormServis(userInfo);
@@ -92,7 +92,7 @@ namespace Tests
         }
 
         [Fact]
-        public void F1_Paket_islemi_paket_fiyatini_alir_diger_islemler_pakete_girer()
+        public void Paket_islemi_paket_fiyatini_alir_diger_islemler_pakete_girer()
         {
             var (form, item, _) = AcikForm();
             var digerHizmet = YeniHizmet();
@@ -111,7 +111,7 @@ namespace Tests
         }
 
         [Fact]
-        public void F1_Bagli_form_isteyen_kabul_sekline_donen_form_verilen_forma_baglanir()
+        public void Bagli_form_isteyen_kabul_sekline_donen_form_verilen_forma_baglanir()
         {
             var (form, _, _) = AcikForm();
             var onceki = Ekle(new HastaForm { HastaID = form.HastaID, Tarih = DateTime.Today, FrmTip = FrmTip.Ayaktan, AcikKapali = AcikKapali.FormAcik, IptalFlg = EvetHayirInt.Hayir });
@@ -127,7 +127,7 @@ namespace Tests
         }
 
         [Fact]
-        public void F2_Hizmet_kaydedilir_fiyati_listeden_doktorunki_once_gelir()
+        public void Hizmet_kaydedilir_fiyati_listeden_doktorunki_once_gelir()
         {
             var tur = Ekle(new HizmetTuru { Adi = "Tür " + ek });
             var hizmet = new ServHizmet(userInfo).Kaydet(new Hizmet { KodText = "8" + ek.Substring(0, 5), Adi = "Hizmet " + ek, TurID = tur.KodID, HizmetTip = HizmetTipi.Laboratuar });
@@ -154,7 +154,7 @@ namespace Tests
         }
 
         [Fact]
-        public void F2_Normal_ve_mudahaleli_dogum_hizmetleri_kaydedildigi_gibi_okunur()
+        public void Normal_ve_mudahaleli_dogum_hizmetleri_kaydedildigi_gibi_okunur()
         {
             var tur = Ekle(new HizmetTuru { Adi = "Tür " + ek });
             foreach (var dogumTipi in new[] { HizmetDogumTipi.Normal_Doğum, HizmetDogumTipi.Müdahaleli_Doğum })
@@ -166,7 +166,7 @@ namespace Tests
         }
 
         [Fact]
-        public void F12_ENabiz_islemleri_formun_gonderilecek_hizmetlerini_verir()
+        public void ENabiz_islemleri_formun_gonderilecek_hizmetlerini_verir()
         {
             var (form, item, _) = AcikForm();
             new HastaFormServis(userInfo).KurumFiyatlariniYenile(form.FormID);

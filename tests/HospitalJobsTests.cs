@@ -13,7 +13,7 @@ using static Tests.ZaltaRioTests;
 namespace Tests
 {
     /// <summary>
-    /// The hospital menu jobs (M2, M3, M5–M8) through their own forms against the database, signed in
+    /// The hospital menu jobs through their own forms against the database, signed in
     /// as the seed user; the hospital rows they show come from db/51-hospital-seed.sql.
     /// </summary>
     [Collection("ZaltaRio")]
@@ -69,7 +69,7 @@ namespace Tests
             return liste;
         }
 
-        // M2: an item ordered earlier today and not yet served comes into the queue on refreshing; a served one does not.
+        // An item ordered earlier today and not yet served comes into the queue on refreshing; a served one does not.
         [Fact]
         public void SiradaBekleyenler_BugunVerilmeyenListelenir()
         {
@@ -87,7 +87,7 @@ namespace Tests
         // The hospital program writes the items; here one is written the same way, earlier today.
         static long YeniItem(bool verildi)
         {
-            using (var oturum = new DbSession(false, "M2"))
+            using (var oturum = new DbSession(false, "YeniItem"))
             {
                 var komut = oturum.Command;
                 komut.CommandText = "INSERT INTO HASTA_FORM_ITEM (FORM_ID, HIZMET_ID, HIZMET_VERILDI, IPTAL_FLG, TARIH) VALUES (1, 1, @v, 'H', @t); SELECT @@IDENTITY";
@@ -97,7 +97,7 @@ namespace Tests
             }
         }
 
-        // M3: a stocked service is listed; a cancelled one is not.
+        // A stocked service is listed; a cancelled one is not.
         [Fact]
         public void Hizmetler_StokluIptalOlmayanListelenir()
         {
@@ -154,7 +154,7 @@ namespace Tests
             kutu.RunSelectAction();
         }
 
-        // M5: an institution without its web-service user is refused; a full one is stored and listed.
+        // An institution without its web-service user is refused; a full one is stored and listed.
         [Fact]
         public void Kurumlar_KullanicisizReddedilirKaydedilenListelenir()
         {
@@ -178,7 +178,7 @@ namespace Tests
             liste.Close();
         }
 
-        // M6: a newborn without its mother is refused; a full record is stored and listed.
+        // A newborn without its mother is refused; a full record is stored and listed.
         [Fact]
         public void YeniDogan_AnnesizReddedilirKaydedilenListelenir()
         {
@@ -209,7 +209,7 @@ namespace Tests
             liste.Close();
         }
 
-        // M7: a line without its patient is refused; the transfer is stored with its patients and
+        // An AKBS line without its patient is refused; the transfer is stored with its patients and
         // writes the AKBS file with its hash.
         [Fact]
         public void Akbs_HastasizReddedilirAktarimKaydedilirDosyaYazilir()
@@ -249,7 +249,7 @@ namespace Tests
             Assert.True(form.IsDisposed, string.Join(" | ", mesajlar));
         }
 
-        // M8: the inpatients are taken from the stays and saved for the group's monitor, read back on reopening.
+        // The inpatients are taken from the stays and saved for the group's monitor, read back on reopening.
         [Fact]
         public void ServisMonitor_YatanlarAlinirKaydedilir()
         {

@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The finance forms the hospital program opens by name (host API, U1–U11): each opened as
+    /// The finance forms the hospital program opens by name (host API): each opened as
     /// FenromexTools.ShowForm opens it, after the sign-in, and driven through its own commands.
     /// </summary>
     [Collection("ZaltaRio")]
@@ -163,7 +163,7 @@ namespace Tests
 
         static string Yeni(string ad) { return ad + " " + DateTime.Now.Ticks % 1000000; }
 
-        // U1: a receipt of the "other" kind entered on its own screen is stored and found by the search;
+        // A receipt of the "other" kind entered on its own screen is stored and found by the search;
         // without a description it is refused.
         [Fact]
         public void Tahsilat_DigerTahsilatKaydedilirAramadaBulunur()
@@ -225,7 +225,7 @@ namespace Tests
             return Core.Model.Utility.Service.ReadCollection<HesapPlani>(new Filtre("Kodu", FiltreTipleri.Esit, kodu), true, false).GetEntity<HesapPlani>(0);
         }
 
-        // U2: an other-payment voucher is refused on an account that has sub-accounts, stored on a
+        // An other-payment voucher is refused on an account that has sub-accounts, stored on a
         // leaf account, and listed by Göster (which lists the vouchers that are not cancelled).
         [Fact]
         public void TediyeFisi_AltHesabiOlanaReddedilirKaydedilenListelenir()
@@ -252,12 +252,12 @@ namespace Tests
             Assert.Equal("770", bulunan.HesapPlani.Kodu);
             liste.Close();
             // The desk's closing refuses a payment without a payment type (this form has no box for
-            // one): the voucher is cancelled, so that the desk's later closings (M12) can be posted.
+            // one): the voucher is cancelled, so that the desk's later closings can be posted.
             bulunan.IptalFlg = "E";
             bulunan.Setting().Update();
         }
 
-        // U3: the day screen closes the user's open desk: the closing takes the desk's open
+        // The day screen closes the user's open desk: the closing takes the desk's open
         // payment voucher, whose date and amount can then no longer change; the last closing opens again.
         [Fact]
         public void KasaGunu_KapanisAcikFisiAlirAcilisBirakir()
@@ -302,7 +302,7 @@ namespace Tests
             form.Close();
         }
 
-        // U4: a new cash desk is refused on a parent account and stored on a leaf one; its
+        // A new cash desk is refused on a parent account and stored on a leaf one; its
         // movement is in the desk's statement (Kasa Hareket Föyü) and gives its balance in the list.
         [Fact]
         public void Kasa_YeniKasaHareketFoyuVeBakiyesi()
@@ -345,7 +345,7 @@ namespace Tests
             liste.Close();
         }
 
-        // U4's movements, two of them saved: the new-row line entered and left with nothing typed, by each
+        // A cash desk's movements, two of them saved: the new-row line entered and left with nothing typed, by each
         // gesture, leaves no row and the program running (two of its cells clicked in turn, then the form
         // clicked, which validates it; its cell clicked twice, an edit begun, then another of its cells, the
         // new-row line below and another row; an edit begun as F2 does, left for another row); a row typed
@@ -433,7 +433,7 @@ namespace Tests
             Dialoglarla(form.Close);
         }
 
-        // U5: a new bank account through the host's list is refused without its branch and stored
+        // A new bank account through the host's list is refused without its branch and stored
         // with it; its movement is in its statement (Hesap Extresi) and balance. Added while the
         // list's search box holds text, it stays in the list when the search is cleared.
         [Fact]
@@ -531,7 +531,7 @@ namespace Tests
             liste.Close();
         }
 
-        // U6: a contracted institution through the host's list is refused without its main
+        // A contracted institution through the host's list is refused without its main
         // institution, stored with it and listed again.
         [Fact]
         public void AnlasmaliKurum_AnaKurumsuzReddedilirKaydedilenListelenir()
@@ -557,7 +557,7 @@ namespace Tests
             liste.Close();
         }
 
-        // U7: a supplier through the host's list is refused without its group and stored with it;
+        // A supplier through the host's list is refused without its group and stored with it;
         // what is owed to it is in its statement (Hesap Extresi) and balance.
         [Fact]
         public void SaticiFirma_GrupsuzReddedilirHesapExtresiVeBakiyesi()
@@ -605,7 +605,7 @@ namespace Tests
                     satir.Selected = true;
         }
 
-        // U8: the host's sales-invoice list refuses to add an invoice (they come from the hospital
+        // The host's sales-invoice list refuses to add an invoice (they come from the hospital
         // program), finds the seeded one and gives it the number typed in (Toplu Sıra Numarası Ver),
         // stored and listed again.
         [Fact]
@@ -632,7 +632,7 @@ namespace Tests
             liste.Close();
         }
 
-        // U9: the host's purchase-invoice list refuses to post with nothing chosen, finds the seeded
+        // The host's purchase-invoice list refuses to post with nothing chosen, finds the seeded
         // invoice and gives it the due days typed in (Vade Gününü Değiştir), stored and listed again.
         [Fact]
         public void AlisFatura_BulunurVadesiDegistirilir()
@@ -656,7 +656,7 @@ namespace Tests
             liste.Close();
         }
 
-        // U10: a waybill through the host's list is refused without its supplier, stored with it
+        // A waybill through the host's list is refused without its supplier, stored with it
         // and found by its number; opened again, İptal ET cancels it (user and time recorded).
         [Fact]
         public void Irsaliye_FirmasizReddedilirKaydedilenIptalEdilir()
@@ -693,7 +693,7 @@ namespace Tests
             liste.Close();
         }
 
-        // U11: a cheque paid to a supplier from the host's cheque list is refused without the bank
+        // A cheque paid to a supplier from the host's cheque list is refused without the bank
         // it is drawn on, stored with it and listed among the cheques by due date.
         [Fact]
         public void Cek_BankasizReddedilirKaydedilenListelenir()

@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The hospital host's jobs U19-U27: the forms the hospital program opens through FenromexTools
+    /// The hospital host's jobs: the forms the hospital program opens through FenromexTools
     /// (by name, or by its own calls), signed in once through the login form; seed rows of
     /// db/57-host-hospital-seed.sql.
     /// </summary>
@@ -84,11 +84,11 @@ namespace Tests
             return Application.OpenForms.OfType<T>().Last();
         }
 
-        // U19: the host opens the possible-case form of a diagnosis; its place is picked through the
+        // The host opens the possible-case form of a diagnosis; its place is picked through the
         // address picker; without an address it is refused, with one it is stored and listed again in
         // the case list with its form, service and doctor.
         [Fact]
-        public void U19_OlasiVaka_AdressizReddedilirKaydedilenListelenir()
+        public void OlasiVaka_AdressizReddedilirKaydedilenListelenir()
         {
             Giris();
             // The doctor enters a contagious diagnosis as a possible case (O) on the patient's form.
@@ -187,9 +187,9 @@ namespace Tests
             liste.Close();
         }
 
-        // U20: an admission type without a follow-up type is refused; a full one is stored and listed.
+        // An admission type without a follow-up type is refused; a full one is stored and listed.
         [Fact]
-        public void U20_HastaKabulSekli_TakipTipsizReddedilirKaydedilenListelenir()
+        public void HastaKabulSekli_TakipTipsizReddedilirKaydedilenListelenir()
         {
             var liste = Goster<ListForm>("ZaltaRio.Forms.Fenromex.Tanimlama.HastaKabul.HastaKabulSekliListForm");
             var form = Ekle<ZaltaRio.Forms.Fenromex.Tanimlama.HastaKabul.HastaKabulSekliEditForm>(liste);
@@ -226,10 +226,10 @@ namespace Tests
             liste.Close();
         }
 
-        // U20: a key pressed on the list's number column (the ID) leaves the list working: the list's
-        // cells are read-only, so neither a digit nor a letter changes the value.
+        // A key pressed on the admission-type list's number column (the ID) leaves the list working: the
+        // list's cells are read-only, so neither a digit nor a letter changes the value.
         [Fact]
-        public void U20_HastaKabulSekliListesi_SayiSutunundaBasilanTusProgramiBitirmez()
+        public void HastaKabulSekliListesi_SayiSutunundaBasilanTusProgramiBitirmez()
         {
             var liste = Goster<ListForm>("ZaltaRio.Forms.Fenromex.Tanimlama.HastaKabul.HastaKabulSekliListForm");
             var dgv = liste.zGrid.DataGridViewControl;
@@ -244,10 +244,10 @@ namespace Tests
             liste.Close();
         }
 
-        // U21: the SKRS mapping list opens a category's entries; an entry without a code is refused,
+        // The SKRS mapping list opens a category's entries; an entry without a code is refused,
         // a full one is stored with its official code and listed.
         [Fact]
-        public void U21_SbtCinsiyet_KodsuzReddedilirSkrsKoduylaSaklanir()
+        public void SbtCinsiyet_KodsuzReddedilirSkrsKoduylaSaklanir()
         {
             var kategoriler = Goster<ListForm>("ZaltaRio.Forms.Fenromex.SbtTanimlamaControlList");
             kategoriler.zGrid.DataSource.Position = kategoriler.zGrid.DataSource.List.Cast<SbtTanimlama>().ToList().FindIndex(t => t.EntityFullName == "NordeZa.Entity.Fenromex.SbtCinsiyet");
@@ -281,11 +281,11 @@ namespace Tests
             kategoriler.Close();
         }
 
-        // U22: a Form 57 without its months is refused; "Bilgileri Topla" counts each kind's services
+        // A Form 57 without its months is refused; "Bilgileri Topla" counts each kind's services
         // of the months given (every kind of the form, cancelled items left out), the grid shows them at
         // once, a count typed into its grid is kept, and the counts are stored.
         [Fact]
-        public void U22_FormElliYedi_AysizReddedilirToplananSayilarSaklanir()
+        public void FormElliYedi_AysizReddedilirToplananSayilarSaklanir()
         {
             var liste = Goster<ListForm>("ZaltaRio.Forms.Fenromex.FormElliYediListForm");
             var form = Ekle<ZaltaRio.Forms.Fenromex.FormElliYediEditForm>(liste);
@@ -325,17 +325,17 @@ namespace Tests
             liste.Close();
         }
 
-        // U22: Form 56 (version 2) of May counts a service group's final discharges of May and their days
+        // Form 56 (version 2) of May counts a service group's final discharges of May and their days
         // (SQL Server answers SUM(DATEDIFF(…)) as int).
         [Fact]
-        public void U22_FormElliAltiVerIki_TaburcuVeYatilanGunlerToplanir()
+        public void FormElliAltiVerIki_TaburcuVeYatilanGunlerToplanir()
         {
             var liste = Goster<ListForm>("ZaltaRio.Forms.Fenromex.FormElliAltiVIkiListForm");
             var form = Ekle<ZaltaRio.Forms.Fenromex.FormElliAltiVIkiEditForm>(liste);
             // A new group with a ward: two patients' stays of 10 and 3 days left in May 2009 (9101: a final exit), one in April.
             Func<string, object[], long> ekle = (sql, degerler) =>
             {
-                using (var oturum = new DbSession(false, "U22"))
+                using (var oturum = new DbSession(false, "FormElliAlti"))
                     return Convert.ToInt64(IxdeRioDbTests.Ekle((System.Data.SqlClient.SqlConnection)oturum.Connection, sql, degerler));
             };
             long grup = ekle("INSERT INTO SERVIS_GRUP (GRUP_ADI) VALUES (@p0)", new object[] { "Cerrahi " + DateTime.Now.Ticks % 100000 });
@@ -356,11 +356,11 @@ namespace Tests
             liste.Close();
         }
 
-        // U23: the host asks for the survey of a type: its question is answered "Hayır"; without the
+        // The host asks for the survey of a type: its question is answered "Hayır"; without the
         // explanation that answer asks for, the save is refused (the host gets no id), with it the
         // survey is saved and closed, and the host gets the result's id.
         [Fact]
-        public void U23_Anket_AciklamasizReddedilirKaydedileninIdsiDoner()
+        public void Anket_AciklamasizReddedilirKaydedileninIdsiDoner()
         {
             Giris();
             Exception red = null, hata = null;
@@ -404,10 +404,10 @@ namespace Tests
             return (CoreControls.Controls.Comm.ZCommand)typeof(EditForm).GetField(ad, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
         }
 
-        // U24: the general parameters: the hospital's name and the GSS switch entered on the host's
+        // The general parameters: the hospital's name and the GSS switch entered on the host's
         // form are stored under their codes and shown again when the form opens anew.
         [Fact]
-        public void U24_GenelParametre_KaydedilenYenidenGosterilir()
+        public void GenelParametre_KaydedilenYenidenGosterilir()
         {
             var form = Goster<EditForm>("ZaltaRio.Forms.Fenromex.Yetkilendirme.GenelParametreEditForm");
             string ad = "Şifa Hastanesi " + DateTime.Now.Ticks % 100000;
@@ -427,10 +427,10 @@ namespace Tests
             form.Close();
         }
 
-        // U25: Medula follow-ups through the host's search form and the SGK stand-in: a follow-up taken
+        // Medula follow-ups through the host's search form and the SGK stand-in: a follow-up taken
         // is found by the patient's id number and by its own number; once deleted its number is refused.
         [Fact]
-        public void U25_TakipNoArama_AlinanTakipBulunurSilinenBilinmez()
+        public void TakipNoArama_AlinanTakipBulunurSilinenBilinmez()
         {
             // The stand-in's address as the settings give it (MEDULA_PORT where the services run elsewhere).
             var ayarlar = (System.Configuration.ApplicationSettingsBase)typeof(NordeZa.Entity.Bellek).Assembly.GetType("NordeZa.Properties.Settings").GetProperty("Default").GetValue(null);
@@ -463,11 +463,11 @@ namespace Tests
             form.Close();
         }
 
-        // U27: the message check through the message-server stand-in (its address the setting, on
+        // The message check through the message-server stand-in (its address the setting, on
         // MESAJ_PORT where the services run elsewhere): a hospital with a waiting message gets 1,
         // one without gets 0.
         [Fact]
-        public void U27_FenromexMesajVarmi_BekleyenMesajBirYoksaSifir()
+        public void FenromexMesajVarmi_BekleyenMesajBirYoksaSifir()
         {
             var ayarlar = (System.Configuration.ApplicationSettingsBase)typeof(ZaltaRio.FenromexTools).Assembly.GetType("ZaltaRio.Properties.Settings").GetProperty("Default").GetValue(null);
             string adres = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("MESAJ_PORT") ?? "18094") + "/user/Kontrol.aspx";
@@ -478,9 +478,9 @@ namespace Tests
             Assert.Equal("0", ZaltaRio.FenromexTools.FenromexMesajVarmi(hastane + "B", "admin", "1"));
         }
 
-        // U27: a text handed in zipped (an archive of one entry, in base64) comes back unzipped.
+        // A text handed in zipped (an archive of one entry, in base64) comes back unzipped.
         [Fact]
-        public void U27_UnZipString_ArsivdekiMetniVerir()
+        public void UnZipString_ArsivdekiMetniVerir()
         {
             var bellek = new System.IO.MemoryStream();
             using (var arsiv = new System.IO.Compression.ZipArchive(bellek, System.IO.Compression.ZipArchiveMode.Create, true))

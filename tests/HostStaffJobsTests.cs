@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The staff and accounting-report jobs the hospital program opens by name (U12-U18), each form
+    /// The staff and accounting-report jobs the hospital program opens by name, each form
     /// opened as the facade's ShowForm opens it, on the database (services started).
     /// </summary>
     [Collection("ZaltaRio")]
@@ -100,10 +100,10 @@ namespace Tests
             return Core.Model.Utility.Service.ReadEntity<Personel>(new Filtre("TcKimlikNo", FiltreTipleri.Esit, "30000000000"), true, null);
         }
 
-        // U12: a staff card filled from the identity service (a wrong number refused), saved, found
+        // A staff card filled from the identity service (a wrong number refused), saved, found
         // by the list's search, and given a user of the program.
         [Fact]
-        public void U12_PersonelKimliktenDoldurulurKaydedilirKullaniciOlusturulur()
+        public void PersonelKimliktenDoldurulurKaydedilirKullaniciOlusturulur()
         {
             var ayarlar = (System.Configuration.ApplicationSettingsBase)typeof(Personel).Assembly.GetType("NordeZa.Properties.Settings").GetProperty("Default").GetValue(null);
             ayarlar["NordeZa_TcKimlikWebService_Service"] = "http://127.0.0.1:" + Port("KPS_PORT", "18092") + "/sbkpsws/service.asmx";
@@ -167,10 +167,10 @@ namespace Tests
             }
             finally { Kapat(); }
         }
-        // U12: a start date typed into a new line of the card's work table, its first key beginning
+        // A start date typed into a new line of the card's work table, its first key beginning
         // the cell's edit, ends in the line as typed; a box clicked with that edit open takes the keys.
         [Fact]
-        public void U12_CalismaTablosunaYazilanTarihIlkTusuylaKalir()
+        public void CalismaTablosunaYazilanTarihIlkTusuylaKalir()
         {
             try
             {
@@ -190,11 +190,11 @@ namespace Tests
             }
             finally { Kapat(); }
         }
-        // U13: an entry on the doctor's current account through the entry dialog (an entry with
+        // An entry on the doctor's current account through the entry dialog (an entry with
         // no amount refused), saved with the card, shown in the staff accounts after their Yenile,
         // and listed by the account movements' search.
         [Fact]
-        public void U13_PersonelCariHareketiKaydedilirListelenir()
+        public void PersonelCariHareketiKaydedilirListelenir()
         {
             try
             {
@@ -264,11 +264,11 @@ namespace Tests
             }
             finally { Kapat(); }
         }
-        // U14: the bulk salary add refuses to run without a pay period; with one, the doctor
+        // The bulk salary add refuses to run without a pay period; with one, the doctor
         // picked from the staff list gets a payroll sheet with the salary of the period, stored
         // once (a second run adds none) and listed by the period search.
         [Fact]
-        public void U14_TopluMaasBordrosuDonemleEklenirListelenir()
+        public void TopluMaasBordrosuDonemleEklenirListelenir()
         {
             try
             {
@@ -301,11 +301,11 @@ namespace Tests
             }
             finally { Kapat(); }
         }
-        // U15: the earnings search refuses to run without a date range; with January 2025 the
+        // The earnings search refuses to run without a date range; with January 2025 the
         // doctor picked from the staff list gets the month's earnings from the services he gave
         // (1750), stored with the date asked for and listed by the doctor's search.
         [Fact]
-        public void U15_DoktorHakedisiHesaplanirKaydedilirListelenir()
+        public void DoktorHakedisiHesaplanirKaydedilirListelenir()
         {
             try
             {
@@ -342,11 +342,11 @@ namespace Tests
             }
             finally { Kapat(); }
         }
-        // U16: a leave beyond the doctor's yearly entitlement is refused; a two-day annual leave
+        // A leave beyond the doctor's yearly entitlement is refused; a two-day annual leave
         // from 22 April 2025 runs to the 25th over the 23 April holiday, is stored, and listed by
         // the search on the doctor and the leave type.
         [Fact]
-        public void U16_PersonelIzniHesaplanirKaydedilirListelenir()
+        public void PersonelIzniHesaplanirKaydedilirListelenir()
         {
             try
             {
@@ -385,11 +385,11 @@ namespace Tests
             }
             finally { Kapat(); }
         }
-        // U17: a dynamic report defined in its form (a heading with no name refused): income and
+        // A dynamic report defined in its form (a heading with no name refused): income and
         // overheads from their accounts, the net by formula; the accounting report form shows it
         // for March 2025 as 1000, 300 and 700.
         [Fact]
-        public void U17_DinamikRaporTanimlanirHesaplanir()
+        public void DinamikRaporTanimlanirHesaplanir()
         {
             var kultur = System.Threading.Thread.CurrentThread.CurrentCulture;
             // Section totals go into the formulas as a Turkish machine writes numbers.
@@ -444,10 +444,10 @@ namespace Tests
                 Kapat();
             }
         }
-        // U17: a heading deleted with a sub-heading under it takes the sub-heading along; the report
+        // A dynamic report's heading deleted with a sub-heading under it takes the sub-heading along; the report
         // is saved without both.
         [Fact]
-        public void U17_SilinenBaslikAltBasligiylaGider()
+        public void SilinenBaslikAltBasligiylaGider()
         {
             try
             {
@@ -471,10 +471,10 @@ namespace Tests
             }
             finally { Kapat(); }
         }
-        // U18: a period with no year is refused; 2025 is saved and listed, then joined to the
+        // A period with no year is refused; 2025 is saved and listed, then joined to the
         // hospital's company beside its active period 2008.
         [Fact]
-        public void U18_DonemEklenirFirmayaBaglanir()
+        public void DonemEklenirFirmayaBaglanir()
         {
             try
             {

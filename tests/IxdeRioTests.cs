@@ -17,7 +17,7 @@ namespace Tests
 {
     public class IxdeRioTests
     {
-        // X3: the e-signature facade through the EBG.EdocLib stand-in (card PIN in EBG_PIN).
+        // The e-signature facade through the EBG.EdocLib stand-in (card PIN in EBG_PIN).
         [Fact]
         public void XmlImzala_SignsWithTheCardPinAndAsksAgainForAWrongOne()
         {
@@ -32,7 +32,7 @@ namespace Tests
             Assert.Equal("E İmza Şifrenizi Hatalı Girdiniz.Tekrar Giriş Yapmalısınız", hatali.HataMesaji);
         }
 
-        // X4: the ODBC data sources as the registry (Mono's, here) lists them.
+        // The ODBC data sources as the registry (Mono's, here) lists them.
         [Fact]
         public void GetOdbcList_ListsTheDataSourcesOfTheRegistry()
         {
@@ -50,7 +50,7 @@ namespace Tests
             }
         }
 
-        // X5: the AKBS file: declaration, MD5 of emniyet_Hash.xml, then its bytes, also in the dated copy.
+        // The AKBS file: declaration, MD5 of emniyet_Hash.xml, then its bytes, also in the dated copy.
         [Fact]
         public void XmlHashDosyaYaz_WritesTheHashedFileAndItsDatedCopy()
         {
@@ -78,7 +78,7 @@ namespace Tests
             }
         }
 
-        // X8: the XML files shipped inside IxdeRio, by name.
+        // The XML files shipped inside IxdeRio, by name.
         [Fact]
         public void GetEmbededFile_GivesTheShippedXml()
         {
@@ -86,7 +86,7 @@ namespace Tests
             Assert.Null(new EmbeddedFileService().GetEmbededFile("Yok.xml"));
         }
 
-        // X6: unzip the first entry into the named file; a missing archive comes back as a failed FuncSonuc.
+        // Unzip the first entry into the named file; a missing archive comes back as a failed FuncSonuc.
         [Fact]
         public void UnZip_WritesTheFirstEntryAndReportsAMissingArchive()
         {
@@ -162,7 +162,7 @@ namespace Tests
     /// <summary>The facade jobs on the database (services started), as the host makes them.</summary>
     public class IxdeRioDbTests
     {
-        // X1: the host's login through LoginService (services started), then a form opened by its
+        // The host's login through LoginService (services started), then a form opened by its
         // full name, showing the rows of the database.
         [Fact]
         public void Login_ThenShowForm_OpensTheFormOnTheDatabase()
@@ -186,7 +186,7 @@ namespace Tests
             }
         }
 
-        // X2: the MSVS facades on a form of the database: the outpatient message and its withdrawal
+        // The MSVS facades on a form of the database: the outpatient message and its withdrawal
         // are built for the form's patient, diagnosis, service and protocol number.
         [Fact]
         public void MsvsFacades_BuildTheMessagesOfAForm()
@@ -233,7 +233,7 @@ namespace Tests
             this.sink = sink;
         }
 
-        // X7: the mail facade (port 587, STARTTLS, credentials) to the SMTP sink, with an attachment.
+        // The mail facade (port 587, STARTTLS, credentials) to the SMTP sink, with an attachment.
         [Fact]
         public void SendMail_DeliversTheMessageWithItsAttachment()
         {

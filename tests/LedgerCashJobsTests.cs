@@ -15,8 +15,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// M11 (chart of accounts, ledger report with its PDF and e-mail) and M12 (cash-desk closings
-    /// and their posting to accounting) through the program's forms against the database and the
+    /// The chart of accounts with its ledger report (PDF and e-mail) and the cash-desk closings
+    /// with their posting to accounting through the program's forms against the database and the
     /// SMTP sink (services started).
     /// </summary>
     [Collection("ZaltaRio")]
@@ -102,7 +102,7 @@ namespace Tests
             return Core.Model.Utility.Service.ReadCollection<HesapPlani>(new Filtre("Kodu", FiltreTipleri.Esit, kodu), false, false).GetEntity<HesapPlani>(0);
         }
 
-        // M11: a sub-account made in the chart of accounts is stored and listed; the ledger of a
+        // A sub-account made in the chart of accounts is stored and listed; the ledger of a
         // voucher on it shows in the form, in the report window, in the PDF and in the mail.
         [Fact]
         public void HesapPlani_AltHesapVeMuavin_RaporPdfVeEposta()
@@ -174,7 +174,7 @@ namespace Tests
             Assert.Contains("OrnekKurum.pdf", eml);
         }
 
-        // M11: an account code already in the chart is refused.
+        // An account code already in the chart is refused.
         [Fact]
         public void HesapPlani_AyniKodReddedilir()
         {
@@ -229,7 +229,7 @@ namespace Tests
             return duzenle;
         }
 
-        // M12: a payment from the desk, the desk closed; the closing is listed under Kasalar,
+        // A payment from the desk, the desk closed; the closing is listed under Kasalar,
         // prepared and posted: a voucher with the expense debited and the desk credited is stored
         // and the closing is marked posted.
         [Fact]
@@ -253,7 +253,7 @@ namespace Tests
             Assert.Contains(satirlar, x => x.HesapPlani.Kodu == "100.01" && x.AlacakTutari == 75);
         }
 
-        // M12: a posted closing's posting is cancelled from its form: both vouchers are deleted and
+        // A posted closing's posting is cancelled from its form: both vouchers are deleted and
         // the closing is unposted again.
         [Fact]
         public void Kasa_KapanisMuhasebesiIptalEdilir()
@@ -276,7 +276,7 @@ namespace Tests
             Assert.True(Core.Model.Utility.Service.ReadEntity<MuhasebeFisi>(fisId, false, false, null).IsNull);
         }
 
-        // M12: Kasalar open while the desk is closed; its Yenile, as its button runs it, lists the new closing.
+        // Kasalar open while the desk is closed; its Yenile, as its button runs it, lists the new closing.
         [Fact]
         public void Kasa_YenileYeniKapanisiListeler()
         {
@@ -292,7 +292,7 @@ namespace Tests
             liste.Close();
         }
 
-        // M12: a payment whose payment type has a wrong amount type (not B or A) stops the preparation.
+        // A payment whose payment type has a wrong amount type (not B or A) stops the preparation.
         [Fact]
         public void Kasa_TutarTipiYanlisTediyeReddedilir()
         {

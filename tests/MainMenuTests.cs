@@ -19,7 +19,7 @@ namespace Tests
             return null;
         }
 
-        // M11: the chart of accounts opened from the menu shows each account's code, name and parent
+        // The chart of accounts opened from the menu shows each account's code, name and parent
         // account (a path through a reference) in its grid.
         [Fact]
         public void HesapPlani_MenudenAcilirHesaplarGriddeGorunur()

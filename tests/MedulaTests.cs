@@ -19,7 +19,7 @@ namespace Tests
     }
 
     /// <summary>
-    /// The Medula jobs of 002 (F3-F11) through its own services, on the database ZaltaRio (SQL Server
+    /// The Medula jobs of 002 through its own services, on the database ZaltaRio (SQL Server
     /// stand-in; SQLSERVER_PORT and SQLSERVER_DATABASE as the services make them) and the SGK stand-in of stubs/medula. Each test
     /// enters its own patient form.
     /// </summary>
@@ -103,7 +103,7 @@ namespace Tests
         }
 
         [Fact]
-        public void F3_Provizyon_takip_numarasi_alir_okunur_iptal_edilince_bilinmez()
+        public void Provizyon_takip_numarasi_alir_okunur_iptal_edilince_bilinmez()
         {
             var form = SgkFormu();
             var cevap = new HastaKabulIslemleri(form.FormID, userInfo).hastaKabul(false);
@@ -121,7 +121,7 @@ namespace Tests
         }
 
         [Fact]
-        public void F4_Hizmet_kaydi_her_kaleme_islem_sira_no_verir()
+        public void Hizmet_kaydi_her_kaleme_islem_sira_no_verir()
         {
             var form = TakipliKapaliForm();
             var cevap = new HizmetKayit(form.FormID, 0, userInfo).MedulayaGonder();
@@ -135,7 +135,7 @@ namespace Tests
         }
 
         [Fact]
-        public void F5_Fatura_takibin_islemlerini_toplar_ikinci_kez_kesilmez()
+        public void Fatura_takibin_islemlerini_toplar_ikinci_kez_kesilmez()
         {
             var form = TakipliKapaliForm();
             new HizmetKayit(form.FormID, 0, userInfo).MedulayaGonder();
@@ -152,7 +152,7 @@ namespace Tests
         }
 
         [Fact]
-        public void F4_F5_Kapali_formun_radyoloji_kalemi_gonderilir_ve_faturalanir()
+        public void Kapali_formun_radyoloji_kalemi_gonderilir_ve_faturalanir()
         {
             // A chest X-ray (801010, 21.00): its kind is longer than 20 characters.
             var form = TakipliKapaliForm("801010", MedulaİşlemTipi.tetkikveRadyolojiBilgileri);
@@ -165,7 +165,7 @@ namespace Tests
         }
     
         [Fact]
-        public void F6_E_recete_kaydedilir_numarasi_recetede_kalir_yanlis_sifre_reddedilir()
+        public void E_recete_kaydedilir_numarasi_recetede_kalir_yanlis_sifre_reddedilir()
         {
             var form = TakipliForm();
             var doktor = Doktor();
@@ -190,7 +190,7 @@ namespace Tests
         }
     
         [Fact]
-        public void F7_E_rapor_kaydedilir_takip_numarasi_raporda_kalir_sorgulanir()
+        public void E_rapor_kaydedilir_takip_numarasi_raporda_kalir_sorgulanir()
         {
             var form = TakipliForm();
             var rapor = Ekle(new RaporBilgisi
@@ -210,7 +210,7 @@ namespace Tests
         }
     
         [Fact]
-        public void F8_Is_goremezlik_raporu_kaydedilir_takip_numarasi_ve_kisiyle_okunur_ikinci_kez_gonderilmez()
+        public void Is_goremezlik_raporu_kaydedilir_takip_numarasi_ve_kisiyle_okunur_ikinci_kez_gonderilmez()
         {
             var form = TakipliForm();
             var rapor = Ekle(new RaporBilgisi
@@ -238,7 +238,7 @@ namespace Tests
         }
     
         [Fact]
-        public void F9_Dis_taahhudu_kaydedilir_numarasi_ve_ciktisi_formda_kalir_silinince_okunmaz()
+        public void Dis_taahhudu_kaydedilir_numarasi_ve_ciktisi_formda_kalir_silinince_okunmaz()
         {
             var form = TakipliForm();
             Ekle(new DisTaahhut { FormID = form.FormID, HastaTckimlikNo = "10000000146", TaahhutAlanAd = "ALİ", TaahhutAlanSoyad = "VELİ", AdressIlplaka = "6", AdressIlce = "ÇANKAYA" });
@@ -258,7 +258,7 @@ namespace Tests
         }
     
         [Fact]
-        public void F9_Sevk_bolumu_eklenince_anahtarini_alir()
+        public void Sevk_bolumu_eklenince_anahtarini_alir()
         {
             var bolum = Ekle(new SevkBolum { GssKodu = 1600, BolumAdi = "Kardiyoloji " + ek });
 
@@ -266,7 +266,7 @@ namespace Tests
         }
     
         [Fact]
-        public void F10_Takip_aramasi_hastanin_formunu_bulur_teshisler_hizmetten_gelir()
+        public void Takip_aramasi_hastanin_formunu_bulur_teshisler_hizmetten_gelir()
         {
             var form = TakipliForm();
             var servis = new ServYardimciIslemler(userInfo);
@@ -282,7 +282,7 @@ namespace Tests
         }
     
         [Fact]
-        public void F10_Ilac_aramasi_ilacin_fiyatini_fiyat_listelerine_yazar()
+        public void Ilac_aramasi_ilacin_fiyatini_fiyat_listelerine_yazar()
         {
             // PAROL: 18.75 less 0.11 percent, without the 8 percent; MORFIN: 55.00 with no discount entry.
             Ekle(new Hizmet { KodText = "8699536090115", Adi = "PAROL " + ek, HizmetTip = HizmetTipi.İlaç });
@@ -312,7 +312,7 @@ namespace Tests
         }
     
         [Fact]
-        public void F11_Kurlar_guncellenir_cagri_kaydedilir_bolumler_Armakoma_gider()
+        public void Kurlar_guncellenir_cagri_kaydedilir_bolumler_Armakoma_gider()
         {
             var diger = new FenromexDigerIslemlerServ(userInfo);
             var tablo = new DbTable();

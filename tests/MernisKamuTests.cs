@@ -10,7 +10,7 @@ namespace Tests
 
     public class MernisKamuTests : IClassFixture<KpsStandIn>
     {
-        // K1: the identity look-up through the WCF client, at the endpoint of its setting.
+        // The identity look-up through the WCF client, at the endpoint of its setting.
         [Fact]
         public void TcKimlikNoIleKisiSorgula_AnswersTheRegisteredPersonAndRefusesAnInvalidNumber()
         {

@@ -55,7 +55,7 @@ namespace Tests
             return item;
         }
 
-        // U17: the dynamic chart-of-accounts report puts each section's formula into the formulas
+        // The dynamic chart-of-accounts report puts each section's formula into the formulas
         // that name its key, resolves EĞER{condition;then;else} in any case, and evaluates the rest.
         [Fact]
         public void HPDinamikRapor_ResolvesSectionKeysAndConditions()
@@ -88,7 +88,7 @@ namespace Tests
             }
         }
 
-        // M7: the AKBS file holds one Kisi per inpatient and a hash instruction that is the MD5 of
+        // The AKBS file holds one Kisi per inpatient and a hash instruction that is the MD5 of
         // the same document without it, both in ISO-8859-9.
         [Fact]
         public void AkbsAktarim_WritesStaysWithTheirHash()
@@ -158,7 +158,7 @@ namespace Tests
     public class NordeZaDbTests : IClassFixture<ZaltaRioDb>
     {
         // Signs the seeded administrator in for each class: another class may have signed in as
-        // another user since (the P2 test does), and the program's state holds one user at a time.
+        // another user since (a test of users and groups does), and the program's state holds one user at a time.
         internal static void Baglan()
         {
             lock (typeof(NordeZaTests))
@@ -197,7 +197,7 @@ namespace Tests
             return satir;
         }
 
-        // M9: a new voucher takes the next number of the period's counter, and a number already
+        // A new voucher takes the next number of the period's counter, and a number already
         // used in the period is refused.
         [Fact]
         public void MuhasebeFisi_NumbersFromThePeriodCounterAndRefusesAUsedNumber()
@@ -219,7 +219,7 @@ namespace Tests
             Assert.Contains("Daha Önce Kullanışmıştır", hata.Source);
         }
 
-        // U2/M12: a cash payment of "other" type posts as one voucher, debit to the chosen account
+        // A cash payment of "other" type posts as one voucher, debit to the chosen account
         // and credit to the desk's account; the payment is then marked posted and can't be changed.
         // An account that has sub-accounts can't take a payment.
         [Fact]

@@ -184,7 +184,7 @@ namespace Tests
             Assert.Equal("19800504", Tools.ConvertDateTimeToString(new DateTime(1980, 5, 4, 13, 45, 0)));
         }
 
-        // S5: the host sends the outpatient document MuayeneMsvsGonderim builds; the query finds it.
+        // The host sends the outpatient document MuayeneMsvsGonderim builds; the query finds it.
         [Fact]
         public void MuayeneSorgula_FindsTheSentExamWithItsTransactionCode()
         {
@@ -204,7 +204,7 @@ namespace Tests
             Assert.Contains("bulunamadı", result.errorMessage);
         }
 
-        // S4: the HIV message goes to WSHiv; a wrong password comes back as the service's error text.
+        // The HIV message goes to WSHiv; a wrong password comes back as the service's error text.
         [Fact]
         public void TumHivMsvsler_SendToWebService_ReadsTheCodeOrTheRefusal()
         {
@@ -220,7 +220,7 @@ namespace Tests
             Assert.Equal("Kullanıcı adı veya şifre hatalı\r\n", result.errorMessage);
         }
 
-        // S2: the inpatient stay 9102 is built from its rows (discharge included) and goes out gzip-compressed;
+        // The inpatient stay 9102 is built from its rows (discharge included) and goes out gzip-compressed;
         // the stand-in reads and keeps it.
         [Fact]
         public void YatanHastaZipliGonder_PostsTheMessageGzipAndKeepsTheReply()
@@ -236,7 +236,7 @@ namespace Tests
             Assert.Contains("extension=\"WSYatanHasta-", reply);
         }
 
-        // S3: the withdrawal message of MsvsSil removes the sent exam; the query then finds none.
+        // The withdrawal message of MsvsSil removes the sent exam; the query then finds none.
         [Fact]
         public void MuayeneSil_WithdrawsTheSentExam()
         {
@@ -276,7 +276,7 @@ namespace Tests
             return kayit.Protokolno;
         }
 
-        // S1: the outpatient document is built from form 9101's rows, sent by the host and found by the query;
+        // The outpatient document is built from form 9101's rows, sent by the host and found by the query;
         // a form without a patient is refused before anything is built.
         [Fact]
         public void MuayeneMsvsGonderim_BuildsTheFormFromTheDatabaseAndTheSentExamIsFound()
@@ -301,7 +301,7 @@ namespace Tests
             Assert.Equal("CALRAREX Mesajı: Hasta Bilgisi Bulunamadı", MsvsGonderim.MuayeneMsvsGonderim(-1, "").errorMessage);
         }
 
-        // S6: the five SYS packages of form 9101 carry its rows and the SYS tracking number; a form
+        // The five SYS packages of form 9101 carry its rows and the SYS tracking number; a form
         // without a patient is refused.
         [Fact]
         public void Paketler_BuildTheSysPackagesFromTheFormsRows()
@@ -323,7 +323,7 @@ namespace Tests
             Assert.Equal("CALRAREX Mesajı: Hasta Bilgisi Bulunamadı", ex.Message);
         }
 
-        // S4: the özlük message of form 9101 goes under the form's own protocol number, also as the first
+        // The özlük message of form 9101 goes under the form's own protocol number, also as the first
         // message of a process (the header's protocol number still empty).
         [Fact]
         public void HastaOzlukMsvsGonderim_SendsUnderTheFormsProtocolNumber()
@@ -336,7 +336,7 @@ namespace Tests
             Assert.Equal(protokolNo, XDocument.Parse(result.GidenXml).Descendants(Hl7 + "ClinicalDocument").Single().Element(Hl7 + "id").Attribute("extension").Value);
         }
 
-        // S6 on a visit without a prescription, an invoice or a lab result (the inpatient stay 9102): the
+        // SYS packages of a visit without a prescription, an invoice or a lab result (the inpatient stay 9102): the
         // packages are built without those parts.
         [Fact]
         public void Paketler_LeaveOutWhatTheVisitDoesNotHave()
@@ -347,7 +347,7 @@ namespace Tests
             Assert.Empty(XDocument.Parse(LabSonucKayit.PaketOlustur("SYS-9102", 9102)).Descendants("TETKIK_BILGISI"));
         }
 
-        // S6 for a foreign patient after a citizen: the patient package carries the passport and no
+        // SYS packages of a foreign patient after a citizen: the patient package carries the passport and no
         // identity number, not the one of the citizen's package built before it.
         [Fact]
         public void HastaKayit_AForeignPatientAfterACitizenGetsNoIdentityNumber()
@@ -371,7 +371,7 @@ namespace Tests
             Assert.Equal("", deger(yabanci, "HASTA_KIMLIK_NUMARASI"));
         }
 
-        // S1 for an infant follow-up: the head circumference the form recorded is the one the outpatient
+        // An infant follow-up: the head circumference the form recorded is the one the outpatient
         // message takes.
         [Fact]
         public void BebekCocukIzlem_TakesTheRecordedHeadCircumference()

@@ -10,7 +10,7 @@ using static Tests.VoucherInvoiceJobsTests;
 
 namespace Tests
 {
-    /// <summary>M9: a voucher's line typed into its grid's cells.</summary>
+    /// <summary>A voucher's line typed into its grid's cells.</summary>
     [Collection("ZaltaRio")]
     public class VoucherEntryTests
     {

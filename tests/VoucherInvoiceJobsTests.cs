@@ -12,7 +12,7 @@ using static Tests.ZaltaRioTests;
 
 namespace Tests
 {
-    /// <summary>M9 accounting vouchers and M10 invoices, through their menu forms and the database.</summary>
+    /// <summary>Accounting vouchers and invoices, through their menu forms and the database.</summary>
     [Collection("ZaltaRio")]
     public class VoucherInvoiceJobsTests
     {
@@ -83,7 +83,7 @@ namespace Tests
             return Core.Model.Utility.Service.ReadCollection<MuhasebeFisi>(new Filtre("SiraNo", FiltreTipleri.Esit, siraNo), false, false);
         }
 
-        // M9: a voucher typed into the edit form is refused while a line stands on an account with
+        // A voucher typed into the edit form is refused while a line stands on an account with
         // sub-accounts; saved with its lines, found again, exported for Logo, renumbered, and the
         // export, made a file of three vouchers, read back by the import: each a voucher of its
         // number with the same lines, and the import's result window says what became of each.
@@ -154,7 +154,7 @@ namespace Tests
             liste.Close();
         }
 
-        // M9, ETA export: a voucher dated before the 10th (the seeded one, found by its number) is
+        // ETA export: a voucher dated before the 10th (the seeded one, found by its number) is
         // written for ETA with its line dates as yyyyMMdd, under the Turkish culture.
         [Fact]
         public void MuhasebeFisi_EtayaAktarilirSatirTarihleri()
@@ -173,7 +173,7 @@ namespace Tests
             liste.Close();
         }
 
-        // M10: the seeded invoice is found by its number, renumbered, opened and posted to a
+        // The seeded invoice is found by its number, renumbered, opened and posted to a
         // balanced voucher (institution debit, service and VAT credit); a second posting is
         // refused; cancelling the posting takes the voucher away again.
         [Fact]

@@ -74,7 +74,7 @@ namespace Tests
             catch (TargetInvocationException ex) { throw ex.InnerException; }
         }
 
-        // P1 + menu: the seed group's rights put the menu items on the bar.
+        // Sign-in and menu: the seed group's rights put the menu items on the bar.
         [Fact]
         public void Giris_MenuHaklaraGoreKurulur()
         {
@@ -116,7 +116,7 @@ namespace Tests
             }
         }
 
-        // M14: a VAT constant without a description is refused; a full one is saved and listed.
+        // A VAT constant without a description is refused; a full one is saved and listed.
         [Fact]
         public void KdvSabiti_AciklamasizReddedilirKaydedilenListelenir()
         {
@@ -137,7 +137,7 @@ namespace Tests
             liste.Close();
         }
 
-        // M15: the parameter form (from its menu item) edits the one PARAMETRELER row; a path typed into its box and
+        // The parameter form (from its menu item) edits the one PARAMETRELER row; a path typed into its box and
         // left (a click on the form validates the box, as leaving it does) enables Kaydet, which stores it.
         [Fact]
         public void Parametre_DegisiklikSaklanir()
@@ -160,7 +160,7 @@ namespace Tests
             kaydet.Exec();
             var okunan = Core.Model.Utility.Service.ReadCollection<Parametre>(true, true).GetEntity<Parametre>(0);
             Assert.Equal(yol, okunan.MuhasebeFisiLogoAktarimYolu);
-            // The program's own Logo export (M9) writes into this folder: the old one is put back.
+            // The program's own Logo export of vouchers writes into this folder: the old one is put back.
             kutu.Focus();
             kutu.Text = onceki;
             form.Validate(true);
@@ -168,7 +168,7 @@ namespace Tests
             form.Close();
         }
 
-        // M1: the patient search refuses to run with no criterion.
+        // The patient search refuses to run with no criterion.
         [Fact]
         public void HastaArama_KriterYoksaReddeder()
         {
@@ -178,7 +178,7 @@ namespace Tests
             form.Close();
         }
 
-        // M1: a national ID typed into its box (eleven digits, past int's range) finds its patient.
+        // A national ID typed into its box (eleven digits, past int's range) finds its patient.
         [Fact]
         public void HastaArama_TcKimlikNoIleBulur()
         {
@@ -190,7 +190,7 @@ namespace Tests
             form.Close();
         }
 
-        // M4: an official gender code saved through the list's SKRS edit form is listed again; Sil
+        // An official gender code saved through the list's SKRS edit form is listed again; Sil
         // in the same list takes it out of the table.
         [Fact]
         public void CinsiyetResmi_KaydedilenListelenir()
