@@ -382,7 +382,7 @@ namespace Tests
                 view.CurrentCell = view.Rows[0].Cells[1];
                 VoucherEntryTests.Yaz(view, "P1");
                 Assert.True(view.EndEdit());
-                Assert.Equal("P1", ((PKullanici)Assert.Single(bos)).Password);
+                Assert.Equal("P1", Assert.Single(bos).Password);
             });
         }
 

@@ -566,7 +566,7 @@ namespace Tests
             liste.Ekle();
             var form = Application.OpenForms.OfType<ZaltaRio.Forms.Fenromex.Tanimlama.SaticiFirmaEditForm>().Last();
             Application.DoEvents();
-            var firma = (SaticiFirma)form.CurrentEntity;
+            var firma = form.CurrentEntity;
             Gir(form, "Adi", Yeni("Medikal Ltd."));
             var ex = Assert.Throws<NullException>(() => ZaltaRioTests.Calistir(form, "Kaydet"));
             Assert.Contains("Grubunu", ex.Source);

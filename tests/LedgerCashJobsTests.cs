@@ -179,7 +179,7 @@ namespace Tests
         public void HesapPlani_AyniKodReddedilir()
         {
             var liste = ZaltaRioTests.Ac<ListForm>("ZaltaRio.Forms.Muhasebe.HesapPlaniListForm");
-            var duzenle = (EditForm)liste.EditForm;
+            var duzenle = liste.EditForm;
             var hesap = Service.CreateEntity<HesapPlani>();
             hesap.Kodu = "100.01";
             hesap.Adi = "İkinci Merkez Kasa";

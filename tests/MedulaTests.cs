@@ -287,7 +287,7 @@ namespace Tests
             // PAROL: 18.75 less 0.11 percent, without the 8 percent; MORFIN: 55.00 with no discount entry.
             Ekle(new Hizmet { KodText = "8699536090115", Adi = "PAROL " + ek, HizmetTip = HizmetTipi.İlaç });
             Ekle(new Hizmet { KodText = "8699717090011", Adi = "MORFIN " + ek, HizmetTip = HizmetTipi.İlaç });
-            int listeID = ((Parametre)userInfo.GetParametreTable()).AktifSgkFiyatListesiID;
+            int listeID = userInfo.GetParametreTable().AktifSgkFiyatListesiID;
             // A price that an earlier run left is cleared first, so only this search can set it.
             foreach (string barkod in new[] { "8699536090115", "8699717090011" })
             {

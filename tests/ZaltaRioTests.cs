@@ -124,7 +124,7 @@ namespace Tests
             var kdv = Service.CreateEntity<KdvSabiti>(false);
             kdv.KdvOrani = 18;
             kdv.GirisTipi = NordeZa.MuhasebeGirisTipi.Satış;
-            var duzenle = (EditForm)liste.EditForm;
+            var duzenle = liste.EditForm;
             duzenle.CurrentEntity = kdv;
             duzenle.Tag = liste;
             duzenle.FormState = State.Insert;

@@ -553,7 +553,7 @@ namespace Core.Model
 
         public EntityType ReadEntity<EntityType>() where EntityType : BaseEntity
         {
-            return ReadEntity<EntityType>((Filtre)null, false, null);
+            return ReadEntity<EntityType>(null, false, null);
         }
 
         public EntityType ReadEntity<EntityType>(Filtre filtre) where EntityType : BaseEntity

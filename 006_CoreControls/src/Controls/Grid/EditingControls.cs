@@ -175,7 +175,7 @@ namespace CoreControls.Controls.Grid
         public DataGridView EditingControlDataGridView { get { return state.Grid; } set { state.Grid = value; } }
         // Mono's grid hands the editor its own value back after the cell has set it up; setting it
         // again would clear the key that began the edit.
-        public object EditingControlFormattedValue { get { return SelectedValue; } set { if (value != (object)SelectedValue) SelectedValue = value as Core.Model.BaseEntity; } }
+        public object EditingControlFormattedValue { get { return SelectedValue; } set { if (value != SelectedValue) SelectedValue = value as Core.Model.BaseEntity; } }
         public int EditingControlRowIndex { get { return state.RowIndex; } set { state.RowIndex = value; } }
         public bool EditingControlValueChanged { get { return state.ValueChanged; } set { state.ValueChanged = value; } }
         public Cursor EditingPanelCursor { get { return Cursors.IBeam; } }

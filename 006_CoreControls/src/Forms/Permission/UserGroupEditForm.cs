@@ -191,7 +191,7 @@ namespace CoreControls.Forms.Permission
                     ((BaseForm)form).Yetki = grupForm;
                 grupForm.Form = form;
             }
-            Tool.ShowFormDialog(new KomutYetkiEditForm(), (ListForm)null, new ZEntitySource(grupForm), State.Update);
+            Tool.ShowFormDialog(new KomutYetkiEditForm(), null, new ZEntitySource(grupForm), State.Update);
             Degisti();
         }
 

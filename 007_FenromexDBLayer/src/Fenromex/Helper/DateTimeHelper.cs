@@ -31,12 +31,12 @@ namespace Fenromex.Helper
 
         public static DateTime? MinTarih(this DateTime? value)
         {
-            return value.HasValue ? MinTarih(value.Value) : (DateTime?)null;
+            return value.HasValue ? MinTarih(value.Value) : null;
         }
 
         public static DateTime? MaxTarih(this DateTime? value)
         {
-            return value.HasValue ? MaxTarih(value.Value) : (DateTime?)null;
+            return value.HasValue ? MaxTarih(value.Value) : null;
         }
     }
 }
