@@ -27,7 +27,7 @@ namespace Fenromex.Hastane.Entities
             // The field is stored before the notification is raised, so listeners that read
             // ServisID back see the new value.
             this._servisid = value;
-            this.RaisePropertyChange("ServisID", (object) value);
+            this.RaisePropertyChange("ServisID", value);
           }
         }
 
@@ -43,7 +43,7 @@ namespace Fenromex.Hastane.Entities
           set
           {
             this._birimid = value;
-            this.RaisePropertyChange("BirimID", (object) value);
+            this.RaisePropertyChange("BirimID", value);
           }
         }
 
@@ -63,7 +63,7 @@ namespace Fenromex.Hastane.Entities
           set
           {
             this._birimtip = value;
-            this.RaisePropertyChange("BirimTip", (object) value);
+            this.RaisePropertyChange("BirimTip", value);
           }
         }
         
@@ -83,7 +83,7 @@ namespace Fenromex.Hastane.Entities
           set
           {
             this._randevususiramatikolacak = value;
-            this.RaisePropertyChange("RandevusuSiramatikOlacak", (object) value);
+            this.RaisePropertyChange("RandevusuSiramatikOlacak", value);
           }
         }
 
@@ -98,7 +98,7 @@ namespace Fenromex.Hastane.Entities
           set
           {
             this._randevusure = value;
-            this.RaisePropertyChange("RandevuSure", (object) value);
+            this.RaisePropertyChange("RandevuSure", value);
           }
         }
 
@@ -117,7 +117,7 @@ namespace Fenromex.Hastane.Entities
           set
           {
             this._geriyedonukrandevumaxsure = value;
-            this.RaisePropertyChange("GeriyeDonukRandevuMaxSure", (object) value);
+            this.RaisePropertyChange("GeriyeDonukRandevuMaxSure", value);
           }
         }
 
@@ -132,7 +132,7 @@ namespace Fenromex.Hastane.Entities
           set
           {
             this._maxinternetrandevu = value;
-            this.RaisePropertyChange("MaxInternetRandevu", (object) value);
+            this.RaisePropertyChange("MaxInternetRandevu", value);
           }
         }
     }

@@ -23,7 +23,7 @@ namespace Fenromex.Hastane.Entities
           set
           {
             this._id = value;
-            this.RaisePropertyChange("ID", (object) value);
+            this.RaisePropertyChange("ID", value);
           }
         }
 
@@ -39,7 +39,7 @@ namespace Fenromex.Hastane.Entities
           set
           {
             this._adi = value;
-            this.RaisePropertyChange("Adi", (object) value);
+            this.RaisePropertyChange("Adi", value);
           }
         }
 
@@ -59,7 +59,7 @@ namespace Fenromex.Hastane.Entities
           set
           {
             this._formaktar = value;
-            this.RaisePropertyChange("FormAktar", (object) value);
+            this.RaisePropertyChange("FormAktar", value);
           }
         }
 
@@ -78,7 +78,7 @@ namespace Fenromex.Hastane.Entities
           set
           {
             this._hastakabulsekliid = value;
-            this.RaisePropertyChange("HastaKabulSekliID", (object) value);
+            this.RaisePropertyChange("HastaKabulSekliID", value);
           }
         }
 
@@ -93,7 +93,7 @@ namespace Fenromex.Hastane.Entities
           set
           {
             this._tetkiksecilsin = value;
-            this.RaisePropertyChange("TetkikSecilsin", (object) value);
+            this.RaisePropertyChange("TetkikSecilsin", value);
           }
         }
 
@@ -108,7 +108,7 @@ namespace Fenromex.Hastane.Entities
           set
           {
             this._doktoramesajgonder = value;
-            this.RaisePropertyChange("DoktoraMesajGonder", (object) value);
+            this.RaisePropertyChange("DoktoraMesajGonder", value);
           }
         }
 
@@ -123,7 +123,7 @@ namespace Fenromex.Hastane.Entities
           set
           {
             this._sureyemudahaleedebilsin = value;
-            this.RaisePropertyChange("SureyeMudahaleEdebilsin", (object) value);
+            this.RaisePropertyChange("SureyeMudahaleEdebilsin", value);
           }
         }
 

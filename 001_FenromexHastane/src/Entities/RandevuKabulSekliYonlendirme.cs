@@ -22,7 +22,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._servisid = value;
-        this.RaisePropertyChange("ServisID", (object) value);
+        this.RaisePropertyChange("ServisID", value);
       }
     }
 
@@ -38,7 +38,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._kabulsekliid = value;
-        this.RaisePropertyChange("KabulSekliID", (object) value);
+        this.RaisePropertyChange("KabulSekliID", value);
       }
     }
 
@@ -57,7 +57,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._defaultolsun = value;
-        this.RaisePropertyChange("DefaultOlsun", (object) value);
+        this.RaisePropertyChange("DefaultOlsun", value);
       }
     }
   }

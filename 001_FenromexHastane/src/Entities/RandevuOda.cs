@@ -25,7 +25,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._odaid = value;
-        this.RaisePropertyChange("OdaID", (object) value);
+        this.RaisePropertyChange("OdaID", value);
       }
     }
     
@@ -41,7 +41,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._servisid = value;
-        this.RaisePropertyChange("ServisID", (object) value);
+        this.RaisePropertyChange("ServisID", value);
       }
     }
 
@@ -56,7 +56,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._odaadi = value;
-        this.RaisePropertyChange("OdaAdi", (object) value);
+        this.RaisePropertyChange("OdaAdi", value);
       }
     }
 

@@ -23,7 +23,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._sablonid = value;
-        this.RaisePropertyChange("SablonID", (object) value);
+        this.RaisePropertyChange("SablonID", value);
       }
     }
 
@@ -39,7 +39,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._sablonadi = value;
-        this.RaisePropertyChange("SablonAdi", (object) value);
+        this.RaisePropertyChange("SablonAdi", value);
       }
     }
 

@@ -23,7 +23,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._sablonitemid = value;
-        this.RaisePropertyChange("SablonItemID", (object) value);
+        this.RaisePropertyChange("SablonItemID", value);
       }
     }
 
@@ -39,7 +39,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._sablonid = value;
-        this.RaisePropertyChange("SablonID", (object) value);
+        this.RaisePropertyChange("SablonID", value);
       }
     }
 
@@ -59,7 +59,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._saatbas = value;
-        this.RaisePropertyChange("SaatBas", (object) value);
+        this.RaisePropertyChange("SaatBas", value);
       }
     }
 
@@ -75,7 +75,7 @@ namespace Fenromex.Hastane.Entities
         set 
         {
             this._saatbit = value;
-            this.RaisePropertyChange("SaatBit", (object)value);
+            this.RaisePropertyChange("SaatBit", value);
         }
     }
 

@@ -25,7 +25,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._servisid = value;
-        this.RaisePropertyChange("ServisID", (object) value);
+        this.RaisePropertyChange("ServisID", value);
       }
     }
 
@@ -41,7 +41,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._servisadi = value;
-        this.RaisePropertyChange("ServisAdi", (object) value);
+        this.RaisePropertyChange("ServisAdi", value);
       }
     }
 
@@ -56,7 +56,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._servisgrupid = value;
-        this.RaisePropertyChange("ServisGrupID", (object) value);
+        this.RaisePropertyChange("ServisGrupID", value);
       }
     }
 
@@ -75,7 +75,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._iptalflg = value;
-        this.RaisePropertyChange("IptalFlg", (object) value);
+        this.RaisePropertyChange("IptalFlg", value);
       }
     }
 
@@ -90,7 +90,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._tip = value;
-        this.RaisePropertyChange("ServisTip", (object) value);
+        this.RaisePropertyChange("ServisTip", value);
       }
     }
 
@@ -105,7 +105,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._randevu = value;
-        this.RaisePropertyChange("Randevu", (object) value);
+        this.RaisePropertyChange("Randevu", value);
       }
     }
 
@@ -120,7 +120,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._cinsiyet = value;
-        this.RaisePropertyChange("Cinsiyet", (object) value);
+        this.RaisePropertyChange("Cinsiyet", value);
       }
     }
 
@@ -139,7 +139,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._randevusure = value;
-        this.RaisePropertyChange("RandevuSure", (object) value);
+        this.RaisePropertyChange("RandevuSure", value);
       }
     }
 
@@ -154,7 +154,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._telefon = value;
-        this.RaisePropertyChange("Telefon", (object) value);
+        this.RaisePropertyChange("Telefon", value);
       }
     }
 
@@ -169,7 +169,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._raporbaslik = value;
-        this.RaisePropertyChange("RaporBaslik", (object) value);
+        this.RaisePropertyChange("RaporBaslik", value);
       }
     }
 
@@ -184,7 +184,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._raporaltbaslik = value;
-        this.RaisePropertyChange("RaporAltBaslik", (object) value);
+        this.RaisePropertyChange("RaporAltBaslik", value);
       }
     }
 
@@ -199,7 +199,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._yeri = value;
-        this.RaisePropertyChange("Yeri", (object) value);
+        this.RaisePropertyChange("Yeri", value);
       }
     }
 
@@ -250,7 +250,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._mkysbirimkayitno = value;
-        this.RaisePropertyChange("MkysBirimKayitNo", (object) value);
+        this.RaisePropertyChange("MkysBirimKayitNo", value);
       }
     }
 
@@ -265,7 +265,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._webdenrandevuverilsin = value;
-        this.RaisePropertyChange("WebdenRandevuVerilsin", (object) value);
+        this.RaisePropertyChange("WebdenRandevuVerilsin", value);
       }
     }
 
@@ -284,7 +284,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._webrandevubaslamasaati = value;
-        this.RaisePropertyChange("WebRandevuBaslamaSaati", (object) value);
+        this.RaisePropertyChange("WebRandevuBaslamaSaati", value);
       }
     }
 
@@ -299,7 +299,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._webrandevubitissaati = value;
-        this.RaisePropertyChange("WebRandevuBitisSaati", (object) value);
+        this.RaisePropertyChange("WebRandevuBitisSaati", value);
       }
     }
 
@@ -318,7 +318,7 @@ namespace Fenromex.Hastane.Entities
         set 
         {
             this._defaultrandevusablonid = value;
-            this.RaisePropertyChange("DefaultRandevuSablonID", (object)value);
+            this.RaisePropertyChange("DefaultRandevuSablonID", value);
         }
     }
 
@@ -334,7 +334,7 @@ namespace Fenromex.Hastane.Entities
         set 
         { 
             this._sirailecalisacak = value;
-            this.RaisePropertyChange("SiraIleCalisacak", (object) value);
+            this.RaisePropertyChange("SiraIleCalisacak", value);
         }
     }
 
@@ -346,7 +346,7 @@ namespace Fenromex.Hastane.Entities
         set
         {
             this._baspoliklinikdefterno = value;
-            this.RaisePropertyChange("BasPoliklinikDefterNo", (object)value);
+            this.RaisePropertyChange("BasPoliklinikDefterNo", value);
         }
     }
 

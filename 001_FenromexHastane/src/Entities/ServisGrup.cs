@@ -24,7 +24,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._grupservisid = value;
-        this.RaisePropertyChange("GrupServisID", (object) value);
+        this.RaisePropertyChange("GrupServisID", value);
       }
     }
     
@@ -40,7 +40,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._grupadi = value;
-        this.RaisePropertyChange("GrupAdi", (object) value);
+        this.RaisePropertyChange("GrupAdi", value);
       }
     }
 
@@ -59,7 +59,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._minyas = value;
-        this.RaisePropertyChange("MinYas", (object) value);
+        this.RaisePropertyChange("MinYas", value);
       }
     }
 
@@ -74,7 +74,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._maxyas = value;
-        this.RaisePropertyChange("MaxYas", (object) value);
+        this.RaisePropertyChange("MaxYas", value);
       }
     }
 
@@ -89,7 +89,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._cinsiyet = value;
-        this.RaisePropertyChange("Cinsiyet", (object) value);
+        this.RaisePropertyChange("Cinsiyet", value);
       }
     }
 
@@ -104,7 +104,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._yenidogan = value;
-        this.RaisePropertyChange("YeniDogan", (object) value);
+        this.RaisePropertyChange("YeniDogan", value);
       }
     }
 
@@ -122,7 +122,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._kadroyataksayisi = value;
-        this.RaisePropertyChange("KadroYatakSayisi", (object) value);
+        this.RaisePropertyChange("KadroYatakSayisi", value);
       }
     }
 
@@ -137,7 +137,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._form56 = value;
-        this.RaisePropertyChange("Form56", (object) value);
+        this.RaisePropertyChange("Form56", value);
       }
     }
 
@@ -152,7 +152,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._ortalamayatakdolulukoraninadahiletme = value;
-        this.RaisePropertyChange("OrtalamaYatakDolulukOraninaDahilEtme", (object) value);
+        this.RaisePropertyChange("OrtalamaYatakDolulukOraninaDahilEtme", value);
       }
     }
 

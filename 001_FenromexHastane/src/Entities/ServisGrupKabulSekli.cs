@@ -24,7 +24,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._id = value;
-        this.RaisePropertyChange("ID", (object) value);
+        this.RaisePropertyChange("ID", value);
       }
     }
 
@@ -40,7 +40,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._servisgrupid = value;
-        this.RaisePropertyChange("ServisGrupID", (object) value);
+        this.RaisePropertyChange("ServisGrupID", value);
       }
     }
 
@@ -56,7 +56,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._kabulsekliid = value;
-        this.RaisePropertyChange("KabulSekliID", (object) value);
+        this.RaisePropertyChange("KabulSekliID", value);
       }
     }
     
@@ -76,7 +76,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._defaultolsun = value;
-        this.RaisePropertyChange("DefaultOlsun", (object) value);
+        this.RaisePropertyChange("DefaultOlsun", value);
       }
     }
 
@@ -91,7 +91,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._sadeceozelhasta = value;
-        this.RaisePropertyChange("SadeceOzelHasta", (object) value);
+        this.RaisePropertyChange("SadeceOzelHasta", value);
       }
     }
 

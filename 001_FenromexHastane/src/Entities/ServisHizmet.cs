@@ -26,7 +26,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._hizmetid = value;
-        this.RaisePropertyChange("HizmetID", (object) value);
+        this.RaisePropertyChange("HizmetID", value);
       }
     }
 
@@ -42,7 +42,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._servisid = value;
-        this.RaisePropertyChange("ServisID", (object) value);
+        this.RaisePropertyChange("ServisID", value);
       }
     }
     

@@ -23,7 +23,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._bolumid = value;
-        this.RaisePropertyChange("BolumID", (object) value);
+        this.RaisePropertyChange("BolumID", value);
       }
     }
 
@@ -42,7 +42,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._gsskodu = value;
-        this.RaisePropertyChange("GssKodu", (object) value);
+        this.RaisePropertyChange("GssKodu", value);
       }
     }
 
@@ -57,7 +57,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._bolumadi = value;
-        this.RaisePropertyChange("BolumAdi", (object) value);
+        this.RaisePropertyChange("BolumAdi", value);
       }
     }
 
@@ -72,7 +72,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._dahilicerrahi = value;
-        this.RaisePropertyChange("DahiliCerrahi", (object) value);
+        this.RaisePropertyChange("DahiliCerrahi", value);
       }
     }
 
@@ -91,7 +91,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._skrsid = value;
-        this.RaisePropertyChange("SkrsID", (object) value);
+        this.RaisePropertyChange("SkrsID", value);
       }
     }
 
@@ -106,7 +106,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._tigbranskodu = value;
-        this.RaisePropertyChange("TigBransKodu", (object) value);
+        this.RaisePropertyChange("TigBransKodu", value);
       }
     }
 

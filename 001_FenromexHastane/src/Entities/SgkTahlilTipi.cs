@@ -23,7 +23,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._id = value;
-        this.RaisePropertyChange("ID", (object) value);
+        this.RaisePropertyChange("ID", value);
       }
     }
 
@@ -41,7 +41,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._kodu = value;
-        this.RaisePropertyChange("Kodu", (object) value);
+        this.RaisePropertyChange("Kodu", value);
       }
     }
 
@@ -56,7 +56,7 @@ namespace Fenromex.Hastane.Entities
       set
       {
         this._adi = value;
-        this.RaisePropertyChange("Adi", (object) value);
+        this.RaisePropertyChange("Adi", value);
       }
     }
   }
