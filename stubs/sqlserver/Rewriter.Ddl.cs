@@ -179,8 +179,8 @@ sealed partial class Rewriter
             args = d.GetRange(at + 1, e - at);
             used = e - at + 1;
         }
-        string a0 = args != null && args.Count > 2 ? args[1].Text.ToUpperInvariant() : null;
-        int n = a0 != null && int.TryParse(a0, out var nn) ? nn : -1;
+        string firstArg = args != null && args.Count > 2 ? args[1].Text.ToUpperInvariant() : null;
+        int n = firstArg != null && int.TryParse(firstArg, out var nn) ? nn : -1;
         List<Tok> T(string s) => Lex(s);
         var type = w switch
         {
@@ -198,9 +198,9 @@ sealed partial class Rewriter
             "DATE" => T("DATE"),
             "TIME" => T("TIME(" + (n >= 0 ? Math.Min(n, 6) : 6) + ")"),
             "CHAR" or "NCHAR" => n > 255 ? T("VARCHAR(" + n + ")") : T("CHAR(" + Math.Max(n, 1) + ")"),
-            "VARCHAR" or "NVARCHAR" => a0 == "MAX" ? T("LONGTEXT") : T("VARCHAR(" + Math.Max(n, 1) + ")"),
+            "VARCHAR" or "NVARCHAR" => firstArg == "MAX" ? T("LONGTEXT") : T("VARCHAR(" + Math.Max(n, 1) + ")"),
             "TEXT" or "NTEXT" or "XML" or "SQL_VARIANT" => T("LONGTEXT"),
-            "VARBINARY" => a0 == "MAX" ? T("LONGBLOB") : T("VARBINARY(" + Math.Max(n, 1) + ")"),
+            "VARBINARY" => firstArg == "MAX" ? T("LONGBLOB") : T("VARBINARY(" + Math.Max(n, 1) + ")"),
             "BINARY" => T("BINARY(" + Math.Max(n, 1) + ")"),
             "IMAGE" => T("LONGBLOB"),
             "UNIQUEIDENTIFIER" => T("CHAR(36)"),
@@ -263,9 +263,9 @@ sealed partial class Rewriter
         var args = Lexer.SplitCommas(s.Skip(p + 1).ToList());
         var named = new Dictionary<string, List<Tok>>(StringComparer.OrdinalIgnoreCase);
         var positional = new List<List<Tok>>();
-        foreach (var a0 in args)
+        foreach (var arg in args)
         {
-            var a = a0.Where(t => !t.IsAny("OUTPUT", "OUT")).ToList();
+            var a = arg.Where(t => !t.IsAny("OUTPUT", "OUT")).ToList();
             if (a.Count > 2 && a[0].Kind == K.Var && a[1].IsOp("=")) named[a[0].Text.TrimStart('@')] = a.Skip(2).ToList();
             else positional.Add(a);
         }

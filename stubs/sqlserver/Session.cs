@@ -430,7 +430,7 @@ sealed class Session : ICatalog
         if (t == typeof(DateTime) || t == typeof(DateOnly) || t == typeof(DateTimeOffset)) return new TdsType { Type = TdsType.DateTimeN, Length = 8 };
         if (t == typeof(TimeSpan) || t == typeof(TimeOnly)) return new TdsType { Type = TdsType.TimeN, Scale = 7 };
         if (t == typeof(Guid)) return new TdsType { Type = TdsType.GuidN, Length = 16 };
-        if (t == typeof(byte[])) return TdsType.VarBin(Math.Max(Longest(), c.ColumnSize is int z and > 0 and <= 8000 ? z : Longest() > 8000 ? int.MaxValue : 8000));
+        if (t == typeof(byte[])) return TdsType.VarBin(Math.Max(Longest(), c.ColumnSize is int columnSize and > 0 and <= 8000 ? columnSize : Longest() > 8000 ? int.MaxValue : 8000));
         int size = c.ColumnSize is int n && n > 0 ? n : 4000;
         return TdsType.NVar(Math.Max(Longest(), Math.Min(size, 4000)));
     }

@@ -186,12 +186,12 @@ sealed class TdsType
             case IntN:
                 if (v == null) { w.Write((byte)0); return; }
                 w.Write((byte)Length);
-                long l = Convert.ToInt64(v is bool bb ? (bb ? 1 : 0) : v);
+                long l = Convert.ToInt64(v is bool flag ? (flag ? 1 : 0) : v);
                 if (Length == 1) w.Write((byte)l); else if (Length == 2) w.Write((short)l); else if (Length == 4) w.Write((int)l); else w.Write(l);
                 return;
             case BitN:
                 if (v == null) { w.Write((byte)0); return; }
-                w.Write((byte)1); w.Write((byte)(Convert.ToBoolean(v is string s0 ? (object)(s0 == "1" || s0.Equals("true", StringComparison.OrdinalIgnoreCase)) : v) ? 1 : 0));
+                w.Write((byte)1); w.Write((byte)(Convert.ToBoolean(v is string text ? (object)(text == "1" || text.Equals("true", StringComparison.OrdinalIgnoreCase)) : v) ? 1 : 0));
                 return;
             case FltN:
                 if (v == null) { w.Write((byte)0); return; }
