@@ -219,35 +219,35 @@ namespace SolriRa.Entity
             bool basarili = ResultXml.Contains(filter);
             if (basarili == true)
             {
-                string bb = "<message>", ee = "</message>";
-                int aa = ResultXml.IndexOf(bb);
-                int cc = ResultXml.IndexOf(ee);
+                string openTag = "<message>", closeTag = "</message>";
+                int start = ResultXml.IndexOf(openTag);
+                int end = ResultXml.IndexOf(closeTag);
                 // Keeps only the text between the first <message> and the first </message>.
-                ResultXml = ResultXml.Substring(aa + bb.Length, cc - (aa + bb.Length));
-                string ff = "extension";
-                aa = ResultXml.IndexOf(ff);
+                ResultXml = ResultXml.Substring(start + openTag.Length, end - (start + openTag.Length));
+                string attribute = "extension";
+                start = ResultXml.IndexOf(attribute);
                 // This starts 2 characters after "extension", which skips the = sign and the
                 // opening quote, and it drops the last 13 characters of the message text. For
                 // example, if the message text is 60 characters long and "extension" starts at 10,
                 // the code is read from 21 with a length of 60 - 19 - 15 = 26, ending at 47. The
                 // result depends on the reply's exact layout after the value.
-                string islemkodu = ResultXml.Substring(aa + ff.Length + 2, ResultXml.Length - (aa + ff.Length) - 15);
+                string islemkodu = ResultXml.Substring(start + attribute.Length + 2, ResultXml.Length - (start + attribute.Length) - 15);
                 operationResult.isSuccess = true;
                 operationResult.islemKodu = islemkodu;
             }
             else
             {
-                // The check is dd > 0, not >= 0, so a tag at position 0 is not taken. When the tag
-                // is missing, isSuccess and errorMessage stay as OperationResult initialized them.
-                int dd = ResultXml.IndexOf("<acknowledgementDetail>");
-                if (dd > 0)
+                // The check is detailStart > 0, not >= 0, so a tag at position 0 is not taken. When
+                // the tag is missing, isSuccess and errorMessage stay as OperationResult initialized them.
+                int detailStart = ResultXml.IndexOf("<acknowledgementDetail>");
+                if (detailStart > 0)
                 {
-                    // 23 is the length of "<acknowledgementDetail>", so dd now points just past
-                    // the opening tag.
-                    dd += 23;
-                    int cc = ResultXml.IndexOf("</acknowledgementDetail>");
-                    int ff = ResultXml.Length;
-                    ResultXml = ResultXml.Substring(dd, cc - dd);
+                    // 23 is the length of "<acknowledgementDetail>", so detailStart now points
+                    // just past the opening tag.
+                    detailStart += 23;
+                    int detailEnd = ResultXml.IndexOf("</acknowledgementDetail>");
+                    int length = ResultXml.Length;
+                    ResultXml = ResultXml.Substring(detailStart, detailEnd - detailStart);
                     string[] Hatalar = ResultXml.Split('>');
                     ResultXml = "";
                     sendXML = "";
@@ -258,10 +258,10 @@ namespace SolriRa.Entity
                     {
                         string parca = Hatalar[i];
                         parca += ">";
-                        int qq = parca.IndexOf("displayName");
-                        int ee = parca.IndexOf(">");
+                        int nameStart = parca.IndexOf("displayName");
+                        int nameEnd = parca.IndexOf(">");
 
-                        string buff = parca.Substring(qq, ee - qq);
+                        string buff = parca.Substring(nameStart, nameEnd - nameStart);
                         // This skips 13 characters, which is displayName=" (11 + 2), and drops the
                         // last 2 characters before '>'. For example, displayName="Hata"/ gives
                         // Hata. Each error text goes on its own line.
