@@ -546,8 +546,7 @@ namespace CoreControls.Controls.Grid
         /// <summary>Opens the user's layout editor for this grid; a saved layout applies when the form opens next.</summary>
         void GridAyarlari()
         {
-            GridSettingEditForm frm = new GridSettingEditForm(this);
-            if (Tool.ShowFormDialog(frm) == DialogResult.OK)
+            if (Tool.ShowFormDialog(new GridSettingEditForm(this)) == DialogResult.OK)
                 kayitliAyar = null;
         }
 

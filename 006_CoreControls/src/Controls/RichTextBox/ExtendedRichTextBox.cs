@@ -68,8 +68,7 @@ namespace CoreControls.Controls.RichTextBox
                 if (value.Italic) style |= FontStyle.Italic;
                 if (value.Underline) style |= FontStyle.Underline;
                 if (value.Strikeout) style |= FontStyle.Strikeout;
-                Font f = SelectionFont ?? Font;
-                SelectionFont = new Font(f, style);
+                SelectionFont = new Font(SelectionFont ?? Font, style);
             }
         }
 
