@@ -114,7 +114,7 @@ namespace ZaltaRio.Forms.Monitorler
 				}
 				// The last page resets paging, so the next tick reads a fresh buffer starting
 				// at row 0.
-				if(son!=0 || artis+satirSayisi>=CurrentEntityList.Count)
+				if(CurrentEntityList.Count-artis<=satirSayisi)
 				{
 					basla=true;
 					son=0;
