@@ -135,6 +135,18 @@ namespace Tests
         }
 
         [Fact]
+        public void Komisyon_onayi_beklenen_form_gonderilmez()
+        {
+            var form = TakipliKapaliForm();
+            var kabulSekli = Ekle(new KomisyonKabulSekilleri { Adi = "Komisyon " + ek, KomisyonOnay = EvetHayirInt.Hayir });
+            Ekle(new HastaFormKomisyonDurum { FormId = form.FormID, KomisyonKabulSekliId = kabulSekli.Id, InsertTime = DateTime.Now });
+
+            var hata = Assert.Throws<UyariException>(() => new HizmetKayit(form.FormID, 0, userInfo).MedulayaGonder());
+            Assert.Contains("Komisyon", hata.Message);
+            Assert.All(Kalemler(form.FormID), k => Assert.True(string.IsNullOrEmpty(k.GssIslemSiraNo)));
+        }
+
+        [Fact]
         public void Fatura_takibin_islemlerini_toplar_ikinci_kez_kesilmez()
         {
             var form = TakipliKapaliForm();

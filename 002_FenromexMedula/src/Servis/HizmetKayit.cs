@@ -129,9 +129,8 @@ namespace Fenromex.Medula.Servis
         }
 
         /// <summary>
-        /// Returns false with a message when commission approval is pending, in whole-form mode
-        /// only. That result is not thrown, because callers act only on true. Returns true when a
-        /// report has a treatment type but no tracking number.
+        /// Returns true with a message when commission approval is pending, in whole-form mode
+        /// only, or when a report has a treatment type but no tracking number.
         /// </summary>
         public FuncSonuc BilgiveyaUyariMesaji()
         {
@@ -140,7 +139,7 @@ namespace Fenromex.Medula.Servis
                 var hastaformKomisyonDurum = this.hastaForm.HastaFormKomisyonDurum();
                 if (hastaformKomisyonDurum != null && hastaformKomisyonDurum.KomisyonKabulSekilleri.KomisyonOnay != EvetHayirInt.Evet)
                 {
-                    return new FuncSonuc(false, "Komisyon Onayını Verdikten Sonra Medulaya Gönderebilirsiniz.");
+                    return new FuncSonuc(true, "Komisyon Onayını Verdikten Sonra Medulaya Gönderebilirsiniz.");
                 }
             }
 
