@@ -108,6 +108,11 @@ namespace Tests
             Assert.Equal(0m, Item(form.FormID, digerItem.ItemID).KurumTutar);
             Assert.Equal("P" + ek, Item(form.FormID, digerItem.ItemID).PaketKod);
             Assert.True(new TarifePaketIslem(form.FormID, userInfo).IsFormPaketUygulanmisMi());
+
+            // The contract read with its tariffs lists the tariff it was given.
+            var okunan = QueryBase.From("HizmetPaketSozlesme", "PS").LeftJoin("PS.TarifePaketSozlesmeleri", "TPS")
+                .WhereAdd("PS.PAKET_SOZLESME_ID = ?", paketSozlesme.PaketSozlesmeID).Single<HizmetPaketSozlesme>();
+            Assert.Equal(tarifeID, Assert.Single(okunan.TarifePaketSozlesmeleri).TarifeID);
         }
 
         [Fact]

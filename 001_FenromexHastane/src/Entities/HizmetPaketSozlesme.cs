@@ -52,7 +52,7 @@ namespace Fenromex.Hastane.Entities
         /// The related list is filled by the data layer through the Relation attribute. It is a
         /// plain auto-property that raises no change notification and may be null until loaded.
         /// </summary>
-        [Relation(RelationType.HasMany, RelatedColumns = "TARIFE_ID", RelationColumns = "TARIFE_ID")]
+        [Relation(RelationType.HasMany, RelatedColumns = "PAKET_SOZLESME_ID", RelationColumns = "PAKET_SOZLESME_ID")]
         public List<TarifePaketSozlesme> TarifePaketSozlesmeleri
         { get; set; }
     }
