@@ -377,7 +377,7 @@ namespace Fenromex.Hastane.Servisler
         /// <summary>
         /// Looks up an existing price item by service and list. A nonzero doctor takes precedence
         /// over the department: when doctorId is set, bransKodu is ignored. When both are 0,
-        /// neither filter is added, so the lookup is not narrowed to the list-level row.
+        /// only the list-level row (no doctor, no department) is matched.
         /// </summary>
         public static HizmetFiyatListesiItem GetHizmetFiyatListesiItem(int KodID, int fiyatListeId
                                                                     , int bransKodu, int doktorId)
