@@ -164,6 +164,11 @@ namespace Tests
                 Assert.StartsWith("AVELİ", personel.UserName);
                 var kullanici = Core.Model.Utility.Service.ReadEntity<GrupUser>(new Filtre("UserName", FiltreTipleri.Esit, personel.UserName), true, null);
                 Assert.False(kullanici.IsNull);
+                // Its login has the rights of this database only, and a password other than its name.
+                string hesap = " FROM mysql.user WHERE User = '" + personel.UserName + "' AND Host = '%'";
+                Assert.Equal("N", Service.RunCustomQueryScalar("SELECT Super_priv" + hesap, null, null));
+                Assert.Equal("Y", Service.RunCustomQueryScalar("SELECT Select_priv FROM mysql.db WHERE User = '" + personel.UserName + "' AND Db = DATABASE()", null, null));
+                Assert.Equal(0, Convert.ToInt32(Service.RunCustomQueryScalar("SELECT COUNT(*)" + hesap + " AND authentication_string = PASSWORD(User)", null, null)));
             }
             finally { Kapat(); }
         }

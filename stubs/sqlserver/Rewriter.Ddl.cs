@@ -280,6 +280,15 @@ sealed partial class Rewriter
                         return One(new Stmt { Kind = StmtKind.NoOp });
                     return One(Sql(Cat("GRANT ALL PRIVILEGES ON *.* TO", Account(Unquote(login[0].Text)), "WITH GRANT OPTION")));
                 }
+            case "sp_addrolemember":
+                {
+                    // db_owner: every right on the current database, kept by the login's account.
+                    var role = Named("rolename") ?? positional.ElementAtOrDefault(0);
+                    var member = Named("membername") ?? positional.ElementAtOrDefault(1);
+                    if (role == null || member == null || !Unquote(role[0].Text).Equals("db_owner", StringComparison.OrdinalIgnoreCase))
+                        return One(new Stmt { Kind = StmtKind.NoOp });
+                    return One(Sql(Cat("GRANT ALL PRIVILEGES ON * TO", Account(Unquote(member[0].Text)))));
+                }
             case "sp_droplogin":
                 return One(Sql(Cat("DROP USER IF EXISTS", Account(Unquote((Named("loginame") ?? positional[0])[0].Text)))));
             case "sp_executesql":

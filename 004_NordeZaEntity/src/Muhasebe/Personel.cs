@@ -321,7 +321,8 @@ namespace NordeZa.Entity.Muhasebe
             }
         }
 
-        public void KullaniciOlustur()
+        /// <returns>The login's random password, for the user to be told.</returns>
+        public string KullaniciOlustur()
         {
             this.KullaniciDogrula();
             try
@@ -329,7 +330,10 @@ namespace NordeZa.Entity.Muhasebe
                 GrupUser user;
                 string loginName = this.UserName.Replace("]", "]]");
                 string loginText = this.UserName.Replace("'", "''");
-                string commandText = "USE [master] \r\n\t\t\t\tCREATE LOGIN [" + loginName + "] WITH PASSWORD=N'" + loginText + "', DEFAULT_DATABASE=[" + Core.Model.Utility.Provider.DatabaseName + "], CHECK_EXPIRATION=OFF, CHECK_POLICY=OFF \r\n\t\t\t\tEXEC master..sp_addsrvrolemember @loginame = N'" + loginText + "', @rolename = N'sysadmin' \r\n\t\t\t\tUSE [" + Core.Model.Utility.Provider.DatabaseName + "] \r\n\t\t\t\tCREATE USER [" + loginName + "] FOR LOGIN [" + loginName + "] ";
+                byte[] rastgele = new byte[12];
+                new System.Security.Cryptography.RNGCryptoServiceProvider().GetBytes(rastgele);
+                string sifre = Convert.ToBase64String(rastgele);
+                string commandText = "USE [master] \r\n\t\t\t\tCREATE LOGIN [" + loginName + "] WITH PASSWORD=N'" + sifre + "', DEFAULT_DATABASE=[" + Core.Model.Utility.Provider.DatabaseName + "], CHECK_EXPIRATION=ON, CHECK_POLICY=ON \r\n\t\t\t\tUSE [" + Core.Model.Utility.Provider.DatabaseName + "] \r\n\t\t\t\tCREATE USER [" + loginName + "] FOR LOGIN [" + loginName + "] \r\n\t\t\t\tEXEC sp_addrolemember @rolename = N'db_owner', @membername = N'" + loginText + "' ";
                 user = Core.Model.Service.CreateEntity<GrupUser>(false);
                 user.UserName = this.UserName;
                 user.Grup_ID = -1L;
@@ -338,6 +342,7 @@ namespace NordeZa.Entity.Muhasebe
                     session.ExecuteSqlScript(commandText, null);
                     user.Setting().Update(session);
                 }
+                return sifre;
             }
             catch (Exception exception)
             {

@@ -48,11 +48,11 @@ namespace ZaltaRio.Forms.Muhasebe.Tanimlama {
 		}
 
 		void zCommandKullaniciOlustur_Execute(object sender, EventArgs e) {
-			CurrentEntity.KullaniciOlustur();
+			string sifre = CurrentEntity.KullaniciOlustur();
 
-			// The message tells the user the new password equals the user name. It is shown only
+			// The message tells the user the new password. It is shown only
 			// if KullaniciOlustur returns normally.
-			Araclar.ShowMessage(CurrentEntity.UserName + " İsimli Kullanıcı Başarı İle Olşturulmuştur.\nŞifresi Kullanıcı Adı İle Aynıdır.Kullanıcı Şifresini Daha Sonra Değiştirebilir.");
+			Araclar.ShowMessage(CurrentEntity.UserName + " İsimli Kullanıcı Başarı İle Olşturulmuştur.\nŞifresi: " + sifre + "\nKullanıcı Şifresini Daha Sonra Değiştirebilir.");
 		}
 
 		void zCommandKullaniciDogrula_Execute(object sender, EventArgs e) {
