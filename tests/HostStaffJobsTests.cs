@@ -269,6 +269,51 @@ namespace Tests
             }
             finally { Kapat(); }
         }
+        // The earnings add for March 2023 posts to the doctor's account the earnings dated in
+        // that range only (700), not one of March 2022 (4000).
+        [Fact]
+        public void HakedisEklemeAraliktakiHakedisleriYazar()
+        {
+            var hareketler = Goster<ZaltaRio.Forms.Muhasebe.Finans.PersonelCariHareketListForm>("ZaltaRio.Forms.Muhasebe.Finans.PersonelCariHareketListForm");
+            Personel doktor = Doktor();
+            var hakedisler = new[] { new DateTime(2023, 3, 15), new DateTime(2022, 3, 15) }.Select((tarih, i) =>
+            {
+                var h = Service.CreateEntity<PersonelHakedisi>(false);
+                h.Personel = doktor; h.Tarih = tarih; h.HakedisTutari = i == 0 ? 700 : 4000;
+                h.Setting().Update();
+                return h;
+            }).ToList();
+            DateTime yazilacak = new DateTime(2023, 4, 1);
+            try
+            {
+                foreach (string aralik in new[] { "zDateTimeGroupBoxHakedisTarihi", "zDateTimeGroupBoxMaasTarihi" })
+                {
+                    Alan<CoreControls.Controls.ZDateTimeGroupBox>(hareketler, aralik).Tarih1 = new DateTime(2023, 3, 1);
+                    Alan<CoreControls.Controls.ZDateTimeGroupBox>(hareketler, aralik).Tarih2 = new DateTime(2023, 3, 31);
+                }
+                Gosterilince<CoreControls.Forms.InputBox>(soru =>
+                {
+                    soru.Controls.OfType<CoreControls.Controls.ZDateTimeBox>().Single().Value = yazilacak;
+                    ZaltaRioTests.Calistir(soru, "buttonOk_Click", null, EventArgs.Empty);
+                });
+                Gosterilince<ZaltaRio.Forms.Muhasebe.Tanimlama.PersonelTanimlamaListForm>(secim =>
+                {
+                    secim.zGrid.DataSource.Position = secim.zGrid.DataSource.IndexOf(secim.zGrid.DataSource.List.Cast<Personel>().First(p => p.ID == doktor.ID));
+                    secim.Sec();
+                }, secim => secim.zGrid.DataSource != null);
+                Alan<CoreControls.Controls.Comm.ZCommand>(hareketler, "zCommandHakedisleriEkle").Exec();
+                Assert.StartsWith(doktor.TamAdi + ":Hakediş Tutarı :" + 700m.ToString("C") + " ", Satirlar(Acik<ZaltaRio.Forms.Muhasebe.MuhasebelestirmeBilgiListForm>()).Single());
+            }
+            finally
+            {
+                Kapat();
+                var yazilan = new Filtre("Personel", FiltreTipleri.Esit, doktor);
+                yazilan.Ve("Tarih", FiltreTipleri.Esit, yazilacak);
+                foreach (PersonelCariHareket h in Core.Model.Utility.Service.ReadCollection<PersonelCariHareket>(yazilan, false, false))
+                    h.Setting().Delete();
+                hakedisler.ForEach(h => h.Setting().Delete());
+            }
+        }
         // The bulk salary add refuses to run without a pay period; with one, the doctor
         // picked from the staff list gets a payroll sheet with the salary of the period, stored
         // once (a second run adds none) and listed by the period search.

@@ -268,8 +268,7 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
         /// <summary>
         /// Posts each selected person's total earnings, minus the credits already recorded in the
         /// salary range, as a credit entry. Both the earnings and the salary ranges must be set.
-        /// The earnings range is only checked for being set; the earnings query filters by person
-        /// alone, so every earnings record of that person is summed.
+        /// Only the person's earnings records dated in the earnings range are summed.
         /// </summary>
         void zCommandHakedisleriEkle_Execute(object sender, EventArgs e)
         {
@@ -310,6 +309,8 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
 	            }
 
                 Filtre _filtre = new Filtre("Personel", FiltreTipleri.Esit, personel);
+                _filtre.Ve("Tarih", FiltreTipleri.BuyukEsit, zDateTimeGroupBoxHakedisTarihi.Tarih1);
+                _filtre.Ve("Tarih", FiltreTipleri.KucukEsit, zDateTimeGroupBoxHakedisTarihi.Tarih2);
 
                 EntityList<PersonelHakedisi> _hakedisler =
                     Core.Model.Utility.Service.ReadCollection<PersonelHakedisi>(_filtre, false, false);
