@@ -257,6 +257,24 @@ namespace Tests
             bulunan.Setting().Update();
         }
 
+        // A payment line given the EFT type picks a bank, as its picker's list and an EFT line
+        // reopened do: the box binds the line's bank and stays open.
+        [Fact]
+        public void TediyeSatiri_EftBankaSecer()
+        {
+            ZaltaRioTests.Giris();
+            var satir = Service.CreateEntity<MuhTediyeFisiSatiri>(false);
+            satir.OdemeTipi = NordeZa.MuhasebeTediyeFisiOdemeTipi.EFT;
+            var form = new ZaltaRio.Forms.Muhasebe.MuhTediyeFisiSatiriEditForm();
+            ZaltaRio.FenromexTools.Araclar.ShowForm(form, new CoreControls.Controls.ZEntitySource(satir), State.Insert);
+            Application.DoEvents();
+            ZaltaRioTests.Calistir(form, "zEnumComboBox1_SelectedChange", form, EventArgs.Empty);
+            var kutu = (CoreControls.Controls.ZSelectedTextBox)form.Controls.Find("zSelectedTextBox1", true).Single();
+            Assert.Equal("Banka", kutu.FieldName);
+            Assert.False(kutu.ReadOnly);
+            Dialoglarla(form.Close);
+        }
+
         // The day screen closes the user's open desk: the closing takes the desk's open
         // payment voucher, whose date and amount can then no longer change; the last closing opens again.
         [Fact]

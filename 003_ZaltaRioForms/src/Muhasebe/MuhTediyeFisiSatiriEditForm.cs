@@ -55,7 +55,6 @@ namespace ZaltaRio.Forms.Muhasebe
 
             switch (CurrentEntity.OdemeTipi)
             {
-                case MuhasebeTediyeFisiOdemeTipi.EFT:
                 case MuhasebeTediyeFisiOdemeTipi.Nakit:
                 case MuhasebeTediyeFisiOdemeTipi.KrediKartı:
                 case MuhasebeTediyeFisiOdemeTipi.MailOrder:
