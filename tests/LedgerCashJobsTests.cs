@@ -151,12 +151,7 @@ namespace Tests
             ZaltaRioTests.Calistir(muavin, "zCommandYazdir_Execute", muavin, EventArgs.Empty);
             Assert.NotNull(raporSatirlari);
 
-            // The settings the program's App.config gives (the sink's port as services.sh started it).
-            var ayarlar = (System.Configuration.ApplicationSettingsBase)typeof(MuavinDokumRaporForm).Assembly.GetType("ZaltaRio.Properties.Settings").GetProperty("Default").GetValue(null);
-            ayarlar["SmtpSunucu"] = "127.0.0.1";
-            ayarlar["SmtpPort"] = int.Parse(Environment.GetEnvironmentVariable("SMTP_PORT") ?? "2525");
-            ayarlar["SmtpSsl"] = false;
-            ayarlar["PdfYaziTipiDosyasi"] = "/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf";
+            PostaAyarlari();
             string kime = "muhasebe" + DateTime.Now.Ticks % 100000 + "@127.0.0.1";
             Alan<CheckBox>(muavin, "chc_goster").Checked = true;
             Alan<TextBox>(muavin, "textBox1").Text = "hastane@127.0.0.1";
@@ -172,6 +167,36 @@ namespace Tests
             while (!Directory.Exists(Path.Combine(kok, "stubs"))) kok = Path.GetDirectoryName(kok);
             string eml = Directory.GetFiles(Path.Combine(kok, ".run", "smtp"), "*.eml").Select(File.ReadAllText).Single(m => m.Contains(kime));
             Assert.Contains("OrnekKurum.pdf", eml);
+        }
+
+        /// <summary>The settings the program's App.config gives (the sink's port as services.sh started it).</summary>
+        static void PostaAyarlari()
+        {
+            var ayarlar = (System.Configuration.ApplicationSettingsBase)typeof(MuavinDokumRaporForm).Assembly.GetType("ZaltaRio.Properties.Settings").GetProperty("Default").GetValue(null);
+            ayarlar["SmtpSunucu"] = "127.0.0.1";
+            ayarlar["SmtpPort"] = int.Parse(Environment.GetEnvironmentVariable("SMTP_PORT") ?? "2525");
+            ayarlar["SmtpSsl"] = false;
+            ayarlar["PdfYaziTipiDosyasi"] = "/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf";
+        }
+
+        // The ledger sent before any search goes out as a PDF with no rows.
+        [Fact]
+        public void Muavin_AramadanGonderilenBosPdf()
+        {
+            ZaltaRioTests.Giris();
+            var muavin = new MuavinDokumRaporForm();
+            muavin.Show();
+            Application.DoEvents();
+            PostaAyarlari();
+            string pdf = NordeZa.Entity.Bellek.Parametre.DosyaYolu + "OrnekKurum.pdf";
+            File.Delete(pdf);
+            Alan<CheckBox>(muavin, "chc_goster").Checked = true;
+            Alan<TextBox>(muavin, "textBox1").Text = "hastane@127.0.0.1";
+            Alan<TextBox>(muavin, "textBox2").Text = "muhasebe@127.0.0.1";
+            MesajiKapat();
+            try { Alan<Button>(muavin, "btnGonder").PerformClick(); }
+            finally { muavin.Close(); }
+            Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(pdf), 0, 4));
         }
 
         // An account code already in the chart is refused.

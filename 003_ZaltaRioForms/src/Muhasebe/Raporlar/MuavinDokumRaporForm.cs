@@ -56,7 +56,7 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
         }
 
 
-        private EntityList<RaporYevmiye> list;
+        private EntityList<RaporYevmiye> list = new EntityList<RaporYevmiye>();
          void zCommandAra_Execute(object sender, EventArgs e)
         {
             // Without a selected account the search is stopped with NullException and no query
@@ -259,7 +259,7 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
 
 
             // list is filled only by the search command, so the PDF shows whatever the last search
-            // returned.
+            // returned (no rows before a search).
             foreach (RaporYevmiye fis in list)
             {
                 c1 = new PdfPCell();
