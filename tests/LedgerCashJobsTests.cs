@@ -217,6 +217,28 @@ namespace Tests
             liste.Close();
         }
 
+        // The sub-account proposed for an account whose children were entered out of code order
+        // follows the highest child code.
+        [Fact]
+        public void HesapPlani_AltHesapEnBuyukKodunArdindanOnerilir()
+        {
+            ZaltaRioTests.Giris();
+            string kod = "9" + DateTime.Now.Ticks % 100000;
+            var ana = Service.CreateEntity<HesapPlani>();
+            ana.Kodu = kod;
+            ana.Adi = "Alt hesap denemesi";
+            ana.Setting().Update(null);
+            foreach (string ek in new[] { " 0002", " 0001" })
+            {
+                var alt = Service.CreateEntity<HesapPlani>();
+                alt.Kodu = kod + ek;
+                alt.Adi = "Alt" + ek;
+                alt.UstHesap = ana;
+                alt.Setting().Update(null);
+            }
+            Assert.Equal(kod + " 0003", ana.AltHesapOlustur().Kodu);
+        }
+
         /// <summary>A cash payment from the user's desk (account 770), as the payment forms store it.</summary>
         static TediyeFisi Odeme(decimal tutar, string tediyeTipi)
         {

@@ -180,8 +180,8 @@ namespace NordeZa.Entity.Muhasebe
 
         private EntityList<HesapPlani> altHesaplar;
         /// <summary>
-        /// Queries on every access. Callers that touch it several times, as AltHesapOlustur does,
-        /// run several reads and may get different list instances.
+        /// Queries on every access, so each access may give a different list instance; the list
+        /// last read stays in altHesaplar, which AltHesapOlustur sorts and reads.
         /// </summary>
         public EntityList<HesapPlani> AltHesaplar
         {
@@ -263,10 +263,10 @@ namespace NordeZa.Entity.Muhasebe
             bool hareketlerVar = false;
             if (AltHesaplar.Count > 0)
             {
-                // Sorted descending and then the last item is taken, so this picks the lowest
-                // code, not the highest.
-                AltHesaplar.Sirala<HesapPlani>(new Siralama<HesapPlani>(SortOrder.BuyuktenKucuge, "Kodu"));
-                HesapPlani = AltHesaplar.GetEntity<HesapPlani>(AltHesaplar.Count - 1);
+                // The list just read is sorted descending and its first item, the highest code,
+                // is taken.
+                altHesaplar.Sirala<HesapPlani>(new Siralama<HesapPlani>(SortOrder.BuyuktenKucuge, "Kodu"));
+                HesapPlani = altHesaplar.GetEntity<HesapPlani>(0);
                 hareketlerVar = true;
             }
 
