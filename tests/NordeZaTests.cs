@@ -219,6 +219,19 @@ namespace Tests
             Assert.Contains("Daha Önce Kullanışmıştır", hata.Source);
         }
 
+        // A device test's female reference limits are stored in the columns of their names.
+        [Fact]
+        public void CihazTetkik_StoresTheFemaleLimitsInTheirOwnColumns()
+        {
+            CihazTetkik tetkik = Core.Model.Service.CreateEntity<CihazTetkik>();
+            tetkik.Hizmet = Utility.Service.ReadCollection<Hizmet>(false, false).GetEntity<Hizmet>(0);
+            tetkik.CihazKod = "KAD";
+            tetkik.BayanMin = "12";
+            tetkik.BayanMax = "16";
+            Kaydet(tetkik);
+            Assert.Equal("12", Core.Model.Service.RunCustomQueryScalar("SELECT BAYAN_MIN FROM CIHAZ_TETKIK WHERE ID = @id", new Core.Model.Db.DataParameterCollection("id", tetkik.ID)));
+        }
+
         // A cash payment of "other" type posts as one voucher, debit to the chosen account
         // and credit to the desk's account; the payment is then marked posted and can't be changed.
         // An account that has sub-accounts can't take a payment.

@@ -174,7 +174,7 @@ namespace NordeZa.Entity.Fenromex
         /// Each property's column is the fourth attribute argument; check it before renaming either
         /// property of this pair.
         /// </summary>
-        [FieldSetting(true, true, "", "BAYAN_MIN", false)]
+        [FieldSetting(true, true, "", "BAYAN_MAX", false)]
         public string BayanMax
         {
             get
@@ -187,7 +187,7 @@ namespace NordeZa.Entity.Fenromex
             }
         }
 
-        [FieldSetting(true, true, "", "BAYAN_MAX", false)]
+        [FieldSetting(true, true, "", "BAYAN_MIN", false)]
         public string BayanMin
         {
             get
