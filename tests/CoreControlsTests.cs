@@ -386,6 +386,24 @@ namespace Tests
             });
         }
 
+        // A search box's filter for two picked records finds the records of either pick.
+        [Fact]
+        public void ASearchBoxsFilterOfTwoPicksFindsTheRecordsOfEach()
+        {
+            Ui(() =>
+            {
+                SignIn(LoginWindow(), "admin", "admin");
+                PKulGrubu[] gruplar = { new PKulGrubu(), new PKulGrubu(), new PKulGrubu() };
+                EntityList<PKullanici> kullanicilar = new EntityList<PKullanici>();
+                foreach (PKulGrubu grup in gruplar)
+                    kullanicilar.Add(new PKullanici { KulGrubu = grup });
+                var kutu = new CoreControls.Controls.SearchControls.ZSearchSelectText { FieldName = "KulGrubu" };
+                kutu.SelectParameter.Selections = new EntityList<PKulGrubu> { gruplar[0], gruplar[2] };
+                kullanicilar.Filtrele(kutu.GetPrepairedFilter());
+                Assert.Equal(new[] { gruplar[0], gruplar[2] }, kullanicilar.Cast<PKullanici>().Select(k => k.KulGrubu));
+            });
+        }
+
         // The first row added to an empty list of BaseEntity (a picker's list, the staff card's exit reasons)
         // shows its values: Mono's grid had bound its columns to BaseEntity, which has none of them.
         [Fact]

@@ -105,9 +105,9 @@ namespace CoreControls.Controls.SearchControls
                 }
                 else
                 {
-                    // Later filters are attached to the first one through Ve, and that first
-                    // filter is returned.
-                    filter.Ve(currentFilter);
+                    // Later filters are attached to the first one through Veya, so a record of
+                    // any pick matches, and that first filter is returned.
+                    filter.Veya(currentFilter);
                 }
             }
 
