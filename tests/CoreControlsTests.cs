@@ -404,6 +404,30 @@ namespace Tests
             });
         }
 
+        // A record's info window shown as a dialog over a list (a list's Bilgi) moves to the next
+        // record on İleri and stays open.
+        [Fact]
+        public void AnEditFormShownAsADialogMovesToTheNextRecordAndStaysOpen()
+        {
+            Ui(() =>
+            {
+                SignIn(LoginWindow(), "admin", "admin");
+                EntityList<PKullanici> list = new EntityList<PKullanici>();
+                foreach (string ad in new[] { "V1", "V2" })
+                    list.Add(new PKullanici { UserName = ad });
+                EntityInfoForm info = new EntityInfoForm();
+                bool acik = false;
+                WhenShown<EntityInfoForm>(form =>
+                {
+                    Click(form, "İleri");
+                    WhenShown<EntityInfoForm>(acikKalan => { acik = true; acikKalan.Close(); });
+                });
+                CoreControls.Tools.Tool.ShowFormDialog(info, null, new ZEntitySource(list), State.View);
+                Assert.True(acik);
+                Assert.Equal("V2", ((PKullanici)info.CurrentEntity).UserName);
+            });
+        }
+
         // The first row added to an empty list of BaseEntity (a picker's list, the staff card's exit reasons)
         // shows its values: Mono's grid had bound its columns to BaseEntity, which has none of them.
         [Fact]

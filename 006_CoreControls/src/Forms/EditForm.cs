@@ -432,7 +432,6 @@ namespace CoreControls.Forms
         /// <summary>
         /// Returns true only when the user cancels the save prompt; callers treat true as "stay on
         /// this record". In View state it always reverts the entity's unsaved data without asking.
-        /// On any path that returns false, it turns a DialogResult other than OK into Cancel.
         /// </summary>
         protected virtual bool Vazgec()
         {
@@ -479,12 +478,6 @@ namespace CoreControls.Forms
                     }
                 }
             }
-            // A DialogResult of OK set by earlier code is kept, so the caller still sees a success
-            // after Save & Close.
-            if (this.DialogResult != DialogResult.OK)
-            {
-                this.DialogResult = DialogResult.Cancel;
-            }
             return false;
         }
 
@@ -494,7 +487,17 @@ namespace CoreControls.Forms
             // Vazgec returns true only when the user picks Cancel in the save prompt; then the
             // close is cancelled and base.OnClosing runs so Closing handlers see it. On any other
             // answer the method returns early and base.OnClosing is not called.
-            if (!e.Cancel) { return; }
+            if (!e.Cancel)
+            {
+                // A DialogResult of OK set by earlier code is kept, so the caller still sees a success
+                // after Save & Close; any other close answers Cancel. Set here, not in Vazgec, as a
+                // modal form closes once its DialogResult is set, and Back and Next call Vazgec too.
+                if (this.DialogResult != DialogResult.OK)
+                {
+                    this.DialogResult = DialogResult.Cancel;
+                }
+                return;
+            }
             base.OnClosing(e);
         }
 
