@@ -575,6 +575,27 @@ namespace Tests
             liste.Close();
         }
 
+        // Ana Hesaplar on the contracted institutions lists the main institutions, not those
+        // under another one.
+        [Fact]
+        public void AnlasmaliKurum_AnaHesaplarAltKurumlariGostermez()
+        {
+            var liste = Goster<ListForm>("ZaltaRio.Forms.Fenromex.AnlasmaliKurumListForm");
+            var ana = Core.Model.Utility.Service.ReadEntity<CariHesap>(5501L, true, false, null);
+            var alt = Service.CreateEntity<CariHesap>(false);
+            alt.Adi = Yeni("Örnek Sigorta Şubesi");
+            alt.HesapPlani = Hesap("120.01");
+            alt.AnaKurumu = ana.AnaKurumu;
+            alt.UstCariHesap = ana;
+            alt.Setting().Update();
+            Yenile<CariHesap>(liste);
+            ZaltaRioTests.Calistir(liste, "zCommandAnaHesaplar_Execute", liste, EventArgs.Empty);
+            var kayitlar = liste.zGrid.DataSource.List.Cast<CariHesap>().ToList();
+            Assert.Contains(kayitlar, k => k.ID == ana.ID);
+            Assert.DoesNotContain(kayitlar, k => k.ID == alt.ID);
+            liste.Close();
+        }
+
         // A supplier through the host's list is refused without its group and stored with it;
         // what is owed to it is in its statement (Hesap Extresi) and balance.
         [Fact]

@@ -72,10 +72,10 @@ namespace ZaltaRio.Forms.Fenromex
 
         private void zCommandAnaHesaplar_Execute(object sender, EventArgs e)
         {
-            // The same IptFlg rule as in Listele, with a non-null UstCariHesap added. Keep the two
+            // The same IptFlg rule as in Listele, with an empty UstCariHesap added. Keep the two
             // rules matching.
             Filtre filtre = new Filtre("IptFlg", FiltreTipleri.EsitDegil, "E");
-            filtre.Ve("UstCariHesap", FiltreTipleri.EsitDegil, null);
+            filtre.Ve("UstCariHesap", FiltreTipleri.Esit, null);
             this.Liste.Filtrele(filtre);
             // Rebinds the grid so that it shows the filtered list.
             zGrid.SetBingingList<CariHesap>(this.Liste);
