@@ -696,7 +696,8 @@ namespace Tests
         }
 
         // A waybill through the host's list is refused without its supplier, stored with it
-        // and found by its number; opened again, İptal ET cancels it (user and time recorded).
+        // and found by its number; opened again, İptal ET cancels it (user and time recorded), and
+        // the search lists it only with the cancelled ones asked for.
         [Fact]
         public void Irsaliye_FirmasizReddedilirKaydedilenIptalEdilir()
         {
@@ -729,6 +730,12 @@ namespace Tests
             var iptal = Core.Model.Utility.Service.ReadEntity<AlisIrsaliye>(irsaliye.ID, true, false, null);
             Assert.Equal(EvetHayirFlg.Evet, iptal.IptFlg);
             Assert.Equal("admin", iptal.IptalEdenKullanici);
+            // Göster leaves it out until İptal Edilenleri Göster is checked.
+            ZaltaRioTests.Calistir(liste, "zCommandGoster_Execute", liste, EventArgs.Empty);
+            Assert.Empty(liste.zGrid.DataSource.List);
+            ((CoreControls.Controls.ZCheckBox)liste.GetType().GetField("zCheckBoxIptal", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(liste)).Checked = true;
+            ZaltaRioTests.Calistir(liste, "zCommandGoster_Execute", liste, EventArgs.Empty);
+            Assert.Equal(irsaliye.ID, liste.zGrid.DataSource.List.Cast<AlisIrsaliye>().Single().ID);
             liste.Close();
         }
 

@@ -99,19 +99,16 @@ namespace ZaltaRio.Forms.Stok
                 }
             }
 
-            // Unchecked adds no cancel filter, so cancelled and live notes both show; checked
-            // limits the list to cancelled notes only.
-            if (zCheckBoxIptal.Checked)
+            // Unchecked leaves cancelled notes out; checked limits the list to cancelled notes
+            // only.
+            var filtreIptal = new Filtre("IptFlg", FiltreTipleri.Esit, zCheckBoxIptal.Checked ? EvetHayirFlg.Evet : EvetHayirFlg.Hayır);
+            if (filtre == null)
             {
-                var filtreIptal = new Filtre("IptFlg", FiltreTipleri.Esit, EvetHayirFlg.Evet);
-                if (filtre == null)
-                {
-                    filtre = filtreIptal;
-                }
-                else
-                {
-                    filtre.Ve(filtreIptal);
-                }
+                filtre = filtreIptal;
+            }
+            else
+            {
+                filtre.Ve(filtreIptal);
             }
 
             if (!zTextBoxIrsaliyeNo.IsNull())
@@ -154,8 +151,8 @@ namespace ZaltaRio.Forms.Stok
                 }
             }
 
-            // A null filtre reads every note. Every set criterion is joined with Ve, so all of
-            // them must match.
+            // Every set criterion is joined with Ve to the cancel rule, so all of them must
+            // match.
             EntityList<AlisIrsaliye> source = Service.ReadCollection<AlisIrsaliye>(filtre, true, true, null);
 
             zGrid.SetBingingList(source);
