@@ -356,6 +356,38 @@ namespace Tests
             liste.Close();
         }
 
+        // Form 56 of May counts a ward group's paid discharges of May and their days once each,
+        // while two other patients of the ward are still in.
+        [Fact]
+        public void FormElliAlti_TaburcularYatanlarlaCogalmaz()
+        {
+            var liste = Goster<ListForm>("ZaltaRio.Forms.Fenromex.FormElliAltiListForm");
+            var form = Ekle<ZaltaRio.Forms.Fenromex.FormElliAltiEditForm>(liste);
+            Func<string, object[], long> ekle = (sql, degerler) =>
+            {
+                using (var oturum = new DbSession(false, "FormElliAlti"))
+                    return Convert.ToInt64(IxdeRioDbTests.Ekle((System.Data.SqlClient.SqlConnection)oturum.Connection, sql, degerler));
+            };
+            long grup = ekle("INSERT INTO SERVIS_GRUP (GRUP_ADI) VALUES (@p0)", new object[] { "Dahili " + DateTime.Now.Ticks % 100000 });
+            long servis = ekle("INSERT INTO SERVIS (SERVIS_ADI, SERVIS_GRUP_ID, IPTAL_FLG, TIP) VALUES (@p0, @p1, 'H', 'Y')", new object[] { "Nefroloji", grup });
+            long doktor = ekle("INSERT INTO PERSONEL (SERVIS_ID) VALUES (@p0)", new object[] { servis });
+            // Stays of 10 and 3 days left in May 2009 (9101, 9102: paid forms); 1 and 2 are still in.
+            foreach (var kalis in new[] { new[] { 9101, 1, 11 }, new[] { 9102, 20, 23 }, new[] { 1, 5, 0 }, new[] { 2, 6, 0 } })
+                ekle("INSERT INTO SERVIS_HASTA (FORM_ID, SERVIS_ID, HASTANIN_DOKTOR_ID, YATIS_TARIHI, CIKIS_TARIHI, CIKIS_NEDENI_ID) VALUES (@p0, @p1, @p2, @p3, @p4, 9101)",
+                    new object[] { kalis[0], servis, doktor, new DateTime(2009, 5, kalis[1], 9, 0, 0), kalis[2] == 0 ? (object)DBNull.Value : new DateTime(2009, 5, kalis[2], 8, 0, 0) });
+            var rapor = form.CurrentEntity;
+            rapor.Yili = "2009";
+            rapor.Aylar = "5";
+            var satir = Service.CreateEntity<FormElliAltiItem>(false);
+            rapor.Satirlar.Add(satir);
+            satir.ServisGrup = Utility.Service.ReadEntity<ServisGrup>(grup, false);
+            ZaltaRioTests.Calistir(form, "zCommandBilgileriTopla_Execute", form, EventArgs.Empty);
+            Assert.Equal(2m, satir.UcretliTaburcuSayisi);
+            Assert.Equal(13m, satir.UcretliYatilanGunSayisi);
+            form.Dispose();
+            liste.Close();
+        }
+
         // The host asks for the survey of a type: its question is answered "Hayır"; without the
         // explanation that answer asks for, the save is refused (the host gets no id), with it the
         // survey is saved and closed, and the host gets the result's id.

@@ -196,7 +196,8 @@ sealed partial class Rewriter
     }
 
     /// <summary>The select-list positions that SQL Server answers as int: an int expression (IntExpr) and
-    /// SUM/MIN/MAX/AVG of one (SUM(CASE … THEN 1 ELSE 0 END), SUM(DATEDIFF(DAY, …))).</summary>
+    /// SUM/MIN/MAX/AVG of one (SUM(CASE … THEN 1 ELSE 0 END), SUM(DATEDIFF(DAY, …))), and a scalar
+    /// subquery of one ((SELECT COUNT(*) FROM …)).</summary>
     static HashSet<int> IntColumns(List<Tok> s)
     {
         var r = new HashSet<int>();
@@ -215,6 +216,13 @@ sealed partial class Rewriter
             var it = items[k];
             if (it.Any(t => t.IsOp("*")) && it.Count <= 3) break;          // * : the positions after it are not known
             if (it.Count > 2 && it[1].IsOp("=")) it = it.Skip(2).ToList();
+            if (it.Count > 2 && it[0].IsOp("(") && it[1].Is("SELECT"))
+            {
+                // A scalar subquery is typed as its one column: (SELECT COUNT(*) FROM …) is int.
+                int q = Lexer.Match(it, 0);
+                if ((q == it.Count - 1 || (q == it.Count - 2 && it[^1].IsName) || (q == it.Count - 3 && it[^2].Is("AS"))) && IntColumns(it.GetRange(1, q - 1)).Contains(0)) r.Add(k);
+                continue;
+            }
             if (it.Count < 3 || it[0].Kind != K.Word || !it[1].IsOp("(")) continue;
             int c = Lexer.Match(it, 1);
             if (!(c == it.Count - 1 || (c == it.Count - 2 && it[^1].IsName) || (c == it.Count - 3 && it[^2].Is("AS")))) continue;

@@ -152,10 +152,15 @@ namespace ZaltaRio.Forms.Fenromex
             // Exit reason EX = 'E' counts as a death, and 'H' or null counts as a discharge. A
             // stay is free when KURUM_ID is 0 and the patient's net (tutar minus indirim) is 0 or
             // below. It is paid when patient net plus institution net is above 0. A same-day stay
-            // counts as 1 day, so 1st to 1st gives 1 and 1st to 4th gives 3.
+            // counts as 1 day, so 1st to 1st gives 1 and 1st to 4th gives 3. The group's current
+            // inpatients are counted in a subquery, so they do not repeat the discharged stays.
             query = @"SELECT 
                                                     SG.GRUP_SERVIS_ID as ServisGrupId,
-                                                    COUNT(DISTINCT SH2.FORM_ID) AS ServisteYatanHastaSayisi,
+                                                    (SELECT COUNT(DISTINCT SH2.FORM_ID) FROM SERVIS_HASTA SH2 (NOLOCK)
+                                                    INNER JOIN SERVIS S2 (NOLOCK) ON S2.SERVIS_ID = SH2.SERVIS_ID
+                                                    WHERE S2.SERVIS_GRUP_ID = SG.GRUP_SERVIS_ID AND SH2.CIKIS_TARIHI IS NULL AND
+                                                    DATEPART(MONTH,SH2.YATIS_TARIHI) IN (" + aylar + @") AND
+                                                    DATEPART(YEAR,SH2.YATIS_TARIHI) = " + yili + @") AS ServisteYatanHastaSayisi,
                                                     SUM(CASE WHEN ISNULL(C.EX,'H') = 'E'  AND  HF.KURUM_ID = 0 AND (HF.HASTA_TUTAR - HF.HASTA_INDIRIM) <= 0
                                                     THEN 1 ELSE 0 END) AS UcretsizOlanHastaSayisi,
                                                     SUM(CASE WHEN ISNULL(C.EX,'H') = 'H'  AND  HF.KURUM_ID = 0 AND (HF.HASTA_TUTAR - HF.HASTA_INDIRIM) <= 0
@@ -181,9 +186,6 @@ namespace ZaltaRio.Forms.Fenromex
                                                     INNER JOIN HASTA_FORM_TOPLAM_VIEW HF (NOLOCK) ON HF.FORM_ID = SH.FORM_ID 
                                                     INNER JOIN CIKIS_NEDENLERI C (NOLOCK) ON C.CIKIS_ID = SH.CIKIS_NEDENI_ID
                                                     INNER JOIN SERVIS_GRUP SG (NOLOCK) ON SG.GRUP_SERVIS_ID = S.SERVIS_GRUP_ID
-                                                    LEFT JOIN SERVIS_HASTA SH2 (NOLOCK) ON SH2.SERVIS_ID = S.SERVIS_ID AND SH2.CIKIS_TARIHI IS NULL AND
-                                                    DATEPART(MONTH,SH2.YATIS_TARIHI) IN (" + aylar + @") AND
-                                                    DATEPART(YEAR,SH2.YATIS_TARIHI) = " + yili + @" 
                                                     GROUP BY SG.GRUP_SERVIS_ID
                                                     ORDER BY 1";
             EntityList<FormElliAltiTaburcuView> listTaburcu = Core.Model.Service.RunCustomQuery<FormElliAltiTaburcuView>(query);
