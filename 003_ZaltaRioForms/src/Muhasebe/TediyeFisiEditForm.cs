@@ -58,7 +58,7 @@ namespace ZaltaRio.Forms.Muhasebe
             if (sender.Equals(TediyeTipiClm))
             {
                 
-                e.SelectParameter.DefaultList = Service.ReadCollection<HizmetTuruUstGrubu>(false, true);
+                e.SelectParameter.DefaultList = Service.ReadCollection<TediyeTipi>(false, true);
             }
         }
     }
