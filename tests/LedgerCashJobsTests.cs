@@ -179,7 +179,7 @@ namespace Tests
             ayarlar["PdfYaziTipiDosyasi"] = "/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf";
         }
 
-        // The ledger sent before any search goes out as a PDF with no rows.
+        // The ledger sent before any search goes out as a PDF with no rows, and can be sent again.
         [Fact]
         public void Muavin_AramadanGonderilenBosPdf()
         {
@@ -193,8 +193,10 @@ namespace Tests
             Alan<CheckBox>(muavin, "chc_goster").Checked = true;
             Alan<TextBox>(muavin, "textBox1").Text = "hastane@127.0.0.1";
             Alan<TextBox>(muavin, "textBox2").Text = "muhasebe@127.0.0.1";
+            // Sent twice: the first mail lets go of the PDF, so the second send can write it again.
+            var gonder = Alan<Button>(muavin, "btnGonder");
             MesajiKapat();
-            try { Alan<Button>(muavin, "btnGonder").PerformClick(); }
+            try { gonder.PerformClick(); MesajiKapat(); gonder.PerformClick(); }
             finally { muavin.Close(); }
             Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(pdf), 0, 4));
         }

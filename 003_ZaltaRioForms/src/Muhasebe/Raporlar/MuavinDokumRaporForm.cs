@@ -325,9 +325,10 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
             alacak_toplam = 0;
             toplam = 0;
             iTextSharp.text.Document document = new iTextSharp.text.Document(PageSize.A4);
+            FileStream dosya = null;
             try
             {
-                PdfWriter.GetInstance(document, new FileStream(NordeZa.Entity.Bellek.Parametre.DosyaYolu + "OrnekKurum.pdf", FileMode.Create));
+                PdfWriter.GetInstance(document, dosya = new FileStream(NordeZa.Entity.Bellek.Parametre.DosyaYolu + "OrnekKurum.pdf", FileMode.Create));
                 document.Open();
 
        
@@ -345,10 +346,11 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
             }
             finally
             {
-                // The document is closed before mailing so the PDF on disk is complete when it is
-                // attached. Because this is in finally, mailing runs after both the normal return
-                // and the DocumentException return.
+                // The document and its file are closed before mailing so the PDF on disk is complete
+                // when it is attached, and a later send can write it again. Because this is in
+                // finally, mailing runs after both the normal return and the DocumentException return.
                 document.Close();
+                dosya?.Close();
                 MailGonder();
             }
         }
@@ -359,7 +361,7 @@ namespace ZaltaRio.Forms.Muhasebe.Raporlar
             {
                 SmtpClient Smtp_Server = new SmtpClient(ZaltaRio.Properties.Settings.Default.SmtpSunucu, ZaltaRio.Properties.Settings.Default.SmtpPort);
                 MailMessage email = new MailMessage(textBox1.Text, textBox2.Text, "Gönderen: " + textBox1.Text, "Rapor Sonucu Örnek Kurum Tarafından Gönderilmiştir");
-                Attachment data = new Attachment(NordeZa.Entity.Bellek.Parametre.DosyaYolu + "OrnekKurum.pdf");
+                using Attachment data = new Attachment(NordeZa.Entity.Bellek.Parametre.DosyaYolu + "OrnekKurum.pdf");
                 email.Attachments.Add(data);
 
                 Smtp_Server.EnableSsl = ZaltaRio.Properties.Settings.Default.SmtpSsl;
