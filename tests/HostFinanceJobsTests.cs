@@ -733,7 +733,7 @@ namespace Tests
             // Göster leaves it out until İptal Edilenleri Göster is checked.
             ZaltaRioTests.Calistir(liste, "zCommandGoster_Execute", liste, EventArgs.Empty);
             Assert.Empty(liste.zGrid.DataSource.List);
-            ((CoreControls.Controls.ZCheckBox)liste.GetType().GetField("zCheckBoxIptal", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(liste)).Checked = true;
+            VoucherInvoiceJobsTests.Alan<CoreControls.Controls.ZCheckBox>(liste, "zCheckBoxIptal").Checked = true;
             ZaltaRioTests.Calistir(liste, "zCommandGoster_Execute", liste, EventArgs.Empty);
             Assert.Equal(irsaliye.ID, liste.zGrid.DataSource.List.Cast<AlisIrsaliye>().Single().ID);
             liste.Close();

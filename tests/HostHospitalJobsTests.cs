@@ -325,6 +325,13 @@ namespace Tests
             liste.Close();
         }
 
+        /// <summary>Inserts a row of the Form 56 tests' wards and stays; returns its key.</summary>
+        static long FormElliAltiEkle(string sql, object[] degerler)
+        {
+            using (var oturum = new DbSession(false, "FormElliAlti"))
+                return Convert.ToInt64(IxdeRioDbTests.Ekle((System.Data.SqlClient.SqlConnection)oturum.Connection, sql, degerler));
+        }
+
         // Form 56 (version 2) of May counts a service group's final discharges of May and their days
         // (SQL Server answers SUM(DATEDIFF(…)) as int).
         [Fact]
@@ -333,15 +340,10 @@ namespace Tests
             var liste = Goster<ListForm>("ZaltaRio.Forms.Fenromex.FormElliAltiVIkiListForm");
             var form = Ekle<ZaltaRio.Forms.Fenromex.FormElliAltiVIkiEditForm>(liste);
             // A new group with a ward: two patients' stays of 10 and 3 days left in May 2009 (9101: a final exit), one in April.
-            Func<string, object[], long> ekle = (sql, degerler) =>
-            {
-                using (var oturum = new DbSession(false, "FormElliAlti"))
-                    return Convert.ToInt64(IxdeRioDbTests.Ekle((System.Data.SqlClient.SqlConnection)oturum.Connection, sql, degerler));
-            };
-            long grup = ekle("INSERT INTO SERVIS_GRUP (GRUP_ADI) VALUES (@p0)", new object[] { "Cerrahi " + DateTime.Now.Ticks % 100000 });
-            long servis = ekle("INSERT INTO SERVIS (SERVIS_ADI, SERVIS_GRUP_ID, IPTAL_FLG, TIP) VALUES (@p0, @p1, 'H', 'Y')", new object[] { "Genel Cerrahi", grup });
+            long grup = FormElliAltiEkle("INSERT INTO SERVIS_GRUP (GRUP_ADI) VALUES (@p0)", new object[] { "Cerrahi " + DateTime.Now.Ticks % 100000 });
+            long servis = FormElliAltiEkle("INSERT INTO SERVIS (SERVIS_ADI, SERVIS_GRUP_ID, IPTAL_FLG, TIP) VALUES (@p0, @p1, 'H', 'Y')", new object[] { "Genel Cerrahi", grup });
             foreach (var kalis in new[] { new[] { 1, 1, 11 }, new[] { 2, 20, 23 }, new[] { 9102, -30, -25 } })
-                ekle("INSERT INTO SERVIS_HASTA (FORM_ID, SERVIS_ID, YATIS_TARIHI, CIKIS_TARIHI, CIKIS_NEDENI_ID) VALUES (@p0, @p1, @p2, @p3, 9101)",
+                FormElliAltiEkle("INSERT INTO SERVIS_HASTA (FORM_ID, SERVIS_ID, YATIS_TARIHI, CIKIS_TARIHI, CIKIS_NEDENI_ID) VALUES (@p0, @p1, @p2, @p3, 9101)",
                     new object[] { kalis[0], servis, new DateTime(2009, 5, 1).AddDays(kalis[1] - 1).AddHours(9), new DateTime(2009, 5, 1).AddDays(kalis[2] - 1).AddHours(8) });
             var rapor = form.CurrentEntity;
             rapor.Yil = 2009;
@@ -363,17 +365,12 @@ namespace Tests
         {
             var liste = Goster<ListForm>("ZaltaRio.Forms.Fenromex.FormElliAltiListForm");
             var form = Ekle<ZaltaRio.Forms.Fenromex.FormElliAltiEditForm>(liste);
-            Func<string, object[], long> ekle = (sql, degerler) =>
-            {
-                using (var oturum = new DbSession(false, "FormElliAlti"))
-                    return Convert.ToInt64(IxdeRioDbTests.Ekle((System.Data.SqlClient.SqlConnection)oturum.Connection, sql, degerler));
-            };
-            long grup = ekle("INSERT INTO SERVIS_GRUP (GRUP_ADI) VALUES (@p0)", new object[] { "Dahili " + DateTime.Now.Ticks % 100000 });
-            long servis = ekle("INSERT INTO SERVIS (SERVIS_ADI, SERVIS_GRUP_ID, IPTAL_FLG, TIP) VALUES (@p0, @p1, 'H', 'Y')", new object[] { "Nefroloji", grup });
-            long doktor = ekle("INSERT INTO PERSONEL (SERVIS_ID) VALUES (@p0)", new object[] { servis });
+            long grup = FormElliAltiEkle("INSERT INTO SERVIS_GRUP (GRUP_ADI) VALUES (@p0)", new object[] { "Dahili " + DateTime.Now.Ticks % 100000 });
+            long servis = FormElliAltiEkle("INSERT INTO SERVIS (SERVIS_ADI, SERVIS_GRUP_ID, IPTAL_FLG, TIP) VALUES (@p0, @p1, 'H', 'Y')", new object[] { "Nefroloji", grup });
+            long doktor = FormElliAltiEkle("INSERT INTO PERSONEL (SERVIS_ID) VALUES (@p0)", new object[] { servis });
             // Stays of 10 and 3 days left in May 2009 (9101, 9102: paid forms); 1 and 2 are still in.
             foreach (var kalis in new[] { new[] { 9101, 1, 11 }, new[] { 9102, 20, 23 }, new[] { 1, 5, 0 }, new[] { 2, 6, 0 } })
-                ekle("INSERT INTO SERVIS_HASTA (FORM_ID, SERVIS_ID, HASTANIN_DOKTOR_ID, YATIS_TARIHI, CIKIS_TARIHI, CIKIS_NEDENI_ID) VALUES (@p0, @p1, @p2, @p3, @p4, 9101)",
+                FormElliAltiEkle("INSERT INTO SERVIS_HASTA (FORM_ID, SERVIS_ID, HASTANIN_DOKTOR_ID, YATIS_TARIHI, CIKIS_TARIHI, CIKIS_NEDENI_ID) VALUES (@p0, @p1, @p2, @p3, @p4, 9101)",
                     new object[] { kalis[0], servis, doktor, new DateTime(2009, 5, kalis[1], 9, 0, 0), kalis[2] == 0 ? (object)DBNull.Value : new DateTime(2009, 5, kalis[2], 8, 0, 0) });
             var rapor = form.CurrentEntity;
             rapor.Yili = "2009";

@@ -252,16 +252,7 @@ namespace Tests
                 var maas = Alan<CoreControls.Controls.ZDateTimeGroupBox>(hareketler, "zDateTimeGroupBoxMaasTarihi");
                 maas.Tarih1 = new DateTime(2025, 2, 1);
                 maas.Tarih2 = new DateTime(2025, 2, 28);
-                Gosterilince<CoreControls.Forms.InputBox>(soru =>
-                {
-                    soru.Controls.OfType<CoreControls.Controls.ZDateTimeBox>().Single().Value = new DateTime(2025, 2, 28);
-                    ZaltaRioTests.Calistir(soru, "buttonOk_Click", null, EventArgs.Empty);
-                });
-                Gosterilince<ZaltaRio.Forms.Muhasebe.Tanimlama.PersonelTanimlamaListForm>(secim =>
-                {
-                    secim.zGrid.DataSource.Position = secim.zGrid.DataSource.IndexOf(secim.zGrid.DataSource.List.Cast<Personel>().First(p => p.ID == doktor.ID));
-                    secim.Sec();
-                }, secim => secim.zGrid.DataSource != null);
+                TarihVeDoktorSecilince(new DateTime(2025, 2, 28), doktor);
                 Alan<CoreControls.Controls.Comm.ZCommand>(hareketler, "zCommandMaaslariEkle").Exec();
                 var sonuc = Acik<ZaltaRio.Forms.Muhasebe.MuhasebelestirmeBilgiListForm>();
                 Assert.StartsWith(doktor.TamAdi + ":Maaş Tutarı :" + doktor.Maas.ToString("C") + " Ödenmiş Toplam :", Satirlar(sonuc).Single());
@@ -269,6 +260,23 @@ namespace Tests
             }
             finally { Kapat(); }
         }
+
+        /// <summary>Answers the next posting-date question with the date and picks the doctor in the
+        /// staff list that follows it.</summary>
+        static void TarihVeDoktorSecilince(DateTime tarih, Personel doktor)
+        {
+            Gosterilince<CoreControls.Forms.InputBox>(soru =>
+            {
+                soru.Controls.OfType<CoreControls.Controls.ZDateTimeBox>().Single().Value = tarih;
+                ZaltaRioTests.Calistir(soru, "buttonOk_Click", null, EventArgs.Empty);
+            });
+            Gosterilince<ZaltaRio.Forms.Muhasebe.Tanimlama.PersonelTanimlamaListForm>(secim =>
+            {
+                secim.zGrid.DataSource.Position = secim.zGrid.DataSource.IndexOf(secim.zGrid.DataSource.List.Cast<Personel>().First(p => p.ID == doktor.ID));
+                secim.Sec();
+            }, secim => secim.zGrid.DataSource != null);
+        }
+
         // The earnings add for March 2023 posts to the doctor's account the earnings dated in
         // that range only (700), not one of March 2022 (4000).
         [Fact]
@@ -291,16 +299,7 @@ namespace Tests
                     Alan<CoreControls.Controls.ZDateTimeGroupBox>(hareketler, aralik).Tarih1 = new DateTime(2023, 3, 1);
                     Alan<CoreControls.Controls.ZDateTimeGroupBox>(hareketler, aralik).Tarih2 = new DateTime(2023, 3, 31);
                 }
-                Gosterilince<CoreControls.Forms.InputBox>(soru =>
-                {
-                    soru.Controls.OfType<CoreControls.Controls.ZDateTimeBox>().Single().Value = yazilacak;
-                    ZaltaRioTests.Calistir(soru, "buttonOk_Click", null, EventArgs.Empty);
-                });
-                Gosterilince<ZaltaRio.Forms.Muhasebe.Tanimlama.PersonelTanimlamaListForm>(secim =>
-                {
-                    secim.zGrid.DataSource.Position = secim.zGrid.DataSource.IndexOf(secim.zGrid.DataSource.List.Cast<Personel>().First(p => p.ID == doktor.ID));
-                    secim.Sec();
-                }, secim => secim.zGrid.DataSource != null);
+                TarihVeDoktorSecilince(yazilacak, doktor);
                 Alan<CoreControls.Controls.Comm.ZCommand>(hareketler, "zCommandHakedisleriEkle").Exec();
                 Assert.StartsWith(doktor.TamAdi + ":Hakediş Tutarı :" + 700m.ToString("C") + " ", Satirlar(Acik<ZaltaRio.Forms.Muhasebe.MuhasebelestirmeBilgiListForm>()).Single());
             }
