@@ -391,5 +391,20 @@ namespace Tests
         {
             return "http://127.0.0.1:18091/" + name;
         }
+
+        // The follow-up sections write what the caller set, once each, as well-formed XML.
+        static List<XElement> Degerler(string section, string code)
+        {
+            var r = XElement.Parse("<r xmlns:cda='urn:hl7-org:v3' xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance'>" + section + "</r>");
+            return r.Descendants(Hl7 + "observation").Where(o => (string)o.Element(Hl7 + "code").Attribute("code") == code).Select(o => o.Element(Hl7 + "value")).ToList();
+        }
+
+        [Fact]
+        public void LohusaIzlem_OutXml_WritesTheLogisticsOnceForTwoMethods()
+        {
+            var lohusa = new LohusaIzlem { KullanilanAilePlanlamasiYonetimi = new[] { Kod("3"), Kod("5") }, AilePlanlamasiYonetimiLojistigi = Kod("2"), DVitaminiLojistigiveDestegi = Kod("1"), DemirLojistigiveDestegi = Kod("1"), PostpartumDepresyon = Kod("1") };
+            Assert.Equal(2, Degerler(lohusa.OutXml(), "KULLANILAN_AILE_PLANLAMASI_YONTEMI").Count);
+            Assert.Single(Degerler(lohusa.OutXml(), "AILE_PLANLAMASI_YONTEMI_LOJISTIGI"));
+        }
     }
 }

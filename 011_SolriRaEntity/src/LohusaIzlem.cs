@@ -100,10 +100,10 @@ namespace SolriRa.Entity
                         <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='"+ XmlAttr(items.Code.ToString()) +@"' codeSystem='2.16.840.1.113883.3.129.1.2.31' codeSystemName='Kullanılan Aile Planlaması Yöntemi' codeSystemVersion='2.0' displayName='.' />
                       </cda:observation>
                     </cda:entryRelationship>";
-				// Evaluated inside the loop, so the optional logistics entry is written once after
-				// every family-planning method; two methods give two identical logistics entries.
-				if ((AilePlanlamasiYonetimiLojistigi)!=null) {
-					output += @"<!--Aile Planlaması Yöntemi Lojistiği (Opsiyonel)-->
+			}
+			// The optional logistics entry is written once, after all the family-planning methods.
+			if ((AilePlanlamasiYonetimiLojistigi)!=null) {
+				output += @"<!--Aile Planlaması Yöntemi Lojistiği (Opsiyonel)-->
                         <cda:entryRelationship typeCode='COMP'>
                           <cda:observation classCode='OBS' moodCode='EVN'>
                             <cda:templateId root='2.16.840.1.113883.3.129.3.4.8' />
@@ -111,7 +111,6 @@ namespace SolriRa.Entity
                             <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='"+ XmlAttr(AilePlanlamasiYonetimiLojistigi.Code) +@"' codeSystem='2.16.840.1.113883.3.129.1.2.103' codeSystemName='Aile Planlaması Yöntemi Lojistiği' codeSystemVersion='2.0' displayName='.' />
                           </cda:observation>
                         </cda:entryRelationship>";
-				}
 			}
 			output += @"</cda:act>
                     </cda:component> 
