@@ -406,5 +406,19 @@ namespace Tests
             Assert.Equal(2, Degerler(lohusa.OutXml(), "KULLANILAN_AILE_PLANLAMASI_YONTEMI").Count);
             Assert.Single(Degerler(lohusa.OutXml(), "AILE_PLANLAMASI_YONTEMI_LOJISTIGI"));
         }
+
+        [Fact]
+        public void OnBesKirkDokuzYasKadinIzlem_OutXml_WritesTheMarriageAgeAndTheMiscarriages()
+        {
+            var izlem = new OnBesKirkDokuzYasKadinIzlem
+            {
+                EvlenmeYasi = "19", OncekiDogumDurumu = Kod("1"), KullanilanAileYonetimiPlanlamasiYonetimi = new[] { Kod("3") }, BirOncekiKullanilanAilePlanlamasiYonetimi = new[] { Kod("3") }, KadinSagligiRiskFaktorleri = new[] { Kod("1") },
+                DusukBilgileri = new[] { new DusukBilgileri { DusukTuru = Kod("1"), DusukSayisi = "2" }, new DusukBilgileri { DusukTuru = Kod("2"), DusukSayisi = "1" } },
+            };
+            string xml = izlem.OutXml();
+            Assert.Equal("19", (string)Degerler(xml, "EVLENME_YASI").Single().Attribute("value"));
+            Assert.Equal(new[] { "1", "2" }, Degerler(xml, "DUSUK_TURU").Select(v => (string)v.Attribute("code")));
+            Assert.Equal(new[] { "2", "1" }, Degerler(xml, "DUSUK_SAYISI").Select(v => (string)v.Attribute("value")));
+        }
     }
 }

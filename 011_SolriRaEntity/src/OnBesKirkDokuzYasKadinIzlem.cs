@@ -6,8 +6,7 @@ using System.Security;
 namespace SolriRa.Entity
 {
     /// <summary>
-    /// Follow-up record for women aged 15 to 49. OutXml never writes EvlenmeYasi, so a value
-    /// placed in that property does not reach the XML.
+    /// Follow-up record for women aged 15 to 49.
     /// </summary>
     public class OnBesKirkDokuzYasKadinIzlem
     {
@@ -88,9 +87,9 @@ namespace SolriRa.Entity
         /// </summary>
         public string OutXml()
         {
-            // After the organizer's status code, the optional counts come first, then the
-            // previous-birth status, anomaly, procedures, family planning, non-use reason,
-            // previous method, haemoglobin and risk factors.
+            // After the organizer's status code, the marriage age and the optional counts come
+            // first, then the previous-birth status, miscarriage information, anomaly, procedures,
+            // family planning, non-use reason, previous method, haemoglobin and risk factors.
             string XML = @"<cda:component xmlns:cda='urn:hl7-org:v3'>
                           <!--Yaş 15 49 Kadın İzlem MSVS section-->
                           <cda:section>
@@ -100,6 +99,15 @@ namespace SolriRa.Entity
                               <cda:organizer classCode='CLUSTER' moodCode='EVN'>
                                 <cda:templateId root='2.16.840.1.113883.3.129.3.3.12.0' />
                                 <cda:statusCode code='completed' />";
+            // Always written, as it is required; like the counts, the string is an INT value.
+            XML += @"<!--Evlenme Yaşı (Zorunlu)-->
+                                <cda:component>
+                                  <cda:observation classCode='OBS' moodCode='EVN'>
+                                    <cda:templateId root='2.16.840.1.113883.3.129.3.4.127' />
+                                    <cda:code code='EVLENME_YASI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Evlenme Yaşı' />
+                                    <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='INT' value='" + SecurityElement.Escape(EvlenmeYasi) + @"' />
+                                  </cda:observation>
+                                </cda:component>";
             // The count strings are written as an INT value with no parsing or validation. A
             // non-numeric string is emitted as it is; an empty string leaves the component out.
             if (!string.IsNullOrEmpty(CanliDoganBebekSayisi))
@@ -133,6 +141,43 @@ namespace SolriRa.Entity
                                     <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + SecurityElement.Escape(OncekiDogumDurumu.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.501' codeSystemName='Önceki Doğum Durumu' codeSystemVersion='2.0' displayName='" + SecurityElement.Escape(OncekiDogumDurumu.Value) + @"' />
                                   </cda:observation>
                                 </cda:component>";
+            // One act per miscarriage record, each with its kind and count, in one organizer that
+            // is left out for a null or empty array.
+            if (DusukBilgileri != null && DusukBilgileri.Count() > 0)
+            {
+                XML += @"<!--DD, TD, Kürtaj Bilgileri (Opsiyonel)-->
+                                <cda:component>
+                                  <cda:organizer moodCode='EVN' classCode='CLUSTER'>
+                                    <cda:templateId root='2.16.840.1.113883.3.129.3.5.12.1' />
+                                    <cda:statusCode code='completed' />";
+                foreach (var item in DusukBilgileri)
+                {
+                    XML += @"<cda:component>
+                            <cda:act classCode='ACT' moodCode='EVN'>
+                            <cda:templateId root='2.16.840.1.113883.3.129.3.3.12.1' />
+                            <cda:code code='DUSUK_BILGILERI' codeSystem='2.16.840.1.113883.3.129.2.2.3' codeSystemName='Veri Kısmı' codeSystemVersion='2.0' displayName='Düşük Bilgileri' />
+                            <!--Düşük Türü (Zorunlu)-->
+                            <cda:entryRelationship typeCode='COMP'>
+                                <cda:observation classCode='OBS' moodCode='EVN'>
+                                <cda:templateId root='2.16.840.1.113883.3.129.3.4.119' />
+                                <cda:code code='DUSUK_TURU' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Düşük Türü' />
+                                <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + SecurityElement.Escape(item.DusukTuru.Code) + @"' codeSystem='2.16.840.1.113883.3.129.1.2.152' codeSystemName='Düşük Türü' codeSystemVersion='2.0' displayName='" + SecurityElement.Escape(item.DusukTuru.Value) + @"' />
+                                </cda:observation>
+                            </cda:entryRelationship>
+                            <!--Düşük Sayısı (Zorunlu)-->
+                            <cda:entryRelationship typeCode='COMP'>
+                                <cda:observation classCode='OBS' moodCode='EVN'>
+                                <cda:templateId root='2.16.840.1.113883.3.129.3.4.118' />
+                                <cda:code code='DUSUK_SAYISI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Düşük Sayısı' />
+                                <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='INT' value='" + SecurityElement.Escape(item.DusukSayisi) + @"' />
+                                </cda:observation>
+                            </cda:entryRelationship>
+                            </cda:act>
+                        </cda:component>";
+                }
+                XML += @" </cda:organizer>
+                         </cda:component>";
+            }
 
             if (KonjenitalAnomaliliDogumVarligi != null)
             {
