@@ -420,5 +420,22 @@ namespace Tests
             Assert.Equal(new[] { "1", "2" }, Degerler(xml, "DUSUK_TURU").Select(v => (string)v.Attribute("code")));
             Assert.Equal(new[] { "2", "1" }, Degerler(xml, "DUSUK_SAYISI").Select(v => (string)v.Attribute("value")));
         }
+
+        [Fact]
+        public void MaddeBagimliligiBildirim_OutXml_WritesThePatientCodeCigarettesAndTreatmentGiven()
+        {
+            var bildirim = new MaddeBagimliligiBildirim
+            {
+                GonderenBirim = Kod("1"), TedaviMerkeziTipi = Kod("1"), YasadigiBolge = Kod("1"), YasamBicimi = Kod("1"), OgrenimDurumu = Kod("1"), IsDurumu = Kod("1"), KullanilanEsasMadde = Kod("1"), DuzeliMaddeKullanimSuresi = new[] { 12 },
+                AlkolKullanimi = Kod("1"), SigaraKullanimi = Kod("2"), YasamindaEnjeksiyonYoluIleMaddeKullanimDurumu = Kod("2"), TedaviSonucuMaddeBagimliligi = Kod("3"), UygulananTedaviTuruMaddeBagimliligi = Kod("2"), HastaKodu = "ABCDEF90",
+            };
+            string xml = bildirim.OutXml();
+            Assert.Equal("ABCDEF90", Degerler(xml, "HASTA_KODU").Single().Value);
+            Assert.Empty(Degerler(xml, "SIGARA_ADEDI"));
+            Assert.Equal("3", (string)Degerler(xml, "TEDAVI_SONUCU_(_MADDE_BAGIMLILIGI_)").Single().Attribute("code"));
+            Assert.Equal("2", (string)Degerler(xml, "UYGULANAN_TEDAVI_TURU_(MADDE_BAGIMLILIGI)").Single().Attribute("code"));
+            bildirim.SigaraKullanimi = Kod("1"); bildirim.SigaraAdedi = "5";
+            Assert.Equal("5", (string)Degerler(bildirim.OutXml(), "SIGARA_ADEDI").Single().Attribute("value"));
+        }
     }
 }

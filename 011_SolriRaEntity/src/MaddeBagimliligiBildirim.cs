@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Security;
 
 namespace SolriRa.Entity
 {
@@ -29,6 +30,7 @@ namespace SolriRa.Entity
         public SolriRa.Entity.CodeSystem AlkolKullanimi { get; set; }
         [NotNull]
         public SolriRa.Entity.CodeSystem SigaraKullanimi { get; set; }
+        public String SigaraAdedi { get; set; }
         [NotNull]
         public SolriRa.Entity.CodeSystem YasamindaEnjeksiyonYoluIleMaddeKullanimDurumu { get; set; }
         public String EnjeksiyonIleIlkMaddeKullanimYasi { get; set; }
@@ -37,6 +39,7 @@ namespace SolriRa.Entity
         public SolriRa.Entity.CodeSystem TedaviSonucuMaddeBagimliligi { get; set; }
         [NotNull]
         public SolriRa.Entity.CodeSystem UygulananTedaviTuruMaddeBagimliligi { get; set; }
+        public String HastaKodu { get; set; }
        
 
         /// <summary>
@@ -266,7 +269,8 @@ namespace SolriRa.Entity
                                       </cda:observation>
                                     </cda:component>";
 
-                                    if (SigaraKullanimi != null)
+                                    // Written only when a count is given, as the count itself.
+                                    if (!String.IsNullOrEmpty(SigaraAdedi))
                                     {
 
                                         retVal += @"<!--Sigara Adedi (Opsiyonel)-->
@@ -274,7 +278,7 @@ namespace SolriRa.Entity
                                       <cda:observation classCode='OBS' moodCode='EVN'>
                                         <cda:templateId root='2.16.840.1.113883.3.129.3.4.507' />
                                         <cda:code code='SIGARA_ADEDI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Sigara Adedi' />
-                                        <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='INT' value='20' />
+                                        <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='INT' value='" + SecurityElement.Escape(SigaraAdedi) + @"' />
                                       </cda:observation>
                                     </cda:component>";
                                     }
@@ -356,26 +360,26 @@ namespace SolriRa.Entity
                                     // The final literal also closes the organizer, entry, section
                                     // and outer component opened in the first literal. Removing or
                                     // reordering those closing tags breaks the whole fragment, not
-                                    // just this block.
+                                    // just this block. The treatment result is left out when not set.
                                     retVal += @" <!--Tedavi Bilgileri (Opsiyonel)-->
                             <cda:component>
                                 <cda:act classCode='ACT' moodCode='EVN'>
                                 <cda:templateId root='2.16.840.1.113883.3.129.3.3.52.4' />
-                                <cda:code code='TEDAVI_BILGILERI' codeSystem='2.16.840.1.113883.3.129.2.2.3' codeSystemName='Veri Kısmı' codeSystemVersion='2.0' displayName='Tedavi Bilgileri' />
+                                <cda:code code='TEDAVI_BILGILERI' codeSystem='2.16.840.1.113883.3.129.2.2.3' codeSystemName='Veri Kısmı' codeSystemVersion='2.0' displayName='Tedavi Bilgileri' />" + (TedaviSonucuMaddeBagimliligi != null ? @"
                                 <!--Tedavi Sonucu ( Madde Bağımlılığı ) (Zorunlu)-->
                                 <cda:entryRelationship typeCode='COMP'>
                                     <cda:observation classCode='OBS' moodCode='EVN'>
                                     <cda:templateId root='2.16.840.1.113883.3.129.3.4.343' />
                                     <cda:code code='TEDAVI_SONUCU_(_MADDE_BAGIMLILIGI_)' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Tedavi Sonucu ( Madde Bağımlılığı )' />
-                                    <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='1' codeSystem='2.16.840.1.113883.3.129.1.2.343' codeSystemName='Tedavi Sonucu ( Madde Bağımlılığı )' codeSystemVersion='2.0' displayName='Salah' />
+                                    <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + TedaviSonucuMaddeBagimliligi.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.343' codeSystemName='Tedavi Sonucu ( Madde Bağımlılığı )' codeSystemVersion='2.0' displayName='" + TedaviSonucuMaddeBagimliligi.Value + @"' />
                                     </cda:observation>
-                                </cda:entryRelationship>
+                                </cda:entryRelationship>" : "") + @"
                                 <!--Uygulanan Tedavi Türü (Madde Bağımlılığı) (Zorunlu)-->
                                 <cda:entryRelationship typeCode='COMP'>
                                     <cda:observation classCode='OBS' moodCode='EVN'>
                                     <cda:templateId root='2.16.840.1.113883.3.129.3.4.363' />
                                     <cda:code code='UYGULANAN_TEDAVI_TURU_(MADDE_BAGIMLILIGI)' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Uygulanan Tedavi Türü (Madde Bağımlılığı)' />
-                                    <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='4' codeSystem='2.16.840.1.113883.3.129.1.2.363' codeSystemName='Uygulanan Tedavi Türü (Madde Bağımlılığı)' codeSystemVersion='2.0' displayName='Ikame Metadon' />
+                                    <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + UygulananTedaviTuruMaddeBagimliligi.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.363' codeSystemName='Uygulanan Tedavi Türü (Madde Bağımlılığı)' codeSystemVersion='2.0' displayName='" + UygulananTedaviTuruMaddeBagimliligi.Value + @"' />
                                     </cda:observation>
                                 </cda:entryRelationship>
                                 </cda:act>
@@ -385,7 +389,7 @@ namespace SolriRa.Entity
                                 <cda:observation classCode='OBS' moodCode='EVN'>
                                 <cda:templateId root='2.16.840.1.113883.3.129.3.4.162' />
                                 <cda:code code='HASTA_KODU' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Hasta Kodu' />
-                                <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='ST'>GHIKLM80</cda:value>
+                                <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='ST'>" + SecurityElement.Escape(HastaKodu) + @"</cda:value>
                                 </cda:observation>
                             </cda:component>
                             </cda:organizer>
