@@ -437,5 +437,15 @@ namespace Tests
             bildirim.SigaraKullanimi = Kod("1"); bildirim.SigaraAdedi = "5";
             Assert.Equal("5", (string)Degerler(bildirim.OutXml(), "SIGARA_ADEDI").Single().Attribute("value"));
         }
+
+        [Fact]
+        public void TetkikSonuc_OutXml_KeepsTheResultTextAndTheTimingGiven()
+        {
+            var bilgi = new TetkikBilgileri { Tetkik = Kod("901620"), TetkikSonucTarihi = new DateTime(2024, 3, 1, 11, 0, 0), TetkikZamani = Kod("1"), TetkikSonucuMetin = "PA & lateral: sinüs < 2 mm", TetkikSonucuEkAciklama = "Kontrol & takip" };
+            string xml = new TetkikSonuc { Kurum = "999999", TetkikBilgileriList = new[] { bilgi } }.OutXml();
+            Assert.Equal("PA & lateral: sinüs < 2 mm", Degerler(xml, "TETKIK_SONUCU_(METIN)").Single().Value);
+            Assert.Equal("Kontrol & takip", Degerler(xml, "TETKIK_SONUCU_EK_ACIKLAMA").Single().Value);
+            Assert.Equal("1", (string)Degerler(xml, "TETKIK_ISLEM_BILGISI").Single().Attribute("code"));
+        }
     }
 }
