@@ -387,6 +387,15 @@ namespace Tests
             Assert.Equal("35", SolriRaMsvs.msvsBebekCocukIzlem(formID).BasCevresi);
         }
 
+        // The service package carries the item's interventional procedure code (form 9101's 520030), not
+        // its reference number.
+        [Fact]
+        public void IslemKayit_CarriesTheInterventionalProcedureCode()
+        {
+            Veritabani();
+            Assert.Equal("520030", XDocument.Parse(IslemKayit.PaketOlustur("SYS-9101", 9101)).Descendants("GIRISIMSEL_ISLEM_KODU").First().Attribute("value").Value);
+        }
+
         static string SolriRaUrl(string name)
         {
             return "http://127.0.0.1:18091/" + name;

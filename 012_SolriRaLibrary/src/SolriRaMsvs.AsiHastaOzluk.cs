@@ -657,6 +657,7 @@ namespace SolriRa.Library
                     isl.ISLEM_TURU = new Entity.CodeSystem();
 
                     isl.ISLEM_REFERANS_NUMARASI = r["ISLEM_REFERANS_NUMARASI"].ToString();
+                    isl.GIRISIMSEL_ISLEM_KODU = r["GIRISIMSEL_ISLEM_KODU"].ToString();
                     isl.ISLEM_ZAMANI = Convert.ToDateTime(r["ISLEM_ZAMANI"].ToString());
                     isl.KULLANICI_KIMLIK_NUMARASI = r["KULLANICI_KIMLIK_NUMARASI"].ToString();
 

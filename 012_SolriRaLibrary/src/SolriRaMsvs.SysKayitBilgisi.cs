@@ -452,6 +452,7 @@ namespace SolriRa.Library
         public string KULLANICI_KIMLIK_NUMARASI { get; set; }
         public string CIHAZ_NUMARASI { get; set; }
         public string ISLEM_REFERANS_NUMARASI { get; set; }
+        public string GIRISIMSEL_ISLEM_KODU { get; set; }
         public string KLINIK_ADI { get; set; }
         public string KLINIK_KODU { get; set; }
     }

@@ -150,9 +150,7 @@ namespace SolriRa.Library.Paketler
                 writer.WriteEndElement();
 
                 writer.WriteStartElement("GIRISIMSEL_ISLEM_KODU");
-                // The reference number is written here as well, so both elements always hold the
-                // same value.
-                writer.WriteAttributeString("value", IslemKayit_.ISLEM_REFERANS_NUMARASI);
+                writer.WriteAttributeString("value", IslemKayit_.GIRISIMSEL_ISLEM_KODU);
                 writer.WriteEndElement();
 
                 writer.WriteStartElement("KLINIK_KODU");
