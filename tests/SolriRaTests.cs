@@ -396,6 +396,23 @@ namespace Tests
             Assert.Equal("520030", XDocument.Parse(IslemKayit.PaketOlustur("SYS-9101", 9101)).Descendants("GIRISIMSEL_ISLEM_KODU").First().Attribute("value").Value);
         }
 
+        // A dialysis follow-up takes its dialyser area beside, not over, the dialysis frequency.
+        [Fact]
+        public void DiyalizIzlem_TakesTheDialyserAreaBesideTheFrequency()
+        {
+            Veritabani();
+            int formID;
+            using (var baglanti = Baglanti())
+            {
+                baglanti.Open();
+                formID = Convert.ToInt32(IxdeRioDbTests.Ekle(baglanti, "INSERT INTO HASTA_FORM (HASTA_ID, TARIH, FRM_TIP, ALT_FRM_TIP, IPTAL_FLG) VALUES (9101, @p0, 1, 0, 'H')", new DateTime(2024, 3, 4, 9, 0, 0)));
+                IxdeRioDbTests.Ekle(baglanti, "INSERT INTO MSVS_DIYALIZ_IZLEM (FORM_ID, DiyalizeGirmeSikligi, DiyalizorAlani) VALUES (@p0, @p1, @p2)", formID, "3", "2");
+            }
+            var izlem = SolriRaMsvs.msvsDiyalizHastaIzlemDoldur(formID);
+            Assert.Equal("3", izlem.DiyalizeGirmeSikligi.Code);
+            Assert.Equal("2", izlem.DiyalizorAlani?.Code);
+        }
+
         static string SolriRaUrl(string name)
         {
             return "http://127.0.0.1:18091/" + name;

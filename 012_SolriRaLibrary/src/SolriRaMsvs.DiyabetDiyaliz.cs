@@ -557,7 +557,7 @@ namespace SolriRa.Library
                     CodeSystem codesystem = new CodeSystem();
                     codesystem.Code = row["DiyalizorAlani"].ToString().ToString();
                     codesystem.Value = " ";
-                    izlem.DiyalizeGirmeSikligi = codesystem;
+                    izlem.DiyalizorAlani = codesystem;
                 }
                 if (!string.IsNullOrEmpty(row["PeritonDiyaliziKateterTipi"].ToString()))
                 {
