@@ -280,7 +280,7 @@ namespace Fenromex.Medula.Servis
 
                                 // Resubmits after each matching delete, so more than one match
                                 // means more than one submission. If nothing matched, result still
-                                // holds the first failure and the code moves on.
+                                // holds the first failure, which is passed on below.
                                 result = _WSEReceteIslemleri.ereceteGiris(inputData, Password);
                                 if (result.sonucKodu != "0000")
                                     throw new MedulaException(result.sonucKodu, result.sonucMesaji);
@@ -289,6 +289,8 @@ namespace Fenromex.Medula.Servis
                         }
                     }
                 }
+                if (result.sonucKodu != "0000")
+                    throw new MedulaException(result.sonucKodu, result.sonucMesaji);
             }
             // The record is updated only when the reply carries an ereceteDVO; a reply without it
             // leaves EreceteNo empty, so the next call submits again.
