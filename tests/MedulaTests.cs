@@ -230,7 +230,7 @@ namespace Tests
                 FormID = form.FormID, HastaId = form.HastaID, RaporTarihi = DateTime.Today, RaporTuru = RaporTuru.İş_Göremezlik,
                 DuzenlemeTuru = RaporDuzenlemeTuru.Tek_Hekim, SevkEdenDoktorId = Doktor().PersonelID, BaslangicTarihi = DateTime.Today,
                 BitisTarihi = DateTime.Today.AddDays(2), KurumProtokolNo = form.FormID, KurumProtokolTarih = DateTime.Today,
-                KlinikTani = "J06.9", Karar = "İstirahat", IptalFlg = EvetHayir.Hayir
+                KlinikTani = "J06.9", Karar = "İstirahat", IptalFlg = EvetHayir.Hayir, Rapordefterno = new Random().Next(100000, int.MaxValue)
             });
             Ekle(new RaporBilgisiIsgormezlik
             {
@@ -247,6 +247,9 @@ namespace Tests
             Assert.Contains(servis.MevcutRaporGetir("10000000146").isgoremezlikRaporArr, r => r.raporBilgisi.raporTakipNo == raporTakipNo);
             var hata = Assert.Throws<UyariException>(() => new RaporIslemleri(form.FormID, rapor.RaporID, userInfo).MedulayaGonder());
             Assert.Contains("Zaten Medulaya Kaydedilmiş", hata.Message);
+            // The report went under its book number; the update sends the report's number (its id) with it.
+            servis.RaporGuncelle(form.FormID, rapor.RaporID);
+            Assert.Equal(rapor.RaporID.ToString(), servis.RaporGetir(raporTakipNo, "0").isgoremezlikRaporArr[0].raporBilgisi.no);
         }
     
         [Fact]

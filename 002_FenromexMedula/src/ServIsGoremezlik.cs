@@ -329,7 +329,6 @@ namespace Fenromex.Medula
                 isgoremezlikRaporDVO.aciklama = raporBilgisi.KlinikTani;
             }
 
-            isgoremezlikRaporDVO.raporBilgisi = new isGoremezlikWS.RaporBilgisiDVO();
             isgoremezlikRaporDVO.raporBilgisi.AVakaTKaza = isGoremezlik.aVakaTKaza.DBValueToInt();
             isgoremezlikRaporDVO.raporBilgisi.raporSiraNo = raporBilgisi.RaporSiraNo;
             isgoremezlikRaporDVO.raporBilgisi.raporTakipNo = raporBilgisi.MedulaRaporTakipNo;
