@@ -320,6 +320,39 @@ namespace Tests
             form.Close();
         }
 
+        // A transfer sent to the user's desk from another desk shows that desk under Yollayan Kasa
+        // in the day screen's Kasa'ya Girenler; the transfer and its slip are deleted afterwards.
+        [Fact]
+        public void KasaGunu_GelenTransferYollayanKasayiGosterir()
+        {
+            ZaltaRioTests.Giris();
+            var kaynak = Core.Model.Utility.Service.ReadCollection<VezneKasa>(new Filtre("ID", FiltreTipleri.EsitDegil, Bellek().ID), true, false).GetEntity<VezneKasa>(0);
+            var transfer = Service.CreateEntity<VezneKasaTransfer>(false);
+            transfer.KaynakKasa = kaynak;
+            transfer.HedefKasa = Bellek();
+            transfer.GirenKullanici = "admin";
+            transfer.GirisTarihi = DateTime.Now;
+            transfer.Tutar = 5;
+            transfer.Setting().Update();
+            var form = Goster<EditForm>("ZaltaRio.Forms.Muhasebe.KasaEditForm");
+            try
+            {
+                var grid = ((CoreControls.Controls.Grid.ZEditGrid)form.Controls.Find("zEditGridKasayaGirisler", true).Single()).DataGridViewControl;
+                var satir = grid.Rows.Cast<DataGridViewRow>().Single(r => ((VezneKasaTransfer)r.DataBoundItem).ID == transfer.ID);
+                Assert.Equal(kaynak.Adi, satir.Cells["YollayanKasaClm"].FormattedValue);
+            }
+            finally
+            {
+                form.Close();
+                var session = new DbSession(true, 11);
+                transfer.Setting().CurrentSession = session;
+                transfer.KaynakTediyeFisi.Setting().CurrentSession = session;
+                transfer.KaynakTediyeFisi.Setting().Delete();
+                transfer.Setting().Delete();
+                session.Commit(11);
+            }
+        }
+
         // A new cash desk is refused on a parent account and stored on a leaf one; its
         // movement is in the desk's statement (Kasa Hareket Föyü) and gives its balance in the list.
         [Fact]

@@ -554,7 +554,7 @@ namespace ZaltaRio.Forms.Muhasebe
             // 
             // YollayanKasaClm
             // 
-            this.YollayanKasaClm.DataPropertyName = "HedefKasa.Adi";
+            this.YollayanKasaClm.DataPropertyName = "KaynakKasa.Adi";
             this.YollayanKasaClm.Editable = false;
             this.YollayanKasaClm.HeaderText = "Yollayan Kasa";
             this.YollayanKasaClm.Name = "YollayanKasaClm";
