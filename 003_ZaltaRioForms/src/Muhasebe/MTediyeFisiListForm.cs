@@ -620,7 +620,7 @@ namespace ZaltaRio.Forms.Muhasebe {
                 filtre.Ve("ParaTipi", FiltreTipleri.Esit, this.zSelectedTextBoxParaTipi.SelectedValue);
             }
             if (!this.zEnumComboBoxFisTipi.IsNull()) {
-                filtre.Ve("TediyeFisTipi", FiltreTipleri.Esit, ((MuhasebeTahsilFisiTipi) this.zEnumComboBoxFisTipi.SelectedValue));
+                filtre.Ve("TediyeFisTipi", FiltreTipleri.Esit, ((MuhasebeTediyeFisiTipi) this.zEnumComboBoxFisTipi.SelectedValue));
             }
             if (!this.zEnumComboBoxOdemeTipi.IsNull()) {
                 filtre.Ve("OdemeTipi", FiltreTipleri.Esit, ((MuhasebeTediyeFisiOdemeTipi) this.zEnumComboBoxOdemeTipi.SelectedValue));
