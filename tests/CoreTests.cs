@@ -92,6 +92,20 @@ namespace Tests
             grup.Setting().Delete();
         }
 
+        // A session rolled back inside its using block writes nothing when the block ends.
+        [Fact]
+        public void DbSession_RollBackInAUsingBlockWritesNothing()
+        {
+            PKulGrubu grup = Service.CreateEntity<PKulGrubu>();
+            grup.Adi = "Grup " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (DbSession session = new DbSession(true, 11))
+            {
+                grup.Setting().Update(session);
+                session.RollBack();
+            }
+            Assert.True(Utility.Service.ReadEntity<PKulGrubu>(new Filtre("Adi", FiltreTipleri.Esit, grup.Adi)).IsNull);
+        }
+
         // A custom table numbers its rows itself, so its key, though required, is not asked of a
         // new row (the payment-type grid): the insert brings the identity back into the entity; a
         // required column left empty is refused before anything is written.

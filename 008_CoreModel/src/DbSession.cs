@@ -161,6 +161,9 @@ namespace Core.Model
                 Command.Transaction = null;
                 Service.TemporyTransectionsRemove(this);
             }
+            insertingEntitys.Clear();
+            updateingEntitys.Clear();
+            deleteingEntitys.Clear();
             Connection.Close();
         }
         private DbConnection conn;
