@@ -220,7 +220,8 @@ namespace Tests
         }
 
         // The sub-account proposed for an account whose children were entered out of code order
-        // follows the highest child code.
+        // follows the highest child code; the first and the later ones of a main account take it
+        // as their main account.
         [Fact]
         public void HesapPlani_AltHesapEnBuyukKodunArdindanOnerilir()
         {
@@ -230,6 +231,7 @@ namespace Tests
             ana.Kodu = kod;
             ana.Adi = "Alt hesap denemesi";
             ana.Setting().Update(null);
+            Assert.Equal(ana.ID, ana.AltHesapOlustur().AnaHesap.ID);
             foreach (string ek in new[] { " 0002", " 0001" })
             {
                 var alt = Service.CreateEntity<HesapPlani>();
@@ -239,6 +241,7 @@ namespace Tests
                 alt.Setting().Update(null);
             }
             Assert.Equal(kod + " 0003", ana.AltHesapOlustur().Kodu);
+            Assert.Equal(ana.ID, ana.AltHesapOlustur().AnaHesap.ID);
         }
 
         /// <summary>A cash payment from the user's desk (account 770), as the payment forms store it.</summary>

@@ -332,7 +332,8 @@ namespace NordeZa.Entity.Muhasebe
                 // sibling's parent.
                 if (!hareketlerVar)
                     ahp.UstHesap = HesapPlani;
-                ahp.AnaHesap = HesapPlani.AnaHesap;
+                // The main account is this account's own, or this account when it has none.
+                ahp.AnaHesap = AnaHesap.IsNull ? this : AnaHesap;
                 ahp.AltHesabiVar = true;
                 return ahp;
             }
