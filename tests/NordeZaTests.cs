@@ -44,7 +44,7 @@ namespace Tests
             Yukle();
         }
 
-        static HPDinamikRaporItem Bolum(HPDinamikRapor rapor, string adi, string key, string formul)
+        internal static HPDinamikRaporItem Bolum(HPDinamikRapor rapor, string adi, string key, string formul)
         {
             HPDinamikRaporItem item = new HPDinamikRaporItem();
             item.adi = adi;
@@ -195,6 +195,35 @@ namespace Tests
             satir.BorcTutari = borc;
             satir.AlacakTutari = alacak;
             return satir;
+        }
+
+        // TUTAR in a section's formula is that section's own total from its account lines (the
+        // seeded March 2025: 1000 income on 600.01, 300 overheads on 770).
+        [Fact]
+        public void HPDinamikRapor_TutarIsTheSectionsOwnTotal()
+        {
+            CultureInfo eski = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
+            try
+            {
+                HPDinamikRapor rapor = new HPDinamikRapor();
+                rapor.items = new EntityList<HPDinamikRaporItem>();
+                HPDinamikRaporItem gelir = NordeZaTests.Bolum(rapor, "A Gelir", "[GELIR]", "TUTAR*2");
+                HPDinamikRaporItem gider = NordeZaTests.Bolum(rapor, "B Gider", "[GIDER]", "TUTAR+1");
+                gelir.items.Add(new HPDinamikRaporItemItem { hesapPlani = Hesap("600.01"), tutarTipi = FisTutarTipi.AlacakTutari });
+                gider.items.Add(new HPDinamikRaporItemItem { hesapPlani = Hesap("770"), tutarTipi = FisTutarTipi.BorcTutari });
+                rapor.items.Add(gelir);
+                rapor.items.Add(gider);
+
+                rapor.CiktiSekliniOlustur(new DateTime(2025, 3, 1), new DateTime(2025, 4, 1));
+
+                Assert.Equal(2000m, gelir.Tutar);
+                Assert.Equal(301m, gider.Tutar);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = eski;
+            }
         }
 
         // A new voucher takes the next number of the period's counter, and a number already

@@ -173,9 +173,9 @@ namespace NordeZa.Entity.Muhasebe.Raporlama
                                 parentFormul = "(0 " + item.Tutar.ToString("N") + ")";
                             }
                             item2.Formul = item2.Formul.Replace(item.FormulKey, parentFormul);
-                            // TUTAR is also replaced in every formula, so the last item processed
-                            // that has account lines decides its value.
-                            item2.Formul = item2.Formul.Replace("TUTAR", parentFormul);
+                            // TUTAR is the item's own amount, so it is replaced in its own formula.
+                            if (item2 == item)
+                                item2.Formul = item2.Formul.Replace("TUTAR", parentFormul);
                         }
                         else
                             if (!String.IsNullOrEmpty(item.Formul))
