@@ -269,6 +269,13 @@ namespace Tests
             var yeniden = Ac<EditForm>("ZaltaRio.Forms.Monitorler.ServisMonitorEditForm");
             Assert.Equal(kullanici.ID, ((MonitorUser)yeniden.CurrentEntity).ID);
             Assert.Contains(((MonitorUser)yeniden.CurrentEntity).Listeler.Cast<ServisMonitor>(), s => s.Servis == "Dahiliye");
+            // Monitör Aktif shows a window and keeps it; unchecked, that window is closed.
+            var aktif = CoreControlsTests.Controls<CoreControls.Controls.ZCheckBox>(yeniden).Single(k => k.LabelText == "Monitör Aktif");
+            aktif.Checked = true;
+            var pencere = Application.OpenForms.OfType<ZaltaRio.Forms.Monitorler.Monitor>().Last();
+            Assert.True(pencere.Visible, string.Join(" | ", mesajlar));
+            aktif.Checked = false;
+            Assert.True(pencere.IsDisposed);
             yeniden.Close();
         }
     }

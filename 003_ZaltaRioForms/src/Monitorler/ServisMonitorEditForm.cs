@@ -190,11 +190,17 @@ namespace ZaltaRio.Forms.Monitorler
       Screen selectedScreen = comboBox1.SelectedValue as Screen;
       newForm.CurrentEntity = CurrentEntity;
 
+      // The shown window is kept in FenromexTools.Monitor, as the send command keeps it: the one
+      // shown before is closed, and only a checked box shows a new one in its place.
+      if (FenromexTools.Monitor != null)
+        FenromexTools.Monitor.Close();
+      FenromexTools.Monitor = null;
       if (zCheckBox1.Checked == true)
       {
         newForm.Size = new Size(CurrentEntity.Genislik, CurrentEntity.Yukseklik);
         newForm.Location = new Point(selectedScreen.WorkingArea.X, selectedScreen.WorkingArea.Y);
         newForm.Show();
+        FenromexTools.Monitor = newForm;
       }
       else
       {
