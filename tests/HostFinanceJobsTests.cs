@@ -671,6 +671,43 @@ namespace Tests
             liste.Close();
         }
 
+        // Sadece Ücretli Hasta Faturaları keeps the invoices made to the patient account (type H):
+        // the seeded institution invoice is left out, a patient invoice is listed. An institution
+        // picked in the account box keeps its own invoices, not another institution's.
+        [Fact]
+        public void Fatura_UcretliHastaVeKurumSecimiyleDaralir()
+        {
+            ZaltaRioTests.Giris();
+            long id;
+            using (var oturum = new DbSession(false, "UcretliHasta"))
+            {
+                oturum.Command.CommandText = "INSERT INTO FATURA (MUHASEBE_FLG, CARI_MUSTERI_ID, CARI_MUSTERI_TIP, FRM_TIP, TARIH, FAT_TUTAR, FAT_KDV, FAT_GENEL_TOPLAM, IPTAL_FLG, SERINO, SIRANO, YAZDIRILDI, FORM_ID, BALYA_ID)"
+                    + " VALUES ('H', 0, 'H', 0, '2008-03-11', 50, 10, 60, 'H', 'U', '1', 'H', 0, 0); SELECT @@IDENTITY";
+                id = Convert.ToInt64(oturum.Command.ExecuteScalar());
+            }
+            var liste = Goster<ZaltaRio.Forms.Muhasebe.Finans.FaturaListFormYeni>("ZaltaRio.Forms.Muhasebe.Finans.FaturaListFormYeni");
+            var ucretli = VoucherInvoiceJobsTests.Alan<CoreControls.Controls.ZCheckBox>(liste, "zCheckBoxSadeceUcretliHastalar");
+            try
+            {
+                ucretli.Checked = true;
+                ZaltaRioTests.Calistir(liste, "zCommandAra_Execute", liste, EventArgs.Empty);
+                var faturalar = liste.zGrid.DataSource.List.Cast<Fatura>().ToList();
+                Assert.Contains(faturalar, f => f.ID == id);
+                Assert.DoesNotContain(faturalar, f => f.ID == 5501);
+                ucretli.Checked = false;
+                liste.zSelectedTextBoxCariHesap.SelectParameter.Selections = new EntityList<BaseEntity> { Core.Model.Utility.Service.ReadEntity<CariHesap>(5501L, true, true, null) };
+                liste.zSelectedTextBoxCariHesap.Text = "Örnek Sigorta A.Ş.";
+                ZaltaRioTests.Calistir(liste, "zCommandAra_Execute", liste, EventArgs.Empty);
+                Assert.Equal(new long[] { 5501 }, liste.zGrid.DataSource.List.Cast<Fatura>().Select(f => f.CariMusteriID).Distinct());
+            }
+            finally
+            {
+                liste.Close();
+                using (var oturum = new DbSession(false, "UcretliHasta"))
+                    oturum.ExecuteSqlScript("DELETE FROM FATURA WHERE FATURA_ID = " + id, null);
+            }
+        }
+
         // The host's purchase-invoice list refuses to post with nothing chosen, finds the seeded
         // invoice and gives it the due days typed in (Vade Gününü Değiştir), stored and listed again.
         [Fact]

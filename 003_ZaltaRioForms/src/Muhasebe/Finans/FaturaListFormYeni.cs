@@ -212,6 +212,10 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
             if (zCheckBoxMuhasebelesmisleriGizle.Checked)
                 fltr.Ve("MuhasebeFlg", FiltreTipleri.EsitDegil, "E");
 
+            // Paid (self-paying) patients' invoices are those made to the patient account, type "H".
+            if (zCheckBoxSadeceUcretliHastalar.Checked)
+                fltr.Ve("CariMusteriTipi", FiltreTipleri.Esit, "H");
+
             // DateTime.MinValue means no date was picked, so each bound is added only when set.
             // Either end may be left open.
             if (zDateTimeGroupBox1.Tarih1 > DateTime.MinValue)
@@ -220,15 +224,18 @@ namespace ZaltaRio.Forms.Muhasebe.Finans
                 fltr.Ve("Tarih", FiltreTipleri.KucukEsit, zDateTimeGroupBox1.Tarih2);
 
             // The account condition applies only when a selection exists and the box still shows
-            // text, so clearing the text drops the filter even if old selections remain. Each
-            // selected account is chained with Veya.
+            // text, so clearing the text drops the filter even if old selections remain. The
+            // selected accounts are chained with Veya in a filter of their own, added with Ve, so
+            // the institution invoices of any of them are listed and no other's.
             if (zSelectedTextBoxCariHesap.SelectParameter.Selections != null && zSelectedTextBoxCariHesap.SelectParameter.Selections.Count > 0 && !string.IsNullOrEmpty(zSelectedTextBoxCariHesap.Text))
             {
                 fltr.Ve("CariMusteriTipi", FiltreTipleri.Esit, "K");
+                Filtre hesaplar = new Filtre();
                 foreach (BaseEntity item in this.zSelectedTextBoxCariHesap.SelectParameter.Selections)
                 {
-                    fltr.Veya("CariMusteriID", FiltreTipleri.Esit, item.IdValue);
+                    hesaplar.Veya("CariMusteriID", FiltreTipleri.Esit, item.IdValue);
                 }
+                fltr.Ve(hesaplar);
             }
 
             if (!string.IsNullOrEmpty(zTextBoxFaturaNo.Text))
