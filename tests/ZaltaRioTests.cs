@@ -168,6 +168,26 @@ namespace Tests
             form.Close();
         }
 
+        // An account search in the parameter form that matches no account leaves the voucher-type grid
+        // empty, no longer the first account's list (the form failed on the missing row); cleared, the
+        // search brings back the current account's voucher types.
+        [Fact]
+        public void Parametre_EslesmeyenHesapAramasiFisTipleriniBosaltir()
+        {
+            var form = Ac<EditForm>("ZaltaRio.Forms.ParametreEditForm");
+            var hesaplar = VoucherInvoiceJobsTests.Alan<CoreControls.Controls.Grid.ZEditGrid>(form, "zEditGridHesapPlanlari");
+            var fisTipleri = VoucherInvoiceJobsTests.Alan<CoreControls.Controls.Grid.ZEditGrid>(form, "zEditGridFisTipiIliskisi");
+            var ilk = (HesapPlani)hesaplar.DataSource.Current;
+            Assert.Same(ilk.FisTipleri, fisTipleri.DataSource.DataSource);
+            var arama = CoreControlsTests.Controls<TextBox>(hesaplar).First(k => ((DataGridViewColumn)k.Tag).DataPropertyName == "Kodu");
+            arama.Text = "zz";
+            Assert.NotSame(ilk.FisTipleri, fisTipleri.DataSource.DataSource);
+            Assert.Empty(fisTipleri.DataSource.List);
+            arama.Text = "";
+            Assert.Same(((HesapPlani)hesaplar.DataSource.Current).FisTipleri, fisTipleri.DataSource.DataSource);
+            form.Close();
+        }
+
         // The patient search refuses to run with no criterion.
         [Fact]
         public void HastaArama_KriterYoksaReddeder()

@@ -77,11 +77,12 @@ namespace ZaltaRio.Forms
 
         private void DataSource_PositionChanged(object sender, System.EventArgs e)
         {
-            // Reads the row at the current position; the null and IsNull check skips rows with no
-            // usable account.
-            var hPlani = (HesapPlani)zEditGridHesapPlanlari.DataSource[zEditGridHesapPlanlari.DataSource.Position];
+            // Reads the row at the current position (none, -1, when a search leaves no rows); with no
+            // usable account the voucher-type grid shows an empty list instead of the previous account's.
+            var hPlani = zEditGridHesapPlanlari.DataSource.Position < 0 ? null : (HesapPlani)zEditGridHesapPlanlari.DataSource[zEditGridHesapPlanlari.DataSource.Position];
             if (hPlani == null || hPlani.IsNull)
             {
+                zEditGridFisTipiIliskisi.SetBingingList<NordeZa.Entity.Muhasebe.HesapPlaniFisTipiMap>(new EntityList<NordeZa.Entity.Muhasebe.HesapPlaniFisTipiMap>());
                 return;
             }
             // Rebinds the voucher-type grid to the selected account's own FisTipleri, so edits
