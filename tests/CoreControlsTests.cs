@@ -446,5 +446,27 @@ namespace Tests
                 Assert.Equal("K1", grid.DataGridViewControl.Rows[0].Cells[0].Value);
             });
         }
+
+        // A money box with four places while it is typed in and two once left shows four while its
+        // inner text box holds the focus (the box itself never has it) and two after.
+        [Fact]
+        public void ACurrencyBoxShowsItsFocusScaleWhileItsTextBoxHoldsTheFocus()
+        {
+            Ui(() =>
+            {
+                TextBox diger = new TextBox();
+                ZCurrencyTextBox kutu = new ZCurrencyTextBox { NumericScaleOnLostFocus = 2 };
+                kutu.NumericScaleOnFocus = 4;
+                new Form { Controls = { diger, kutu } }.Show();
+                Application.DoEvents();
+                kutu.NumericValue = 1.5m;
+                Controls<TextBox>(kutu).First().Focus();
+                Application.DoEvents();
+                Assert.Equal(1.5m.ToString("0.0000"), kutu.Text);
+                diger.Focus();
+                Application.DoEvents();
+                Assert.Equal(1.5m.ToString("0.00"), kutu.Text);
+            });
+        }
     }
 }

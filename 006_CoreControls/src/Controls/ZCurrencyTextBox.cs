@@ -330,7 +330,7 @@ namespace CoreControls.Controls
 			idec_InternalValue = Convert.ToDecimal(Text);
 			NumericValue = Convert.ToDecimal(Text);
 			
-			if(this.Focused)
+			if(textBoxControl.Focused)
 			{
 				if(ii_ScaleOnFocus!=0)
 				{
@@ -700,7 +700,7 @@ namespace CoreControls.Controls
 			StringBuilder sb = new StringBuilder();
 			int count = 1;
 			long mod = 0;
-			if(this.Focused)
+			if(textBoxControl.Focused)
 			{
 				for(; count <= (ii_Precision - ii_ScaleOnFocus);++count)
 				{
