@@ -464,6 +464,29 @@ namespace Tests
             Assert.Equal("5", (string)Degerler(bildirim.OutXml(), "SIGARA_ADEDI").Single().Attribute("value"));
         }
 
+        // Each other substance takes its own frequency, route, age and duration, the elements after the main
+        // substance's; with one age and duration for the record the others carry that duration and no age.
+        [Fact]
+        public void MaddeBagimliligiBildirim_OutXml_GivesEachOtherSubstanceItsOwnValues()
+        {
+            var bildirim = new MaddeBagimliligiBildirim
+            {
+                GonderenBirim = Kod("1"), TedaviMerkeziTipi = Kod("1"), YasadigiBolge = Kod("1"), YasamBicimi = Kod("1"), OgrenimDurumu = Kod("1"), IsDurumu = Kod("1"), KullanilanEsasMadde = Kod("1"),
+                KullanilanDigerMaddeler = new[] { Kod("5"), Kod("7") }, MaddeKullanimSikligi = new[] { Kod("1"), Kod("2"), Kod("3") }, MaddeKullanimYolu = new[] { Kod("1"), Kod("2"), Kod("3") },
+                MaddeKullanimYasi = new[] { 15, 17, 19 }, DuzeliMaddeKullanimSuresi = new[] { 12, 6, 3 },
+                AlkolKullanimi = Kod("1"), SigaraKullanimi = Kod("2"), YasamindaEnjeksiyonYoluIleMaddeKullanimDurumu = Kod("2"), UygulananTedaviTuruMaddeBagimliligi = Kod("2"), HastaKodu = "ABCDEF90",
+            };
+            string xml = bildirim.OutXml();
+            Assert.Equal(new[] { "1", "2", "3" }, Degerler(xml, "MADDE_KULLANIM_SIKLIGI").Select(v => (string)v.Attribute("code")));
+            Assert.Equal(new[] { "1", "2", "3" }, Degerler(xml, "MADDE_KULLANIM_YOLU").Select(v => (string)v.Attribute("code")));
+            Assert.Equal(new[] { "15", "17", "19" }, Degerler(xml, "MADDE_ILK_KULLANIM_YASI").Select(v => (string)v.Attribute("value")));
+            Assert.Equal(new[] { "12", "6", "3" }, Degerler(xml, "DUZENLI_MADDE_KULLANIM_SURESI").Select(v => (string)v.Attribute("value")));
+            bildirim.MaddeKullanimYasi = new[] { 15 }; bildirim.DuzeliMaddeKullanimSuresi = new[] { 12 };
+            xml = bildirim.OutXml();
+            Assert.Single(Degerler(xml, "MADDE_ILK_KULLANIM_YASI"));
+            Assert.Equal(new[] { "12", "12", "12" }, Degerler(xml, "DUZENLI_MADDE_KULLANIM_SURESI").Select(v => (string)v.Attribute("value")));
+        }
+
         [Fact]
         public void TetkikSonuc_OutXml_KeepsTheResultTextAndTheTimingGiven()
         {

@@ -185,15 +185,17 @@ namespace SolriRa.Entity
                                         <cda:statusCode code='completed' />";
 
                     // Writes one act per other substance, in array order. Duplicates are written
-                    // once each.
+                    // once each. The parallel arrays hold the main substance at element 0 and the
+                    // other substances after it, so sira is the element that belongs to item.
+                    int sira = 1;
                     foreach (CodeSystem item in KullanilanDigerMaddeler)
                     {
-                        // Each act takes frequency, route, age and duration from element [0] of
-                        // MaddeKullanimSikligi, MaddeKullanimYolu, MaddeKullanimYasi and
-                        // DuzeliMaddeKullanimSuresi, not from the index of the item. The first
-                        // three are optional and their entries are left out when null or empty;
-                        // the duration needs at least one element whenever this loop runs. With two
-                        // substances, both acts carry the same four values.
+                        // Each act takes frequency, route and age from element [sira] of
+                        // MaddeKullanimSikligi, MaddeKullanimYolu and MaddeKullanimYasi, and leaves
+                        // each entry out when the array has no such element. The duration is
+                        // required: it takes DuzeliMaddeKullanimSuresi[sira], or element 0 when the
+                        // array has none for this substance (the filler gives one duration for the
+                        // record), so it needs at least one element whenever this loop runs.
                         retVal += @"<cda:component>
                                 <cda:act classCode='ACT' moodCode='EVN'>
                                 <cda:templateId root='2.16.840.1.113883.3.129.3.3.52.3' />
@@ -205,29 +207,29 @@ namespace SolriRa.Entity
                                     <cda:code code='KULLANILAN_DIGER_MADDE' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Kullanılan Diğer Madde' />
                                     <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + item.Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.246' codeSystemName='Kullanılan Diğer Maddeler' codeSystemVersion='2.0' displayName='" + item.Value + @"' />
                                     </cda:observation>
-                                </cda:entryRelationship>" + (MaddeKullanimSikligi != null && MaddeKullanimSikligi.Length > 0 ? @"
+                                </cda:entryRelationship>" + (MaddeKullanimSikligi != null && MaddeKullanimSikligi.Length > sira ? @"
                                 <!--Madde Kullanım Sıklığı (Opsiyonel)-->
                                 <cda:entryRelationship typeCode='COMP'>
                                     <cda:observation classCode='OBS' moodCode='EVN'>
                                     <cda:templateId root='2.16.840.1.113883.3.129.3.4.258' />
                                     <cda:code code='MADDE_KULLANIM_SIKLIGI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Madde Kullanım Sıklığı' />
-                                    <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + MaddeKullanimSikligi[0].Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.258' codeSystemName='Madde Kullanım Sıklığı' codeSystemVersion='2.0' displayName='" + MaddeKullanimSikligi[0].Value + @"' />
+                                    <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + MaddeKullanimSikligi[sira].Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.258' codeSystemName='Madde Kullanım Sıklığı' codeSystemVersion='2.0' displayName='" + MaddeKullanimSikligi[sira].Value + @"' />
                                     </cda:observation>
-                                </cda:entryRelationship>" : "") + (MaddeKullanimYolu != null && MaddeKullanimYolu.Length > 0 ? @"
+                                </cda:entryRelationship>" : "") + (MaddeKullanimYolu != null && MaddeKullanimYolu.Length > sira ? @"
                                 <!--Madde Kullanım Yolu (Opsiyonel)-->
                                 <cda:entryRelationship typeCode='COMP'>
                                     <cda:observation classCode='OBS' moodCode='EVN'>
                                     <cda:templateId root='2.16.840.1.113883.3.129.3.4.259' />
                                     <cda:code code='MADDE_KULLANIM_YOLU' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Madde Kullanım Yolu' />
-                                    <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + MaddeKullanimYolu[0].Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.259' codeSystemName='Madde Kullanım Yolu' codeSystemVersion='2.0' displayName='" + MaddeKullanimYolu[0].Value + @"' />
+                                    <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='CD' code='" + MaddeKullanimYolu[sira].Code + @"' codeSystem='2.16.840.1.113883.3.129.1.2.259' codeSystemName='Madde Kullanım Yolu' codeSystemVersion='2.0' displayName='" + MaddeKullanimYolu[sira].Value + @"' />
                                     </cda:observation>
-                                </cda:entryRelationship>" : "") + (MaddeKullanimYasi != null && MaddeKullanimYasi.Length > 0 ? @"
+                                </cda:entryRelationship>" : "") + (MaddeKullanimYasi != null && MaddeKullanimYasi.Length > sira ? @"
                                 <!--Madde İlk Kullanım Yaşı (Opsiyonel)-->
                                 <cda:entryRelationship typeCode='COMP'>
                                     <cda:observation classCode='OBS' moodCode='EVN'>
                                     <cda:templateId root='2.16.840.1.113883.3.129.3.4.257' />
                                     <cda:code code='MADDE_ILK_KULLANIM_YASI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Madde İlk Kullanım Yaşı' />
-                                    <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='INT' value='" + MaddeKullanimYasi[0] + @"' />
+                                    <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='INT' value='" + MaddeKullanimYasi[sira] + @"' />
                                     </cda:observation>
                                 </cda:entryRelationship>" : "") + @"
                                 <!--Düzenli Madde Kullanım Süresi (Zorunlu)-->
@@ -235,11 +237,12 @@ namespace SolriRa.Entity
                                     <cda:observation classCode='OBS' moodCode='EVN'>
                                     <cda:templateId root='2.16.840.1.113883.3.129.3.4.121' />
                                     <cda:code code='DUZENLI_MADDE_KULLANIM_SURESI' codeSystem='2.16.840.1.113883.3.129.2.2.7' codeSystemName='Veri Elemanı' codeSystemVersion='2.0' displayName='Düzenli Madde Kullanım Süresi' />
-                                    <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='PQ' value='" + DuzeliMaddeKullanimSuresi[0] + @"' unit='mo' />
+                                    <cda:value xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:type='PQ' value='" + (DuzeliMaddeKullanimSuresi.Length > sira ? DuzeliMaddeKullanimSuresi[sira] : DuzeliMaddeKullanimSuresi[0]) + @"' unit='mo' />
                                     </cda:observation>
                                 </cda:entryRelationship>
                                 </cda:act>
                             </cda:component>";
+                        sira++;
                     }
                     // Closes the organizer and component opened before the loop. It is kept inside
                     // the Count() > 0 branch so that the open and close tags stay paired.
