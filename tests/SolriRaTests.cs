@@ -413,6 +413,24 @@ namespace Tests
             Assert.Equal("2", izlem.DiyalizorAlani?.Code);
         }
 
+        // A death with two causes on record: each cause entry carries its own diagnosis code.
+        [Fact]
+        public void OlumBildirim_GivesEachCauseItsOwnDiagnosis()
+        {
+            Veritabani();
+            int formID;
+            using (var baglanti = Baglanti())
+            {
+                baglanti.Open();
+                long hasta = Convert.ToInt64(IxdeRioDbTests.Ekle(baglanti, "INSERT INTO HASTA (ADI, SOYADI, TC_NO) VALUES (@p0, @p1, @p2)", "Ali", "Veli", "10000000146"));
+                formID = Convert.ToInt32(IxdeRioDbTests.Ekle(baglanti, "INSERT INTO HASTA_FORM (HASTA_ID, TARIH, FRM_TIP, ALT_FRM_TIP, IPTAL_FLG) VALUES (@p0, @p1, 1, 0, 'H')", hasta, new DateTime(2024, 3, 5, 9, 0, 0)));
+                long olum = Convert.ToInt64(IxdeRioDbTests.Ekle(baglanti, "INSERT INTO HASTA_OLUM_FORMU (HastaID, OlumNedeni) VALUES (@p0, @p1)", hasta, "Kalp yetmezliği,Pnömoni"));
+                foreach (string kod in new[] { "I50.9", "J18.9" })
+                    IxdeRioDbTests.Ekle(baglanti, "INSERT INTO HASTA_OLUM_FORMU_NEDEN_TESHIS (OlumFormuID, TeshisID) VALUES (@p0, @p1)", olum, Convert.ToInt64(IxdeRioDbTests.Ekle(baglanti, "INSERT INTO TESHISLER (TESHIS_ADI, KOD) VALUES (@p0, @p1)", kod, kod)));
+            }
+            Assert.Equal(new[] { "I50.9", "J18.9" }, SolriRaMsvs.msvsOlumBildirimDoldur(formID).olumNedeniBilgileri.Select(n => n.OlumNedeniTaniKodu.Code).OrderBy(k => k));
+        }
+
         static string SolriRaUrl(string name)
         {
             return "http://127.0.0.1:18091/" + name;

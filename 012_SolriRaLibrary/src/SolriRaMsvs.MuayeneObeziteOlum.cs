@@ -623,8 +623,7 @@ namespace SolriRa.Library
 
 
 
-                // The free-text cause of death is copied unchanged. It is also split on commas
-                // below to decide how many cause entries to send.
+                // The free-text cause of death is copied unchanged.
                 oOlumBildirim.OlumNedeniDegerlendirme = dr["OlumNedeni"].ToString();
                 string strSQLOlumNedeni = String.Format(
                                                         @"SELECT
@@ -642,16 +641,14 @@ namespace SolriRa.Library
                 // content.
                 if (!String.IsNullOrEmpty(dr["OlumNedeni"].ToString()) && dtOlumNedeni != null && dtOlumNedeni.Rows.Count > 0)
                 {
-                    // One cause entry is created for each comma-separated part. Every entry takes
-                    // its diagnosis code from the first row of the cause query and has the fixed
-                    // cause type 3.
-                    string[] OlumNedenleri = dr["OlumNedeni"].ToString().Split(',');
-                    OlumNedeniBilgileri[] olumNedeni = new OlumNedeniBilgileri[OlumNedenleri.Length];
-                    for (int i = 0; i < OlumNedenleri.Length; i++)
+                    // One cause entry is created for each diagnosis row of the cause query. Every
+                    // entry takes the diagnosis code of its own row and has the fixed cause type 3.
+                    OlumNedeniBilgileri[] olumNedeni = new OlumNedeniBilgileri[dtOlumNedeni.Rows.Count];
+                    for (int i = 0; i < dtOlumNedeni.Rows.Count; i++)
                     {
                         olumNedeni[i] = new OlumNedeniBilgileri();
                         CodeSystem Codes = new CodeSystem();
-                        Codes.Code = dtOlumNedeni.Rows[0]["KOD"].ToString();
+                        Codes.Code = dtOlumNedeni.Rows[i]["KOD"].ToString();
                         Codes.Value = " ";
                         olumNedeni[i].OlumNedeniTaniKodu = Codes;
                         Codes = new CodeSystem();
