@@ -413,6 +413,24 @@ namespace Tests
             Assert.Equal("2", izlem.DiyalizorAlani?.Code);
         }
 
+        // A death with two causes on record: each cause entry carries its own diagnosis code.
+        [Fact]
+        public void OlumBildirim_GivesEachCauseItsOwnDiagnosis()
+        {
+            Veritabani();
+            int formID;
+            using (var baglanti = Baglanti())
+            {
+                baglanti.Open();
+                long hasta = Convert.ToInt64(IxdeRioDbTests.Ekle(baglanti, "INSERT INTO HASTA (ADI, SOYADI, TC_NO) VALUES (@p0, @p1, @p2)", "Ali", "Veli", "10000000146"));
+                formID = Convert.ToInt32(IxdeRioDbTests.Ekle(baglanti, "INSERT INTO HASTA_FORM (HASTA_ID, TARIH, FRM_TIP, ALT_FRM_TIP, IPTAL_FLG) VALUES (@p0, @p1, 1, 0, 'H')", hasta, new DateTime(2024, 3, 5, 9, 0, 0)));
+                long olum = Convert.ToInt64(IxdeRioDbTests.Ekle(baglanti, "INSERT INTO HASTA_OLUM_FORMU (HastaID, OlumNedeni) VALUES (@p0, @p1)", hasta, "Kalp yetmezliği,Pnömoni"));
+                foreach (string kod in new[] { "I50.9", "J18.9" })
+                    IxdeRioDbTests.Ekle(baglanti, "INSERT INTO HASTA_OLUM_FORMU_NEDEN_TESHIS (OlumFormuID, TeshisID) VALUES (@p0, @p1)", olum, Convert.ToInt64(IxdeRioDbTests.Ekle(baglanti, "INSERT INTO TESHISLER (TESHIS_ADI, KOD) VALUES (@p0, @p1)", kod, kod)));
+            }
+            Assert.Equal(new[] { "I50.9", "J18.9" }, SolriRaMsvs.msvsOlumBildirimDoldur(formID).olumNedeniBilgileri.Select(n => n.OlumNedeniTaniKodu.Code).OrderBy(k => k));
+        }
+
         static string SolriRaUrl(string name)
         {
             return "http://127.0.0.1:18091/" + name;
@@ -462,6 +480,29 @@ namespace Tests
             Assert.Equal("2", (string)Degerler(xml, "UYGULANAN_TEDAVI_TURU_(MADDE_BAGIMLILIGI)").Single().Attribute("code"));
             bildirim.SigaraKullanimi = Kod("1"); bildirim.SigaraAdedi = "5";
             Assert.Equal("5", (string)Degerler(bildirim.OutXml(), "SIGARA_ADEDI").Single().Attribute("value"));
+        }
+
+        // Each other substance takes its own frequency, route, age and duration, the elements after the main
+        // substance's; with one age and duration for the record the others carry that duration and no age.
+        [Fact]
+        public void MaddeBagimliligiBildirim_OutXml_GivesEachOtherSubstanceItsOwnValues()
+        {
+            var bildirim = new MaddeBagimliligiBildirim
+            {
+                GonderenBirim = Kod("1"), TedaviMerkeziTipi = Kod("1"), YasadigiBolge = Kod("1"), YasamBicimi = Kod("1"), OgrenimDurumu = Kod("1"), IsDurumu = Kod("1"), KullanilanEsasMadde = Kod("1"),
+                KullanilanDigerMaddeler = new[] { Kod("5"), Kod("7") }, MaddeKullanimSikligi = new[] { Kod("1"), Kod("2"), Kod("3") }, MaddeKullanimYolu = new[] { Kod("1"), Kod("2"), Kod("3") },
+                MaddeKullanimYasi = new[] { 15, 17, 19 }, DuzeliMaddeKullanimSuresi = new[] { 12, 6, 3 },
+                AlkolKullanimi = Kod("1"), SigaraKullanimi = Kod("2"), YasamindaEnjeksiyonYoluIleMaddeKullanimDurumu = Kod("2"), UygulananTedaviTuruMaddeBagimliligi = Kod("2"), HastaKodu = "ABCDEF90",
+            };
+            string xml = bildirim.OutXml();
+            Assert.Equal(new[] { "1", "2", "3" }, Degerler(xml, "MADDE_KULLANIM_SIKLIGI").Select(v => (string)v.Attribute("code")));
+            Assert.Equal(new[] { "1", "2", "3" }, Degerler(xml, "MADDE_KULLANIM_YOLU").Select(v => (string)v.Attribute("code")));
+            Assert.Equal(new[] { "15", "17", "19" }, Degerler(xml, "MADDE_ILK_KULLANIM_YASI").Select(v => (string)v.Attribute("value")));
+            Assert.Equal(new[] { "12", "6", "3" }, Degerler(xml, "DUZENLI_MADDE_KULLANIM_SURESI").Select(v => (string)v.Attribute("value")));
+            bildirim.MaddeKullanimYasi = new[] { 15 }; bildirim.DuzeliMaddeKullanimSuresi = new[] { 12 };
+            xml = bildirim.OutXml();
+            Assert.Single(Degerler(xml, "MADDE_ILK_KULLANIM_YASI"));
+            Assert.Equal(new[] { "12", "12", "12" }, Degerler(xml, "DUZENLI_MADDE_KULLANIM_SURESI").Select(v => (string)v.Attribute("value")));
         }
 
         [Fact]
