@@ -1,6 +1,7 @@
 // The database that db/ ships, through the program's own connection profile and Core's ORM, on the
 // SQL Server stand-in. Needs the services running (scripts/services.sh start, as .ci/run does).
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using Core.Model;
@@ -52,5 +53,22 @@ public class DbTests
             && m.GetParameters().Length == 2 && m.GetParameters().All(p => p.ParameterType == typeof(bool)));
         foreach (Type tablo in menuTablolari)
             oku.MakeGenericMethod(tablo).Invoke(Utility.Service, new object[] { true, true });
+    }
+
+    // Two callers taking a new number for one table at once: while the first has written its number
+    // and not committed it, NewID waits for it and hands out the next number, not the same one.
+    [Fact]
+    public void NewIdWaitsForAnUncommittedNumberOfTheSameTable()
+    {
+        Tests.NordeZaDbTests.Baglan();
+        using (DbSession ilk = new DbSession(IsolationLevel.ReadCommitted, null))
+        {
+            ilk.ExecuteSqlScript("Update UniqueID set LastID = LastID + 1 where EntityName = 'KdvSabiti2008'", null);
+            long ilkNo = Convert.ToInt64(ilk.ExecuteScalarSqlScript("Select LastID From UniqueID Where EntityName = 'KdvSabiti2008'", null));
+            var ikinci = System.Threading.Tasks.Task.Run(() => Service.NewID("KdvSabiti2008"));
+            System.Threading.Thread.Sleep(1000);
+            ilk.Commit(null);
+            Assert.Equal(ilkNo + 1, ikinci.Result);
+        }
     }
 }
