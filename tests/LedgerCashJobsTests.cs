@@ -281,15 +281,23 @@ namespace Tests
             return duzenle;
         }
 
-        // A payment from the desk, the desk closed; the closing is listed under Kasalar,
-        // prepared and posted: a voucher with the expense debited and the desk credited is stored
-        // and the closing is marked posted.
+        // A payment and a receipt from the desk, the desk closed; the closing is listed under
+        // Kasalar, prepared and posted: a voucher with the expense debited and the desk credited is
+        // stored, the receipt's account is credited once in a balanced collection voucher (the
+        // seeded cash account set), and the closing is marked posted.
         [Fact]
         public void Kasa_KapanisMuhasebelestirilir()
         {
             ZaltaRioTests.Giris();
             CoreControls.Tool araclar = FenromexTools.Araclar;
             TediyeFisi tediye = Odeme(75, "Muhtelif Gider");
+            var alindi = Service.CreateEntity<VezneKasaAlindisi>();
+            alindi.CariMusteriTipi = "D";
+            alindi.IslemTipi = NordeZa.MuhasebeTahsilatFisiTipi.Diğer;
+            alindi.HesapPlani = Hesap("600.01");
+            alindi.NakitTutar = 40;
+            alindi.Aciklama = "Otopark " + DateTime.Now.Ticks % 100000;
+            alindi.Setting().Update(null);
             ZaltaRio.Forms.Muhasebe.VezneKasaKapamaListForm liste;
             VezneKasaKapama kapama = KasayiKapat(tediye, out liste);
             Assert.Equal("H", kapama.MuhasebeFlg);
@@ -303,6 +311,10 @@ namespace Tests
             var satirlar = okunan.MuhasebeTediyeFisi.Satirlar.Cast<MuhasebeFisiSatiri>().ToList();
             Assert.Contains(satirlar, x => x.HesapPlani.Kodu == "770" && x.BorcTutari == 75);
             Assert.Contains(satirlar, x => x.HesapPlani.Kodu == "100.01" && x.AlacakTutari == 75);
+            var tahsil = okunan.MuhasebeAlindiFisi.Satirlar.Cast<MuhasebeFisiSatiri>().ToList();
+            Assert.Contains(tahsil, x => x.HesapPlani.Kodu == "600.01" && x.AlacakTutari == 40);
+            Assert.Equal(40, tahsil.Sum(x => x.AlacakTutari));
+            Assert.Equal(40, tahsil.Sum(x => x.BorcTutari));
         }
 
         // A posted closing's posting is cancelled from its form: both vouchers are deleted and

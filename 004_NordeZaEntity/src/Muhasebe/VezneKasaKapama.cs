@@ -454,6 +454,7 @@ namespace NordeZa.Entity.Muhasebe
 
                 #region Tahsil Fisi Haritalama
                 this.MuhasebeTahsilMap.Clear();
+                Dictionary<HesapPlani, decimal> tahsilBorcMap = new Dictionary<HesapPlani, decimal>();
 
                 foreach (VezneKasaAlindisi alindi in VezneAlindilari)
                 {
@@ -480,22 +481,21 @@ namespace NordeZa.Entity.Muhasebe
 
                         if (!nakitHesapPlani.IsNull)
                         {
-                            // This reuses the payment dictionary, which was cleared but not
-                            // replaced after the payment mapping. Its entries now come only from
-                            // receipts, and every entry becomes a credit row below.
-                            if (tediyeHesapTutarMap.ContainsKey(nakitHesapPlani))
+                            // The receipt is debited to this cash account instead of the till's
+                            // account, so it leaves the till's debit row.
+                            tahsilToplam -= toplam;
+                            if (tahsilBorcMap.ContainsKey(nakitHesapPlani))
                             {
-                                // Each receipt total goes into the dictionary twice: once under
-                                // the cash account and once under the receipt's own account. When
-                                // the two accounts are the same object, that key gets 2x the
-                                // total.
-                                tediyeHesapTutarMap[nakitHesapPlani] += toplam;
+                                tahsilBorcMap[nakitHesapPlani] += toplam;
                             }
                             else
                             {
-                                tediyeHesapTutarMap.Add(nakitHesapPlani, toplam);
+                                tahsilBorcMap.Add(nakitHesapPlani, toplam);
                             }
                         }
+                        // This reuses the payment dictionary, which was cleared but not replaced
+                        // after the payment mapping. Its entries now come only from the receipts'
+                        // own accounts, and every entry becomes a credit row below.
                         HesapPlani tempHesapPlan = alindi.HesapPlani;
 
                         if (tempHesapPlan != null && !tempHesapPlan.IsNull)
@@ -519,9 +519,17 @@ namespace NordeZa.Entity.Muhasebe
                     tempMap.TutarTipi = "A";
                     this.MuhasebeTahsilMap.Ekle(tempMap);
                 }
-                // A single debit row on the till's own account balances all receipt credits. It is
-                // added only for a positive total, so a till with no live receipts gets no debit
-                // row.
+                foreach (KeyValuePair<HesapPlani, decimal> item in tahsilBorcMap)
+                {
+                    VezneTahsilMuhasebeMap tempMap = Service.CreateEntity<VezneTahsilMuhasebeMap>();
+                    tempMap.HesapPlani = item.Key;
+                    tempMap.Tutar = item.Value;
+                    tempMap.TutarTipi = "B";
+                    this.MuhasebeTahsilMap.Ekle(tempMap);
+                }
+                // A single debit row on the till's own account balances the credits of the receipts
+                // that have no cash account. It is added only for a positive total, so a till with
+                // no such live receipts gets no debit row.
                 if (tahsilToplam > 0)
                 {
                     VezneTahsilMuhasebeMap tempMap = Service.CreateEntity<VezneTahsilMuhasebeMap>();
