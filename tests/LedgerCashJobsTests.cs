@@ -315,6 +315,8 @@ namespace Tests
             Assert.Contains(tahsil, x => x.HesapPlani.Kodu == "600.01" && x.AlacakTutari == 40);
             Assert.Equal(40, tahsil.Sum(x => x.AlacakTutari));
             Assert.Equal(40, tahsil.Sum(x => x.BorcTutari));
+            // Each of the two vouchers is stored once.
+            Assert.Equal(2, Core.Model.Utility.Service.ReadCollection<MuhasebeFisi>(new Filtre("Aciklama", FiltreTipleri.Esit, okunan.MuhasebeTediyeFisi.Aciklama), false, false).Count);
         }
 
         // A posted closing's posting is cancelled from its form: both vouchers are deleted and

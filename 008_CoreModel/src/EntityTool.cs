@@ -242,7 +242,10 @@ namespace Core.Model
                 {
                     entity.Validation();
                     entity.InsertBefore();
-                    currentSession.insertingEntitys.Add(entity);
+                    // An entity saved twice in one session, as a record that saves its linked
+                    // rows again in UpdateBefore does, is queued once, as deletes are.
+                    if (!currentSession.insertingEntitys.Contains(entity))
+                        currentSession.insertingEntitys.Add(entity);
                     entity.InsertAfter();
 
                 }
