@@ -1,7 +1,9 @@
 using System;
+using System.Data;
 using System.Globalization;
 using System.Threading;
 using Core.Model;
+using Core.Model.Db;
 using Core.Model.Exceptions;
 using Core.Model.Permission;
 using ExpressionParser;
@@ -186,6 +188,26 @@ namespace Tests
                 {
                     Assert.Equal(1, Convert.ToInt32(session.ExecuteScalarSqlScript("SELECT 1", null)));
                 }
+            }
+        }
+
+        // Two statements of one session that name the same parameters each run with their own values.
+        [Fact]
+        public void DbSession_EachStatementRunsWithItsOwnParameterValues()
+        {
+            DbSession session = new DbSession(true, 11);
+            try
+            {
+                foreach (long id in new[] { -11L, -12L })
+                {
+                    DataParameterCollection degerler = new DataParameterCollection("pID", id);
+                    degerler.Add("pAdi", "Grup " + id);
+                    Assert.Equal(1, session.ExecuteSqlScript("INSERT INTO PKulGrubu (ID, Adi) VALUES (@pID, @pAdi)", degerler));
+                }
+            }
+            finally
+            {
+                session.RollBack();
             }
         }
     }

@@ -242,9 +242,8 @@ namespace Core.Model
                 {
                     RefreshDbSession();
                 }
-                // Parameters are not cleared here, unlike the scalar and reader methods, so they
-                // stay on the command for the next call.
                 int result = Command.ExecuteNonQuery();
+                Command.Parameters.Clear();
                 return result;
             }
             catch (Exception exception)
