@@ -210,5 +210,17 @@ namespace Tests
                 session.RollBack();
             }
         }
+
+        // A session opened at an isolation level whose statement failed (which rolls back and closes
+        // it) writes its next statements in a new transaction, so RollBack still undoes them.
+        [Fact]
+        public void DbSession_AnIsolationLevelSessionReopenedAfterAnErrorStaysTransactional()
+        {
+            DbSession session = new DbSession(IsolationLevel.ReadCommitted, null);
+            Assert.Throws<CoreException>(() => session.ExecuteSqlScript("INSERT INTO YokBoyleTablo (ID) VALUES (1)", null));
+            session.ExecuteSqlScript("INSERT INTO PKulGrubu (ID, Adi) VALUES (-13, 'Grup -13')", null);
+            session.RollBack();
+            Assert.Equal(0, Convert.ToInt32(Service.RunCustomQueryScalar("SELECT COUNT(*) FROM PKulGrubu WHERE ID = -13", null)));
+        }
     }
 }

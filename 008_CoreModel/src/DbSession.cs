@@ -26,6 +26,7 @@ namespace Core.Model
         /// </summary>
         public DbSession(IsolationLevel isolationLevel, object _startedValue)
         {
+            withTransection = true;
             Connection.Open();
             Command.Transaction = Connection.BeginTransaction(isolationLevel);
             startedValue = _startedValue;
