@@ -211,6 +211,24 @@ namespace Tests
             }
         }
 
+        // Only a missing table is reported missing: a failed connection, or a check inside a
+        // transaction (which the failed statement ends), is an error.
+        [Fact]
+        public void DbSession_TableExistsReportsOnlyAMissingTableAsMissing()
+        {
+            using (DbSession session = new DbSession())
+            {
+                Assert.True(session.TableExists("PKulGrubu"));
+                Assert.False(session.TableExists("YokBoyleTablo"));
+            }
+            DbSession kopuk = new DbSession();
+            kopuk.Connection.Close();
+            kopuk.Connection.ConnectionString = "Data Source=127.0.0.1,1;Connect Timeout=2;User ID=x;Password=x";
+            Assert.Throws<CoreException>(() => kopuk.TableExists("PKulGrubu"));
+            DbSession islem = new DbSession(true, 11);
+            Assert.Throws<CoreException>(() => islem.TableExists("YokBoyleTablo"));
+        }
+
         // A session opened at an isolation level whose statement failed (which rolls back and closes
         // it) writes its next statements in a new transaction, so RollBack still undoes them.
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Data.Common;
 using System.Data;
+using System.Data.SqlClient;
 using System.Collections.Generic;
 using Core.Model.Cache;
 using Core.Model.DataTypeClass;
@@ -211,16 +212,20 @@ namespace Core.Model
         }
 
         /// <summary>
-        /// Any query error counts as a missing table, including connection failures.
+        /// Only a missing table (error 208, invalid object name) outside a transaction counts as
+        /// false; any other error, such as a failed connection, and any error inside a transaction,
+        /// which the failed query ends by closing the connection, is thrown.
         /// </summary>
         public bool TableExists(string entityName)
         {
+            bool inTransaction = Command.Transaction != null;
             try
             {
                 ExecuteScalarSqlScript("Select count(*) From " + entityName, null);
                 return true;
             }
-            catch (Exception)
+            catch (CoreException exception) when (!inTransaction
+                && exception.InnerException is SqlException sqlError && sqlError.Number == 208)
             {
                 return false;
             }
