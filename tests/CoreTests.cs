@@ -211,6 +211,16 @@ namespace Tests
             }
         }
 
+        // An unsaved (null) entity given as a parameter value binds as DB null; the statement keeps
+        // its placeholder, and that of a parameter whose name begins with the same letters.
+        [Fact]
+        public void DbSession_ANullEntityParameterBindsAsNull()
+        {
+            DataParameterCollection degerler = new DataParameterCollection("pGrup", Service.CreateEntity<PKulGrubu>());
+            degerler.Add("pGrupID", 1L);
+            Assert.Equal(1, Convert.ToInt32(Service.RunCustomQueryScalar("SELECT COUNT(*) FROM PKulGrubu WHERE ID = @pGrupID AND @pGrup IS NULL", degerler)));
+        }
+
         // Only a missing table is reported missing: a failed connection, or a check inside a
         // transaction (which the failed statement ends), is an error.
         [Fact]

@@ -349,15 +349,14 @@ namespace Core.Model
                     param = Utility.Provider.DbProvider.CreateParameter();
                     param.ParameterName = prefix + item.ParameterName;
                     param.Value = item.Value;
-                    // A null entity reference is sent as DB null, and its placeholder is removed
-                    // from the script.
+                    // A null entity reference is sent as DB null; its placeholder stays in the
+                    // script.
                     if (param.Value is BaseEntity
                         && ((BaseEntity)param.Value).IsNull)
                     {
                         param.DbType = DbType.Int64;
                         param.Value = null;
                         item.Value = null;
-                        script = script.Replace(param.ParameterName, "");
                     }
                     // DateTime.MinValue is treated as "no date" and sent as DBNull.
                     if (item.Value == null
