@@ -191,6 +191,17 @@ namespace Tests
             }
         }
 
+        // A table's columns are read (as a period's table check reads them before adding the missing
+        // ones) and the same session goes on to its next statement.
+        [Fact]
+        public void DbSession_RunsOnAfterReadingATablesColumns()
+        {
+            DbSession session = new DbSession(true, 11);
+            Assert.Contains("Adi", session.GetTableFields("PKulGrubu").Keys);
+            Assert.Equal(1, Convert.ToInt32(session.ExecuteScalarSqlScript("SELECT 1", null)));
+            session.Commit(11);
+        }
+
         // Two statements of one session that name the same parameters each run with their own values.
         [Fact]
         public void DbSession_EachStatementRunsWithItsOwnParameterValues()

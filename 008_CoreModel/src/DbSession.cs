@@ -197,9 +197,11 @@ namespace Core.Model
         }
         public Dictionary<string, Field> GetTableFields(string entityName)
         {
-            // Reads column names from reader schema metadata; the entity name is concatenated into
-            // SQL as it stands.
-            DataTable dt = ExecuteSqlScriptGetData("Select * From " + entityName, null).GetSchemaTable();
+            // Reads column names from reader schema metadata, then closes the reader so the session
+            // can run its next command; the entity name is concatenated into SQL as it stands.
+            DbDataReader reader = ExecuteSqlScriptGetData("Select * From " + entityName, null);
+            DataTable dt = reader.GetSchemaTable();
+            reader.Close();
             Dictionary<string, Field> fields = new Dictionary<string, Field>(dt.Rows.Count);
             Field field;
             foreach (DataRow item in dt.Rows)
