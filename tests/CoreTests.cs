@@ -232,6 +232,16 @@ namespace Tests
             Assert.Equal(1, Convert.ToInt32(Service.RunCustomQueryScalar("SELECT COUNT(*) FROM PKulGrubu WHERE ID = @pGrupID AND @pGrup IS NULL", degerler)));
         }
 
+        // A session reads the database's schema on the connection it holds open, and keeps it open.
+        [Fact]
+        public void DbSession_ReadsTheSchemaOnItsOpenConnection()
+        {
+            DbSession session = new DbSession(true, 11);
+            Assert.NotEqual(0, session.DbSchema.Rows.Count);
+            Assert.Equal(ConnectionState.Open, session.Connection.State);
+            session.Commit(11);
+        }
+
         // Only a missing table is reported missing: a failed connection, or a check inside a
         // transaction (which the failed statement ends), is an error.
         [Fact]

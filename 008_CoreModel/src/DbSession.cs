@@ -182,16 +182,19 @@ namespace Core.Model
             }
         }
         /// <summary>
-        /// Opens and closes the shared connection, so calling it during an open transaction closes
-        /// that connection.
+        /// Reads on the shared connection; one that was closed is opened for the read and closed
+        /// again, one already open (and its transaction) is left open.
         /// </summary>
         public DataTable DbSchema
         {
             get
             {
-                Connection.Open();
+                bool wasOpen = Connection.State == ConnectionState.Open;
+                if (!wasOpen)
+                    Connection.Open();
                 DataTable dt = Connection.GetSchema();
-                Connection.Close();
+                if (!wasOpen)
+                    Connection.Close();
                 return dt;
             }
         }
