@@ -1,7 +1,9 @@
 using System;
+using System.Data;
 using System.Globalization;
 using System.Threading;
 using Core.Model;
+using Core.Model.Db;
 using Core.Model.Exceptions;
 using Core.Model.Permission;
 using ExpressionParser;
@@ -187,6 +189,87 @@ namespace Tests
                     Assert.Equal(1, Convert.ToInt32(session.ExecuteScalarSqlScript("SELECT 1", null)));
                 }
             }
+        }
+
+        // A table's columns are read (as a period's table check reads them before adding the missing
+        // ones) and the same session goes on to its next statement.
+        [Fact]
+        public void DbSession_RunsOnAfterReadingATablesColumns()
+        {
+            DbSession session = new DbSession(true, 11);
+            Assert.Contains("Adi", session.GetTableFields("PKulGrubu").Keys);
+            Assert.Equal(1, Convert.ToInt32(session.ExecuteScalarSqlScript("SELECT 1", null)));
+            session.Commit(11);
+        }
+
+        // Two statements of one session that name the same parameters each run with their own values.
+        [Fact]
+        public void DbSession_EachStatementRunsWithItsOwnParameterValues()
+        {
+            DbSession session = new DbSession(true, 11);
+            try
+            {
+                foreach (long id in new[] { -11L, -12L })
+                {
+                    DataParameterCollection degerler = new DataParameterCollection("pID", id);
+                    degerler.Add("pAdi", "Grup " + id);
+                    Assert.Equal(1, session.ExecuteSqlScript("INSERT INTO PKulGrubu (ID, Adi) VALUES (@pID, @pAdi)", degerler));
+                }
+            }
+            finally
+            {
+                session.RollBack();
+            }
+        }
+
+        // An unsaved (null) entity given as a parameter value binds as DB null; the statement keeps
+        // its placeholder, and that of a parameter whose name begins with the same letters.
+        [Fact]
+        public void DbSession_ANullEntityParameterBindsAsNull()
+        {
+            DataParameterCollection degerler = new DataParameterCollection("pGrup", Service.CreateEntity<PKulGrubu>());
+            degerler.Add("pGrupID", 1L);
+            Assert.Equal(1, Convert.ToInt32(Service.RunCustomQueryScalar("SELECT COUNT(*) FROM PKulGrubu WHERE ID = @pGrupID AND @pGrup IS NULL", degerler)));
+        }
+
+        // A session reads the database's schema on the connection it holds open, and keeps it open.
+        [Fact]
+        public void DbSession_ReadsTheSchemaOnItsOpenConnection()
+        {
+            DbSession session = new DbSession(true, 11);
+            Assert.NotEqual(0, session.DbSchema.Rows.Count);
+            Assert.Equal(ConnectionState.Open, session.Connection.State);
+            session.Commit(11);
+        }
+
+        // Only a missing table is reported missing: a failed connection, or a check inside a
+        // transaction (which the failed statement ends), is an error.
+        [Fact]
+        public void DbSession_TableExistsReportsOnlyAMissingTableAsMissing()
+        {
+            using (DbSession session = new DbSession())
+            {
+                Assert.True(session.TableExists("PKulGrubu"));
+                Assert.False(session.TableExists("YokBoyleTablo"));
+            }
+            DbSession kopuk = new DbSession();
+            kopuk.Connection.Close();
+            kopuk.Connection.ConnectionString = "Data Source=127.0.0.1,1;Connect Timeout=2;User ID=x;Password=x";
+            Assert.Throws<CoreException>(() => kopuk.TableExists("PKulGrubu"));
+            DbSession islem = new DbSession(true, 11);
+            Assert.Throws<CoreException>(() => islem.TableExists("YokBoyleTablo"));
+        }
+
+        // A session opened at an isolation level whose statement failed (which rolls back and closes
+        // it) writes its next statements in a new transaction, so RollBack still undoes them.
+        [Fact]
+        public void DbSession_AnIsolationLevelSessionReopenedAfterAnErrorStaysTransactional()
+        {
+            DbSession session = new DbSession(IsolationLevel.ReadCommitted, null);
+            Assert.Throws<CoreException>(() => session.ExecuteSqlScript("INSERT INTO YokBoyleTablo (ID) VALUES (1)", null));
+            session.ExecuteSqlScript("INSERT INTO PKulGrubu (ID, Adi) VALUES (-13, 'Grup -13')", null);
+            session.RollBack();
+            Assert.Equal(0, Convert.ToInt32(Service.RunCustomQueryScalar("SELECT COUNT(*) FROM PKulGrubu WHERE ID = -13", null)));
         }
     }
 }

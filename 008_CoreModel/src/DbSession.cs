@@ -1,6 +1,7 @@
 using System;
 using System.Data.Common;
 using System.Data;
+using System.Data.SqlClient;
 using System.Collections.Generic;
 using Core.Model.Cache;
 using Core.Model.DataTypeClass;
@@ -26,6 +27,7 @@ namespace Core.Model
         /// </summary>
         public DbSession(IsolationLevel isolationLevel, object _startedValue)
         {
+            withTransection = true;
             Connection.Open();
             Command.Transaction = Connection.BeginTransaction(isolationLevel);
             startedValue = _startedValue;
@@ -180,24 +182,29 @@ namespace Core.Model
             }
         }
         /// <summary>
-        /// Opens and closes the shared connection, so calling it during an open transaction closes
-        /// that connection.
+        /// Reads on the shared connection; one that was closed is opened for the read and closed
+        /// again, one already open (and its transaction) is left open.
         /// </summary>
         public DataTable DbSchema
         {
             get
             {
-                Connection.Open();
+                bool wasOpen = Connection.State == ConnectionState.Open;
+                if (!wasOpen)
+                    Connection.Open();
                 DataTable dt = Connection.GetSchema();
-                Connection.Close();
+                if (!wasOpen)
+                    Connection.Close();
                 return dt;
             }
         }
         public Dictionary<string, Field> GetTableFields(string entityName)
         {
-            // Reads column names from reader schema metadata; the entity name is concatenated into
-            // SQL as it stands.
-            DataTable dt = ExecuteSqlScriptGetData("Select * From " + entityName, null).GetSchemaTable();
+            // Reads column names from reader schema metadata, then closes the reader so the session
+            // can run its next command; the entity name is concatenated into SQL as it stands.
+            DbDataReader reader = ExecuteSqlScriptGetData("Select * From " + entityName, null);
+            DataTable dt = reader.GetSchemaTable();
+            reader.Close();
             Dictionary<string, Field> fields = new Dictionary<string, Field>(dt.Rows.Count);
             Field field;
             foreach (DataRow item in dt.Rows)
@@ -210,16 +217,20 @@ namespace Core.Model
         }
 
         /// <summary>
-        /// Any query error counts as a missing table, including connection failures.
+        /// Only a missing table (error 208, invalid object name) outside a transaction counts as
+        /// false; any other error, such as a failed connection, and any error inside a transaction,
+        /// which the failed query ends by closing the connection, is thrown.
         /// </summary>
         public bool TableExists(string entityName)
         {
+            bool inTransaction = Command.Transaction != null;
             try
             {
                 ExecuteScalarSqlScript("Select count(*) From " + entityName, null);
                 return true;
             }
-            catch (Exception)
+            catch (CoreException exception) when (!inTransaction
+                && exception.InnerException is SqlException sqlError && sqlError.Number == 208)
             {
                 return false;
             }
@@ -242,9 +253,8 @@ namespace Core.Model
                 {
                     RefreshDbSession();
                 }
-                // Parameters are not cleared here, unlike the scalar and reader methods, so they
-                // stay on the command for the next call.
                 int result = Command.ExecuteNonQuery();
+                Command.Parameters.Clear();
                 return result;
             }
             catch (Exception exception)
@@ -344,15 +354,14 @@ namespace Core.Model
                     param = Utility.Provider.DbProvider.CreateParameter();
                     param.ParameterName = prefix + item.ParameterName;
                     param.Value = item.Value;
-                    // A null entity reference is sent as DB null, and its placeholder is removed
-                    // from the script.
+                    // A null entity reference is sent as DB null; its placeholder stays in the
+                    // script.
                     if (param.Value is BaseEntity
                         && ((BaseEntity)param.Value).IsNull)
                     {
                         param.DbType = DbType.Int64;
                         param.Value = null;
                         item.Value = null;
-                        script = script.Replace(param.ParameterName, "");
                     }
                     // DateTime.MinValue is treated as "no date" and sent as DBNull.
                     if (item.Value == null
