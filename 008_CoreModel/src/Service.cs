@@ -419,7 +419,6 @@ namespace Core.Model
             // An update that leaves the counter row as it is locks it until the commit below, so a
             // second caller waits here and then reads the number this one wrote.
             session.ExecuteSqlScript("Update UniqueID set LastID = LastID where EntityName = @EntityName", new DataParameterCollection("EntityName", entityName));
-            session.Command.Parameters.Clear();
             UniqueID entity = Utility.Service.ReadEntity<UniqueID>(new Filtre("EntityName", FiltreTipleri.Esit, entityName), true, session);
 
             if (entity.IsNull)
